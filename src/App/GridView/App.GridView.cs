@@ -1,0 +1,167 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using GemBox.Spreadsheet;
+using System.Threading;
+using System.Xml;
+using Data;
+using Membership;
+using Membership2;
+using ProgressDialogs;
+
+namespace App.GridView
+{
+    internal partial class BirthdayMemberView : System.Windows.Forms.UserControl
+    {
+        /// <summary>
+        /// Replaces the grid's data with members whose birthday falls within the next four days.
+        /// </summary>
+        private void LoadBirthdayMembers()
+        {
+            var generics = new ArrayList();
+            // Covers today plus the next three days (offsets 0 to 3), four dates in all; AddDays
+            // rolls over month and year ends, e.g. Dec 30 yields Dec 30, Dec 31, Jan 1, Jan 2.
+            for (int index1 = 0; index1 <= 3; ++index1)
+            {
+                // Now is read on every pass, so a run that crosses midnight can shift the later
+                // dates by one day.
+                DateTime now = DateTime.Now;
+
+                DateTime dateTime = now.AddDays((double)index1);
+                // Builds month-day strings with no zero padding, e.g. March 5 gives "3月5日", so the
+                // stored field must use the same unpadded form for the equality test to match.
+                generics.Add((object)(dateTime.Month.ToString() + "月" + dateTime.Day.ToString() + "日"));
+            }
+            List<MemberRecord> appList = ((MemberRepository)this.dataSource).GetAllMembers();
+            List<MemberRecord> birthdayMembers = new List<MemberRecord>();
+            foreach (MemberRecord member in appList)
+            {
+                // Members with no stored birthday string are skipped before comparison.
+                if (member.PnQOxD == null)
+                    continue;
+                // A member whose day string matches several entries would be added once per match;
+                // the four generated strings are distinct, so each member is added at most once.
+                for (int index2 = 0; index2 < generics.Count; ++index2)
+                {
+                    if (member.PnQOxD == generics[index2].ToString())
+                        birthdayMembers.Add(member);
+                }
+            }
+            this.memberBindingSource.DataSource = (object)new SkenuoBlocs.BindingCollection<MemberRecord>((IList<MemberRecord>)birthdayMembers);
+        }
+
+        private void ShowMemberSelector()
+        {
+            ProgressForm progressForm = new ProgressForm();
+            this.cachedView = new SelectionHandler(progressForm.AdvanceProgress);
+            progressForm.ShowDialog(this);
+        }
+
+        private void ShowBirthdayRangeDialog()
+        {
+            TelbeVio.Frm生日指定范围 rangeForm = new TelbeVio.Frm生日指定范围();
+            // The range dialog pushes its results back through this handler, which rebinds the
+            // grid.
+            rangeForm.BirthdayMembersFound += new TelbeVio.Frm生日指定范围.BirthdayMembersHandler(this.BindBirthdayMembers);
+            rangeForm.ShowDialog(this);
+        }
+
+        internal void RefreshBindings()
+        {
+            this.actionButton.AutoGenerateColumns = false;
+            // Copies the repository list into a new list before binding, then shows its count.
+            List<MemberRecord> appList = new List<MemberRecord>((IEnumerable<MemberRecord>)((MemberRepository)this.dataSource).GetAllMembers());
+            this.memberBindingSource.DataSource = (object)new SkenuoBlocs.BindingCollection<MemberRecord>((IList<MemberRecord>)appList);
+            this.CVAopaLST9.Text = appList.Count.ToString();
+            this.dateLabel.Text = this.dataSource.ToString();
+        }
+
+        private void BindBirthdayMembers(List<MemberRecord> 生日会员列表)
+        {
+            this.memberBindingSource.DataSource = (object)new SkenuoBlocs.BindingCollection<MemberRecord>((IList<MemberRecord>)生日会员列表);
+        }
+
+        private void OnLoadNoOp()
+        {
+        }
+
+        private void LoadSettingsFromXml()
+        {
+            XmlDocument document = new XmlDocument();
+            document.XmlResolver = null;
+            document.Load(Application.StartupPath + "\\配置.xml");
+            // The settings node and every child read below must exist in the file; a missing one
+            // makes SelectSingleNode return null and the following InnerText access throws.
+            XmlNode xmlNode = document.SelectSingleNode("/UOAoV80uFCRhdSQGmWg/enumBorrowType");
+            this.exportFormat.Text = xmlNode.SelectSingleNode("wvHIRhrMNR").InnerText.ToString();
+            this.emailBox.Text = xmlNode.SelectSingleNode("agaWWBNSrX").InnerText.ToString();
+            this.scrollBarState.Text = xmlNode.SelectSingleNode("GZMr4KhiSB").InnerText.ToString();
+            this.branchBox.Text = xmlNode.SelectSingleNode("HyMJO8Q7JC").InnerText.ToString();
+            this.gridPen.Text = xmlNode.SelectSingleNode("snyS76QrPI").InnerText.ToString();
+            this.endDateBox.Text = xmlNode.SelectSingleNode("gxttoiioiBF").InnerText.ToString();
+            this.cardNoBox.Text = xmlNode.SelectSingleNode("pCIB50Bvj0").InnerText.ToString();
+            this.dragState.Text = xmlNode.SelectSingleNode("YTlU0jPPT2").InnerText.ToString();
+            this.pibokFbjo8.Text = xmlNode.SelectSingleNode("E4ZV0dPoRu").InnerText.ToString();
+            this.birthdayBox.Text = xmlNode.SelectSingleNode("UrJvoekx8r").InnerText.ToString();
+        }
+
+        /// <summary>
+        /// Loads the existing file and overwrites only the known child nodes, so any other content
+        /// in the file is kept on save.
+        /// </summary>
+        internal void SaveSettingsToXml()
+        {
+            XmlDocument document = new XmlDocument();
+            document.XmlResolver = null;
+            document.Load(Application.StartupPath + "\\配置.xml");
+            XmlNode xmlNode = document.SelectSingleNode("/UOAoV80uFCRhdSQGmWg/enumBorrowType");
+            xmlNode.SelectSingleNode("wvHIRhrMNR").InnerText = this.exportFormat.Text.ToString();
+            xmlNode.SelectSingleNode("agaWWBNSrX").InnerText = this.emailBox.Text.ToString();
+            xmlNode.SelectSingleNode("GZMr4KhiSB").InnerText = this.scrollBarState.Text.ToString();
+            xmlNode.SelectSingleNode("HyMJO8Q7JC").InnerText = this.branchBox.Text.ToString();
+            xmlNode.SelectSingleNode("snyS76QrPI").InnerText = this.gridPen.Text.ToString();
+            xmlNode.SelectSingleNode("gxttoiioiBF").InnerText = this.endDateBox.Text.ToString();
+            xmlNode.SelectSingleNode("pCIB50Bvj0").InnerText = this.cardNoBox.Text.ToString();
+            xmlNode.SelectSingleNode("YTlU0jPPT2").InnerText = this.dragState.Text.ToString();
+            xmlNode.SelectSingleNode("E4ZV0dPoRu").InnerText = this.pibokFbjo8.Text.ToString();
+            xmlNode.SelectSingleNode("UrJvoekx8r").InnerText = this.birthdayBox.Text.ToString();
+            document.Save(Application.StartupPath + "\\配置.xml");
+        }
+
+        private void OpenMembershipDialog()
+        {
+            new MemberCardForm().ShowDialog(this);
+            // Rebinds after the modal dialog closes so members it added or changed appear in the
+            // grid.
+            this.RefreshBindings();
+        }
+
+        private void ValidateStartup()
+        {
+            if (this.actionButton.SelectedRows.Count != 0)
+            {
+                // Opens the card form for the first selected member only, even when several rows
+                // are selected.
+                new MemberCardForm(this.GetSelectedMembers()[0]).ShowDialog();
+                this.RefreshBindings();
+                return;
+            }
+            MessageBox.Show("请先选择会员", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        }
+
+        private void ConfirmAndStartSync()
+        {
+            if (this.actionButton.SelectedRows.Count != 0)
+            {
+                if (MessageBox.Show("是否确定重新生成", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) != DialogResult.Yes)
+                    return;
+                // The regeneration runs on a new thread so the panel stays responsive; it starts
+                // only after the user answers Yes.
+                new Thread(new ThreadStart(this.LcvuZJeHxT)).Start();
+                return;
+            }
+            MessageBox.Show("请先选择会员", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        }
+    }
+}

@@ -1,0 +1,214 @@
+using Categories;
+using CategoryData;
+using ImportConfig;
+using SalesReceipts;
+using SkenuoBlocs;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace App.Inventory2
+{
+	internal partial class CategoryTreeControl : UserControl
+	{
+		private object titleLabel;
+
+		private object xmlTargetPath;
+
+		private object categoryList;
+
+		private object dataProvider;
+
+		private object dataService;
+
+		private object commandButton;
+
+		private object headerPanel;
+
+		private object footerPanel;
+
+		private object statusLabel;
+
+		private object pageSizeBox;
+
+		private object exportHandler;
+
+		private object exportButton;
+
+		private object loadedResource;
+
+		private object exportButton2;
+
+		private object printButton;
+
+		private object filterBox;
+
+		private object sortBox;
+
+		private List<CategoryItem> items;
+
+		private object filePath;
+
+		private object gridView;
+
+		private object titleNode;
+
+		private object prevButton;
+
+		private object dateFromPicker;
+
+		private object dateToPicker;
+
+		private object exportFormat;
+
+		private object reportTitle;
+
+		private object userName;
+
+		private object logoImage;
+
+		private object toolTip;
+
+		private object contextMenu;
+
+		private object menuStrip;
+
+		private object errorLabel;
+
+		private object progressBar;
+
+		private object timer;
+
+		private object cancelButton;
+
+		private object okButton;
+
+		private object languageBox;
+
+		private object themeBox;
+
+		private object zoomBox;
+
+		private object columnWidths;
+
+		private object columnHeaders;
+
+		private object rowHeight;
+
+		private object selectionModel;
+
+		private object selectedRows;
+
+		private object searchResults;
+
+		private object tabPanel;
+
+		private object dialogHost;
+
+		private object emptyMessage;
+
+		private object borderPanel;
+
+		private object scrollBar;
+
+		private object countLabel;
+
+		private object countLabel2;
+
+		private object pageNumberLabel;
+
+		private object treeView;
+
+		private object itemProvider;
+
+		private object codeElement;
+
+		private object priceElement;
+
+		private object titleElement;
+
+		private object exportDialog;
+
+		private object printDialog;
+
+		private object stockElement;
+
+		private object iconList;
+
+		private object imageElement;
+
+		private object descriptionElement;
+
+		private object idElement;
+
+		private object lastSearch;
+
+		private object brandElement;
+
+		private object weightElement;
+
+		private object unitElement;
+
+		private object layoutPanel;
+
+		private object footerLabel;
+
+		internal event RefreshHandler PageChanged;
+
+		internal CategoryTreeControl()
+		{
+			xmlTargetPath = new ArrayList();
+			dataProvider = new ProductRepository();
+			dataService = new ReceiptBuilder();
+			exportHandler = null;
+			loadedResource = null;
+			items = new List<CategoryItem>();
+			gridView = new SkDataGridView();
+			itemProvider = new CategoryCatalog();
+			// The collections, services and grid are created before InitializeComponent, so they
+			// already exist while it runs.
+			InitializeComponent();
+		}
+
+		private void OnPageLoaded(object e, EventArgs o)
+		{
+			ConfirmNodeRename();
+		}
+
+		private void OnRefreshClicked(object e, EventArgs o)
+		{
+			BuildTreeNodes();
+		}
+
+		private void OnRowSelected(object e, EventArgs o)
+		{
+			// The tree's selection is read when the event fires rather than kept from an earlier
+			// event.
+			ApplySelection(GetSelection(treeView));
+		}
+
+		/// <summary>
+		/// This runs for each row after the grid has painted it, so the header drawing lands on top
+		/// of the default painting.
+		/// </summary>
+		private void OnRowPostPaint(object e, DataGridViewRowPostPaintEventArgs o)
+		{
+			PaintRowHeader(gridView, exportButton, o);
+		}
+
+		protected override void Dispose(bool e)
+		{
+			// Managed cleanup happens only on an explicit Dispose; a finalizer call passes false
+			// and skips it. loadedResource starts null, so nothing is released until it is set,
+			// and whatever is stored there must implement IDisposable or the cast throws.
+			if (e && loadedResource != null)
+			{
+				((IDisposable)loadedResource).Dispose();
+			}
+			// This runs whether or not loadedResource was set, so the base control always gets its
+			// own cleanup.
+			base.Dispose(e);
+		}
+	}
+}

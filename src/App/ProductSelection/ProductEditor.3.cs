@@ -1,0 +1,404 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using Callbacks;
+using Catalog;
+using ComponentFactory.Krypton.Toolkit;
+using DocumentModel;
+using h97Vwon3AmixSPldKxt;
+using Importing;
+using Inventory6;
+using Localization;
+using ProductModels;
+using Purchasing.Receipts;
+using QueryModes;
+using SearchEngines;
+using Startup2;
+
+namespace App.ProductSelection
+{
+    internal partial class ProductEditor : UserControl
+    {
+        /// <summary>
+        /// Formats grid cells by giving negative quantities and amounts the warning colour.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void FormatCellValue(DataGridViewCellFormattingEventArgs e)
+        {
+            // When this entry is blocked, no cell colouring is applied at all.
+            if (StringTable.IsBlocked(412))
+            {
+                return;
+            }
+            // Columns 6 and 7 keep their normal text colour when selected, so a warning colour
+            // stays visible on the highlighted row.
+            if (GetColumnIndex(e) == 6 || GetColumnIndex(e) == 7)
+            {
+                SetSelectionForeColor(GetCellStyle(e), GetForeColor(GetCellStyle(e)));
+            }
+            int number;
+            // Column 7 is coloured only when its text parses as an integer below zero. Empty or
+            // non-integer text is left in the default colour.
+            if (GetColumnIndex(e) == 7 && int.TryParse(GetFormattedValue(e).ToString(), out number) && number < 0)
+            {
+                SetForeColor(GetCellStyle(e), GetNegativeColor());
+            }
+            // Column 8 is converted to a float, so an amount of -0.5 gets the warning colour.
+            if (GetColumnIndex(e) == 8 && ToSingle(GetFormattedValue(e)) < 0f)
+            {
+                SetForeColor(GetCellStyle(e), GetNegativeColor());
+            }
+        }
+
+        /// <summary>
+        /// Opens the product picker limited to products. Its selection comes back through
+        /// ApplySelectionToItems.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal void RunSelectionFlow()
+        {
+            CatalogEntry entry = new CatalogEntry();
+            SetEntryKind(entry, ItemKind.Product);
+            ProductPickerForm picker = new ProductPickerForm(entry);
+            AddProductsSelectedHandler(picker, new ProductPickerForm.ProductsSelectedHandler(ApplySelectionToItems));
+            ShowForm(picker);
+        }
+
+        /// <summary>
+        /// Adds every product returned by the picker to the grid, in the order given. An empty list
+        /// adds nothing.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ApplySelectionToItems(List<SelectedProduct> 选中商品集)
+        {
+            foreach (SelectedProduct e in 选中商品集)
+            {
+                ExportRows(e, false);
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnRefreshRequested(object sender, EventArgs e)
+        {
+            // Plain save: the entries stay on screen.
+            RefreshRows(false);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnSearchClicked(object sender, EventArgs e)
+        {
+            InitializeSession();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnPrintClicked(object sender, EventArgs e)
+        {
+            PrintList();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnExportClicked(object sender, EventArgs e)
+        {
+            ExportList();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnCloseClicked(object sender, EventArgs e)
+        {
+            CloseEditor();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnRefreshAllClicked(object sender, EventArgs e)
+        {
+            // Full save: clears the form and refreshes the list afterwards.
+            RefreshRows(true);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnResetClicked(object sender, EventArgs e)
+        {
+            ResetInputs();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnEditClicked(object sender, EventArgs e)
+        {
+            EditSelectedRow();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnCancelClicked(object sender, EventArgs e)
+        {
+            // Cancel closes the editor just like the close button, without saving.
+            CloseEditor();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnConfirmClicked(object sender, EventArgs e)
+        {
+            RunSelectionFlow();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnKeyPressed(object sender, KeyPressEventArgs e)
+        {
+            HandleKeyPress(e);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void OnLoadCompleted(object sender, EventArgs e)
+        {
+            // The form is reset first, so the loaded settings are applied to cleared inputs and
+            // are not overwritten afterwards.
+            ResetForm();
+            LoadXmlSettings();
+        }
+
+        /// <summary>
+        /// Builds a purchase receipt from the header fields and the grid rows, saves it and books
+        /// it into stock.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void RefreshRows(bool refreshAll)
+        {
+            if (StringTable.IsBlocked(416))
+            {
+                return;
+            }
+            // The checks run in this order: empty grid, then a missing key selection, then
+            // confirmation. Each one stops the save before a record is built.
+            if (GetRowCount(GetRows(itemsSource)) == 0)
+            {
+                ShowMessage(StringTable.Get(55176), StringTable.Get(55202), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
+            // An index of -1 means nothing is selected. Focus moves to the field so the user can
+            // fix it.
+            if (GetSelectedIndex(keyField) == -1)
+            {
+                ShowMessage(StringTable.Get(55210), StringTable.Get(55230), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                FocusControl(keyField);
+                return;
+            }
+            if (ShowMessage(StringTable.Get(55238), StringTable.Get(55256), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.No)
+            {
+                return;
+            }
+            PurchaseRecord record = new PurchaseRecord();
+            SetRecordNumber(record, GetFieldValue(Ruxel0aQTW));
+            SetRecordNode(record, GetFieldValue(nodeField));
+            SetRecordCount(record, ParseCount(GetText(countField)));
+            SetRecordKey(record, GetFieldValue(keyField));
+            SetRecordRemark(record, GetFieldValue(remarkField));
+            DateTime date = GetDateValue(dateField);
+            // Only the calendar date is stored. The time of day from the picker is dropped, so
+            // 14:30 on a given day is saved as midnight of that day.
+            SetRecordDate(record, date.Date);
+            // The flag is kept on the record and also decides below whether the form is cleared
+            // after saving.
+            SetRecordOption(record, refreshAll);
+            SetRecordName(record, NormalizeText(GetText(nameField)));
+            // All grid rows are copied into items before any stored data is touched. A read
+            // failure here leaves the existing receipt in place.
+            List<ProductItem> items = new List<ProductItem>();
+            IEnumerator enumerator = (IEnumerator)GetEnumerator(GetRows(itemsSource));
+            try
+            {
+                while (MoveNext(enumerator))
+                {
+                    DataGridViewRow row = (DataGridViewRow)GetCurrent(enumerator);
+                    ProductItem item = new ProductItem();
+                    // Every item takes the same receipt number as the header record, so the items
+                    // stay linked to this receipt.
+                    SetItemRecordNumber(item, GetFieldValue(Ruxel0aQTW));
+                    SetItemCode(item, ToText(GetCellValue(GetCell(GetCells(row), StringTable.Get(55266)))));
+                    SetItemName(item, ToText(GetCellValue(GetCell(GetCells(row), StringTable.Get(55274)))));
+                    SetItemSpecification(item, ToText(GetCellValue(GetCell(GetCells(row), StringTable.Get(55282)))));
+                    SetItemBarcode(item, ToText(GetCellValue(GetCell(GetCells(row), StringTable.Get(55294)))));
+                    SetPurchasePrice(item, ToSingle(GetCellValue(GetCell(GetCells(row), StringTable.Get(55302)))));
+                    SetUnit(item, ToText(GetCellValue(GetCell(GetCells(row), StringTable.Get(55312)))));
+                    // Quantity is read as an integer, while price, amount and retail price are
+                    // read as floats. Negative values pass through unchanged.
+                    SetQuantity(item, ToInt32(GetCellValue(GetCell(GetCells(row), StringTable.Get(55320)))));
+                    SetAmount(item, ToSingle(GetCellValue(GetCell(GetCells(row), StringTable.Get(55328)))));
+                    SetRetailPrice(item, ToSingle(GetCellValue(GetCell(GetCells(row), StringTable.Get(55336)))));
+                    SetCategory(item, ToText(GetCellValue(GetCell(GetCells(row), StringTable.Get(55346)))));
+                    SetBrand(item, ToText(GetCellValue(GetCell(GetCells(row), StringTable.Get(55354)))));
+                    items.Add(item);
+                }
+            }
+            finally
+            {
+                // This mirrors what foreach does. The enumerator is disposed only if it implements
+                // IDisposable, even when reading a row throws.
+                IDisposable disposable = enumerator as IDisposable;
+                if (disposable != null)
+                {
+                    DisposeObject(disposable);
+                }
+            }
+            // If a receipt with this number is already stored, it is removed before booking.
+            // Saving again therefore replaces the earlier receipt instead of adding its quantities
+            // to stock a second time.
+            if (FindReceipt(dataSource, GetFieldValue(Ruxel0aQTW)) != null)
+            {
+                RemoveExistingReceipt(gridControl, dataSource, record, filterEngine);
+            }
+            // Books the receipt and its items into stock. On failure the user is warned and the
+            // form keeps its entries, so the save can be retried. The success path continues
+            // below.
+            if (!((StoreTransactions)gridControl).ReceivePurchaseStock((ReceiptRepository)dataSource, record, (ProductRepository)filterEngine, items))
+            {
+                ShowMessage(StringTable.Get(55384), StringTable.Get(55398), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
+            ShowMessage(StringTable.Get(55362), StringTable.Get(55376), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            // Only a full save clears the form and notifies the list. A plain save leaves the
+            // entries on screen.
+            if (refreshAll)
+            {
+                ResetForm();
+                InvokeCallback(listField);
+            }
+        }
+
+        /// <summary>
+        /// Delegate.Combine returns the other delegate unchanged when either argument is null.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object CombineHandlers(object e, object o)
+        {
+            Delegate other = (Delegate)o;
+            return Delegate.Combine((Delegate)e, other);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool AlwaysTrue()
+        {
+            return true;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool AlwaysFalse()
+        {
+            return false;
+        }
+
+        /// <summary>
+        /// Delegate.Remove returns null once the last handler is removed.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object RemoveHandler(object e, object o)
+        {
+            Delegate value = (Delegate)o;
+            return Delegate.Remove((Delegate)e, value);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void ResetStaticCache()
+        {
+            StartupHelper.ResetCache();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void DrawRowNumber(object e, object o, object p)
+        {
+            ((SkenuoBlocs.SkDataGridView)e).绘制行号((DataGridView)o, (DataGridViewRowPostPaintEventArgs)p);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void DisposeObject(object e)
+        {
+            ((IDisposable)e).Dispose();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void DisposeContainer(object e, bool o)
+        {
+            ((ProductEditor)e).Dispose(o);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static RuntimeTypeHandle GetTypeHandleFromToken(int token)
+        {
+            return HandleResolver.ResolveTypeHandle(token);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Type GetTypeFromHandle(RuntimeTypeHandle e)
+        {
+            return Type.GetTypeFromHandle(e);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SuspendControlLayout(object e)
+        {
+            ((Control)e).SuspendLayout();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void BeginInitComboBox(object e)
+        {
+            ((KryptonComboBox)e).BeginInit();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void BeginInitVisualControl(object e)
+        {
+            ((VisualControl)e).BeginInit();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetSplitPanel1(object e)
+        {
+            return ((KryptonSplitContainer)e).Panel1;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetSplitPanel2(object e)
+        {
+            return ((KryptonSplitContainer)e).Panel2;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void BeginInitObject(object e)
+        {
+            ((ISupportInitialize)e).BeginInit();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SuspendLayoutOfControl(object e)
+        {
+            ((Control)e).SuspendLayout();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetDock(object e, DockStyle o)
+        {
+            ((Control)e).Dock = o;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void SetFont(object e, object o)
+        {
+            ((Control)e).Font = (Font)o;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetToolStripItems(object e)
+        {
+            return ((ToolStrip)e).Items;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void AddToolStripItems(object e, object o)
+        {
+            ((ToolStripItemCollection)e).AddRange((ToolStripItem[])o);
+        }
+    }
+}

@@ -1,0 +1,224 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace App.ProductSelection
+{
+    internal partial class ProductEditor : UserControl
+    {
+        internal void RebindItemGrid()
+        {
+            List<SupplierModels.Supplier> suppliers = new List<SupplierModels.Supplier>();
+            suppliers = ((ContactData.ContactRepository)productSource).GetAll();
+
+            Md6ZybpRZwRk0G7ix5q(remarkField, suppliers);
+            xD0OF8pe9wfXdTgd0MC(remarkField, Localization.StringTable.P04V6YILE29(54118));
+            ctcAIupT24irlHxvipN(remarkField, Localization.StringTable.P04V6YILE29(54126));
+        }
+
+        internal void ReloadPageData()
+        {
+            List<Contacts.ContactRecord> contacts = new List<Contacts.ContactRecord>();
+            contacts = ((ContactDataAccess.ContactRepository)pageSource).LoadContacts();
+
+            Md6ZybpRZwRk0G7ix5q(keyField, contacts);
+            xD0OF8pe9wfXdTgd0MC(keyField, Localization.StringTable.P04V6YILE29(54134));
+            ctcAIupT24irlHxvipN(keyField, Localization.StringTable.P04V6YILE29(54142));
+        }
+
+        private void OpenProductEditor()
+        {
+            Catalog.CatalogEntry entry = new Catalog.CatalogEntry();
+            // The entry is put in Add mode before the editor form is built from it.
+            ud8G6Qpj2LNRralilUT(entry, QueryModes.ItemKind.Add);
+            Catalog.CatalogEntry option = entry;
+            var f = new TelbeVio.Frm商品添修(option);
+            f.SelectionChanged += new TelbeVio.Frm商品添修.SelectionHandler(OnProductsChosen);
+            tL5VtlpfDvZoKadPs5j(f);
+        }
+
+        private void OnProductsChosen(List<Inventory6.E309hjWLDRBoAbbsRY> 选定商品集)
+        {
+            foreach (Inventory6.E309hjWLDRBoAbbsRY item in 选定商品集)
+            {
+                ExportRows(item, false);
+            }
+        }
+
+        internal void DeleteSelectedRows()
+        {
+            // With no rows selected the user is warned and the confirmation is never shown.
+            if (duiAdupMuAZ4a1mi6tT(KsxiOFpPlVPUOCmH8BA(itemsSource)) == 0)
+            {
+                ShowMessage(Localization.StringTable.P04V6YILE29(54150), Localization.StringTable.P04V6YILE29(54182), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
+
+            if (ShowMessage(Localization.StringTable.P04V6YILE29(54192), Localization.StringTable.P04V6YILE29(54226), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) != DialogResult.Yes)
+                return;
+
+            // This enumerates the selected rows and removes each from the grid's rows, disposing
+            // the enumerator afterwards even if a removal throws.
+            IEnumerator enumerator = (IEnumerator)OpenEnumerator(KsxiOFpPlVPUOCmH8BA(itemsSource));
+            try
+            {
+                while (AdvanceEnumerator(enumerator))
+                {
+                    DataGridViewRow row = (DataGridViewRow)ReadCurrent(enumerator);
+                    RemoveRow(GetRows(itemsSource), row);
+                }
+            }
+            finally
+            {
+                IDisposable disposable = enumerator as IDisposable;
+                if (disposable != null)
+                    DisposeObject(disposable);
+            }
+        }
+
+        internal void PromptSaveChanges()
+        {
+            if (ShowMessage(Localization.StringTable.P04V6YILE29(54236), Localization.StringTable.P04V6YILE29(54256), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) != DialogResult.Yes)
+                return;
+
+            // Only a confirmed answer clears the inputs and re-enables editing.
+            ClearInputs();
+            SetControlsEnabled(true);
+        }
+
+        private void SubmitPurchase()
+        {
+            if (ShowMessage(Localization.StringTable.P04V6YILE29(54266), Localization.StringTable.P04V6YILE29(54300), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) != DialogResult.Yes)
+                return;
+
+            DocumentModel.PurchaseRecord record = (DocumentModel.PurchaseRecord)LookupRecord(dataSource, GetText(Ruxel0aQTW));
+
+            // A missing or already audited record clears the inputs silently, with no validation
+            // and no message.
+            if (record == null || IsAudited(record))
+            {
+                ClearInputs();
+                return;
+            }
+
+            // On failed validation the inputs are kept so the user can correct them and submit
+            // again.
+            if (!ValidateOrder(gridControl, dataSource, record, filterEngine))
+            {
+                ShowMessage(Localization.StringTable.P04V6YILE29(54334), Localization.StringTable.P04V6YILE29(54348), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
+
+            ShowMessage(Localization.StringTable.P04V6YILE29(54310), Localization.StringTable.P04V6YILE29(54324), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            ClearInputs();
+        }
+
+        /// <summary>
+        /// 合计金额
+        /// </summary>
+        private void ComputeTotals()
+        {
+            double 金额 = 0d;
+            int 数量 = 0;
+            for (int i = 0; i < GetRowCount(GetRows(itemsSource)); i++)
+            {
+                // Each row adds its price cell, read as a double, times a quantity cell read as an
+                // int; rows of 2.5 × 4 and 3 × 2 give an amount of 16.
+                金额 += ConvertToDouble(GetCellValue(GetCellByName(GetCells(GetRowAt(GetRows(itemsSource), i)), Localization.StringTable.P04V6YILE29(54358))))
+                    * ConvertToInt(GetCellValue(GetCellByName(GetCells(GetRowAt(GetRows(itemsSource), i)), Localization.StringTable.P04V6YILE29(54368))));
+                // The item count sums a separate cell per row, so it need not match the multiplier
+                // used in the amount.
+                数量 += ConvertToInt(GetCellValue(GetCellByName(GetCells(GetRowAt(GetRows(itemsSource), i)), Localization.StringTable.P04V6YILE29(54376))));
+            }
+            // The quantity total goes to nameField and the formatted amount to countField.
+            lRMJnFSsRaEmrRCSU17(nameField, 数量.ToString());
+            lRMJnFSsRaEmrRCSU17(countField, 金额.ToString(Localization.StringTable.P04V6YILE29(54384)));
+        }
+
+        /// <summary>
+        /// The true and false branches are exact mirrors; a control added to one must be added to
+        /// the other with the opposite value.
+        /// </summary>
+        private void SetControlsEnabled(bool reset)
+        {
+            if (reset)
+            {
+                SetControlEnabled(remarkField, true);
+                SetControlEnabled(keyField, true);
+                SetControlEnabled(dateField, true);
+                SetControlEnabled(nodeField, true);
+                SetControlEnabled(keyword, true);
+                SetItemEnabled(printEnabled, true);
+                SetItemEnabled(deleteEnabled, true);
+                SetItemEnabled(editEnabled, true);
+                SetItemEnabled(exportEnabled, true);
+                SetItemEnabled(saveEnabled, true);
+                SetItemEnabled(RRnedhdKMy, true);
+                SetItemEnabled(refreshEnabled, true);
+                // These two take the inverse of the other controls' state.
+                pajKXsSEHjYY6BGlOAL(sourceInput, false);
+                pajKXsSEHjYY6BGlOAL(E7Ge20SSEX, false);
+            }
+            else
+            {
+                SetControlEnabled(remarkField, false);
+                SetControlEnabled(keyField, false);
+                SetControlEnabled(dateField, false);
+                SetControlEnabled(nodeField, false);
+                SetControlEnabled(keyword, false);
+                SetItemEnabled(printEnabled, false);
+                SetItemEnabled(deleteEnabled, false);
+                SetItemEnabled(editEnabled, false);
+                SetItemEnabled(exportEnabled, false);
+                SetItemEnabled(saveEnabled, false);
+                SetItemEnabled(RRnedhdKMy, false);
+                SetItemEnabled(refreshEnabled, false);
+                pajKXsSEHjYY6BGlOAL(sourceInput, true);
+                pajKXsSEHjYY6BGlOAL(E7Ge20SSEX, true);
+            }
+        }
+
+        /// <summary>
+        /// 清空输入
+        /// </summary>
+        private void ClearInputs()
+        {
+            pa507FSUCkpu51CrL9u(Ruxel0aQTW, SearchItems(sourceTable, x6qedqOz21abIquummj.NumberFormat.Default));
+            FocusTextBox(keyword);
+            pa507FSUCkpu51CrL9u(ToeenQh6Z4, Localization.StringTable.P04V6YILE29(54396));
+            RebindItemGrid();
+            ReloadPageData();
+            // The indexes are reset after both lists are rebound, so the fresh lists start with
+            // nothing selected.
+            SetComboIndex(keyField, -1);
+            SetComboIndex(remarkField, -1);
+            pa507FSUCkpu51CrL9u(nodeField, "");
+            ClearRows(GetRows(itemsSource));
+            // Only the date part of the current time is used, so the picker shows today at
+            // midnight.
+            SetPickerDate(dateField, GetNow().Date);
+        }
+
+        private void HandleKeyPress(KeyPressEventArgs e)
+        {
+            // Only Enter adds a product; every other key is ignored.
+            if (GetKeyChar(e) != '\r')
+                return;
+
+            Inventory6.E309hjWLDRBoAbbsRY 商品 = (Inventory6.E309hjWLDRBoAbbsRY)ResolveName(selectionBinder, TrimText(GetText(keyword)));
+            // With no match the keyword stays in the box for editing.
+            if (商品 == null)
+                return;
+
+            ExportRows(商品, false);
+            // The keyword is cleared only after a successful add.
+            pa507FSUCkpu51CrL9u(keyword, "");
+        }
+
+        private void InitializeBindings()
+        {
+            ShowOwnedDialog(new PurchaseReports.PurchaseReportForm(), this);
+        }
+    }
+}

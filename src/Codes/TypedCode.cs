@@ -1,0 +1,28 @@
+using System;
+
+namespace Codes
+{
+    /// <summary>
+    /// Renaming or retyping these private fields changes the serialized form, so earlier saved data
+    /// may no longer load.
+    /// </summary>
+    [Serializable]
+    class TypedCode
+    {
+        /// <summary>
+        /// The field type must also be serializable, or serializing this record fails.
+        /// </summary>
+        private x6qedqOz21abIquummj.NumberFormat codeType;
+        private String code;
+        public String 编号
+        {
+            get { return this.code; }
+            set { this.code = value; }
+        }
+        public x6qedqOz21abIquummj.NumberFormat 类型
+        {
+            get { return this.codeType; }
+            set { this.codeType = value; }
+        }
+    }
+}

@@ -1,0 +1,64 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Data.SqlServerCe;
+using Data.Access;
+using Data.Connections;
+
+namespace Database
+{
+    class ContactDataAccess
+    {
+       
+        SqlCeDatabaseManager dbManager;
+        private void initDB()
+        {
+            dbManager = new SqlCeDatabaseManager();
+        }
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        public ContactDataAccess()
+        {
+            initDB();
+        }
+   
+
+        /// <summary>
+        /// 读取数据表往来单位档案
+        /// </summary>
+        internal int ExecuteCommand() {
+            // count(ID) skips rows whose ID is null; an empty table gives 0 rather than null, so
+            // the int cast below holds.
+            string sql = "select count(ID) from 往来单位档案";
+
+            // Each call opens its own connection from the manager's connection string; none is
+            // shared between calls.
+            SqlCeConnection conn = new SqlCeConnection(dbManager.GetConnectionString());
+            try
+            {
+                return (int)SqlCeCommandHelper.ExecuteScalarOnConnection(sql, new List<SqlCeParameter>(), conn);
+            }
+            finally
+            {
+                // Disposing in finally closes the connection even when the command throws.
+                conn.Dispose();
+            }
+        }
+        internal void DeleteContact(int id)
+        {
+            string sql = "insert into 往来单位档案 (入库单ID)  values(@入库单ID)";
+            List<SqlCeParameter> ps = new List<SqlCeParameter>();
+            // The id is passed as a parameter instead of being joined into the SQL text.
+            ps.Add(new SqlCeParameter("@入库单ID", id));
+            SqlCeConnection conn = new SqlCeConnection(dbManager.GetConnectionString());
+            try
+            {
+                SqlCeCommandHelper.ExecuteNonQueryOnConnection(sql, ps, conn);
+            }
+            finally
+            {
+                conn.Dispose();
+            }
+        }
+    }
+}

@@ -1,0 +1,223 @@
+namespace ProductManagement
+{
+    using System;
+    using System.Collections;
+    using System.Collections.Generic;
+    using System.Drawing;
+    using System.Runtime.CompilerServices;
+    using System.Threading;
+    using System.Windows.Forms;
+    using System.Xml;
+    using ComponentFactory.Krypton.Toolkit;
+    using Categories;
+    using ImportConfig;
+
+    internal partial class DataGridForm : KryptonForm
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void InitializeGrid()
+        {
+            BuildProductGrid();
+            rmcoAHb3Fy();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void BuildProductGrid()
+        {
+            // The old item list is passed to this call before the field is replaced by the freshly
+            // loaded catalog.
+            uZVl3lcpSOjJsF363PJ(this.items);
+            this.items = ((pciZPgiIVNBkVf0tQs7.CategoryCatalog)this.dataSource).QQ44Au5NX1();
+            // Each catalog item is added to the combo box column that the string key selects from
+            // the grid's columns.
+            foreach (CategoryItem item in this.items)
+            {
+                BXToRPcWctn34PIsXW5(QxnFg7cdjObq0n1bZZL(Ve2WsWci5i4vdQuEqZm(SOVyp59xRZotJOkbo0G(this.grid), Localization.StringTable.P04V6YILE29(78918)) as KryptonDataGridViewComboBoxColumn), adjkyAcXsWp424uTXrZ(item));
+            }
+            // The size is set after the combo box has been filled, to 900 by 600.
+            Xy7aOxcmeeJeBFiPXHr(this, new Size(900, 600));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ExportProductsToXml()
+        {
+            XmlDocument document = new XmlDocument();
+            dfaVVAcBWVaYvgnp0CX(document, aLdYSwcAfQwbdFbMhZC(JfE8Ficycmb9bcW5FRL(), Localization.StringTable.P04V6YILE29(78926)));
+            // One child node is added under this node for each setting below, in the fixed order
+            // shown. Each one holds the ToString text of its value.
+            XmlNode node = (XmlNode)JRfBRGcOUlTm40f78Dh(document, Localization.StringTable.P04V6YILE29(78970));
+            qwalLpcZxFfK648mT6N(JRfBRGcOUlTm40f78Dh(node, Localization.StringTable.P04V6YILE29(79076)), AbJoPbcHx7XVWInFBkC(this.codeValue).ToString());
+            qwalLpcZxFfK648mT6N(JRfBRGcOUlTm40f78Dh(node, Localization.StringTable.P04V6YILE29(79096)), AbJoPbcHx7XVWInFBkC(this.typeValue).ToString());
+            qwalLpcZxFfK648mT6N(JRfBRGcOUlTm40f78Dh(node, Localization.StringTable.P04V6YILE29(79114)), AbJoPbcHx7XVWInFBkC(this.nameValue).ToString());
+            qwalLpcZxFfK648mT6N(JRfBRGcOUlTm40f78Dh(node, Localization.StringTable.P04V6YILE29(79126)), AbJoPbcHx7XVWInFBkC(this.remarkValue).ToString());
+            qwalLpcZxFfK648mT6N(JRfBRGcOUlTm40f78Dh(node, Localization.StringTable.P04V6YILE29(79158)), AbJoPbcHx7XVWInFBkC(this.priceValue).ToString());
+            qwalLpcZxFfK648mT6N(JRfBRGcOUlTm40f78Dh(node, Localization.StringTable.P04V6YILE29(79172)), AbJoPbcHx7XVWInFBkC(this.unitValue).ToString());
+            qwalLpcZxFfK648mT6N(JRfBRGcOUlTm40f78Dh(node, Localization.StringTable.P04V6YILE29(79184)), AbJoPbcHx7XVWInFBkC(this.statusValue).ToString());
+            qwalLpcZxFfK648mT6N(JRfBRGcOUlTm40f78Dh(node, Localization.StringTable.P04V6YILE29(79214)), AbJoPbcHx7XVWInFBkC(this.categoryValue).ToString());
+            qwalLpcZxFfK648mT6N(JRfBRGcOUlTm40f78Dh(node, Localization.StringTable.P04V6YILE29(79226)), AbJoPbcHx7XVWInFBkC(this.sortValue).ToString());
+            VafDb9ct8GOkAPhwqmH(document, aLdYSwcAfQwbdFbMhZC(JfE8Ficycmb9bcW5FRL(), Localization.StringTable.P04V6YILE29(79240)));
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ValidateGridRows()
+        {
+            // Stops before any row checks when the stored product count already exceeds the limit
+            // read from the resources, so nothing in the grid is looked at or imported.
+            if (NKRL0KcvIq4CjhbRuP4(((ProductRepository)this.valueReader).LoadAllProducts()) > vRi8dxcrUYE99eouF7i(pMgt8QckNx6OataCgYC(this.resources, Localization.StringTable.P04V6YILE29(79284))))
+            {
+                MessageBox.Show(pMgt8QckNx6OataCgYC(this.resources, Localization.StringTable.P04V6YILE29(79328)), Localization.StringTable.P04V6YILE29(79586), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
+
+            uDAe3OccUtj5gxfWOOK(this.grid);
+            // A count of one is treated as an empty grid. Every loop below stops one short of this
+            // same count, so the last row is never checked or counted.
+            if (SJXBqvc79YS8XbDRGIT(QT9Qm5c6MUHJHqTMSXS(this.grid)) - 1 == 0)
+            {
+                MessageBox.Show(Localization.StringTable.P04V6YILE29(79596), Localization.StringTable.P04V6YILE29(79628), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+
+            // Stays false once any cell in any row matches the empty string. The loop does not
+            // break early, so a single empty cell anywhere is enough to stop the import.
+            bool allFilled = true;
+            for (int row = 0; row < SJXBqvc79YS8XbDRGIT(QT9Qm5c6MUHJHqTMSXS(this.grid)) - 1; row++)
+            {
+                for (int column = 0; column < VgArjbcxI6k8iZTZb4u(SOVyp59xRZotJOkbo0G(this.grid)); column++)
+                {
+                    if (LLFVv0c5wTDnSPOQmpF(yjGtGDc1jTBkoZISWqZ(VJKRT8cq4Olsr64n7ej(fZ1C4tcbVDJ6VeamIlW(Mv3byVcJccBBoHGixmn(QT9Qm5c6MUHJHqTMSXS(this.grid), row)), column)), ""))
+                    {
+                        allFilled = false;
+                    }
+                }
+            }
+
+            if (!allFilled)
+            {
+                MessageBox.Show(Localization.StringTable.P04V6YILE29(79638), Localization.StringTable.P04V6YILE29(79690), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+
+            // For each row whose lookup through the value reader returns an existing product, a
+            // value is written into a cell of that row. The rows are still kept, so the import is
+            // not blocked at this step.
+            for (int row = 0; row < SJXBqvc79YS8XbDRGIT(QT9Qm5c6MUHJHqTMSXS(this.grid)) - 1; row++)
+            {
+                if (WwlncN6wUWnFgvFvwDv(this.valueReader, UfUZQuczEUcKmUpDwPh(Q4VhsPcgT68nlQnr4ac(WYM9eOcEFfHXjTgpdlM(fZ1C4tcbVDJ6VeamIlW(Mv3byVcJccBBoHGixmn(QT9Qm5c6MUHJHqTMSXS(this.grid), row)), Localization.StringTable.P04V6YILE29(79700))).ToString())) != null)
+                {
+                    k0EYt06sD9NxT9eTj7v(WYM9eOcEFfHXjTgpdlM(fZ1C4tcbVDJ6VeamIlW(Mv3byVcJccBBoHGixmn(QT9Qm5c6MUHJHqTMSXS(this.grid), row)), Localization.StringTable.P04V6YILE29(79708)), Localization.StringTable.P04V6YILE29(79716));
+                }
+            }
+
+            // Cells can change in the loop above, so they are checked again. allFilled is still
+            // true on entry, because the first check returns otherwise. This second pass shows its
+            // own message.
+            for (int row = 0; row < SJXBqvc79YS8XbDRGIT(QT9Qm5c6MUHJHqTMSXS(this.grid)) - 1; row++)
+            {
+                for (int column = 0; column < VgArjbcxI6k8iZTZb4u(SOVyp59xRZotJOkbo0G(this.grid)); column++)
+                {
+                    if (LLFVv0c5wTDnSPOQmpF(yjGtGDc1jTBkoZISWqZ(VJKRT8cq4Olsr64n7ej(fZ1C4tcbVDJ6VeamIlW(Mv3byVcJccBBoHGixmn(QT9Qm5c6MUHJHqTMSXS(this.grid), row)), column)), ""))
+                    {
+                        allFilled = false;
+                    }
+                }
+            }
+
+            if (!allFilled)
+            {
+                MessageBox.Show(Localization.StringTable.P04V6YILE29(79744), Localization.StringTable.P04V6YILE29(79782), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+
+            // The background thread is created only after the user answers Yes, so every earlier
+            // return leaves the product store untouched.
+            if (MessageBox.Show(Localization.StringTable.P04V6YILE29(79792), Localization.StringTable.P04V6YILE29(79826), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+            {
+                gJwCmO6hGH7mc4lNKVt(new Thread(new ThreadStart(ImportRowsInBackground)));
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ImportRowsInBackground()
+        {
+            // The invoker is handed over before any row is read, so it runs ahead of the first
+            // product being saved.
+            MethodInvoker invoker = new MethodInvoker(KNHot3tfSI);
+            awPR416Lpe9AKMZpGWi(this, invoker);
+            ProductRepository repository = new ProductRepository();
+            IEnumerator rows = (IEnumerator)V7SX1J6DZK31C2hBdF3(QT9Qm5c6MUHJHqTMSXS(this.grid));
+            try
+            {
+                while (pGCFUQ6Q9Plf3ejxFpC(rows))
+                {
+                    DataGridViewRow row = (DataGridViewRow)WcULlp6UWXhdV10pS5d(rows);
+                    // Rows that match this test are skipped before a product is built, so they add
+                    // nothing to the store and report no progress.
+                    if (m6p1qu64vVpG7PpKLQn(row))
+                    {
+                        continue;
+                    }
+
+                    Inventory6.E309hjWLDRBoAbbsRY product = new Inventory6.E309hjWLDRBoAbbsRY();
+                    // Each field is read by column key from the same row. Fields are set one after
+                    // another and the product is saved once, after all of them are set.
+                    Ngwj9c6lgt8CtEwfiSh(product, UfUZQuczEUcKmUpDwPh(khc6X06uT1ypGd0dTqb(Q4VhsPcgT68nlQnr4ac(WYM9eOcEFfHXjTgpdlM(fZ1C4tcbVDJ6VeamIlW(row), Localization.StringTable.P04V6YILE29(79836))))));
+                    LCet2g6IUnIvtkL6YGF(product, UfUZQuczEUcKmUpDwPh(khc6X06uT1ypGd0dTqb(Q4VhsPcgT68nlQnr4ac(WYM9eOcEFfHXjTgpdlM(fZ1C4tcbVDJ6VeamIlW(row), Localization.StringTable.P04V6YILE29(79844))))));
+                    atGVES68bvbQJlrZhHO(product, UfUZQuczEUcKmUpDwPh(khc6X06uT1ypGd0dTqb(Q4VhsPcgT68nlQnr4ac(WYM9eOcEFfHXjTgpdlM(fZ1C4tcbVDJ6VeamIlW(row), Localization.StringTable.P04V6YILE29(79852))))));
+                    DH8K9v6C0VdOlxpC35e(product, UfUZQuczEUcKmUpDwPh(khc6X06uT1ypGd0dTqb(Q4VhsPcgT68nlQnr4ac(WYM9eOcEFfHXjTgpdlM(fZ1C4tcbVDJ6VeamIlW(row), Localization.StringTable.P04V6YILE29(79860))))));
+                    gMFgI56YonSEQkXlsiY(product, UfUZQuczEUcKmUpDwPh(khc6X06uT1ypGd0dTqb(Q4VhsPcgT68nlQnr4ac(WYM9eOcEFfHXjTgpdlM(fZ1C4tcbVDJ6VeamIlW(row), Localization.StringTable.P04V6YILE29(79872))))));
+                    xkE1jH6oE0hiXaqHD6b(product, hIxruT6nSM1KHDMZiUg(Q4VhsPcgT68nlQnr4ac(WYM9eOcEFfHXjTgpdlM(fZ1C4tcbVDJ6VeamIlW(row), Localization.StringTable.P04V6YILE29(79880)))));
+                    zruR6s6VaQYgngVpXTr(product, hIxruT6nSM1KHDMZiUg(Q4VhsPcgT68nlQnr4ac(WYM9eOcEFfHXjTgpdlM(fZ1C4tcbVDJ6VeamIlW(row), Localization.StringTable.P04V6YILE29(79890)))));
+                    ASDqJ26Fv0lZZ2SIOre(product, UfUZQuczEUcKmUpDwPh(khc6X06uT1ypGd0dTqb(Q4VhsPcgT68nlQnr4ac(WYM9eOcEFfHXjTgpdlM(fZ1C4tcbVDJ6VeamIlW(row), Localization.StringTable.P04V6YILE29(79900))))));
+                    Ru0mqf6KVSsxHF4JdPM(product, UfUZQuczEUcKmUpDwPh(khc6X06uT1ypGd0dTqb(Q4VhsPcgT68nlQnr4ac(WYM9eOcEFfHXjTgpdlM(fZ1C4tcbVDJ6VeamIlW(row), Localization.StringTable.P04V6YILE29(79908))))));
+                    fk1kcM639qb72p4vAdk(repository, product);
+
+                    // Each saved row reports a step of 1 against a total taken from the same row
+                    // count the checks used. A false result only shows a message, and the loop
+                    // goes on with the next row.
+                    bool progressed = (bool)LZ3nPd6aqDqLMSkCQ1T(this, this.invokeTarget, new object[] { 1, SJXBqvc79YS8XbDRGIT(QT9Qm5c6MUHJHqTMSXS(this.grid)) - 1, Localization.StringTable.P04V6YILE29(79916) });
+                    if (!progressed)
+                    {
+                        MessageBox.Show(Localization.StringTable.P04V6YILE29(79946), Localization.StringTable.P04V6YILE29(79964), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    }
+                }
+            }
+            finally
+            {
+                // This mirrors what foreach does with an enumerator. It is disposed even when
+                // saving a product throws partway through the rows.
+                IDisposable disposable = rows as IDisposable;
+                if (disposable != null)
+                {
+                    WMVi4o9UJeZi9T14kdD(disposable);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Returns true on the first item whose 类别名 equals categoryName and stops there. An empty
+        /// list returns false.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private bool ContainsCategory(string categoryName, List<CategoryItem> 商品树型框列表)
+        {
+            bool found = false;
+            using (List<CategoryItem>.Enumerator enumerator = 商品树型框列表.GetEnumerator())
+            {
+                while (enumerator.MoveNext())
+                {
+                    CategoryItem item = enumerator.Current;
+                    // The category name of each item is compared exactly through Equals, so a
+                    // differing spelling does not count as a match.
+                    if (item.类别名.Equals(categoryName))
+                    {
+                        found = true;
+                        break;
+                    }
+                }
+            }
+
+            return found;
+        }
+    }
+}

@@ -1,0 +1,175 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+using Localization;
+using PurchaseData;
+using SkenuoBlocs;
+
+namespace TelbeVio
+{
+    public partial class Uc进货统计 : UserControl
+    {
+
+        /// <summary>
+        /// NoInlining keeps each handler as its own call frame instead of merging it into its
+        /// caller.
+        /// </summary>
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void OnQuickRangeChanged(object e, EventArgs o)
+        {
+            StartDatePicker.Value = DateSelector.DayStart;
+            EndDatePicker.Value = DateSelector.DayEnd;
+            // Each preset handler sets both pickers first and then refreshes, so the pickers show
+            // the new range by the time the grid and chart are rebuilt.
+            RefreshPurchaseStatistics();
+        }
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void OnMonthRangeChanged(object e, EventArgs o)
+        {
+            StartDatePicker.Value = DateSelector.MonthStart;
+            EndDatePicker.Value = DateSelector.MonthEnd;
+            RefreshPurchaseStatistics();
+        }
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void OnYearRangeChanged(object e, EventArgs o)
+        {
+            StartDatePicker.Value = DateSelector.YearStart;
+            EndDatePicker.Value = DateSelector.YearEnd;
+            RefreshPurchaseStatistics();
+        }
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void OnCustomRangeChanged(object e, EventArgs o)
+        {
+            StartDatePicker.Value = DateSelector.RangeStart;
+            EndDatePicker.Value = DateSelector.RangeEnd;
+            RefreshPurchaseStatistics();
+        }
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void ApplyWeekRangeToPickers(object e, EventArgs o)
+        {
+            // The same single date goes into both pickers, so start and end are equal after this
+            // handler runs.
+            DateTime date = DateSelector.Week;
+            EndDatePicker.Value = date;
+            StartDatePicker.Value = date;
+            RefreshPurchaseStatistics();
+        }
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void ApplyMonthRangeToPickers(object e, EventArgs o)
+        {
+            // As with the week handler, both pickers receive one shared value rather than a start
+            // and an end.
+            DateTime date = DateSelector.Month;
+            EndDatePicker.Value = date;
+            StartDatePicker.Value = date;
+            RefreshPurchaseStatistics();
+        }
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void OnFilterChangedA(object e, EventArgs o)
+        {
+            StartDatePicker.Value = DateSelector.WeekStart;
+            EndDatePicker.Value = DateSelector.WeekEnd;
+            RefreshPurchaseStatistics();
+        }
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void OnFilterChangedB(object e, EventArgs o)
+        {
+            StartDatePicker.Value = DateSelector.QuarterStart;
+            EndDatePicker.Value = DateSelector.QuarterEnd;
+            RefreshPurchaseStatistics();
+        }
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void ApplyYearRangeToPickers(object e, EventArgs o)
+        {
+            // Both pickers receive the one year value, giving an equal start and end.
+            DateTime date = DateSelector.Year;
+            EndDatePicker.Value = date;
+            StartDatePicker.Value = date;
+            RefreshPurchaseStatistics();
+        }
+
+
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void RefreshPurchaseStatistics()
+        {
+            // If chartMode matches none of the four cases, the caption stays empty and the header,
+            // chart title and Y axis all show no measure name.
+            string caption = string.Empty;
+            switch (chartMode)
+            {
+                case Uc进货统计.PurchaseChartMode.利润:
+                    caption = StringTable.GetString(71568);
+                    break;
+                case Uc进货统计.PurchaseChartMode.成本:
+                    caption = StringTable.GetString(71576);
+                    break;
+                case Uc进货统计.PurchaseChartMode.数量:
+                    caption = StringTable.GetString(71584);
+                    break;
+                case Uc进货统计.PurchaseChartMode.新品类:
+                    caption = StringTable.GetString(71592);
+                    break;
+            }
+            InventoryRepository repository = new InventoryRepository();
+            List<CategorySummary> summaries = new List<CategorySummary>();
+            // The range runs from today's midnight to one second before the next midnight. For
+            // example, on 5 March it covers 00:00:00 through 23:59:59 of that day.
+            summaries = repository.SummarizeByCategory(DateTime.Now.Date, DateTime.Now.Date.AddDays(1).AddSeconds(-1), caption);
+            PurchaseGrid.Columns[StringTable.GetString(71600)].HeaderText = caption;
+
+            // Each refresh replaces the grid's data source with a new collection instead of
+            // editing the old one.
+            SummaryBindingSource.DataSource = new BindingCollection<CategorySummary>(summaries);
+            // Quantity is summed as an int and Amount as a float. The two totals are shown
+            // separately in the two labels below.
+            int totalQuantity = 0;
+            float totalAmount = 0f;
+            TrendChart.Titles[StringTable.GetString(71610)].Text = StringTable.GetString(71626) + caption;
+            // Points are cleared before the loop so that repeated refreshes do not pile new points
+            // on top of the old series.
+            TrendChart.Series[StringTable.GetString(71632)].Points.Clear();
+            TrendChart.ChartAreas[StringTable.GetString(71650)].AxisY.Title = caption;
+            TrendChart.ChartAreas[StringTable.GetString(71674)].AxisX.Title = StringTable.GetString(71698);
+            foreach (CategorySummary summary in summaries)
+            {
+                // Whatever the selected measure, each point plots the category against its
+                // Quantity. The Y axis title, however, names the measure.
+                TrendChart.Series[StringTable.GetString(71706)].Points.AddXY(summary.Category, new object[] { summary.Quantity });
+                totalQuantity += summary.Quantity;
+                totalAmount += summary.Amount;
+            }
+
+            UserLabel.Text = totalQuantity.ToString();
+            TimeLabel.Text = totalAmount.ToString(StringTable.GetString(71724));
+        }
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void LoadPurchaseGridFromXml()
+        {
+            System.Xml.XmlDocument xmlDocument = new System.Xml.XmlDocument();
+            // With no resolver, the document does not fetch any external resources the settings
+            // file might reference.
+            xmlDocument.XmlResolver = null;
+            // Load throws if the settings file is missing or is not well-formed XML, and then no
+            // column width is applied.
+            xmlDocument.Load(Application.StartupPath + StringTable.GetString(71736));
+            System.Xml.XmlNode element = xmlDocument.SelectSingleNode(StringTable.GetString(71780));
+            // Each width needs its node to exist. SelectSingleNode returns null for a missing
+            // node, and reading InnerText on it then throws. Convert.ToInt32 throws on non-numeric
+            // text. The widths are set in order, so a failure part way leaves the earlier columns
+            // resized and the later ones unchanged.
+            DataColumn4.Width = Convert.ToInt32(element.SelectSingleNode(StringTable.GetString(71886)).InnerText);
+            DataColumn11.Width = Convert.ToInt32(element.SelectSingleNode(StringTable.GetString(71910)).InnerText);
+            DataColumn3.Width = Convert.ToInt32(element.SelectSingleNode(StringTable.GetString(71930)).InnerText);
+            DataColumn10.Width = Convert.ToInt32(element.SelectSingleNode(StringTable.GetString(71948)).InnerText);
+            DataColumn6.Width = Convert.ToInt32(element.SelectSingleNode(StringTable.GetString(71960)).InnerText);
+            MMapt3KSpX.Width = Convert.ToInt32(element.SelectSingleNode(StringTable.GetString(71992)).InnerText);
+            DataColumn8.Width = Convert.ToInt32(element.SelectSingleNode(StringTable.GetString(72006)).InnerText);
+            DataColumn5.Width = Convert.ToInt32(element.SelectSingleNode(StringTable.GetString(72018)).InnerText);
+            DataColumn12.Width = Convert.ToInt32(element.SelectSingleNode(StringTable.GetString(72030)).InnerText);
+            rLkpIlAKey.Width = Convert.ToInt32(element.SelectSingleNode(StringTable.GetString(72046)).InnerText);
+            DataColumn9.Width = Convert.ToInt32(element.SelectSingleNode(StringTable.GetString(72066)).InnerText);
+        }
+
+    }
+}

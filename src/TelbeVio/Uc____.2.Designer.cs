@@ -1,0 +1,197 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Xml;
+using Callbacks;
+using Catalog;
+using Customers;
+using Data;
+using Discounts;
+using ImportConfig;
+using Inventory6;
+using Localization;
+using Membership;
+using QueryModes;
+
+namespace TelbeVio
+{
+    partial class Uc商品销售
+    {
+        internal void SaveSaleToXml()
+        {
+            XmlDocument xmldoc;
+            XmlNode xmlnode;
+            xmldoc = new XmlDocument();
+            LoadXmlDocument(xmldoc, ConcatTwo(GetStartupPath(), StringTable.GetString(115590)));
+            xmlnode = SelectNode(xmldoc, StringTable.GetString(115634));
+            WriteInnerText(SelectNode(xmlnode, StringTable.GetString(115728)), ReadFillWeight(amountColumn).ToString());
+            WriteInnerText(SelectNode(xmlnode, StringTable.GetString(115746)), ReadFillWeight(columnQuantity).ToString());
+            WriteInnerText(SelectNode(xmlnode, StringTable.GetString(115758)), ReadFillWeight(columnSpec).ToString());
+            WriteInnerText(SelectNode(xmlnode, StringTable.GetString(115790)), ReadFillWeight(columnBatch).ToString());
+            WriteInnerText(SelectNode(xmlnode, StringTable.GetString(115804)), ReadFillWeight(discountColumn).ToString());
+            WriteInnerText(SelectNode(xmlnode, StringTable.GetString(115820)), ReadFillWeight(columnName).ToString());
+            WriteInnerText(SelectNode(xmlnode, StringTable.GetString(115832)), ReadFillWeight(columnExpiry).ToString());
+            WriteInnerText(SelectNode(xmlnode, StringTable.GetString(115862)), ReadFillWeight(priceColumn).ToString());
+            WriteInnerText(SelectNode(xmlnode, StringTable.GetString(115882)), ReadFillWeight(quantityColumn).ToString());
+            WriteInnerText(SelectNode(xmlnode, StringTable.GetString(115908)), ReadFillWeight(columnUnit).ToString());
+            WriteInnerText(SelectNode(xmlnode, StringTable.GetString(115928)), ReadFillWeight(codeColumn).ToString());
+            SaveXmlDocument(xmldoc, ConcatTwo(GetStartupPath(), StringTable.GetString(115944)));
+        }
+        private void HandleKeyPress(KeyPressEventArgs e)
+        {
+            if (GetKeyChar(e) == '\r')
+            {
+                ProcessEnteredCode();
+            }
+        }
+        private void ShowItemSelector()
+        {
+            CatalogEntry 购物篮窗口 = new CatalogEntry();
+            AssignItemKind(购物篮窗口, ItemKind.Goods);
+            ProductPickerForm 多选商品主窗口 = new ProductPickerForm(购物篮窗口);
+            AttachChangeHandler(多选商品主窗口, new ProductPickerForm.ProductsSelectedHandler(ApplySelectedItems));
+            ShowDialogOn(多选商品主窗口, this);
+        }
+        private void ApplySelectedItems(List<ProductInfo> 选中商品集)
+        {
+            float _数量;
+            foreach (ProductInfo 选中商品 in 选中商品集)
+            {
+                _数量 = CalculateLineAmount(选中商品);
+                BuildSaleRecordXml(选中商品, _数量);
+            }
+        }
+        private void RefreshTotalLabel()
+        {
+            SetText(statusLabel2, ConcatThree(GetCurrentTime().ToString(), StringTable.GetString(115988), GetWeekday(avh1L6lngy, GetCurrentTime())));
+        }
+        private void ShowMemberSwipeForm()
+        {
+            Frm会员刷卡 窗口;
+            窗口 = new Frm会员刷卡();
+            窗口.MemberSwiped += new Frm会员刷卡.MemberSwipedHandler(OnMemberSwiped);
+            ShowDialogOn(窗口, this);
+        }
+        private void OnMemberSwiped(MemberRecord 香菜)
+        {
+            OnMemberSelected(香菜);
+        }
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            switch (keyData)
+            {
+                case Keys.Delete:
+                    ClickToolStripItem(deleteItemButton);
+                    break;
+                case Keys.F3:
+                    ShowMemberSelectForm();
+                    break;
+                case Keys.F4:
+                    ShowMemberSwipeForm();
+                    break;
+                case Keys.F9:
+                    ClickToolStripItem(exportToolButton);
+                    break;
+                case Keys.F8:
+                    ClickToolStripItem(addToolButton);
+                    break;
+                case Keys.Subtract:
+                    if (GetCount(GetSelectedRows(salesGrid)) != 0)
+                    {
+                        SetCellValue(GetCellByName(GetCells(GetRowAt(GetSelectedRows(salesGrid), 0)), StringTable.GetString(116010)), ToNumber(GetCellValue(GetCellByName(GetCells(GetRowAt(GetSelectedRows(salesGrid), 0)), StringTable.GetString(116018)))) - 1);
+                    }
+                    break;
+                case Keys.Add:
+                    if (GetCount(GetSelectedRows(salesGrid)) != 0)
+                    {
+                        SetCellValue(GetCellByName(GetCells(GetRowAt(GetSelectedRows(salesGrid), 0)), StringTable.GetString(115994)), ToNumber(GetCellValue(GetCellByName(GetCells(GetRowAt(GetSelectedRows(salesGrid), 0)), StringTable.GetString(116002)))) + 1);
+                    }
+                    break;
+                case Keys.F7:
+                    ClickToolStripItem(discountButton);
+                    break;
+                case Keys.F6:
+                    ShowItemSelector();
+                    break;
+                case Keys.F5:
+                    ClickButton(searchButton);
+                    break;
+                case Keys.F10:
+                    ConfirmClearGrid();
+                    break;
+                case Keys.F11:
+                    StartProcess(StringTable.GetString(116026));
+                    break;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+        private void OnRefreshRequested(object e, EventArgs o)
+        {
+            RefreshTotalLabel();
+        }
+        private void OnSubmitClick(object e, EventArgs o)
+        {
+            SubmitSale();
+        }
+        private void OnClearSaleClick(object e, EventArgs o)
+        {
+            ConfirmClearGrid();
+        }
+        private void OnPrintClick(object e, EventArgs o)
+        {
+            ConfirmSale();
+        }
+        private void OnDiscountClick(object e, EventArgs o)
+        {
+            OpenSaleEditor();
+        }
+        private void ValidateQuantityInput(object e, EventArgs o)
+        {
+            if (GetCount(GetSelectedRows(salesGrid)) != 0)
+            {
+                SetClipboardData(GetCellValue(GetCellByName(GetCells(GetRowAt(GetSelectedRows(salesGrid), 0)), StringTable.GetString(116046))).ToString());
+            }
+        }
+        private void OnResetClick(object e, EventArgs o)
+        {
+            ConfirmClearGrid();
+        }
+        private void OnPrintButtonClick(object e, EventArgs o)
+        {
+            ConfirmSale();
+        }
+        private void OnSettleCheckout(object e, EventArgs o)
+        {
+            MemberRepository 会员库;
+            CustomerRepository 客户库;
+            DiscountRecord 折扣;
+            会员库 = new MemberRepository();
+            if (ResolveLookupValue(会员库, TrimText(GetText(XpCKberDxW))) != null)
+            {
+                客户库 = new CustomerRepository();
+                折扣 = (DiscountRecord)FindDiscount(客户库, GetText(ProductNameLabel));
+                if (折扣 != null)
+                {
+                    SetCellValue(GetCellByName(GetCells(GetRowAt(GetSelectedRows(salesGrid), 0)), StringTable.GetString(116054)), GetDiscountRate(折扣));
+                    SetCellValue(GetCellByName(GetCells(GetRowAt(GetSelectedRows(salesGrid), 0)), StringTable.GetString(116062)), StringTable.GetString(116070));
+                }
+            }
+            RefreshTotals();
+        }
+        private void UpdateCartRow(object e, EventArgs o)
+        {
+            ProductInfo 商品;
+            if (GetCount(GetSelectedRows(salesGrid)) == 0)
+            {
+                return;
+            }
+            商品 = new ProductRepository().GetProductByCode(GetCellValue(GetCellAt(GetCells(GetRowAt(GetSelectedRows(salesGrid), 0)), 0)).ToString());
+            if (商品 != null)
+            {
+                SetCellValue(GetCellByName(GetCells(GetRowAt(GetSelectedRows(salesGrid), 0)), StringTable.GetString(116082)), GetProductPrice(商品));
+                SetCellValue(GetCellByName(GetCells(GetRowAt(GetSelectedRows(salesGrid), 0)), StringTable.GetString(116090)), StringTable.GetString(116098));
+            }
+            RefreshTotals();
+        }
+    }
+}

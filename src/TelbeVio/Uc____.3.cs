@@ -1,0 +1,272 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using SkenuoBlocs;
+
+namespace TelbeVio
+{
+    public partial class Uc销售明细 : UserControl
+    {
+        //默认刷新
+        private void OnFilterSettingsChanged(object e, EventArgs o)
+        {
+            EndDatePicker.Value = DateHelper.FirstDayOfMonth;
+            StartDatePicker.Value = DateHelper.DateTime2;
+            // A non-empty search box takes priority, so the current search stays applied after the
+            // dates change.
+            if (!string.IsNullOrEmpty(SearchTextBox.Text))
+            {
+                FilterByBillNo(SearchTextBox.Text);
+                return;
+            }
+            LoadSalesDetails();
+        }
+
+        private void OnDateRangeReset(object e, EventArgs o)
+        {
+            EndDatePicker.Value = DateHelper.FirstDayOfMonth;
+            StartDatePicker.Value = DateHelper.DateTime2;
+            if (string.IsNullOrEmpty(SearchTextBox.Text)) { LoadSalesDetails(); return; }
+            FilterByBillNo(SearchTextBox.Text);
+        }
+
+        private void OnDateRangeApplied(object e, EventArgs o)
+        {
+            EndDatePicker.Value = DateHelper.FirstDayOfMonth;
+            StartDatePicker.Value = DateHelper.DateTime2;
+            if (string.IsNullOrEmpty(SearchTextBox.Text)) { LoadSalesDetails(); return; }
+            FilterByBillNo(SearchTextBox.Text);
+        }
+
+        private void OnDateRangeChecked(object e, EventArgs o)
+        {
+            EndDatePicker.Value = DateHelper.Today2;
+            StartDatePicker.Value = DateHelper.Today2;
+            if (string.IsNullOrEmpty(SearchTextBox.Text))
+            {
+                LoadSalesDetails();
+            }
+            else
+            {
+                FilterByBillNo(SearchTextBox.Text);
+            }
+        }
+
+        private void OnTodayRangeSelected(object e, EventArgs o)
+        {
+            StartDatePicker.Value = DateHelper.YesterdayDay2;
+            EndDatePicker.Value = DateHelper.YesterdayDay2;
+            if (string.IsNullOrEmpty(SearchTextBox.Text))
+            {
+                LoadSalesDetails();
+            }
+            else
+            {
+                FilterByBillNo(SearchTextBox.Text);
+            }
+        }
+
+        private void OnWeekRangeSelected(object e, EventArgs o)
+        {
+            StartDatePicker.Value = DateHelper.TomorrowDay2;
+            EndDatePicker.Value = DateHelper.TomorrowDay2;
+            if (string.IsNullOrEmpty(SearchTextBox.Text))
+            {
+                LoadSalesDetails();
+            }
+            else
+            {
+                FilterByBillNo(SearchTextBox.Text);
+            }
+        }
+
+        private void OnStartDateSelected(object e, EventArgs o)
+        {
+            EndDatePicker.Value = DateHelper.FirstDayOfMonth;
+            StartDatePicker.Value = DateHelper.DateTime2;
+            if (string.IsNullOrEmpty(SearchTextBox.Text))
+            {
+                LoadSalesDetails();
+                return;
+            }
+            FilterByBillNo(SearchTextBox.Text);
+        }
+
+        private void OnMonthRangeSelected(object e, EventArgs o)
+        {
+            EndDatePicker.Value = DateHelper.FirstDayOfMonth;
+            StartDatePicker.Value = DateHelper.EndDateOfMonth;
+            if (string.IsNullOrEmpty(SearchTextBox.Text))
+            {
+                LoadSalesDetails();
+                return;
+            }
+            FilterByBillNo(SearchTextBox.Text);
+        }
+
+        private void OnYearRangeSelected(object e, EventArgs o)
+        {
+            var date = DateHelper.EndDateOfYear;
+            StartDatePicker.Value = date;
+            EndDatePicker.Value = date;
+            if (string.IsNullOrEmpty(SearchTextBox.Text))
+            {
+                LoadSalesDetails();
+                return;
+            }
+            FilterByBillNo(SearchTextBox.Text);
+        }
+
+        /// <summary>
+        /// Only the Enter key triggers a search; other keys just edit the text.
+        /// </summary>
+        private void OnSearchKeyPress(object e, KeyPressEventArgs o)
+        {
+            //如果是回车键的执行事件
+            if (o.KeyChar == '\r')
+            {
+                //同时输入条件不为空时搜索
+                if (!string.IsNullOrEmpty(SearchTextBox.Text))
+                {
+                    FilterByBillNo(SearchTextBox.Text);
+                }
+                else
+                {
+                    // Pressing Enter with an empty box shows the full, unfiltered list.
+                    LoadSalesDetails();
+                }
+            }
+        }
+
+        #region Loaded
+
+        private List<Sales2.SalesRecord> LoadSalesDetails()
+        {
+            ItemBindingSource.DataSource = null;
+            DetailGrid.AutoGenerateColumns = false;
+            var p销售清单 = new List<s14liw0vfxOjpZf6wZ0.SaleRecord>();
+            var p销售明细 = new Retail.Sales.SalesRecordRepository();
+
+            // The query always covers the current day only, whatever the pickers show: from
+            // midnight to one second before the next midnight, so 00:00:00 through 23:59:59.
+            var now = DateTime.Now;
+            var date1 = now.Date;
+            now = DateTime.Now;
+            now = now.Date;
+            now = now.AddDays(1);
+            // Next midnight minus one second keeps the range inclusive without reaching into the
+            // following day.
+            DateTime date2 = now.AddSeconds(-1);
+            p销售清单 = p销售明细.GetRecordsByDateRange(date1, date2);
+            // A null result ends here with null and the grid stays unbound; FilterByBillNo treats
+            // null as "no sales" and binds an empty list.
+            if (p销售清单 == null) { return null; }
+
+            //数量
+            int num5 = 0;
+            // Revenue is kept as float, so large totals can lose cents.
+            float num6 = 0;
+
+            var p明细信息 = new List<Sales2.SalesRecord>();
+            var p读写明细 = new Inventory3.ProductRepository();
+            foreach (var 单 in p销售清单)
+            {
+                var p销售商品 = new List<Inventory2.Product>();
+                //销售单中销售的商品
+                foreach (Inventory2.Product 商品 in p读写明细.GetProductsByKey(单.单号))
+                {
+                    var i = new Sales2.SalesRecord
+                    {
+                        日期 = 单.日期,
+                        单号 = 单.单号,
+                        营业员 = 单.营业员,
+                        商品编码 = 商品.商品编码,
+                        名称 = 商品.名称,
+                        规格型号 = 商品.规格型号,
+                        颜色 = 商品.颜色,
+                        数量 = 商品.数量,
+                        单位 = 商品.单位,
+                        原价 = 商品.原价,
+                        折扣 = 商品.折扣,
+                        售价 = 商品.售价,
+                        金额 = 商品.金额,
+                        备注 = 商品.备注
+                    };
+                    p明细信息.Add(i);
+                }
+                //计算数量
+                num5 = num5 + 单.数量;
+                num6 = num6 + 单.售价;
+            }
+
+            // Rows are bound through a BindingCollection so the grid sees the full list built
+            // above.
+            DetailBindingSource.DataSource = new SkenuoBlocs.BindingCollection<Sales2.SalesRecord>(p明细信息);
+            //销售数量
+            StatusCountLabel.Text = num5.ToString();
+            //销售额
+            StatusMessageLabel.Text = num6.ToString(Localization.StringTable.P04V6YILE29(12424));
+            return p明细信息;
+        }
+        #endregion
+        #region Search
+        private void FilterByBillNo(string e)
+        {
+            // The search text is handed to the filter, and its predicate r decides which detail
+            // rows match.
+            var filter = new BillNoFilter();
+            filter.string_0 = e;
+            // Every search reloads the day's details first, so results always reflect the current
+            // data rather than the last filtered set.
+            var p数据 = LoadSalesDetails();
+
+            //如果没有销售数据
+            if (p数据 == null)
+            {
+                SetBindingDataSource(DetailBindingSource, new SkenuoBlocs.BindingCollection<Sales2.SalesRecord>(new List<Sales2.SalesRecord>()));
+                return;
+            }
+            // FindAll returns a new list; an empty result binds an empty grid rather than leaving
+            // old rows shown.
+            var r = p数据.FindAll(new Predicate<Sales2.SalesRecord>(filter.r));
+            SetBindingDataSource(DetailBindingSource, new SkenuoBlocs.BindingCollection<Sales2.SalesRecord>(r));
+        }
+        #endregion
+
+        /// <summary>
+        /// Hides the two columns and saves that choice to the configuration file so it survives a
+        /// restart.
+        /// </summary>
+        private void ApplyColumnVisibility()
+        {
+            // The two menu items are always set opposite to each other, so only one of them is
+            // checked at a time.
+            PBWJumuFgC8GD9iLwYM(MenuItem7, true);
+            PBWJumuFgC8GD9iLwYM(MenuItem8, false);
+            HNI5RvuKEDt1aqBHCb1(Column15, false);
+            HNI5RvuKEDt1aqBHCb1(Column22, false);
+            // The file is loaded before the node is changed so the save keeps the rest of the
+            // stored settings.
+            LoadXmlDocument(ConfigDocument, HAuxt2DguZnrr5FFflJ() + Localization.StringTable.P04V6YILE29(12436));
+            SetNodeText(SelectXmlNode(ConfigDocument, Localization.StringTable.P04V6YILE29(12480)), Localization.StringTable.P04V6YILE29(12582));
+            SaveXmlDocument(ConfigDocument, HAuxt2DguZnrr5FFflJ() + Localization.StringTable.P04V6YILE29(12594));
+        }
+
+        /// <summary>
+        /// Mirror of ApplyColumnVisibility: shows the two columns again, flips the menu items back
+        /// and saves the setting.
+        /// </summary>
+        private void RestoreColumnLayout()
+        {
+            PBWJumuFgC8GD9iLwYM(MenuItem8, true);
+            PBWJumuFgC8GD9iLwYM(MenuItem7, false);
+            HNI5RvuKEDt1aqBHCb1(Column15, true);
+            HNI5RvuKEDt1aqBHCb1(Column22, true);
+            // The file is read again here rather than reusing the earlier document, so changes
+            // written elsewhere are not overwritten.
+            LoadXmlDocument(ConfigDocument, HAuxt2DguZnrr5FFflJ() + Localization.StringTable.P04V6YILE29(12638));
+            SetNodeText(SelectXmlNode(ConfigDocument, Localization.StringTable.P04V6YILE29(12682)), Localization.StringTable.P04V6YILE29(12784));
+            SaveXmlDocument(ConfigDocument, HAuxt2DguZnrr5FFflJ() + Localization.StringTable.P04V6YILE29(12798));
+        }
+    }
+}

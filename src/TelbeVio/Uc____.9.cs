@@ -1,0 +1,148 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+using ComponentFactory.Krypton.Toolkit;
+using ObdaviaBlocs;
+using App.Inventory;
+using PurchaseData;
+using Localization;
+
+namespace TelbeVio
+{
+	public partial class Uc进货统计 : UserControl
+	{
+		private BindingSource SummaryBindingSource;
+		private BindingSource RecordsBindingSource;
+		private KryptonButton SearchButton;
+		private Chart TrendChart;
+		private KryptonDataGridView PurchaseGrid;
+		private KryptonDataGridView DetailGrid;
+		private KryptonDateTimePicker EndDatePicker;
+		private KryptonDateTimePicker StartDatePicker;
+		private PurchaseChartMode chartMode;
+		private IContainer components;
+		private KryptonGroupBox FilterGroup;
+		private KryptonLabel TitleLabel;
+		private KryptonLabel SubtitleLabel;
+		private KryptonLabel StatusLabel;
+		private KryptonSplitContainer MainSplitter;
+		private KryptonSplitContainer LeftSplitter;
+		private KryptonSplitContainer RightSplitter;
+		private KryptonSplitContainer BottomSplitter;
+		private KryptonLinkLabel QuickLink1;
+		private KryptonLinkLabel QuickLink2;
+		private KryptonLinkLabel QuickLink3;
+		private KryptonLinkLabel QuickLink4;
+		private KryptonLinkLabel QuickLink5;
+		private KryptonLinkLabel QuickLink6;
+		private KryptonLinkLabel QuickLink7;
+		private KryptonLinkLabel QuickLink8;
+		private KryptonLinkLabel QuickLink9;
+		private KryptonRadioButton RadioOption1;
+		private KryptonRadioButton RadioOption2;
+		private KryptonRadioButton RadioOption3;
+		private KryptonRadioButton RadioOption4;
+		private SkDataGridView SummaryGrid;
+		private SkDateTime DateSelector;
+		private StatusStrip StatusBar;
+		private ToolStripSeparator StatusSeparator;
+		private ToolStripStatusLabel StatusMessage;
+		private ToolStripStatusLabel RecordCountLabel;
+		private ToolStripStatusLabel TimeLabel;
+		private ToolStripStatusLabel UserLabel;
+		private DataGridViewTextBoxColumn DataColumn1;
+		private DataGridViewTextBoxColumn DataColumn2;
+		private DataGridViewTextBoxColumn DataColumn3;
+		private DataGridViewTextBoxColumn DataColumn4;
+		private DataGridViewTextBoxColumn DataColumn5;
+		private DataGridViewTextBoxColumn DataColumn6;
+		private DataGridViewTextBoxColumn DataColumn7;
+		private DataGridViewTextBoxColumn DataColumn8;
+		private DataGridViewTextBoxColumn DataColumn9;
+		private DataGridViewTextBoxColumn DataColumn10;
+		private DataGridViewTextBoxColumn DataColumn11;
+		private DataGridViewTextBoxColumn DataColumn12;
+		private DataGridViewTextBoxColumn DataColumn13;
+		private DataGridViewTextBoxColumn DataColumn14;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public Uc进货统计()
+		{
+			this.components = null;
+			// These two grids are created before InitializeComponent, which wires them into the
+			// layout and events.
+			this.SummaryGrid = new SkDataGridView();
+			this.DateSelector = new SkDateTime();
+			this.InitializeComponent();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void ShowEmptyWarning(object sender, EventArgs e)
+		{
+			// The warning is modal, so the statistics refresh only runs after the user closes it.
+			MessageBox.Show(StringTable.Get(69776), StringTable.Get(69804), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			this.RefreshPurchaseStatistics();
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void LoadRecords(object sender, DataGridViewCellEventArgs e)
+		{
+			// RowIndex is -1 when the column header is clicked; there is no data row to read then,
+			// so nothing is loaded.
+			if (e.RowIndex == -1)
+			{
+				return;
+			}
+			InventoryRepository repository = new InventoryRepository();
+			// Only the date parts of the pickers are used, so the time of day shown in the picker
+			// never narrows the range.
+			DateTime startDate = this.StartDatePicker.Value.Date;
+			// Inclusive end of the selected day: the date at midnight plus one day minus one
+			// second, e.g. a pick of the 5th gives the 5th at 23:59:59, so records from the whole
+			// end day are matched.
+			DateTime endDate = this.EndDatePicker.Value.Date.AddDays(1d).AddSeconds(-1d);
+			List<Product> records = repository.QueryStockTransactions(
+				startDate,
+				endDate,
+				(string)this.PurchaseGrid.Columns[StringTable.Get(69814)].Tag,
+				(string)this.PurchaseGrid.Rows[e.RowIndex].Cells[StringTable.Get(69824)].Value);
+			// Replacing the DataSource rebinds the detail list, discarding records from any
+			// earlier click.
+			this.RecordsBindingSource.DataSource = new BindingCollection<Product>((IList<Product>)records);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnSummaryRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
+		{
+			this.SyncRowPostPaint(this.SummaryGrid, this.PurchaseGrid, e);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnDetailCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
+		{
+			// Column 0 of the summary grid drives how the detail grid's cells are painted.
+			this.SyncCellPainting(this.SummaryGrid, 0, this.DetailGrid, e);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnDetailRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
+		{
+			this.SyncRowPostPaint(this.SummaryGrid, this.DetailGrid, e);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		protected override void Dispose(bool disposing)
+		{
+			// components is only disposed when Dispose is called explicitly and the designer
+			// created it.
+			if (disposing && this.components != null)
+			{
+				this.components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+	}
+}

@@ -1,0 +1,617 @@
+namespace TelbeVio
+{
+    partial class Frm员工及供应商
+    {
+        #region Windows 窗体设计器生成的代码
+
+        /// <summary>
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Frm员工及供应商));
+            this.detailPanel = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
+            this.mainTabControl = new SkenuoBlocs.TabControlEx();
+            this.supplierTab = new System.Windows.Forms.TabPage();
+            this.contactTextBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
+            this.bankTextBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
+            this.nameTextBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
+            this.dutyTextBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
+            this.addressTextBox2 = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
+            this.accountTextBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
+            this.bankLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.accountLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.codeLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.searchLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.phoneLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.contactLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.listGrid = new ComponentFactory.Krypton.Toolkit.KryptonDataGridView();
+            this.remarkColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.bankColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.employeeNameColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.statusColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.accountColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.updatedColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.resignedColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.bindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.supplierToolStrip = new System.Windows.Forms.ToolStrip();
+            this.personAddButton = new System.Windows.Forms.ToolStripButton();
+            this.personSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.personDeleteButton = new System.Windows.Forms.ToolStripButton();
+            this.personSeparator2 = new System.Windows.Forms.ToolStripSeparator();
+            this.supplierEditButton = new System.Windows.Forms.ToolStripButton();
+            this.personTab = new System.Windows.Forms.TabPage();
+            this.addressTextBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
+            this.idCardTextBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
+            this.nameTextBox2 = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
+            this.idTextBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
+            this.personNameTextBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
+            this.nameLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.addressLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.hireDateLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.remarkLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.numberLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.mainGrid = new ComponentFactory.Krypton.Toolkit.KryptonDataGridView();
+            this.emailColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.codeColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.addressColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.contactColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.phoneColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.nameColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.recordBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.personToolStrip = new System.Windows.Forms.ToolStrip();
+            this.addButton = new System.Windows.Forms.ToolStripButton();
+            this.supplierSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.personEditButton = new System.Windows.Forms.ToolStripButton();
+            this.supplierSeparator2 = new System.Windows.Forms.ToolStripSeparator();
+            this.supplierAddButton = new System.Windows.Forms.ToolStripButton();
+            this.errorProvider = new System.Windows.Forms.ErrorProvider(this.components);
+            ((System.ComponentModel.ISupportInitialize)(this.detailPanel)).BeginInit();
+            this.detailPanel.SuspendLayout();
+            this.mainTabControl.SuspendLayout();
+            this.supplierTab.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.listGrid)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
+            this.supplierToolStrip.SuspendLayout();
+            this.personTab.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.mainGrid)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.recordBindingSource)).BeginInit();
+            this.personToolStrip.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // detailPanel
+            // 
+            this.detailPanel.Controls.Add(this.mainTabControl);
+            this.detailPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.detailPanel.Location = new System.Drawing.Point(0, 0);
+            this.detailPanel.Name = "detailPanel";
+            this.detailPanel.Size = new System.Drawing.Size(766, 443);
+            this.detailPanel.TabIndex = 7;
+            // 
+            // mainTabControl
+            // 
+            this.mainTabControl.ArrowColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(79)))), ((int)(((byte)(125)))));
+            this.mainTabControl.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(187)))), ((int)(((byte)(206)))), ((int)(((byte)(230)))));
+            this.mainTabControl.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(223)))), ((int)(((byte)(235)))), ((int)(((byte)(247)))));
+            this.mainTabControl.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(152)))), ((int)(((byte)(170)))), ((int)(((byte)(188)))));
+            this.mainTabControl.Controls.Add(this.supplierTab);
+            this.mainTabControl.Controls.Add(this.personTab);
+            this.mainTabControl.ItemSize = new System.Drawing.Size(54, 30);
+            this.mainTabControl.Location = new System.Drawing.Point(3, 3);
+            this.mainTabControl.Multiline = true;
+            this.mainTabControl.Name = "mainTabControl";
+            this.mainTabControl.SelectedIndex = 0;
+            this.mainTabControl.Size = new System.Drawing.Size(760, 437);
+            this.mainTabControl.TabIndex = 1;
+            // 
+            // supplierTab
+            // 
+            this.supplierTab.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(187)))), ((int)(((byte)(206)))), ((int)(((byte)(230)))));
+            this.supplierTab.Controls.Add(this.contactTextBox);
+            this.supplierTab.Controls.Add(this.bankTextBox);
+            this.supplierTab.Controls.Add(this.nameTextBox);
+            this.supplierTab.Controls.Add(this.dutyTextBox);
+            this.supplierTab.Controls.Add(this.addressTextBox2);
+            this.supplierTab.Controls.Add(this.accountTextBox);
+            this.supplierTab.Controls.Add(this.bankLabel);
+            this.supplierTab.Controls.Add(this.accountLabel);
+            this.supplierTab.Controls.Add(this.codeLabel);
+            this.supplierTab.Controls.Add(this.searchLabel);
+            this.supplierTab.Controls.Add(this.phoneLabel);
+            this.supplierTab.Controls.Add(this.contactLabel);
+            this.supplierTab.Controls.Add(this.listGrid);
+            this.supplierTab.Controls.Add(this.supplierToolStrip);
+            this.supplierTab.Location = new System.Drawing.Point(4, 34);
+            this.supplierTab.Name = "supplierTab";
+            this.supplierTab.Padding = new System.Windows.Forms.Padding(3);
+            this.supplierTab.Size = new System.Drawing.Size(752, 399);
+            this.supplierTab.TabIndex = 5;
+            this.supplierTab.Text = "员工信息";
+            // 
+            // contactTextBox
+            // 
+            this.contactTextBox.Location = new System.Drawing.Point(67, 121);
+            this.contactTextBox.Name = "contactTextBox";
+            this.contactTextBox.Size = new System.Drawing.Size(420, 21);
+            this.contactTextBox.TabIndex = 5;
+            // 
+            // bankTextBox
+            // 
+            this.bankTextBox.Location = new System.Drawing.Point(325, 67);
+            this.bankTextBox.Name = "bankTextBox";
+            this.bankTextBox.Size = new System.Drawing.Size(162, 21);
+            this.bankTextBox.TabIndex = 3;
+            // 
+            // nameTextBox
+            // 
+            this.nameTextBox.Location = new System.Drawing.Point(325, 40);
+            this.nameTextBox.Name = "nameTextBox";
+            this.nameTextBox.Size = new System.Drawing.Size(97, 21);
+            this.nameTextBox.TabIndex = 1;
+            // 
+            // dutyTextBox
+            // 
+            this.dutyTextBox.Location = new System.Drawing.Point(67, 94);
+            this.dutyTextBox.Name = "dutyTextBox";
+            this.dutyTextBox.Size = new System.Drawing.Size(355, 21);
+            this.dutyTextBox.TabIndex = 4;
+            // 
+            // addressTextBox2
+            // 
+            this.addressTextBox2.Location = new System.Drawing.Point(67, 69);
+            this.addressTextBox2.Name = "addressTextBox2";
+            this.addressTextBox2.Size = new System.Drawing.Size(182, 21);
+            this.addressTextBox2.TabIndex = 2;
+            // 
+            // accountTextBox
+            // 
+            this.accountTextBox.Location = new System.Drawing.Point(67, 40);
+            this.accountTextBox.Name = "accountTextBox";
+            this.accountTextBox.Size = new System.Drawing.Size(182, 21);
+            this.accountTextBox.TabIndex = 0;
+            // 
+            // bankLabel
+            // 
+            this.bankLabel.Location = new System.Drawing.Point(281, 67);
+            this.bankLabel.Name = "bankLabel";
+            this.bankLabel.Size = new System.Drawing.Size(51, 18);
+            this.bankLabel.TabIndex = 91;
+            this.bankLabel.Values.Text = "性别:";
+            // 
+            // accountLabel
+            // 
+            this.accountLabel.Location = new System.Drawing.Point(281, 40);
+            this.accountLabel.Name = "accountLabel";
+            this.accountLabel.Size = new System.Drawing.Size(51, 18);
+            this.accountLabel.TabIndex = 90;
+            this.accountLabel.Values.Text = "性   别:";
+            // 
+            // codeLabel
+            // 
+            this.codeLabel.Location = new System.Drawing.Point(17, 121);
+            this.codeLabel.Name = "codeLabel";
+            this.codeLabel.Size = new System.Drawing.Size(51, 18);
+            this.codeLabel.TabIndex = 89;
+            this.codeLabel.Values.Text = "联系方式:";
+            // 
+            // searchLabel
+            // 
+            this.searchLabel.Location = new System.Drawing.Point(17, 94);
+            this.searchLabel.Name = "searchLabel";
+            this.searchLabel.Size = new System.Drawing.Size(51, 18);
+            this.searchLabel.TabIndex = 88;
+            this.searchLabel.Values.Text = "身份证:";
+            // 
+            // phoneLabel
+            // 
+            this.phoneLabel.Location = new System.Drawing.Point(17, 70);
+            this.phoneLabel.Name = "phoneLabel";
+            this.phoneLabel.Size = new System.Drawing.Size(51, 18);
+            this.phoneLabel.TabIndex = 86;
+            this.phoneLabel.Values.Text = "员工姓名:";
+            // 
+            // contactLabel
+            // 
+            this.contactLabel.Location = new System.Drawing.Point(17, 40);
+            this.contactLabel.Name = "contactLabel";
+            this.contactLabel.Size = new System.Drawing.Size(51, 18);
+            this.contactLabel.TabIndex = 84;
+            this.contactLabel.Values.Text = "场   次:";
+            // 
+            // listGrid
+            // 
+            this.listGrid.AllowUserToAddRows = false;
+            this.listGrid.AllowUserToDeleteRows = false;
+            this.listGrid.AutoGenerateColumns = false;
+            this.listGrid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.listGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.remarkColumn,
+            this.bankColumn,
+            this.employeeNameColumn,
+            this.statusColumn,
+            this.accountColumn,
+            this.updatedColumn,
+            this.resignedColumn});
+            this.listGrid.DataSource = this.bindingSource;
+            this.listGrid.GridStyles.Style = ComponentFactory.Krypton.Toolkit.DataGridViewStyle.Mixed;
+            this.listGrid.GridStyles.StyleBackground = (ComponentFactory.Krypton.Toolkit.PaletteBackStyle)26;
+            this.listGrid.GridStyles.StyleColumn = ComponentFactory.Krypton.Toolkit.GridStyle.Sheet;
+            this.listGrid.GridStyles.StyleDataCells = ComponentFactory.Krypton.Toolkit.GridStyle.Sheet;
+            this.listGrid.GridStyles.StyleRow = ComponentFactory.Krypton.Toolkit.GridStyle.Sheet;
+            this.listGrid.Location = new System.Drawing.Point(6, 148);
+            this.listGrid.Name = "listGrid";
+            this.listGrid.ReadOnly = true;
+            this.listGrid.RowTemplate.Height = 23;
+            this.listGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.listGrid.Size = new System.Drawing.Size(743, 245);
+            this.listGrid.TabIndex = 6;
+            this.listGrid.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.OnPersonGridCellMouseDown);
+            this.listGrid.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.OnPersonGridRowPostPaint);
+            // 
+            // remarkColumn
+            // 
+            this.remarkColumn.DataPropertyName = "场次编号";
+            this.remarkColumn.HeaderText = "场次编号";
+            this.remarkColumn.Name = "remarkColumn";
+            this.remarkColumn.ReadOnly = true;
+            this.remarkColumn.Visible = false;
+            // 
+            // bankColumn
+            // 
+            this.bankColumn.DataPropertyName = "编号";
+            this.bankColumn.HeaderText = "编号";
+            this.bankColumn.Name = "bankColumn";
+            this.bankColumn.ReadOnly = true;
+            // 
+            // employeeNameColumn
+            // 
+            this.employeeNameColumn.DataPropertyName = "员工姓名";
+            this.employeeNameColumn.HeaderText = "员工姓名";
+            this.employeeNameColumn.Name = "employeeNameColumn";
+            this.employeeNameColumn.ReadOnly = true;
+            // 
+            // statusColumn
+            // 
+            this.statusColumn.DataPropertyName = "性别";
+            this.statusColumn.HeaderText = "性别";
+            this.statusColumn.Name = "statusColumn";
+            this.statusColumn.ReadOnly = true;
+            // 
+            // accountColumn
+            // 
+            this.accountColumn.DataPropertyName = "入职日期";
+            this.accountColumn.HeaderText = "入职日期";
+            this.accountColumn.Name = "accountColumn";
+            this.accountColumn.ReadOnly = true;
+            // 
+            // updatedColumn
+            // 
+            this.updatedColumn.DataPropertyName = "联系方式";
+            this.updatedColumn.HeaderText = "联系方式";
+            this.updatedColumn.Name = "updatedColumn";
+            this.updatedColumn.ReadOnly = true;
+            // 
+            // resignedColumn
+            // 
+            this.resignedColumn.DataPropertyName = "是否离职";
+            this.resignedColumn.HeaderText = "是否离职";
+            this.resignedColumn.Name = "resignedColumn";
+            this.resignedColumn.ReadOnly = true;
+            // 
+            // supplierToolStrip
+            // 
+            this.supplierToolStrip.Font = new System.Drawing.Font("宋体", 9F);
+            this.supplierToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.personAddButton,
+            this.personSeparator1,
+            this.personDeleteButton,
+            this.personSeparator2,
+            this.supplierEditButton});
+            this.supplierToolStrip.Location = new System.Drawing.Point(3, 3);
+            this.supplierToolStrip.Name = "supplierToolStrip";
+            this.supplierToolStrip.Size = new System.Drawing.Size(746, 25);
+            this.supplierToolStrip.TabIndex = 74;
+            // 
+            // personAddButton
+            // 
+            this.personAddButton.Image = ((System.Drawing.Image)(resources.GetObject("WLEsScQdo7.Image")));
+            this.personAddButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.personAddButton.Name = "personAddButton";
+            this.personAddButton.Size = new System.Drawing.Size(75, 22);
+            this.personAddButton.Text = "添加";
+            this.personAddButton.Click += new System.EventHandler(this.OnRefreshClicked);
+            // 
+            // personSeparator1
+            // 
+            this.personSeparator1.Name = "personSeparator1";
+            this.personSeparator1.Size = new System.Drawing.Size(6, 25);
+            // 
+            // personDeleteButton
+            // 
+            this.personDeleteButton.Image = ((System.Drawing.Image)(resources.GetObject("E2RsEGUakb.Image")));
+            this.personDeleteButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.personDeleteButton.Name = "personDeleteButton";
+            this.personDeleteButton.Size = new System.Drawing.Size(75, 22);
+            this.personDeleteButton.Text = "修改";
+            this.personDeleteButton.Click += new System.EventHandler(this.OnSaveClicked);
+            // 
+            // personSeparator2
+            // 
+            this.personSeparator2.Name = "personSeparator2";
+            this.personSeparator2.Size = new System.Drawing.Size(6, 25);
+            // 
+            // supplierEditButton
+            // 
+            this.supplierEditButton.Image = ((System.Drawing.Image)(resources.GetObject("nlvsvKF7gv.Image")));
+            this.supplierEditButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.supplierEditButton.Name = "supplierEditButton";
+            this.supplierEditButton.Size = new System.Drawing.Size(75, 22);
+            this.supplierEditButton.Text = "删除";
+            this.supplierEditButton.Click += new System.EventHandler(this.OnDeleteClicked);
+            // 
+            // personTab
+            // 
+            this.personTab.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(187)))), ((int)(((byte)(206)))), ((int)(((byte)(230)))));
+            this.personTab.Controls.Add(this.addressTextBox);
+            this.personTab.Controls.Add(this.idCardTextBox);
+            this.personTab.Controls.Add(this.nameTextBox2);
+            this.personTab.Controls.Add(this.idTextBox);
+            this.personTab.Controls.Add(this.personNameTextBox);
+            this.personTab.Controls.Add(this.nameLabel);
+            this.personTab.Controls.Add(this.addressLabel);
+            this.personTab.Controls.Add(this.hireDateLabel);
+            this.personTab.Controls.Add(this.remarkLabel);
+            this.personTab.Controls.Add(this.numberLabel);
+            this.personTab.Controls.Add(this.mainGrid);
+            this.personTab.Controls.Add(this.personToolStrip);
+            this.personTab.Location = new System.Drawing.Point(4, 34);
+            this.personTab.Name = "personTab";
+            this.personTab.Padding = new System.Windows.Forms.Padding(3);
+            this.personTab.Size = new System.Drawing.Size(752, 399);
+            this.personTab.TabIndex = 6;
+            this.personTab.Text = "供应商信息";
+            // 
+            // addressTextBox
+            // 
+            this.addressTextBox.Location = new System.Drawing.Point(351, 39);
+            this.addressTextBox.Name = "addressTextBox";
+            this.addressTextBox.Size = new System.Drawing.Size(131, 21);
+            this.addressTextBox.TabIndex = 1;
+            // 
+            // idCardTextBox
+            // 
+            this.idCardTextBox.Location = new System.Drawing.Point(64, 97);
+            this.idCardTextBox.Name = "idCardTextBox";
+            this.idCardTextBox.Size = new System.Drawing.Size(416, 21);
+            this.idCardTextBox.TabIndex = 4;
+            // 
+            // nameTextBox2
+            // 
+            this.nameTextBox2.Location = new System.Drawing.Point(351, 70);
+            this.nameTextBox2.Name = "nameTextBox2";
+            this.nameTextBox2.Size = new System.Drawing.Size(318, 21);
+            this.nameTextBox2.TabIndex = 3;
+            // 
+            // idTextBox
+            // 
+            this.idTextBox.Location = new System.Drawing.Point(64, 39);
+            this.idTextBox.Name = "idTextBox";
+            this.idTextBox.Size = new System.Drawing.Size(198, 21);
+            this.idTextBox.TabIndex = 0;
+            // 
+            // personNameTextBox
+            // 
+            this.personNameTextBox.Location = new System.Drawing.Point(64, 68);
+            this.personNameTextBox.Name = "personNameTextBox";
+            this.personNameTextBox.Size = new System.Drawing.Size(198, 21);
+            this.personNameTextBox.TabIndex = 2;
+            // 
+            // nameLabel
+            // 
+            this.nameLabel.Location = new System.Drawing.Point(20, 40);
+            this.nameLabel.Name = "nameLabel";
+            this.nameLabel.Size = new System.Drawing.Size(51, 18);
+            this.nameLabel.TabIndex = 49;
+            this.nameLabel.Values.Text = "职   务:";
+            // 
+            // addressLabel
+            // 
+            this.addressLabel.Location = new System.Drawing.Point(20, 98);
+            this.addressLabel.Name = "addressLabel";
+            this.addressLabel.Size = new System.Drawing.Size(51, 18);
+            this.addressLabel.TabIndex = 52;
+            this.addressLabel.Values.Text = "地  址:";
+            // 
+            // hireDateLabel
+            // 
+            this.hireDateLabel.Location = new System.Drawing.Point(293, 40);
+            this.hireDateLabel.Name = "hireDateLabel";
+            this.hireDateLabel.Size = new System.Drawing.Size(65, 18);
+            this.hireDateLabel.TabIndex = 53;
+            this.hireDateLabel.Values.Text = "入职时间:";
+            // 
+            // remarkLabel
+            // 
+            this.remarkLabel.Location = new System.Drawing.Point(307, 71);
+            this.remarkLabel.Name = "remarkLabel";
+            this.remarkLabel.Size = new System.Drawing.Size(51, 18);
+            this.remarkLabel.TabIndex = 51;
+            this.remarkLabel.Values.Text = "是否离职:";
+            // 
+            // numberLabel
+            // 
+            this.numberLabel.Location = new System.Drawing.Point(20, 69);
+            this.numberLabel.Name = "numberLabel";
+            this.numberLabel.Size = new System.Drawing.Size(51, 18);
+            this.numberLabel.TabIndex = 50;
+            this.numberLabel.Values.Text = "编   号:";
+            // 
+            // mainGrid
+            // 
+            this.mainGrid.AllowUserToAddRows = false;
+            this.mainGrid.AllowUserToDeleteRows = false;
+            this.mainGrid.AutoGenerateColumns = false;
+            this.mainGrid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.mainGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.emailColumn,
+            this.codeColumn,
+            this.addressColumn,
+            this.contactColumn,
+            this.phoneColumn,
+            this.nameColumn});
+            this.mainGrid.DataSource = this.recordBindingSource;
+            this.mainGrid.GridStyles.Style = ComponentFactory.Krypton.Toolkit.DataGridViewStyle.Mixed;
+            this.mainGrid.GridStyles.StyleBackground = (ComponentFactory.Krypton.Toolkit.PaletteBackStyle)26;
+            this.mainGrid.GridStyles.StyleColumn = ComponentFactory.Krypton.Toolkit.GridStyle.Sheet;
+            this.mainGrid.GridStyles.StyleDataCells = ComponentFactory.Krypton.Toolkit.GridStyle.Sheet;
+            this.mainGrid.GridStyles.StyleRow = ComponentFactory.Krypton.Toolkit.GridStyle.Sheet;
+            this.mainGrid.Location = new System.Drawing.Point(3, 124);
+            this.mainGrid.Name = "mainGrid";
+            this.mainGrid.ReadOnly = true;
+            this.mainGrid.RowTemplate.Height = 23;
+            this.mainGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.mainGrid.Size = new System.Drawing.Size(743, 269);
+            this.mainGrid.TabIndex = 5;
+            this.mainGrid.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.OnSupplierGridCellMouseDown);
+            this.mainGrid.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.OnSupplierGridRowPostPaint);
+            // 
+            // emailColumn
+            // 
+            this.emailColumn.DataPropertyName = "场次编号";
+            this.emailColumn.HeaderText = "场次编号";
+            this.emailColumn.Name = "emailColumn";
+            this.emailColumn.ReadOnly = true;
+            // 
+            // codeColumn
+            // 
+            this.codeColumn.DataPropertyName = "编号";
+            this.codeColumn.HeaderText = "编号";
+            this.codeColumn.Name = "codeColumn";
+            this.codeColumn.ReadOnly = true;
+            this.codeColumn.Visible = false;
+            // 
+            // addressColumn
+            // 
+            this.addressColumn.DataPropertyName = "供应商名字";
+            this.addressColumn.HeaderText = "供应商名字";
+            this.addressColumn.Name = "addressColumn";
+            this.addressColumn.ReadOnly = true;
+            // 
+            // contactColumn
+            // 
+            this.contactColumn.DataPropertyName = "联系方式";
+            this.contactColumn.HeaderText = "联系方式";
+            this.contactColumn.Name = "contactColumn";
+            this.contactColumn.ReadOnly = true;
+            // 
+            // phoneColumn
+            // 
+            this.phoneColumn.DataPropertyName = "联系地址";
+            this.phoneColumn.HeaderText = "联系地址";
+            this.phoneColumn.Name = "phoneColumn";
+            this.phoneColumn.ReadOnly = true;
+            // 
+            // nameColumn
+            // 
+            this.nameColumn.DataPropertyName = "诚信度";
+            this.nameColumn.HeaderText = "诚信度";
+            this.nameColumn.Name = "nameColumn";
+            this.nameColumn.ReadOnly = true;
+            // 
+            // personToolStrip
+            // 
+            this.personToolStrip.Font = new System.Drawing.Font("宋体", 9F);
+            this.personToolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.addButton,
+            this.supplierSeparator1,
+            this.personEditButton,
+            this.supplierSeparator2,
+            this.supplierAddButton});
+            this.personToolStrip.Location = new System.Drawing.Point(3, 3);
+            this.personToolStrip.Name = "personToolStrip";
+            this.personToolStrip.Size = new System.Drawing.Size(746, 25);
+            this.personToolStrip.TabIndex = 1;
+            // 
+            // addButton
+            // 
+            this.addButton.Image = ((System.Drawing.Image)(resources.GetObject("ults3JA0sK.Image")));
+            this.addButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.addButton.Name = "addButton";
+            this.addButton.Size = new System.Drawing.Size(87, 22);
+            this.addButton.Text = "添加";
+            this.addButton.Click += new System.EventHandler(this.OnEditClicked);
+            // 
+            // supplierSeparator1
+            // 
+            this.supplierSeparator1.Name = "supplierSeparator1";
+            this.supplierSeparator1.Size = new System.Drawing.Size(6, 25);
+            // 
+            // personEditButton
+            // 
+            this.personEditButton.Image = ((System.Drawing.Image)(resources.GetObject("RNLsjSrYxV.Image")));
+            this.personEditButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.personEditButton.Name = "personEditButton";
+            this.personEditButton.Size = new System.Drawing.Size(87, 22);
+            this.personEditButton.Text = "修改";
+            this.personEditButton.Click += new System.EventHandler(this.OnSearchClicked);
+            // 
+            // supplierSeparator2
+            // 
+            this.supplierSeparator2.Name = "supplierSeparator2";
+            this.supplierSeparator2.Size = new System.Drawing.Size(6, 25);
+            // 
+            // supplierAddButton
+            // 
+            this.supplierAddButton.Image = ((System.Drawing.Image)(resources.GetObject("P8FsnxudQT.Image")));
+            this.supplierAddButton.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.supplierAddButton.Name = "supplierAddButton";
+            this.supplierAddButton.Size = new System.Drawing.Size(87, 22);
+            this.supplierAddButton.Text = "删除";
+            this.supplierAddButton.Click += new System.EventHandler(this.OnAddClicked);
+            // 
+            // errorProvider
+            // 
+            this.errorProvider.ContainerControl = this;
+            this.errorProvider.Icon = ((System.Drawing.Icon)(resources.GetObject("kvXFaVDFRf.Icon")));
+            // 
+            // Frm员工及供应商
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(766, 443);
+            this.Controls.Add(this.detailPanel);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "Frm员工及供应商";
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "员工供应商";
+            this.Load += new System.EventHandler(this.OnFormLoaded);
+            ((System.ComponentModel.ISupportInitialize)(this.detailPanel)).EndInit();
+            this.detailPanel.ResumeLayout(false);
+            this.mainTabControl.ResumeLayout(false);
+            this.supplierTab.ResumeLayout(false);
+            this.supplierTab.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.listGrid)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).EndInit();
+            this.supplierToolStrip.ResumeLayout(false);
+            this.supplierToolStrip.PerformLayout();
+            this.personTab.ResumeLayout(false);
+            this.personTab.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.mainGrid)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.recordBindingSource)).EndInit();
+            this.personToolStrip.ResumeLayout(false);
+            this.personToolStrip.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}
