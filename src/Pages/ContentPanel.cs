@@ -1,6 +1,7 @@
 namespace Pages
 {
     using ComponentFactory.Krypton.Toolkit;
+    using MGrBS86q6AKLULkKkl;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
 
@@ -9,7 +10,6 @@ namespace Pages
         [MethodImpl(MethodImplOptions.NoInlining)]
         public ContentPanel(string name, TelbeVio.面板 panel, ItemSource source)
         {
-            EwPwixlIuysP5RCkwDl(this);
             ItemOptions options = new ItemOptions(name, source);
             // The options list is added before the passed panel. Controls order sets z-order, so
             // swapping these changes overlap and docking layout.

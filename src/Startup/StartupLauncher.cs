@@ -9,6 +9,7 @@ namespace Startup
 {
 	internal static class StartupLauncher
 	{
+		[STAThread]
 		[System.Runtime.CompilerServices.MethodImpl(
 			System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		internal static void Main()

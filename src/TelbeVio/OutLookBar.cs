@@ -73,7 +73,7 @@ namespace TelbeVio
 			menuPanel.Controls[0].Location = new Point(0, 0);
 			menuPanel.Controls[0].Size = new Size(menuPanel.Size.Width, this._ButtonHeight);
 			menuPanel.Controls[1].Location = new Point(0, this._ButtonHeight);
-			menuPanel.Controls[1].Size = new Size(menuPanel.Size.Width, height);
+			menuPanel.Controls[1].Size = new Size(menuPanel.Size.Width, height - this._ButtonHeight);
 		}
 
 		// "初始化触发

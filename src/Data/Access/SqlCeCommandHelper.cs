@@ -134,7 +134,6 @@ namespace Data.Access
 		public SqlCeCommandHelper()
 		{
 			SqlCeCommandHelper.InitializeDependencies();
-			wUTsml1hCW0RAUM8sEo(this);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

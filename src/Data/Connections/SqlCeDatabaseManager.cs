@@ -9,6 +9,9 @@ using System.Collections;
 using System.Data.SqlServerCe;
 using System.Data;
 using Data.Access;
+using AppStartup;
+using Localization;
+using x6qedqOz21abIquummj;
 
 namespace Data.Connections
 {

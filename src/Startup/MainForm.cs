@@ -1,0 +1,116 @@
+namespace GeXr2Z0bxgMPGfac8RC
+{
+    using System;
+    using System.Drawing;
+    using System.Threading;
+    using System.Windows.Forms;
+    using ComponentFactory.Krypton.Toolkit;
+    using TelbeVio;
+    using ugprdOiXOXK3EG8phbn;
+
+    /// <summary>
+    /// The main window. When shown it asks for a login and keeps the user; its side bar opens each screen
+    /// for a user whose permission flag of that screen's name is set.
+    /// </summary>
+    internal class MainForm : KryptonForm
+    {
+        internal CheckoutRecord 用户;
+        internal OutLookBar 菜单栏;
+        internal Panel 菜单区;
+        internal Panel 内容区;
+
+        static MainForm()
+        {
+            // Windows shows an exception that a window's handler lets through in its exception dialog and goes on;
+            // Mono, which never counts as interactive, would end the program instead.
+            Application.ThreadException += delegate (object sender, ThreadExceptionEventArgs e)
+            {
+                if (new ThreadExceptionDialog(e.Exception).ShowDialog() == DialogResult.Abort)
+                {
+                    Environment.Exit(0);
+                }
+            };
+        }
+
+        public MainForm()
+        {
+            this.菜单区 = new Panel();
+            this.菜单区.Dock = DockStyle.Left;
+            this.菜单区.Width = 120;
+            this.内容区 = new Panel();
+            this.内容区.Dock = DockStyle.Fill;
+            this.菜单栏 = new OutLookBar();
+            this.菜单栏.Width = this.菜单区.Width;
+            this.菜单区.Controls.Add(this.菜单栏);
+            this.菜单栏.初始化();
+            base.Controls.Add(this.内容区);
+            base.Controls.Add(this.菜单区);
+
+            面板 系统 = this.添加菜单("系统登录");
+            this.添加菜单项(系统, "系统登录", null, this.登录);
+            this.添加菜单项(系统, "关于", null, delegate { this.打开对话框(new Frm关于()); });
+            this.菜单栏.现行选中菜单(0);
+
+            base.ClientSize = new Size(1024, 700);
+            base.StartPosition = FormStartPosition.CenterScreen;
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            this.登录();
+        }
+
+        /// <summary>Shows the login window; without a user logged in before or now, the program ends.</summary>
+        internal void 登录()
+        {
+            CheckoutRecord 登录用户 = null;
+            using (Frm系统登录 登录窗口 = new Frm系统登录())
+            {
+                登录窗口.UserLogin += delegate (CheckoutRecord 用户) { 登录用户 = 用户; };
+                登录窗口.ShowDialog(this);
+            }
+            if (登录用户 != null)
+            {
+                this.用户 = 登录用户;
+            }
+            else if (this.用户 == null)
+            {
+                base.Close();
+            }
+        }
+
+        internal 面板 添加菜单(string 标题)
+        {
+            面板 面板 = new 面板();
+            this.菜单栏.添加菜单(标题, 面板);
+            return 面板;
+        }
+
+        /// <summary>Adds an item; a null permission lets every user open it.</summary>
+        internal void 添加菜单项(面板 面板, string 标题, Func<CheckoutRecord, bool> 权限, Action 打开)
+        {
+            面板.添加菜单项(标题, new Bitmap(48, 48), delegate { this.执行(权限, 打开); });
+        }
+
+        internal void 执行(Func<CheckoutRecord, bool> 权限, Action 打开)
+        {
+            if (权限 == null || 权限(this.用户))
+            {
+                打开();
+            }
+            else
+            {
+                KryptonMessageBox.Show("对不起, 您没有权限操作此功能 !");
+            }
+        }
+
+        internal void 打开对话框(Form 窗口)
+        {
+            using (窗口)
+            {
+                窗口.ShowDialog(this);
+            }
+        }
+    }
+}

@@ -1,0 +1,30 @@
+// Stand-in for the obfuscator's string table (Localization.StringTable). The program's own strings are
+// hidden behind it and stay hidden: every string method returns "#" and the number it was given, never a
+// text of its own, and nothing is decoded. Each bool method gives one fixed answer per number: the one that
+// lets the method it guards do its work (see the call site of each number in Enabled).
+using System.Collections.Generic;
+
+namespace Localization
+{
+    public static class StringTable
+    {
+        // Numbers that answer true; every other number answers false.
+        static readonly HashSet<int> Enabled = new HashSet<int>
+        {
+            1204, // SqlCeDatabaseManager.ArchiveOldRecords runs only when true
+        };
+
+        public static string P04V6YILE29(int id) { return "#" + id; }
+        public static string GetString(int id) { return P04V6YILE29(id); }
+        public static string Get(int id) { return P04V6YILE29(id); }
+        public static string Str(int id) { return P04V6YILE29(id); }
+
+        public static bool EKBV6bsmKGk(int id) { return Enabled.Contains(id); }
+        public static bool Check(int id) { return EKBV6bsmKGk(id); }
+        public static bool CheckFlag(int id) { return EKBV6bsmKGk(id); }
+        public static bool GetFlag(int id) { return EKBV6bsmKGk(id); }
+        public static bool IsBlocked(int id) { return EKBV6bsmKGk(id); }
+        public static bool IsEnabled(int id) { return EKBV6bsmKGk(id); }
+        public static bool IsFlagSet(int id) { return EKBV6bsmKGk(id); }
+    }
+}

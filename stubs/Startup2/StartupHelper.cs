@@ -1,0 +1,8 @@
+// Stand-in for the obfuscator's start hook (Startup2.StartupHelper): the calls that it planted do nothing.
+namespace Startup2
+{
+    public static class StartupHelper
+    {
+        public static void t5eYH85z25HFt() { }
+    }
+}
