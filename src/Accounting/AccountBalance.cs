@@ -96,8 +96,6 @@ namespace Accounting
         [MethodImpl(MethodImplOptions.NoInlining)]
         public AccountBalance()
         {
-            // Runs XF3VDalsO6t3yseoYie on the new instance before any field is read.
-            XF3VDalsO6t3yseoYie(this);
         }
     }
 }

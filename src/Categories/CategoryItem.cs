@@ -62,8 +62,6 @@ namespace Categories
         [MethodImpl(MethodImplOptions.NoInlining)]
         public CategoryItem()
         {
-            // Runs Pahs34lU6UXakiqDjem on the new instance first.
-            Pahs34lU6UXakiqDjem(this);
         }
     }
 }

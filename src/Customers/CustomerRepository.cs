@@ -165,7 +165,6 @@ public CustomerRepository()
 // when the connection string is first requested.
 Initialize();
 databaseManager = new SqlCeDatabaseManager();
-InitializeInstance(this);
 }
 
 /// <summary>

@@ -19,7 +19,6 @@ namespace Data
 			// manager.
 			RunStartupTask();
 			this.databaseManager = new SqlCeDatabaseManager();
-			mFiOacJPWtfQZrlPUOP(this);
 		}
 
 		/// <summary>

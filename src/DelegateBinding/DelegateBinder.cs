@@ -40,9 +40,7 @@ namespace DelegateBinding
 // The startup helper runs on every instance as well as once in the static constructor, so it has
 // to tolerate being called more than once.
 InitializeRuntime();
-
-
-         InitializeBase(this)        ;} 
+} 
 [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 static DelegateBinder()
 

@@ -39,7 +39,6 @@ namespace EmployeePerformance
 		public PerformanceRecord()
 		{
 			PerformanceRecord.InitializeCore();
-			sJkDc4s3Uv9tbVJexJe1(this);
 		}
 
 		/// <summary>

@@ -4,7 +4,7 @@ using System.Data.SqlServerCe;
 using Values;
 using Data.Access;
 using Data.Connections;
-using 阳光店铺.Properties;
+using Properties;
 
 namespace ImportSheets
 {

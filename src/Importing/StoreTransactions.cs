@@ -11,7 +11,7 @@ namespace Importing {
     /// </summary>
     internal class StoreTransactions {
 	[MethodImpl(MethodImplOptions.NoInlining)]
-        internal bool SavePurchaseOrder(ImportSheets.InventoryChangeRepository 退货单物品对象, ImportConfig.ProductRepository 物品对象, ProductData.StockTakeRepository 客户欠对象, LgxXsZLoEpqo4ToH6u.FieldEntry 退货单, puqaFBXw5kaoOWPQdx.E309hjWLDRBoAbbsRY 商品, n44fVwZFWHwnTjcVur.ProductDraft 客户欠变动) {
+        internal bool SavePurchaseOrder(ImportSheets.InventoryChangeRepository 退货单物品对象, ImportConfig.ProductRepository 物品对象, ProductData.StockTakeRepository 客户欠对象, Values.FieldEntry 退货单, Inventory6.Product 商品, Models7.ProductDraft 客户欠变动) {
             // Stays false unless Commit completes, so callers can treat false as nothing saved by
             // the transactional calls.
             bool o = false;
@@ -50,7 +50,7 @@ namespace Importing {
                     try {
                         // The member update and the point record commit together, so points never
                         // appear without the member change.
-                        会员对象.u44DGlioB5(会员.MemberId, 会员, 事务对象);
+                        会员对象.UpdateMemberInTransaction(会员.MemberId, 会员, 事务对象);
                         积分对象.SavePointRecordInTransaction(积分记录, 事务对象);
 
                         // 完成事务
@@ -67,7 +67,7 @@ namespace Importing {
             return o;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal bool SaveOrderWithInventory(ImportSheets.InventoryChangeRepository 退货单物品对象, ImportConfig.ProductRepository 物品对象, LgxXsZLoEpqo4ToH6u.FieldEntry 退货单对象, puqaFBXw5kaoOWPQdx.E309hjWLDRBoAbbsRY 物品) {
+        internal bool SaveOrderWithInventory(ImportSheets.InventoryChangeRepository 退货单物品对象, ImportConfig.ProductRepository 物品对象, Values.FieldEntry 退货单对象, Inventory6.Product 物品) {
             bool o = false;
             using (SqlCeConnection p = new SqlCeConnection(new Data.Connections.SqlCeDatabaseManager().GetConnectionString())) {
                 p.Open();
@@ -92,7 +92,7 @@ namespace Importing {
             return o;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal bool DeleteOrderWithInventory(ImportSheets.InventoryChangeRepository 退货单物品对象, ImportConfig.ProductRepository 物品对象, int 物品ID, puqaFBXw5kaoOWPQdx.E309hjWLDRBoAbbsRY 物品) {
+        internal bool DeleteOrderWithInventory(ImportSheets.InventoryChangeRepository 退货单物品对象, ImportConfig.ProductRepository 物品对象, int 物品ID, Inventory6.Product 物品) {
             bool o = false;
             using (SqlCeConnection p = new SqlCeConnection(new Data.Connections.SqlCeDatabaseManager().GetConnectionString())) {
                 p.Open();
@@ -128,7 +128,7 @@ namespace Importing {
                         // update, all in one transaction.
                         进货退货单状态更改对象.SaveReceiptInTransaction(进货退货单对象, 事务对象);
                         ImportConfig.ProductRepository 库存对象 = new ImportConfig.ProductRepository();
-                        puqaFBXw5kaoOWPQdx.E309hjWLDRBoAbbsRY 物品对象;
+                        Inventory6.Product 物品对象;
                         float 平均进货价;
                         int 新数量;
                         foreach (ProductModels.ProductItem item in 进货单物品集) {
@@ -179,7 +179,7 @@ namespace Importing {
                         // Deletes the receipt header and then its lines by the same 单号; no stock
                         // is adjusted here.
                         进货退货单状态更改对象.DeleteReceiptInTransaction(进货退货单对象.单号, 事务对象);
-                        进货退货单物品对象.VH1fs2AYIO(进货退货单对象.单号, 事务对象);
+                        进货退货单物品对象.DeleteProductInTransaction(进货退货单对象.单号, 事务对象);
                         // 完成事务
                         事务对象.Commit();
                         o = true;
@@ -194,7 +194,7 @@ namespace Importing {
             return o;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal bool CompleteSale(s14liw0vfxOjpZf6wZ0.SaleRecord 出货退货单状态更改对象, List<Inventory2.Product> 销售单物品集, Membership.MemberRecord 欠账, float 退货金额) {
+        internal bool CompleteSale(SaleModels.SaleRecord 出货退货单状态更改对象, List<Inventory2.Product> 销售单物品集, Membership.MemberRecord 欠账, float 退货金额) {
             bool o = false;
             using (SqlCeConnection p = new SqlCeConnection(new Data.Connections.SqlCeDatabaseManager().GetConnectionString())) {
                 p.Open();
@@ -223,7 +223,7 @@ namespace Importing {
                         ImportConfig.ProductRepository 库存对象 = new ImportConfig.ProductRepository();
                         foreach (Inventory2.Product 销售单物品 in 销售单物品集) {
                             销售单物品对象.SaveProduct(销售单物品, 事务对象);
-                            puqaFBXw5kaoOWPQdx.E309hjWLDRBoAbbsRY 商品 = new puqaFBXw5kaoOWPQdx.E309hjWLDRBoAbbsRY();
+                            Inventory6.Product 商品 = new Inventory6.Product();
                             // GetProductByCode takes no transaction, so it reads the stock value
                             // before this loop's own updates; repeated codes in 销售单物品集 each
                             // subtract from the original quantity and the last write wins. A
@@ -238,7 +238,7 @@ namespace Importing {
                         // and stock are written.
                         if (欠账 != null) {
                             Data.MemberRepository 客户欠对象 = new Data.MemberRepository();
-                            客户欠对象.u44DGlioB5(欠账.MemberId, 欠账, 事务对象);
+                            客户欠对象.UpdateMemberInTransaction(欠账.MemberId, 欠账, 事务对象);
                         }
 
                         // 完成事务
@@ -255,7 +255,7 @@ namespace Importing {
             return o;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal bool SaveSaleWithItems(s14liw0vfxOjpZf6wZ0.SaleRecord 出货退货单状态更改对象, List<Inventory2.Product> 销售单物品集) {
+        internal bool SaveSaleWithItems(SaleModels.SaleRecord 出货退货单状态更改对象, List<Inventory2.Product> 销售单物品集) {
             bool o = false;
             using (SqlCeConnection p = new SqlCeConnection(new Data.Connections.SqlCeDatabaseManager().GetConnectionString())) {
                 p.Open();

@@ -21,7 +21,6 @@ public StockTakeRepository()
             // is in place before a connection string is requested.
             RunStartupTask();
             databaseManager = new SqlCeDatabaseManager();
-            ahfE65sBRYZaPuphjTgZ(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -158,7 +158,7 @@ namespace ProductManagement
                         continue;
                     }
 
-                    Inventory6.E309hjWLDRBoAbbsRY product = new Inventory6.E309hjWLDRBoAbbsRY();
+                    Inventory6.Product product = new Inventory6.Product();
                     // Each field is read by column key from the same row. Fields are set one after
                     // another and the product is saved once, after all of them are set.
                     Ngwj9c6lgt8CtEwfiSh(product, UfUZQuczEUcKmUpDwPh(khc6X06uT1ypGd0dTqb(Q4VhsPcgT68nlQnr4ac(WYM9eOcEFfHXjTgpdlM(fZ1C4tcbVDJ6VeamIlW(row), Localization.StringTable.P04V6YILE29(79836))))));

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data.Odbc;
 using System.Text.RegularExpressions;
-using iE4qXu3mrsvBZfi6Pb;
+using CostRecords;
 using App.Inventory;
 using Data.Access;
 using Data.Connections;

@@ -33,7 +33,7 @@ namespace SaleModels
         private string memberCardNumber;
         private string paymentMethod;
         private string clerkNumber;
-        public int Id
+        public int ID
         {
             get { return id; }
             set { id = value; }

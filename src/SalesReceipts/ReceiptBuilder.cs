@@ -3,7 +3,7 @@ using System.Data;
 using Inventory2;
 using ImportConfig;
 using to8ZFB0VtbQcgwsgfys;
-using s14liw0vfxOjpZf6wZ0;
+using SaleModels;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 

@@ -211,9 +211,6 @@ namespace SearchEngines
             // the connection string may rely on it.
             Bootstrap();
             this.connectionManager = new SqlCeDatabaseManager();
-            // This is called only after the manager is assigned, so it always sees a connection
-            // manager that is already set.
-            InitializeInstance(this);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void Bootstrap()

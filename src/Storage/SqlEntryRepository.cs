@@ -102,7 +102,6 @@ namespace Storage
             // built after startup work is done.
             InitializeStore();
             databaseManager = new Data.Connections.SqlCeDatabaseManager();
-            InitializeBase(this);
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void InitializeStore()

@@ -9,7 +9,7 @@ using Inventory2;
 using ComponentFactory.Krypton.Toolkit;
 using to8ZFB0VtbQcgwsgfys;
 using SalesReceipts;
-using s14liw0vfxOjpZf6wZ0;
+using SaleModels;
 using Data;
 using Membership;
 using Customers;

@@ -280,7 +280,7 @@ namespace TelbeVio
 		/// <summary>
 		/// The picker runs in single-select mode, so only the first item is used.
 		/// </summary>
-		private void OnProductsSelected(List<Inventory6.ProductItem> 选定商品集)
+		private void OnProductsSelected(List<Inventory6.Product> 选定商品集)
 		{
 			((Control)codeTextBox).Text = 选定商品集[0].编码;
 			((Control)goodNameValueLabel).Text = 选定商品集[0].名称;
@@ -317,7 +317,7 @@ namespace TelbeVio
 			{
 				return;
 			}
-			Inventory6.ProductItem e2 = productRepository.GetProductByCode(codeTextBox.Text.Trim());
+			Inventory6.Product e2 = productRepository.GetProductByCode(codeTextBox.Text.Trim());
 			if (e2 == null)
 			{
 				// An unknown code clears the name so a stale name from an earlier product is not
@@ -352,7 +352,7 @@ namespace TelbeVio
 			}
 			// The product is fetched again by code rather than trusting the name label, since the
 			// code can be typed without pressing Enter.
-			Inventory6.ProductItem e = productRepository.GetProductByCode(codeTextBox.Text.Trim());
+			Inventory6.Product e = productRepository.GetProductByCode(codeTextBox.Text.Trim());
 			if ((e == null))
 			{
 				KryptonMessageBox.Show("这种商品不存在！", "出现错误", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

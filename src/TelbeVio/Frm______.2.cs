@@ -87,7 +87,7 @@ namespace TelbeVio
             this.SetCurrentEntry(arrList[0]);
             // The uniqueness check excludes this entry's own ID, so saving with the code unchanged
             // is not reported as a duplicate.
-            if (this.dataService.FindOtherByCode(this.GetCurrentEntry().ID, Convert.ToString(this.idTextBox.Text)) == null)
+            if (this.dataService.FindByIdAndName(this.GetCurrentEntry().ID, Convert.ToString(this.idTextBox.Text)) == null)
             {
                 this.GetCurrentEntry().编号 = Convert.ToString(this.idTextBox.Text);
                 this.GetCurrentEntry().姓名 = Convert.ToString(this.addressTextBox.Text);

@@ -53,7 +53,7 @@ namespace TelbeVio
         #region 方法
         private void ResetSaleForm()
         {
-            billNoLabel.Text = salesModel.GetNextNumber(NumberFormat.Sale);
+            billNoLabel.Text = salesModel.BuildBackupName(NumberFormat.Sale);
             CheckoutRecord checkout = new CheckoutRecord();
             bool flag = !string.IsNullOrEmpty(aB01whulJT.ToString());
             if (flag)
@@ -77,7 +77,7 @@ namespace TelbeVio
             RefreshSaleList();
         }
 
-        private void BuildSaleRecordXml(shopGoodsSaleInfo ccm, float seconds)
+        private void BuildSaleRecordXml(Inventory6.Product ccm, float seconds)
         {
             int sign = 1;
             float num = ccm.销售数量 * seconds;
@@ -141,7 +141,7 @@ namespace TelbeVio
             bool keyChar = e.KeyChar == '\r';
             if (keyChar)
             {
-                shopGoodsSaleInfo ccm = new ProductRepository().GetProductByCode(barcodeTextBox.Text.Trim());
+                Inventory6.Product ccm = new ProductRepository().GetProductByCode(barcodeTextBox.Text.Trim());
                 bool flag = ccm == null;
                 if (flag)
                 {

@@ -285,7 +285,7 @@ namespace TelbeVio
 
 		internal static float GetRetailPrice(object e)
 		{
-			return ((StockItem)e).零售价;
+			return ((Inventory6.Product)e).零售价;
 		}
 
 		internal static object GetStartupPath()
@@ -325,47 +325,47 @@ namespace TelbeVio
 
 		internal static int GetQuantity(object e)
 		{
-			return ((StockItem)e).数量;
+			return ((Inventory6.Product)e).数量;
 		}
 
 		internal static object GetProductCode(object e)
 		{
-			return ((StockItem)e).编码;
+			return ((Inventory6.Product)e).编码;
 		}
 
 		internal static object GetProductName(object e)
 		{
-			return ((StockItem)e).名称;
+			return ((Inventory6.Product)e).名称;
 		}
 
 		internal static object GetSpecification(object e)
 		{
-			return ((StockItem)e).规格型号;
+			return ((Inventory6.Product)e).规格型号;
 		}
 
 		internal static object GetColor(object e)
 		{
-			return ((StockItem)e).颜色;
+			return ((Inventory6.Product)e).颜色;
 		}
 
 		internal static object GetUnit(object e)
 		{
-			return ((StockItem)e).单位;
+			return ((Inventory6.Product)e).单位;
 		}
 
 		internal static object GetCategory(object e)
 		{
-			return ((StockItem)e).类别;
+			return ((Inventory6.Product)e).类别;
 		}
 
 		internal static object GetBrand(object e)
 		{
-			return ((StockItem)e).品牌;
+			return ((Inventory6.Product)e).品牌;
 		}
 
 		internal static float GetPurchasePrice(object e)
 		{
-			return ((StockItem)e).进货价;
+			return ((Inventory6.Product)e).进货价;
 		}
 
 		internal static int AddRow(object e, object o)
@@ -487,7 +487,7 @@ namespace TelbeVio
 
 		internal static bool IsGift(object e)
 		{
-			return ((StockItem)e).赠品;
+			return ((Inventory6.Product)e).赠品;
 		}
 
 		internal static bool AreStringsEqual(object e, object o)
@@ -498,12 +498,12 @@ namespace TelbeVio
 
 		internal static bool GetMemberDiscount(object e)
 		{
-			return ((StockItem)e).会员折扣;
+			return ((Inventory6.Product)e).会员折扣;
 		}
 
 		internal static float GetDiscount(object e)
 		{
-			return ((StockItem)e).折扣;
+			return ((Inventory6.Product)e).折扣;
 		}
 
 		internal static object FindProduct(object e, object o)

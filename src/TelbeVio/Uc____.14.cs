@@ -4,7 +4,7 @@ using ComponentFactory.Krypton.Toolkit;
 using Data;
 using Inventory2;
 using QueryModes;
-using s14liw0vfxOjpZf6wZ0;
+using SaleModels;
 using ObdaviaBlocs;
 using System;
 using System.Collections.Generic;

@@ -52,10 +52,10 @@ namespace TelbeVio
             AttachChangeHandler(多选商品主窗口, new ProductPickerForm.ProductsSelectedHandler(ApplySelectedItems));
             ShowDialogOn(多选商品主窗口, this);
         }
-        private void ApplySelectedItems(List<ProductInfo> 选中商品集)
+        private void ApplySelectedItems(List<Inventory6.Product> 选中商品集)
         {
             float _数量;
-            foreach (ProductInfo 选中商品 in 选中商品集)
+            foreach (Inventory6.Product 选中商品 in 选中商品集)
             {
                 _数量 = CalculateLineAmount(选中商品);
                 BuildSaleRecordXml(选中商品, _数量);
@@ -180,7 +180,7 @@ namespace TelbeVio
         }
         private void UpdateCartRow(object e, EventArgs o)
         {
-            ProductInfo 商品;
+            Inventory6.Product 商品;
             if (GetCount(GetSelectedRows(salesGrid)) == 0)
             {
                 return;

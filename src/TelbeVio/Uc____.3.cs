@@ -144,7 +144,7 @@ namespace TelbeVio
         {
             ItemBindingSource.DataSource = null;
             DetailGrid.AutoGenerateColumns = false;
-            var p销售清单 = new List<s14liw0vfxOjpZf6wZ0.SaleRecord>();
+            var p销售清单 = new List<SaleModels.SaleRecord>();
             var p销售明细 = new Retail.Sales.SalesRecordRepository();
 
             // The query always covers the current day only, whatever the pickers show: from

@@ -111,7 +111,7 @@ namespace TelbeVio
 			// detail lookup follows whatever code that column was set up with.
 			string code = (string)reportGrid.Columns["编号"].Tag;
 			string value = (string)reportGrid.Rows[e.RowIndex].Cells[StringTable.P04V6YILE29(18148)].Value.ToString();
-			records = query.aP2Not4C42(startDate, endDate, code, value);
+			records = query.GetSalesRecords(startDate, endDate, code, value);
 			// Replacing the data source swaps the whole detail list, so rows from a previous click
 			// are never mixed with the new ones.
 			recordsBindingSource.DataSource = new BindingCollection<SalesRecord>(records);

@@ -25,7 +25,7 @@ namespace TelbeVio
                 return;
             }
 
-            Inventory6.StockItem stockItem = new ImportConfig.ProductRepository().GetProductByCode(code);
+            Inventory6.Product stockItem = new ImportConfig.ProductRepository().GetProductByCode(code);
             // If the code is unknown, nothing is cleared, and the grids and labels keep the
             // previous search.
             if (stockItem == null)
@@ -90,14 +90,14 @@ namespace TelbeVio
             this.OngMJJfacP.Text = purchaseTotal.ToString();
             this.GoodsBindingSource.DataSource = matchedPurchases;
 
-            List<SaleDocuments.SaleRecord> saleRecords = new SalesRecordRepository().GetRecordsByDateRange(startTime, endTime);
+            List<SaleModels.SaleRecord> saleRecords = new SalesRecordRepository().GetRecordsByDateRange(startTime, endTime);
             if (saleRecords == null)
             {
                 return;
             }
             List<SaleItem> saleItems = new List<SaleItem>();
             Inventory3.ProductRepository productRepository = new Inventory3.ProductRepository();
-            foreach (SaleDocuments.SaleRecord saleRecord in saleRecords)
+            foreach (SaleModels.SaleRecord saleRecord in saleRecords)
             {
                 // This works the same way as the purchases: each product that matches the sale's
                 // code adds its own row and its own copy of the quantity.

@@ -193,7 +193,7 @@ namespace TelbeVio
 
         internal static int GetCountItemQuantity(object e)
         {
-            return ((Inventory6.CountItem)e).数量;
+            return ((Inventory6.Product)e).数量;
         }
 
         internal static void SetControlText(object e, object o)

@@ -305,7 +305,7 @@ namespace TelbeVio {
         /// An empty list would throw on index 0, so the picker must raise this event with at least
         /// one product.
         /// </summary>
-        private void OnProductsSelected(List<Inventory6.ProductRecord> 选定商品集) {
+        private void OnProductsSelected(List<Inventory6.Product> 选定商品集) {
             // Only the code goes into the search box; the report is not refreshed here, so the
             // user still has to run it.
             SearchBox.Text = 选定商品集[0].编码;

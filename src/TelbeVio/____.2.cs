@@ -10,8 +10,8 @@ namespace TelbeVio
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private List<object> BuildSaleRecords(bool isPending)
         {
-            List<s14liw0vfxOjpZf6wZ0.SaleRecord> records = new List<s14liw0vfxOjpZf6wZ0.SaleRecord>();
-            s14liw0vfxOjpZf6wZ0.SaleRecord record = new s14liw0vfxOjpZf6wZ0.SaleRecord
+            List<SaleModels.SaleRecord> records = new List<SaleModels.SaleRecord>();
+            SaleModels.SaleRecord record = new SaleModels.SaleRecord
             {
                 单号 = billNoLabel.Text,
                 营业员 = categoryComboBox.Text
@@ -101,7 +101,7 @@ namespace TelbeVio
         {
             // A new bill number is taken before the rest of the form is reset, so the next sale
             // starts with a fresh number.
-            billNoLabel.Text = salesModel.fTMCtb9xhS2(x6qedqOz21abIquummj.NumberFormat.Read);
+            billNoLabel.Text = salesModel.BuildBackupName(x6qedqOz21abIquummj.NumberFormat.Read);
             XpCKberDxW.Text = string.Empty;
             ProductNameLabel.Text = string.Empty;
             changeLabel.Text = string.Empty;

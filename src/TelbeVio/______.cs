@@ -134,7 +134,7 @@ namespace TelbeVio
         #endregion
 
         #region 方法库
-        private List<ProductStock> list = new List<ProductStock>();
+        private List<Inventory6.Product> list = new List<Inventory6.Product>();
         private ProductRepository productRepository = new ProductRepository();
 
        
@@ -168,7 +168,7 @@ namespace TelbeVio
             // ShowProgress must run on the UI thread because it creates the progress form and
             // assigns progressHandler, which the loop below invokes.
             BeginInvoke(new MethodInvoker(ShowProgress));
-            foreach (ProductStock shopInfo in list)
+            foreach (Inventory6.Product shopInfo in list)
             {
                 // Every product gets the same limit. Convert.ToInt32 rounds the decimal to even,
                 // so 2.5 becomes 2 and 3.5 becomes 4.

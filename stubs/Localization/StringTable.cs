@@ -11,6 +11,8 @@ namespace Localization
         // Numbers that answer true; every other number answers false.
         static readonly HashSet<int> Enabled = new HashSet<int>
         {
+            312,  // Customers.CustomerRepository.AddCustomer writes only when true
+            1120, // ItemData.ItemRepository.UpdateItem writes only when true
             1204, // SqlCeDatabaseManager.ArchiveOldRecords runs only when true
         };
 

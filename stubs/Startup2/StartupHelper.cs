@@ -1,8 +1,10 @@
-// Stand-in for the obfuscator's start hook (Startup2.StartupHelper): the calls that it planted do nothing.
+// Stand-in for the obfuscator's start hooks (Startup2.StartupHelper): the calls that it planted do nothing.
 namespace Startup2
 {
     public static class StartupHelper
     {
         public static void t5eYH85z25HFt() { }
+
+        public static void Initialize() { }
     }
 }

@@ -586,7 +586,7 @@ namespace App.GridView
         [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
         internal static float GetRecordValue(object e)
         {
-            return ((global::Data.MemberRepository)e).c7LDeffQAN();
+            return ((global::Data.MemberRepository)e).GetTotalAmount();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]

@@ -134,14 +134,14 @@ xmlTargetPath.Add(code);
 // Adds the name of every descendant of the selected node, depth first, after the chosen code; the
 // filter then covers the whole sub-tree, not just direct children.
 CollectTreeNodes(treeView.SelectedNode);
-string prefix = (string)dataProvider.GetCategoryFilter(xmlTargetPath);
+string prefix = (string)dataProvider.JoinNames(xmlTargetPath);
 exportButton.AutoGenerateColumns = false;
-List<Inventory6.ProductItem> products = new List<Inventory6.ProductItem>(((ProductRepository)dataProvider).GetProductsByPrefix(prefix));
+List<Inventory6.Product> products = new List<Inventory6.Product>(((ProductRepository)dataProvider).GetProductsByPrefix(prefix));
 categoryList.DataSource = products;
 // The total is summed from the same list bound to the grid, so the label always matches the rows
 // shown; an empty category shows 0.
 int total = 0;
-foreach (Inventory6.ProductItem product in products)
+foreach (Inventory6.Product product in products)
 {
 total += product.Quantity;
 }

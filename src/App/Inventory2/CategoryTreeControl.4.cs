@@ -100,7 +100,7 @@ namespace App.Inventory2
 
             // Products are looked up by the node's text, so a category still linked to any product
             // by name cannot be deleted.
-            if (((ProductRepository)dataProvider).GetByCategory(((TreeView)treeView).SelectedNode.Text).Count != 0)
+            if (((ProductRepository)dataProvider).GetProductsByKeyword(((TreeView)treeView).SelectedNode.Text).Count != 0)
             {
                 MessageBox.Show(StringTable.Str(25828), StringTable.Str(25892), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
@@ -126,7 +126,7 @@ namespace App.Inventory2
             if (e.Label == null) return;
             // e.Node.Text is still the old name here because WinForms applies the new label only
             // after the AfterLabelEdit event returns.
-            foreach (var product in ((ProductRepository)dataProvider).GetByCategory(e.Node.Text))
+            foreach (var product in ((ProductRepository)dataProvider).GetProductsByKeyword(e.Node.Text))
             {
                 product.商品分类 = e.Label.Trim();
                 ((ProductRepository)dataProvider).Update(product.商品编号, product);

@@ -92,7 +92,7 @@ namespace App.ProductSelection
         /// </summary>
         private void LoadPurchaseRecord(string orderNumber)
         {
-            PurchaseRecord record = dataSource.GetPurchaseRecord(orderNumber);
+            PurchaseRecord record = dataSource.GetReceiptByNumber(orderNumber);
             bool editable = !record.IsAudited;
             if (editable)
             {
@@ -127,7 +127,7 @@ namespace App.ProductSelection
         /// When useQuantity is false the row starts with a quantity of 1. The amount column is
         /// filled from the price alone, which equals price times quantity only for that case.
         /// </summary>
-        private void AddEntryRow(InventoryEntry entry, bool useQuantity)
+        private void AddEntryRow(Inventory6.Product entry, bool useQuantity)
         {
             int quantity;
             if (useQuantity)
@@ -159,7 +159,7 @@ namespace App.ProductSelection
         /// twice. An empty grid gets the row at once, because the loop below would not run and
         /// nothing would be added.
         /// </summary>
-        private void ExportRows(InventoryEntry entry, bool useQuantity)
+        private void ExportRows(Inventory6.Product entry, bool useQuantity)
         {
             if (itemsSource.Rows.Count == 0)
             {

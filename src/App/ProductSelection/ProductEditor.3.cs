@@ -73,9 +73,9 @@ namespace App.ProductSelection
         /// adds nothing.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ApplySelectionToItems(List<SelectedProduct> 选中商品集)
+        private void ApplySelectionToItems(List<Inventory6.Product> 选中商品集)
         {
-            foreach (SelectedProduct e in 选中商品集)
+            foreach (Inventory6.Product e in 选中商品集)
             {
                 ExportRows(e, false);
             }

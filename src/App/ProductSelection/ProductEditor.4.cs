@@ -402,57 +402,57 @@ namespace App.ProductSelection
 			
 			internal static int GetItemQuantity(object e)
 						{
-							return ((Inventory6.StockItem)e).数量;
+							return ((Inventory6.Product)e).数量;
 						}
 			
 			internal static int GetItemId(object e)
 						{
-							return ((Inventory6.StockItem)e).ID;
+							return ((Inventory6.Product)e).ID;
 						}
 			
 			internal static object GetItemCode(object e)
 						{
-							return ((Inventory6.StockItem)e).编码;
+							return ((Inventory6.Product)e).编码;
 						}
 			
 			internal static object GetItemName(object e)
 						{
-							return ((Inventory6.StockItem)e).名称;
+							return ((Inventory6.Product)e).名称;
 						}
 			
 			internal static object GetItemSpec(object e)
 						{
-							return ((Inventory6.StockItem)e).规格型号;
+							return ((Inventory6.Product)e).规格型号;
 						}
 			
 			internal static object GetItemColor(object e)
 						{
-							return ((Inventory6.StockItem)e).颜色;
+							return ((Inventory6.Product)e).颜色;
 						}
 			
 			internal static object GetItemUnit(object e)
 						{
-							return ((Inventory6.StockItem)e).单位;
+							return ((Inventory6.Product)e).单位;
 						}
 			
 			internal static float GetItemPurchasePrice(object e)
 						{
-							return ((Inventory6.StockItem)e).进货价;
+							return ((Inventory6.Product)e).进货价;
 						}
 			
 			internal static float GetItemRetailPrice(object e)
 						{
-							return ((Inventory6.StockItem)e).零售价;
+							return ((Inventory6.Product)e).零售价;
 						}
 			
 			internal static object GetItemCategory(object e)
 						{
-							return ((Inventory6.StockItem)e).类别;
+							return ((Inventory6.Product)e).类别;
 						}
 			
 			internal static object GetItemBrand(object e)
 						{
-							return ((Inventory6.StockItem)e).品牌;
+							return ((Inventory6.Product)e).品牌;
 						}
 			
 			internal static object ObjectToText(object e)

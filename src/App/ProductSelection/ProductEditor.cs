@@ -38,9 +38,9 @@ namespace App.ProductSelection
             tL5VtlpfDvZoKadPs5j(f);
         }
 
-        private void OnProductsChosen(List<Inventory6.E309hjWLDRBoAbbsRY> 选定商品集)
+        private void OnProductsChosen(List<Inventory6.Product> 选定商品集)
         {
-            foreach (Inventory6.E309hjWLDRBoAbbsRY item in 选定商品集)
+            foreach (Inventory6.Product item in 选定商品集)
             {
                 ExportRows(item, false);
             }
@@ -206,7 +206,7 @@ namespace App.ProductSelection
             if (GetKeyChar(e) != '\r')
                 return;
 
-            Inventory6.E309hjWLDRBoAbbsRY 商品 = (Inventory6.E309hjWLDRBoAbbsRY)ResolveName(selectionBinder, TrimText(GetText(keyword)));
+            Inventory6.Product 商品 = (Inventory6.Product)ResolveName(selectionBinder, TrimText(GetText(keyword)));
             // With no match the keyword stays in the box for editing.
             if (商品 == null)
                 return;

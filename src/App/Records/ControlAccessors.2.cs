@@ -77,7 +77,7 @@ namespace App.Records
         /// id, code, name, spec, colour, formatted retail price and stock quantity, and the last
         /// column is 1 minus that quantity, so a quantity of 3 gives -2.
         /// </summary>
-        private void BuildProductRow(Inventory6.E309hjWLDRBoAbbsRY product)
+        private void BuildProductRow(Inventory6.Product product)
         {
             string[] values = new string[9];
             values[0] = GetProductId(product).ToString();
@@ -100,7 +100,7 @@ namespace App.Records
         /// Same layout as BuildProductRow, except the count column comes from the caller and the
         /// last column is count minus quantity, so a count of 5 with quantity 3 gives 2.
         /// </summary>
-        private void BuildProductRowWithIndex(Inventory6.E309hjWLDRBoAbbsRY product, int count)
+        private void BuildProductRowWithIndex(Inventory6.Product product, int count)
         {
             string[] values;
             int rowIndex;
@@ -125,9 +125,9 @@ namespace App.Records
         /// </summary>
         private void AddProductByCode()
         {
-            Inventory6.E309hjWLDRBoAbbsRY product;
-            product = new Inventory6.E309hjWLDRBoAbbsRY();
-            product = (Inventory6.E309hjWLDRBoAbbsRY)LookupProduct(IWVOvibg4G, TrimText(GetControlText(PGRO7ELT9F)));
+            Inventory6.Product product;
+            product = new Inventory6.Product();
+            product = (Inventory6.Product)LookupProduct(IWVOvibg4G, TrimText(GetControlText(PGRO7ELT9F)));
             if (product != null)
             {
                 RenumberRows(product);
@@ -151,9 +151,9 @@ namespace App.Records
             ShowFormDialog(picker);
         }
 
-        private void OnProductsSelected(List<Inventory6.E309hjWLDRBoAbbsRY> 选定商品集)
+        private void OnProductsSelected(List<Inventory6.Product> 选定商品集)
         {
-            foreach (Inventory6.E309hjWLDRBoAbbsRY product in 选定商品集)
+            foreach (Inventory6.Product product in 选定商品集)
             {
                 HighlightRows(product);
             }
@@ -163,14 +163,14 @@ namespace App.Records
         /// Builds light product objects holding only ID and code, one for each grid row, rather
         /// than full catalogue records.
         /// </summary>
-        private List<Inventory6.E309hjWLDRBoAbbsRY> GetGridSelection()
+        private List<Inventory6.Product> GetGridSelection()
         {
-            List<Inventory6.E309hjWLDRBoAbbsRY> products;
-            Inventory6.E309hjWLDRBoAbbsRY product;
-            products = new List<Inventory6.E309hjWLDRBoAbbsRY>();
+            List<Inventory6.Product> products;
+            Inventory6.Product product;
+            products = new List<Inventory6.Product>();
             foreach (DataGridViewRow row in ((DataGridView)gridView).Rows)
             {
-                product = new Inventory6.E309hjWLDRBoAbbsRY();
+                product = new Inventory6.Product();
                 product.ID = Convert.ToInt32(row.Cells[Localization.StringTable.P04V6YILE29(108462)].Value);
                 product.编码 = Convert.ToString(row.Cells[Localization.StringTable.P04V6YILE29(108470)].Value);
                 products.Add(product);
@@ -184,7 +184,7 @@ namespace App.Records
         /// </summary>
         private void SaveGridRows()
         {
-            Inventory6.E309hjWLDRBoAbbsRY product;
+            Inventory6.Product product;
             IEnumerator rows;
             DataGridViewRow row;
             if (AreStringsEqual(TrimText(GetControlText(PGRO7ELT9F)), string.Empty))
@@ -203,8 +203,8 @@ namespace App.Records
                     return;
                 }
             }
-            product = new Inventory6.E309hjWLDRBoAbbsRY();
-            product = (Inventory6.E309hjWLDRBoAbbsRY)LookupProduct(IWVOvibg4G, TrimText(GetControlText(PGRO7ELT9F)));
+            product = new Inventory6.Product();
+            product = (Inventory6.Product)LookupProduct(IWVOvibg4G, TrimText(GetControlText(PGRO7ELT9F)));
             if (product != null)
             {
                 // The count comes from the numeric control, so the row records the count entered

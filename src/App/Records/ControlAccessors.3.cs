@@ -82,8 +82,8 @@ namespace App.Records
                 // both take the second.
                 SetNature(movement, GetDifferenceCount(dr) > 0 ? Localization.StringTable.P04V6YILE29(108880) : Localization.StringTable.P04V6YILE29(108866));
 
-                Inventory6.StockItem stockItem = new Inventory6.StockItem();
-                stockItem = (Inventory6.StockItem)LookupProduct(productStore, GetProductCode2(dr));
+                Inventory6.Product stockItem = new Inventory6.Product();
+                stockItem = (Inventory6.Product)LookupProduct(productStore, GetProductCode2(dr));
                 // Adds the signed difference to the stored quantity: recorded 10, counted 7 gives
                 // a difference of -3 and a new quantity of 7.
                 SetLineQuantity(stockItem, GetProductQuantity(stockItem) + GetDifferenceCount(dr));

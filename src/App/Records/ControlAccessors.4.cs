@@ -167,7 +167,7 @@ namespace App.Records
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void HighlightRows(ScannedProduct sender)
+		private void HighlightRows(Inventory6.Product sender)
 		{
 			// With no rows the loop would never reach the last-row check, so the scanned product
 			// is added here.

@@ -9,7 +9,7 @@ namespace App.Records
     internal partial class ControlAccessors : global::System.Windows.Forms.UserControl
     {
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void RenumberRows(global::Inventory6.E309hjWLDRBoAbbsRY e)
+        private void RenumberRows(global::Inventory6.Product e)
         {
             // When this check returns true, the scan is ignored and the grid is left untouched.
             if (global::Localization.StringTable.EKBV6bsmKGk(820))

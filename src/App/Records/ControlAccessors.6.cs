@@ -509,43 +509,43 @@ namespace App.Records
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int GetProductId(object e)
 		{
-			return ((StockRecord)e).ID;
+			return ((Inventory6.Product)e).ID;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetProductCode(object e)
 		{
-			return ((StockRecord)e).编码;
+			return ((Inventory6.Product)e).编码;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetProductName2(object e)
 		{
-			return ((StockRecord)e).名称;
+			return ((Inventory6.Product)e).名称;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetProductSpec(object e)
 		{
-			return ((StockRecord)e).规格型号;
+			return ((Inventory6.Product)e).规格型号;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static object GetProductColor2(object e)
 		{
-			return ((StockRecord)e).颜色;
+			return ((Inventory6.Product)e).颜色;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static float GetProductRetailPrice(object e)
 		{
-			return ((StockRecord)e).零售价;
+			return ((Inventory6.Product)e).零售价;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal static int GetProductQuantity(object e)
 		{
-			return ((StockRecord)e).数量;
+			return ((Inventory6.Product)e).数量;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

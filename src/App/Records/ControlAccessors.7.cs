@@ -207,7 +207,7 @@ namespace App.Records
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetLineQuantity(object e, int o)
         {
-            ((OrderLine) e).数量 = o;
+            ((Inventory6.Product) e).数量 = o;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -222,7 +222,7 @@ namespace App.Records
             // Returns the success flag from SavePurchaseOrder. The repositories, the movement
             // entry, the order line and the product draft must all be of the exact types cast
             // here, in this argument order.
-            return ((StoreTransactions) e).SavePurchaseOrder((InventoryChangeRepository) o, (ProductRepository) p, (StockTakeRepository) ad, (FieldEntry) ae, (OrderLine) af, (ProductDraft) ag);
+            return ((StoreTransactions) e).SavePurchaseOrder((InventoryChangeRepository) o, (ProductRepository) p, (StockTakeRepository) ad, (FieldEntry) ae, (Inventory6.Product) af, (ProductDraft) ag);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

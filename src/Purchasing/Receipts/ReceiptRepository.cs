@@ -18,7 +18,6 @@ namespace Purchasing.Receipts
 		{
 			InitializeStorage();
 			databaseManager = new SqlCeDatabaseManager();
-			EvQJ6HserBov49jk2fui(this);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

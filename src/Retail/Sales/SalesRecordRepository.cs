@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.SqlServerCe;
 using Data.Access;
 using Data.Connections;
+using SaleModels;
 
 
 

@@ -69,10 +69,8 @@ namespace Sales.Daily
 
         public SalesRecord()
         {
-            // The shared startup routine runs before the call below, on every construction, so
-            // each new record repeats it.
+            // The shared startup routine runs on every construction, so each new record repeats it.
             InitializeDependencies();
-            zSZSgIsSGlLQNoOI38Mr(this);
         }
 
         internal static bool IsReady()

@@ -24,7 +24,6 @@ namespace Sales.Data
 		{
 			RunStartupChecks() ;
 			databaseManager = new SqlCeDatabaseManager() ;
-			jT4Eb6sd50dakgLji7PO(this) ;
 		}
 
 		//获取销售金额统计

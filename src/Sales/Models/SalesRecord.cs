@@ -183,7 +183,6 @@ namespace Sales.Models
 		public SalesRecord()
 		{
 			InitializeEnvironment() ;
-			WA8Zm1sdzGkmfdew7KZx(this);
 		}
 		[System.Runtime.CompilerServices.MethodImpl(
 			System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

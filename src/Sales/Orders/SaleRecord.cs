@@ -211,10 +211,8 @@ internal partial class SaleRecord
     }
     public SaleRecord()
     {
-        // The startup routine runs first, on every construction, before the instance call that
-        // follows. Keep these two calls in this order.
+        // The startup routine runs on every construction.
         InitializeRuntime();
-        vrb5dvsjDQLsn4N4H9Wa(this);
     }
     /// <summary>
     /// These return fixed constants and do not depend on any record state.

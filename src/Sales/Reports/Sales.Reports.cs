@@ -46,7 +46,7 @@ namespace Sales.Reports
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal List<IlW84wO1RMWwqV60kPS.SalesRecord> GetSalesRecords(DateTime 开始, DateTime 结束, string 员工)
+        internal List<Sales2.SalesRecord> GetSalesRecords(DateTime 开始, DateTime 结束, string 员工)
         {
             // Uses the same half-open range as GetPerformance, so the entries listed here add up
             // to that salesperson's total.
@@ -61,12 +61,12 @@ namespace Sales.Reports
             using (SqlCeConnection connection = new SqlCeConnection(((SqlCeDatabaseManager)_连接字符串).GetConnectionString()))
             {
                 SqlCeDataReader 数据 = SqlCeCommandHelper.ExecuteReaderOnConnection(语句, 参数, connection);
-                List<IlW84wO1RMWwqV60kPS.SalesRecord> 结果 = new List<IlW84wO1RMWwqV60kPS.SalesRecord>();
+                List<Sales2.SalesRecord> 结果 = new List<Sales2.SalesRecord>();
                 while (数据.Read())
                 {
                     // The 收入 column is stored in the 金额 property, the only field whose name
                     // differs from its column.
-                    结果.Add(new IlW84wO1RMWwqV60kPS.SalesRecord()
+                    结果.Add(new Sales2.SalesRecord()
                     {
                         单号 = Convert.ToString(数据["单号"]),
                         商品编码 = Convert.ToString(数据["商品编码"]),

@@ -1,0 +1,14 @@
+using System;
+using System.Diagnostics;
+
+namespace iaYNSgr2COkDghkBP4
+{
+    /// <summary>Records an exception that a transaction caught before rolling back.</summary>
+    internal static class ErrorLogger
+    {
+        internal static void CG0cq3TnGW(Exception e)
+        {
+            Trace.WriteLine(e);
+        }
+    }
+}
