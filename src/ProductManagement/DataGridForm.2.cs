@@ -27,7 +27,7 @@ namespace ProductManagement
             // The old item list is passed to this call before the field is replaced by the freshly
             // loaded catalog.
             uZVl3lcpSOjJsF363PJ(this.items);
-            this.items = ((pciZPgiIVNBkVf0tQs7.CategoryCatalog)this.dataSource).QQ44Au5NX1();
+            this.items = ((CategoryData.CategoryCatalog)this.dataSource).GetAll();
             // Each catalog item is added to the combo box column that the string key selects from
             // the grid's columns.
             foreach (CategoryItem item in this.items)
@@ -140,11 +140,31 @@ namespace ProductManagement
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ImportRowsInBackground()
         {
-            // The invoker is handed over before any row is read, so it runs ahead of the first
-            // product being saved.
-            MethodInvoker invoker = new MethodInvoker(KNHot3tfSI);
+            // The progress dialog is shown before any row is read, so it exists before the first
+            // product is saved.
+            MethodInvoker invoker = new MethodInvoker(ShowProgressForm);
             awPR416Lpe9AKMZpGWi(this, invoker);
             ProductRepository repository = new ProductRepository();
+            // The grid is read on the UI thread; only the saving runs here.
+            List<Inventory6.Product> products = (List<Inventory6.Product>)Invoke(new Func<List<Inventory6.Product>>(ReadRowProducts));
+            foreach (Inventory6.Product product in products)
+            {
+                fk1kcM639qb72p4vAdk(repository, product);
+
+                // Each saved row reports a step of 1 against the number of rows read. A false
+                // result only shows a message, and the loop goes on with the next row.
+                bool progressed = (bool)LZ3nPd6aqDqLMSkCQ1T(this, this.invokeTarget, new object[] { 1, products.Count, Localization.StringTable.P04V6YILE29(79916) });
+                if (!progressed)
+                {
+                    BeginInvoke(new MethodInvoker(delegate { MessageBox.Show(Localization.StringTable.P04V6YILE29(79946), Localization.StringTable.P04V6YILE29(79964), MessageBoxButtons.OK, MessageBoxIcon.Asterisk); }));
+                }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private List<Inventory6.Product> ReadRowProducts()
+        {
+            List<Inventory6.Product> products = new List<Inventory6.Product>();
             IEnumerator rows = (IEnumerator)V7SX1J6DZK31C2hBdF3(QT9Qm5c6MUHJHqTMSXS(this.grid));
             try
             {
@@ -170,28 +190,20 @@ namespace ProductManagement
                     zruR6s6VaQYgngVpXTr(product, hIxruT6nSM1KHDMZiUg(Q4VhsPcgT68nlQnr4ac(WYM9eOcEFfHXjTgpdlM(fZ1C4tcbVDJ6VeamIlW(row), Localization.StringTable.P04V6YILE29(79890)))));
                     ASDqJ26Fv0lZZ2SIOre(product, UfUZQuczEUcKmUpDwPh(khc6X06uT1ypGd0dTqb(Q4VhsPcgT68nlQnr4ac(WYM9eOcEFfHXjTgpdlM(fZ1C4tcbVDJ6VeamIlW(row), Localization.StringTable.P04V6YILE29(79900))))));
                     Ru0mqf6KVSsxHF4JdPM(product, UfUZQuczEUcKmUpDwPh(khc6X06uT1ypGd0dTqb(Q4VhsPcgT68nlQnr4ac(WYM9eOcEFfHXjTgpdlM(fZ1C4tcbVDJ6VeamIlW(row), Localization.StringTable.P04V6YILE29(79908))))));
-                    fk1kcM639qb72p4vAdk(repository, product);
-
-                    // Each saved row reports a step of 1 against a total taken from the same row
-                    // count the checks used. A false result only shows a message, and the loop
-                    // goes on with the next row.
-                    bool progressed = (bool)LZ3nPd6aqDqLMSkCQ1T(this, this.invokeTarget, new object[] { 1, SJXBqvc79YS8XbDRGIT(QT9Qm5c6MUHJHqTMSXS(this.grid)) - 1, Localization.StringTable.P04V6YILE29(79916) });
-                    if (!progressed)
-                    {
-                        MessageBox.Show(Localization.StringTable.P04V6YILE29(79946), Localization.StringTable.P04V6YILE29(79964), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    }
+                    products.Add(product);
                 }
             }
             finally
             {
                 // This mirrors what foreach does with an enumerator. It is disposed even when
-                // saving a product throws partway through the rows.
+                // reading a row throws partway through the rows.
                 IDisposable disposable = rows as IDisposable;
                 if (disposable != null)
                 {
                     WMVi4o9UJeZi9T14kdD(disposable);
                 }
             }
+            return products;
         }
 
         /// <summary>

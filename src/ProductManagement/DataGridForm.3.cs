@@ -51,8 +51,8 @@ namespace ProductManagement
 				}
 
 				// A null value counts as acceptable here, unlike the checks above; only a present
-				// value that aMyigUo8ON does not contain is marked.
-				if (row.Cells[StringTable.P04V6YILE29(80146)].Value == null || aMyigUo8ON.Contains(row.Cells[StringTable.P04V6YILE29(80156)].Value.ToString().Trim()))
+				// value that skValidate does not accept is marked.
+				if (row.Cells[StringTable.P04V6YILE29(80146)].Value == null || skValidate.Contains(row.Cells[StringTable.P04V6YILE29(80156)].Value.ToString().Trim()))
 				{
 					row.Cells[StringTable.P04V6YILE29(80204)].Value = "";
 				}
@@ -61,7 +61,7 @@ namespace ProductManagement
 					row.Cells[StringTable.P04V6YILE29(80166)].Value = StringTable.P04V6YILE29(80176);
 				}
 
-				if (row.Cells[StringTable.P04V6YILE29(80214)].Value == null || aMyigUo8ON.Contains(row.Cells[StringTable.P04V6YILE29(80224)].Value.ToString().Trim()))
+				if (row.Cells[StringTable.P04V6YILE29(80214)].Value == null || skValidate.Contains(row.Cells[StringTable.P04V6YILE29(80224)].Value.ToString().Trim()))
 				{
 					row.Cells[StringTable.P04V6YILE29(80272)].Value = "";
 				}
@@ -131,7 +131,7 @@ namespace ProductManagement
 			statusBar.Items.Clear();
 			foreach (CategoryItem current in items)
 			{
-				statusBar.Items.Add(current.OLIMMDK6EI7LFikcx4t);
+				statusBar.Items.Add(current.类别名);
 			}
 			if (items.Count != 0)
 			{

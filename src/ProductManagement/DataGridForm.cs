@@ -12,7 +12,7 @@ using System.Security.Cryptography;
 using System.Windows.Forms;
 using Categories;
 using ImportConfig;
-using pciZPgiIVNBkVf0tQs7;
+using CategoryData;
 using SkenuoBlocs;
 namespace ProductManagement
 {
@@ -20,21 +20,21 @@ namespace ProductManagement
 	{
 		#region 变量
 		private object control1;
-		private object categoryCatalog;
-		private object productRepository;
+		private object dataSource;
+		private object valueReader;
 		private object control2;
 
-		private object currentItem;
-		private object dataGridView;
+		private object invokeTarget;
+		private KryptonDataGridView grid;
 		private IContainer components;
 		private object control3;
 		private object control4;
 
 		private object control5;
-		private List<CategoryItem> categoryItems;
+		private List<CategoryItem> items;
 		private object skDataGridView;
-		private object skSecurity;
-		private object skValidate;
+		private object resources;
+		private SkValidate skValidate;
 		private object control6;
 
 		private object control7;
@@ -82,17 +82,17 @@ namespace ProductManagement
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal DataGridForm()
 		{
-			categoryCatalog = new CategoryCatalog();
-			productRepository = new ProductRepository();
+			dataSource = new CategoryCatalog();
+			valueReader = new ProductRepository();
 			skDataGridView = new SkDataGridView();
-			skSecurity = new SkSecurity();
+			resources = new SkSecurity();
 			skValidate = new SkValidate();
 
 			// These are set before InitializeComponent, so they are ready for anything that call
 			// triggers.
-			currentItem = null;
+			invokeTarget = null;
 			components = null;
-			categoryItems = new List<CategoryItem>();
+			items = new List<CategoryItem>();
 			InitializeComponent();
 		}
 		#endregion
@@ -100,7 +100,7 @@ namespace ProductManagement
 		private void DataGridForm_Validating(object sender, CancelEventArgs e)
 		{
 			// e is not passed on, so this handler never sets e.Cancel.
-			ValidateEntries();
+			RebuildRows();
 		}
 
 		private void DataGridView_CellChanged(object sender, DataGridViewCellEventArgs e)
@@ -113,7 +113,7 @@ namespace ProductManagement
 		{
 			// RowPostPaint fires for each row after default painting, so the header is drawn over
 			// it on every repaint.
-			PaintRowHeader(skDataGridView, dataGridView, e);
+			PaintRowHeader(skDataGridView, grid, e);
 		}
 
 		protected override void Dispose(bool disposing)
@@ -135,7 +135,7 @@ namespace ProductManagement
 
 		private void DataGridForm_Load(object sender, EventArgs e)
 		{
-			LoadData();
+			InitializeGrid();
 		}
     }
 }

@@ -19,7 +19,6 @@ namespace ProgressDialogs
 			// Runs before the components field is cleared and the controls are built.
 			PrepareRuntime();
 			components = null;
-			tVOUNCsjlYMKIfa6ZXLd(this);
 			InitializeComponent();
 		}
 		protected override void Dispose(bool disposing)

@@ -4,6 +4,7 @@ namespace GeXr2Z0bxgMPGfac8RC
     using System.Drawing;
     using System.Threading;
     using System.Windows.Forms;
+    using App.Inventory2;
     using ComponentFactory.Krypton.Toolkit;
     using TelbeVio;
     using ugprdOiXOXK3EG8phbn;
@@ -18,6 +19,7 @@ namespace GeXr2Z0bxgMPGfac8RC
         internal OutLookBar 菜单栏;
         internal Panel 菜单区;
         internal Panel 内容区;
+        internal CategoryTreeControl 商品管理页;
 
         static MainForm()
         {
@@ -49,6 +51,9 @@ namespace GeXr2Z0bxgMPGfac8RC
             面板 系统 = this.添加菜单("系统登录");
             this.添加菜单项(系统, "系统登录", null, this.登录);
             this.添加菜单项(系统, "关于", null, delegate { this.打开对话框(new Frm关于()); });
+            面板 商品 = this.添加菜单("商品管理");
+            this.添加菜单项(商品, "商品管理", 用户 => 用户.商品管理, this.显示商品管理);
+            this.添加菜单项(商品, "商品属性", 用户 => 用户.商品属性, delegate { this.打开对话框(new Frm商品属性()); });
             this.菜单栏.现行选中菜单(0);
 
             base.ClientSize = new Size(1024, 700);
@@ -59,6 +64,16 @@ namespace GeXr2Z0bxgMPGfac8RC
         {
             base.OnShown(e);
             this.登录();
+        }
+
+        /// <summary>The windows' layouts are saved once the main window has closed.</summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            if (this.商品管理页 != null)
+            {
+                this.商品管理页.WriteXmlFields();
+            }
         }
 
         /// <summary>Shows the login window; without a user logged in before or now, the program ends.</summary>
@@ -103,6 +118,33 @@ namespace GeXr2Z0bxgMPGfac8RC
             {
                 KryptonMessageBox.Show("对不起, 您没有权限操作此功能 !");
             }
+        }
+
+        internal void 显示商品管理()
+        {
+            if (this.商品管理页 == null)
+            {
+                this.商品管理页 = new CategoryTreeControl();
+                this.商品管理页.PageChanged += this.商品已变动;
+            }
+            this.显示页面(this.商品管理页);
+        }
+
+        /// <summary>The product page changed products; the pages that list products reload from here as they join the window.</summary>
+        internal void 商品已变动()
+        {
+        }
+
+        /// <summary>Shows a page in the content area, made once and kept there.</summary>
+        internal void 显示页面(Control 页面)
+        {
+            if (!this.内容区.Controls.Contains(页面))
+            {
+                页面.Dock = DockStyle.Fill;
+                this.内容区.Controls.Add(页面);
+            }
+            页面.Show();
+            页面.BringToFront();
         }
 
         internal void 打开对话框(Form 窗口)

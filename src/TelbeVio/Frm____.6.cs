@@ -41,7 +41,7 @@ namespace TelbeVio
     /// <summary>
     /// 商品类别操作类
     /// </summary>
-    private pciZPgiIVNBkVf0tQs7.CategoryCatalog categoryCatalog = new pciZPgiIVNBkVf0tQs7.CategoryCatalog();
+    private CategoryData.CategoryCatalog categoryCatalog = new CategoryData.CategoryCatalog();
     /// <summary>
     /// 商品
     /// </summary>
@@ -120,7 +120,6 @@ namespace TelbeVio
     /// <param name="商品">商品</param>
     internal Frm商品添修(Product 商品)
     {
-      PrepareForm(this);
       this.InitializeComponent();
       this.Text = StringTable.GetString(39542);
       // The product is set first, and the fields are filled after the lists are bound, so the
@@ -150,7 +149,6 @@ namespace TelbeVio
     /// <param name="需求者">需求者对象</param>
     internal Frm商品添修(CatalogEntry 需求者)
     {
-      PrepareForm(this);
       this.InitializeComponent();
       this.Text = StringTable.GetString(39550);
       this.requester = 需求者;
@@ -170,7 +168,6 @@ namespace TelbeVio
     /// <param name="类别名">所属类别</param>
     internal Frm商品添修(string 类别名)
     {
-      PrepareForm(this);
       this.InitializeComponent();
       this.Text = StringTable.GetString(39558);
       this.categoryTextBox.Text = 类别名;
@@ -829,7 +826,7 @@ namespace TelbeVio
       colors = this.colorRepository.GetAllItems();
       this.colorComboBox.DataSource = (object) colors;
       this.colorComboBox.DisplayMember = StringTable.GetString(41724);
-      this.brandComboBox.ValueMember = StringTable.GetString(41732);
+      this.colorComboBox.ValueMember = StringTable.GetString(41732);
     }
 
     /// <summary>
@@ -845,7 +842,7 @@ namespace TelbeVio
       this.categoryTree.Location = new Point(this.categoryTextBox.Location.X, this.categoryTextBox.Location.Y + this.categoryTextBox.Size.Height - 2);
       this.categoryTree.Size = new Size(this.categoryTextBox.Size.Width, 300);
       // Categories are reloaded every time the tree is shown, so changes made elsewhere appear.
-      this.categories = this.categoryCatalog.LoadCategories();
+      this.categories = this.categoryCatalog.GetAll();
       this.categoryTree.Nodes.Clear();
       // Root categories are those whose parent number is 0. Node names hold the category number,
       // and node text holds the name.

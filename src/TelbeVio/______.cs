@@ -15,7 +15,6 @@ namespace TelbeVio
     {
         public Frm统一库存下限()
         {
-            InitializeForm(this);
             InitializeComponent();
         }
 
@@ -85,7 +84,7 @@ namespace TelbeVio
             btnClose.Name = "BIT2x5GBHN";
             btnClose.Size = new Size(90, 25);
             btnClose.TabIndex = 3;
-            btnClose.Values.Text = "确定(F4)";
+            btnClose.Values.Text = "取消(Esc)";
             btnClose.Click += new EventHandler(btnClose_Click);
             // 
             // btnSave
@@ -94,7 +93,7 @@ namespace TelbeVio
             btnSave.Name = "Hes254AhU3";
             btnSave.Size = new Size(90, 25);
             btnSave.TabIndex = 2;
-            btnSave.Values.Text = "取消(Esc)";
+            btnSave.Values.Text = "确定(F4)";
             btnSave.Click += new EventHandler(btnSave_Click);
             // 
             // numLowerLimit
@@ -166,8 +165,8 @@ namespace TelbeVio
         private void Doing()
         {
             // ShowProgress must run on the UI thread because it creates the progress form and
-            // assigns progressHandler, which the loop below invokes.
-            BeginInvoke(new MethodInvoker(ShowProgress));
+            // assigns progressHandler, which the loop below invokes; Invoke waits until it has.
+            Invoke(new MethodInvoker(ShowProgress));
             foreach (Inventory6.Product shopInfo in list)
             {
                 // Every product gets the same limit. Convert.ToInt32 rounds the decimal to even,
@@ -188,7 +187,7 @@ namespace TelbeVio
         {
             ProgressForm progressForm = new ProgressForm();
             progressHandler = new ProgressHandler(progressForm.AdvanceProgress);
-            progressForm.ShowDialog(this);
+            progressForm.Show(this);
         }
 
         #region 修改完成 退出窗体，并刷新窗体

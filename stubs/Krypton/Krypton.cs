@@ -1,5 +1,7 @@
 // Stand-in for ComponentFactory.Krypton.Toolkit, an outside control library that can't be had here. Each
 // type derives from its Windows Forms match; style and palette members are plain properties.
+using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -8,10 +10,82 @@ namespace ComponentFactory.Krypton.Toolkit
 {
     public class KryptonForm : Form { }
 
-    public class KryptonPanel : Panel, ISupportInitialize
+    public class VisualPanel : Panel, ISupportInitialize
     {
         public void BeginInit() { }
         public void EndInit() { }
+    }
+
+    public class KryptonPanel : VisualPanel { }
+
+    public class VisualControl : Control, ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class KryptonSplitContainer : SplitContainer { }
+
+    public class KryptonCheckBox : CheckBox
+    {
+        public KryptonCheckBox() { Values = new ContentValues(this); AutoSize = true; }
+        public ContentValues Values { get; }
+        public LabelStyle LabelStyle { get; set; }
+    }
+
+    public class KryptonNumericUpDown : NumericUpDown { }
+
+    public class KryptonDataGridView : DataGridView
+    {
+        public DataGridViewStyles GridStyles { get; } = new DataGridViewStyles();
+    }
+
+    public class KryptonDataGridViewComboBoxColumn : DataGridViewComboBoxColumn { }
+
+    public class KryptonDataGridViewCheckBoxColumn : DataGridViewCheckBoxColumn { }
+
+    public class DataGridViewStyles
+    {
+        public DataGridViewStyle Style { get; set; }
+        public PaletteBackStyle StyleBackground { get; set; }
+        public GridStyle StyleColumn { get; set; }
+        public GridStyle StyleDataCells { get; set; }
+        public GridStyle StyleRow { get; set; }
+    }
+
+    public enum DataGridViewStyle { List, Sheet, Custom1, Mixed }
+
+    public enum GridStyle { List, Sheet, Custom1 }
+
+    public enum PaletteBackStyle { }
+
+    public enum LabelStyle { NormalControl, TitleControl, NormalPanel, TitlePanel }
+
+    public enum PaletteButtonSpecStyle { Generic, Close, ArrowLeft, ArrowRight, ArrowUp, ArrowDown }
+
+    /// <summary>A button a text box shows at its right edge; clicking it raises Click.</summary>
+    public class ButtonSpecAny : Component
+    {
+        public PaletteButtonSpecStyle Type { get; set; }
+        public string UniqueName { get; set; }
+        public event EventHandler Click;
+        public void PerformClick() { Click?.Invoke(this, EventArgs.Empty); }
+    }
+
+    public class ButtonSpecCollection
+    {
+        readonly Control owner;
+        public ButtonSpecCollection(Control owner) { this.owner = owner; }
+
+        public void AddRange(ButtonSpecAny[] specs)
+        {
+            foreach (ButtonSpecAny spec in specs)
+            {
+                Button button = new Button { Dock = DockStyle.Right, Width = 18, Text = "▼", Cursor = Cursors.Default };
+                button.Click += delegate { spec.PerformClick(); };
+                owner.Controls.Add(button);
+            }
+        }
     }
 
     public class KryptonButton : Button
@@ -31,10 +105,14 @@ namespace ComponentFactory.Krypton.Toolkit
     {
         public KryptonLinkLabel() { Values = new ContentValues(this); AutoSize = true; }
         public ContentValues Values { get; }
+        public new event EventHandler LinkClicked;
+        protected override void OnLinkClicked(LinkLabelLinkClickedEventArgs e) { base.OnLinkClicked(e); LinkClicked?.Invoke(this, e); }
     }
 
     public class KryptonTextBox : TextBox
     {
+        public KryptonTextBox() { ButtonSpecs = new ButtonSpecCollection(this); }
+        public ButtonSpecCollection ButtonSpecs { get; }
         public TextBox TextBox { get { return this; } }
         public PaletteState StateActive { get; } = new PaletteState();
     }
@@ -50,6 +128,7 @@ namespace ComponentFactory.Krypton.Toolkit
     {
         public static DialogResult Show(string text) { return MessageBox.Show(text); }
         public static DialogResult Show(string text, string caption) { return MessageBox.Show(text, caption); }
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(text, caption, buttons, icon); }
     }
 
     /// <summary>The text and image a control shows; the text is the control's own.</summary>

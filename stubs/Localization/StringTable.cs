@@ -8,7 +8,8 @@ namespace Localization
 {
     public static class StringTable
     {
-        // Numbers that answer true; every other number answers false.
+        // Numbers that answer true; every other number answers false, among them 1020 and 1024, for which
+        // ProgressDialogs.ProgressForm builds its bar (InitializeComponent) and moves it (AdvanceProgress).
         static readonly HashSet<int> Enabled = new HashSet<int>
         {
             312,  // Customers.CustomerRepository.AddCustomer writes only when true

@@ -11,7 +11,7 @@ namespace App.Inventory2
 {
     partial class CategoryTreeControl : UserControl
     {
-        private sealed class LabelEditContext
+        private sealed partial class LabelEditContext
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             internal static Boolean IsEditingAllowed() => false;

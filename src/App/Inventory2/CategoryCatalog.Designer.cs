@@ -400,7 +400,7 @@ namespace App.Inventory2
 
         internal static int FindIndex(object catalog, object first, object second, object third)
         {
-            return ((global::CategoryCatalog)catalog).FindIndex((global::System.String)first, (global::System.String)second, (global::System.String)third);
+            return ((global::CategoryData.CategoryCatalog)catalog).GetMaxValue((global::System.String)first, (global::System.String)second, (global::System.String)third);
         }
 
         internal static object GetNodeName(object node)
@@ -425,7 +425,7 @@ namespace App.Inventory2
 
         internal static void AddItem(object catalog, object category)
         {
-            ((global::CategoryCatalog)catalog).Add((global::Categories.CategoryItem)category);
+            ((global::CategoryData.CategoryCatalog)catalog).Insert((global::Categories.CategoryItem)category);
         }
 
         internal static void ClearItems(object list)
@@ -475,7 +475,7 @@ namespace App.Inventory2
 
         internal static void InsertItem(object catalog, int index, object category)
         {
-            ((global::CategoryCatalog)catalog).Insert(index, (global::Categories.CategoryItem)category);
+            ((global::CategoryData.CategoryCatalog)catalog).Update(index, (global::Categories.CategoryItem)category);
         }
 
         internal static object FormatText(object format, object argument)
@@ -485,12 +485,12 @@ namespace App.Inventory2
 
         internal static object FindItemByKey(object catalog, object name)
         {
-            return ((global::CategoryCatalog)catalog).FindByName((global::System.String)name);
+            return ((global::CategoryData.CategoryCatalog)catalog).FindByName((global::System.String)name);
         }
 
         internal static void RemoveItemAt(object catalog, int index)
         {
-            ((global::CategoryCatalog)catalog).RemoveAt(index);
+            ((global::CategoryData.CategoryCatalog)catalog).Delete(index);
         }
 
         internal static void RemoveNode(object node)

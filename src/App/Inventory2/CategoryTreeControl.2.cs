@@ -153,9 +153,10 @@ namespace App.Inventory2
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void DeleteProductsWorker()
 		{
-			// The handler binding is queued to the UI thread before the loop below invokes it.
-			BeginInvokeOn(this, new MethodInvoker(this.BindExportHandler));
-			List<Product> list = this.GetSelectedProducts();
+			// The progress dialog is shown on the UI thread, and the selection read there, before the loop
+			// below invokes the handler.
+			this.Invoke(new MethodInvoker(this.BindExportHandler));
+			List<Product> list = (List<Product>)this.Invoke(new Func<List<Product>>(this.GetSelectedProducts));
 			foreach (Product product in list)
 			{
 				RefreshData(this.dataProvider, GetCode(product));
@@ -184,7 +185,7 @@ namespace App.Inventory2
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void BuildCategoryTree(List<CategoryItem> 商品树型框集, int T, TreeNode ParentNode)
 		{
-			foreach (CategoryItem categoryItem in GetChildCategories(商品树型框集, T))
+			foreach (CategoryItem categoryItem in GetChildren(商品树型框集, T))
 			{
 				if (ParentNode == null)
 				{
@@ -204,7 +205,10 @@ namespace App.Inventory2
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void NotifyOwner()
 		{
-			InvokeCallback(this.footerLabel);
+			if (this.PageChanged != null)
+			{
+				InvokeCallback(this.PageChanged);
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

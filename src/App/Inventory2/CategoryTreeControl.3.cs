@@ -42,7 +42,7 @@ for (int col = 0; col < columnCount; col++)
 {
 // Row 0 of the sheet holds the column headers, so grid row r is written to sheet row r + 1; a grid
 // of 3 rows fills sheet rows 1 to 3.
-sheet.Cells[row, col].Value = exportButton[col, row - 1].Value.ToString().Trim();
+sheet.Cells[row, col].Value = Convert.ToString(exportButton[col, row - 1].Value).Trim();
 }
 }
 excel.Save(filePath.FileName);
@@ -51,7 +51,7 @@ MessageBox.Show(Localization.StringTable.Get(24556), Localization.StringTable.Ge
 
 private void RefreshView()
 {
-ReloadData();
+RefreshAfterDelete();
 }
 
 private void BindExportHandler()
@@ -72,18 +72,18 @@ XmlDocument document = new XmlDocument();
 // file.
 document.XmlResolver = null;
 document.Load(Application.StartupPath + Localization.StringTable.Get(24584));
-titleNode.Text = document.SelectSingleNode(Localization.StringTable.Get(24628)).InnerText.ToString();
+titleNode.SplitterDistance = ParseInt(document.SelectSingleNode(Localization.StringTable.Get(24628)).InnerText);
 XmlNode fields = document.SelectSingleNode(Localization.StringTable.Get(24720));
-titleElement.Text = fields.SelectSingleNode(Localization.StringTable.Get(24824)).InnerText.ToString();
-codeElement.Text = fields.SelectSingleNode(Localization.StringTable.Get(24856)).InnerText.ToString();
-descriptionElement.Text = fields.SelectSingleNode(Localization.StringTable.Get(24874)).InnerText.ToString();
-unitElement.Text = fields.SelectSingleNode(Localization.StringTable.Get(24886)).InnerText.ToString();
-brandElement.Text = fields.SelectSingleNode(Localization.StringTable.Get(24900)).InnerText.ToString();
-stockElement.Text = fields.SelectSingleNode(Localization.StringTable.Get(24916)).InnerText.ToString();
-imageElement.Text = fields.SelectSingleNode(Localization.StringTable.Get(24928)).InnerText.ToString();
-priceElement.Text = fields.SelectSingleNode(Localization.StringTable.Get(24958)).InnerText.ToString();
-weightElement.Text = fields.SelectSingleNode(Localization.StringTable.Get(24970)).InnerText.ToString();
-idElement.Text = fields.SelectSingleNode(Localization.StringTable.Get(25000)).InnerText.ToString();
+titleElement.Width = ParseInt(fields.SelectSingleNode(Localization.StringTable.Get(24824)).InnerText);
+codeElement.Width = ParseInt(fields.SelectSingleNode(Localization.StringTable.Get(24856)).InnerText);
+descriptionElement.Width = ParseInt(fields.SelectSingleNode(Localization.StringTable.Get(24874)).InnerText);
+unitElement.Width = ParseInt(fields.SelectSingleNode(Localization.StringTable.Get(24886)).InnerText);
+brandElement.Width = ParseInt(fields.SelectSingleNode(Localization.StringTable.Get(24900)).InnerText);
+stockElement.Width = ParseInt(fields.SelectSingleNode(Localization.StringTable.Get(24916)).InnerText);
+imageElement.Width = ParseInt(fields.SelectSingleNode(Localization.StringTable.Get(24928)).InnerText);
+priceElement.Width = ParseInt(fields.SelectSingleNode(Localization.StringTable.Get(24958)).InnerText);
+weightElement.Width = ParseInt(fields.SelectSingleNode(Localization.StringTable.Get(24970)).InnerText);
+idElement.Width = ParseInt(fields.SelectSingleNode(Localization.StringTable.Get(25000)).InnerText);
 }
 
 internal void WriteXmlFields()
@@ -93,18 +93,18 @@ document.XmlResolver = null;
 // Loads the existing file and overwrites only the known nodes, so any other content in it is kept
 // when saved.
 document.Load(Application.StartupPath + Localization.StringTable.Get(25014));
-document.SelectSingleNode(Localization.StringTable.Get(25058)).InnerText = titleNode.Text.ToString();
+document.SelectSingleNode(Localization.StringTable.Get(25058)).InnerText = titleNode.SplitterDistance.ToString();
 XmlNode fields = document.SelectSingleNode(Localization.StringTable.Get(25150));
-fields.SelectSingleNode(Localization.StringTable.Get(25254)).InnerText = titleElement.Text.ToString();
-fields.SelectSingleNode(Localization.StringTable.Get(25286)).InnerText = codeElement.Text.ToString();
-fields.SelectSingleNode(Localization.StringTable.Get(25304)).InnerText = descriptionElement.Text.ToString();
-fields.SelectSingleNode(Localization.StringTable.Get(25316)).InnerText = unitElement.Text.ToString();
-fields.SelectSingleNode(Localization.StringTable.Get(25330)).InnerText = brandElement.Text.ToString();
-fields.SelectSingleNode(Localization.StringTable.Get(25346)).InnerText = stockElement.Text.ToString();
-fields.SelectSingleNode(Localization.StringTable.Get(25358)).InnerText = imageElement.Text.ToString();
-fields.SelectSingleNode(Localization.StringTable.Get(25388)).InnerText = priceElement.Text.ToString();
-fields.SelectSingleNode(Localization.StringTable.Get(25400)).InnerText = weightElement.Text.ToString();
-fields.SelectSingleNode(Localization.StringTable.Get(25430)).InnerText = idElement.Text.ToString();
+fields.SelectSingleNode(Localization.StringTable.Get(25254)).InnerText = titleElement.Width.ToString();
+fields.SelectSingleNode(Localization.StringTable.Get(25286)).InnerText = codeElement.Width.ToString();
+fields.SelectSingleNode(Localization.StringTable.Get(25304)).InnerText = descriptionElement.Width.ToString();
+fields.SelectSingleNode(Localization.StringTable.Get(25316)).InnerText = unitElement.Width.ToString();
+fields.SelectSingleNode(Localization.StringTable.Get(25330)).InnerText = brandElement.Width.ToString();
+fields.SelectSingleNode(Localization.StringTable.Get(25346)).InnerText = stockElement.Width.ToString();
+fields.SelectSingleNode(Localization.StringTable.Get(25358)).InnerText = imageElement.Width.ToString();
+fields.SelectSingleNode(Localization.StringTable.Get(25388)).InnerText = priceElement.Width.ToString();
+fields.SelectSingleNode(Localization.StringTable.Get(25400)).InnerText = weightElement.Width.ToString();
+fields.SelectSingleNode(Localization.StringTable.Get(25430)).InnerText = idElement.Width.ToString();
 document.Save(Application.StartupPath + Localization.StringTable.Get(25444));
 }
 
@@ -134,7 +134,7 @@ xmlTargetPath.Add(code);
 // Adds the name of every descendant of the selected node, depth first, after the chosen code; the
 // filter then covers the whole sub-tree, not just direct children.
 CollectTreeNodes(treeView.SelectedNode);
-string prefix = (string)dataProvider.JoinNames(xmlTargetPath);
+string prefix = dataProvider.JoinNames(xmlTargetPath);
 exportButton.AutoGenerateColumns = false;
 List<Inventory6.Product> products = new List<Inventory6.Product>(((ProductRepository)dataProvider).GetProductsByPrefix(prefix));
 categoryList.DataSource = products;
@@ -143,7 +143,7 @@ categoryList.DataSource = products;
 int total = 0;
 foreach (Inventory6.Product product in products)
 {
-total += product.Quantity;
+total += product.数量;
 }
 countLabel.Text = total.ToString();
 }
@@ -156,7 +156,7 @@ return;
 }
 foreach (TreeNode child in node.Nodes)
 {
-xmlTargetPath.Add(child.Name);
+xmlTargetPath.Add(child.Text);
 CollectTreeNodes(child);
 }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Categories;
+using CategoryData;
 using ImportConfig;
 using Localization;
 using TelbeVio;
@@ -19,12 +20,12 @@ namespace App.Inventory2
                 // The new code is the highest stored code plus one, so if the highest is 17 the
                 // new category gets 18. Codes are never reused below the current maximum.
                 int Code = ((CategoryCatalog)itemProvider).GetMaxValue(StringTable.Str(25530), StringTable.Str(25544), "") + 1;
-                int parentCode = Convert.ToInt32(((TreeView)treeView).SelectedNode.Tag);
+                int parentCode = Convert.ToInt32(((TreeView)treeView).SelectedNode.Name);
 
                 CategoryItem im = new CategoryItem();
-                im.分类编码 = Code;
-                im.父级编码 = parentCode;
-                im.分类名称 = StringTable.Str(25552);
+                im.序号 = Code;
+                im.父编号 = parentCode;
+                im.类别名 = StringTable.Str(25552);
                 ((CategoryCatalog)itemProvider).Insert(im);
                 // The cached list is reloaded after every write, so later Find calls see the same
                 // rows as the store.
@@ -32,9 +33,9 @@ namespace App.Inventory2
                 items = ((CategoryCatalog)itemProvider).GetAll();
 
                 TreeNode tw = new TreeNode();
-                // Node tags hold the category code as a string, and the other handlers read it
+                // Node names hold the category code as a string, and the other handlers read it
                 // back with Convert.ToInt32.
-                tw.Tag = Code.ToString();
+                tw.Name = Code.ToString();
                 tw.Text = StringTable.Str(25566);
                 ((TreeView)treeView).SelectedNode.Nodes.Add(tw);
                 ((TreeView)treeView).SelectedNode.Expand();
@@ -62,10 +63,10 @@ namespace App.Inventory2
             }
             // The node's tag is matched to the cached category by code. If no row is found, the
             // rename is dropped without a message.
-            CategoryItem i = items.Find(delegate(CategoryItem m) { return m.分类编码 == Convert.ToInt32(e.Node.Tag); });
+            CategoryItem i = items.Find(delegate(CategoryItem m) { return m.序号 == Convert.ToInt32(e.Node.Name); });
             if (i == null) return;
-            i.分类名称 = e.Label.Trim();
-            ((CategoryCatalog)itemProvider).Update(i.分类编码, i);
+            i.类别名 = e.Label.Trim();
+            ((CategoryCatalog)itemProvider).Update(i.序号, i);
             items.Clear();
             items = ((CategoryCatalog)itemProvider).GetAll();
         }
@@ -81,7 +82,7 @@ namespace App.Inventory2
                 return;
             }
 
-            int 选中节点 = Convert.ToInt32(((TreeView)treeView).SelectedNode.Tag);
+            int 选中节点 = Convert.ToInt32(((TreeView)treeView).SelectedNode.Name);
             // The first column of the returned row is read as a count of child categories. If the
             // count is above zero, the delete is refused.
             object[] row = (object[])((CategoryCatalog)itemProvider).QueryRow(StringTable.Str(25646) + 选中节点);
@@ -106,7 +107,7 @@ namespace App.Inventory2
                 return;
             }
 
-            CategoryItem m1 = items.Find(delegate(CategoryItem m) { return m.分类编码 == 选中节点; });
+            CategoryItem m1 = items.Find(delegate(CategoryItem m) { return m.序号 == 选中节点; });
             if (m1 == null) return;
 
             // Every check above runs before the user is asked to confirm, so the confirmation only
@@ -114,7 +115,7 @@ namespace App.Inventory2
             DialogResult result = MessageBox.Show(StringTable.Str(25902), StringTable.Str(25932), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
             if (result != DialogResult.Yes) return;
 
-            ((CategoryCatalog)itemProvider).Delete(m1.分类编码);
+            ((CategoryCatalog)itemProvider).Delete(m1.序号);
             items.Clear();
             items = ((CategoryCatalog)itemProvider).GetAll();
 
@@ -128,8 +129,8 @@ namespace App.Inventory2
             // after the AfterLabelEdit event returns.
             foreach (var product in ((ProductRepository)dataProvider).GetProductsByKeyword(e.Node.Text))
             {
-                product.商品分类 = e.Label.Trim();
-                ((ProductRepository)dataProvider).Update(product.商品编号, product);
+                product.类别 = e.Label.Trim();
+                ((ProductRepository)dataProvider).UpdateProduct(product.ID, product);
             }
         }
 
@@ -145,17 +146,17 @@ namespace App.Inventory2
 
         private void OnExportClick(object sender, EventArgs e)
         {
-            ExportData();
+            ExportToExcel();
         }
 
         private void OnPrintClick(object sender, EventArgs e)
         {
-            PrintData();
+            SearchProducts();
         }
 
         private void OnSaveClick(object sender, EventArgs e)
         {
-            SaveData();
+            WriteXmlFields();
         }
 
         private void OnDeleteClick(object sender, EventArgs e)
@@ -175,7 +176,7 @@ namespace App.Inventory2
 
         private void OnResetClick(object sender, EventArgs e)
         {
-            ResetView();
+            LoadProducts();
         }
 
         private void OnOpenLowStockForm(object sender, EventArgs e)
@@ -192,7 +193,7 @@ namespace App.Inventory2
 
         private void OnCloseClick(object sender, EventArgs e)
         {
-            CloseView();
+            Hide();
         }
 
         private void OnSearchClick(object sender, EventArgs e)
@@ -202,12 +203,12 @@ namespace App.Inventory2
 
         private void OnReloadClick(object sender, EventArgs e)
         {
-            ResetView();
+            LoadProducts();
         }
 
         private void OnCancelClick(object sender, EventArgs e)
         {
-            CloseView();
+            Hide();
         }
 
         private void OnEnterKeyPress(object sender, KeyPressEventArgs e)
@@ -215,7 +216,7 @@ namespace App.Inventory2
             // Character 13 is the Enter key.
             if (e.KeyChar == (char)13)
             {
-                PrintData();
+                SearchProducts();
             }
         }
 

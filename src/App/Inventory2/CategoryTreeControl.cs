@@ -1,5 +1,6 @@
 using Categories;
 using CategoryData;
+using ComponentFactory.Krypton.Toolkit;
 using ImportConfig;
 using SalesReceipts;
 using SkenuoBlocs;
@@ -14,11 +15,11 @@ namespace App.Inventory2
 	{
 		private object titleLabel;
 
-		private object xmlTargetPath;
+		private ArrayList xmlTargetPath;
 
-		private object categoryList;
+		private BindingSource categoryList;
 
-		private object dataProvider;
+		private ProductRepository dataProvider;
 
 		private object dataService;
 
@@ -34,7 +35,7 @@ namespace App.Inventory2
 
 		private object exportHandler;
 
-		private object exportButton;
+		private KryptonDataGridView exportButton;
 
 		private object loadedResource;
 
@@ -48,11 +49,11 @@ namespace App.Inventory2
 
 		private List<CategoryItem> items;
 
-		private object filePath;
+		private SaveFileDialog filePath;
 
 		private object gridView;
 
-		private object titleNode;
+		private KryptonSplitContainer titleNode;
 
 		private object prevButton;
 
@@ -112,43 +113,43 @@ namespace App.Inventory2
 
 		private object scrollBar;
 
-		private object countLabel;
+		private ToolStripStatusLabel countLabel;
 
-		private object countLabel2;
+		private ToolStripStatusLabel countLabel2;
 
-		private object pageNumberLabel;
+		private ToolStripTextBox pageNumberLabel;
 
-		private object treeView;
+		private TreeView treeView;
 
 		private object itemProvider;
 
-		private object codeElement;
+		private DataGridViewColumn codeElement;
 
-		private object priceElement;
+		private DataGridViewColumn priceElement;
 
-		private object titleElement;
+		private DataGridViewColumn titleElement;
 
 		private object exportDialog;
 
 		private object printDialog;
 
-		private object stockElement;
+		private DataGridViewColumn stockElement;
 
 		private object iconList;
 
-		private object imageElement;
+		private DataGridViewColumn imageElement;
 
-		private object descriptionElement;
+		private DataGridViewColumn descriptionElement;
 
-		private object idElement;
+		private DataGridViewColumn idElement;
 
 		private object lastSearch;
 
-		private object brandElement;
+		private DataGridViewColumn brandElement;
 
-		private object weightElement;
+		private DataGridViewColumn weightElement;
 
-		private object unitElement;
+		private DataGridViewColumn unitElement;
 
 		private object layoutPanel;
 
@@ -185,7 +186,7 @@ namespace App.Inventory2
 		{
 			// The tree's selection is read when the event fires rather than kept from an earlier
 			// event.
-			ApplySelection(GetSelection(treeView));
+			LoadCategoryTree((string)TrimText(GetNodeText(GetSelectedNode(treeView))));
 		}
 
 		/// <summary>
