@@ -1,5 +1,10 @@
 using System;
+using System.Linq;
 using System.Reflection;
+using System.Threading;
+using App.Inventory2;
+using Inventory6;
+using ProgressDialogs;
 using System.Windows.Forms;
 using GeXr2Z0bxgMPGfac8RC;
 using TelbeVio;
@@ -16,6 +21,10 @@ namespace Tests
         [STAThread]
         internal static int Main(string[] args)
         {
+            if (args[0] == "delete")
+            {
+                return DeleteProducts();
+            }
             MainForm main = new MainForm();
             Ui.Answering(main.Show, delegate (Form form)
             {
@@ -38,6 +47,39 @@ namespace Tests
                         typeof(Frm系统登录).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, call);
                     }
                     form.Close();
+                }
+            });
+            return 3;
+        }
+
+        /// <summary>
+        /// "delete": deletes the selected product of the product page, answering Yes. When an exception ends the
+        /// worker, prints "progress" if the progress dialog shows, then the exception.
+        /// </summary>
+        static int DeleteProducts()
+        {
+            AppDomain.CurrentDomain.UnhandledException += delegate (object sender, UnhandledExceptionEventArgs e)
+            {
+                Console.WriteLine(Application.OpenForms.OfType<ProgressForm>().Any(form => form.Visible) ? "progress" : "no progress");
+                Console.WriteLine(e.ExceptionObject);
+                Console.Out.Flush();
+            };
+            Form host = new Form();
+            CategoryTreeControl page = ProductTests.Page(host, new Product { ID = 7, 编码 = "P7" });
+            Ui.Field<DataGridView>(page, "exportButton").Rows[0].Selected = true;
+            Ui.Answering(delegate
+            {
+                Ui.Call(page, "DeleteSelectedProducts");
+                for (int wait = 0; wait < 3000; wait++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
+            }, delegate (Form form)
+            {
+                if (!(form is ProgressForm))
+                {
+                    form.AcceptButton.PerformClick();
                 }
             });
             return 3;

@@ -45,12 +45,34 @@ namespace Tests
         /// <summary>Every text the control and the controls inside it show.</summary>
         internal static string AllText(Control control)
         {
-            return control.Text + "\n" + string.Concat(control.Controls.Cast<Control>().Select(AllText));
+            // Mono's message box draws its message itself, from a field of its own.
+            FieldInfo message = control.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+            string drawn = message == null ? "" : message.GetValue(control) + "\n";
+            return drawn + control.Text + "\n" + string.Concat(control.Controls.Cast<Control>().Select(AllText));
         }
 
         internal static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>A private field or the result of a private method of the program's own classes.</summary>
+        internal static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        internal static object Call(object owner, string name, params object[] args)
+        {
+            try
+            {
+                return owner.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                throw;
+            }
         }
 
         internal static void Click(Control control)

@@ -66,13 +66,23 @@ namespace GeXr2Z0bxgMPGfac8RC
             this.登录();
         }
 
-        /// <summary>The windows' layouts are saved once the main window has closed.</summary>
+        /// <summary>
+        /// The pages' layouts are saved once the main window has closed. A saver that fails shows in the exception
+        /// dialog and leaves the window closed.
+        /// </summary>
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             base.OnFormClosed(e);
-            if (this.商品管理页 != null)
+            try
             {
-                this.商品管理页.WriteXmlFields();
+                if (this.商品管理页 != null)
+                {
+                    this.商品管理页.WriteXmlFields();
+                }
+            }
+            catch (Exception 异常)
+            {
+                Application.OnThreadException(异常);
             }
         }
 

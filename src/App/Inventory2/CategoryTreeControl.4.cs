@@ -59,6 +59,7 @@ namespace App.Inventory2
             if (string.IsNullOrEmpty(e.Label.Trim()))
             {
                 MessageBox.Show(StringTable.Str(25580), StringTable.Str(25600), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                e.CancelEdit = true;
                 return;
             }
             // The node's tag is matched to the cached category by code. If no row is found, the
@@ -223,6 +224,8 @@ namespace App.Inventory2
         private void OnAfterLabelEdit(object sender, NodeLabelEditEventArgs e)
         {
             ValidateNodeLabel(e);
+            // A refused name renames nothing.
+            if (e.CancelEdit) return;
             // Products are matched by the category's name, not its code, so this must run while
             // e.Node.Text still holds the old name.
             UpdateItemLabels(e);
