@@ -62,7 +62,7 @@ namespace App.Inventory2
                 e.CancelEdit = true;
                 return;
             }
-            // The node's tag is matched to the cached category by code. If no row is found, the
+            // The node's name is matched to the cached category by code. If no row is found, the
             // rename is dropped without a message.
             CategoryItem i = items.Find(delegate(CategoryItem m) { return m.序号 == Convert.ToInt32(e.Node.Name); });
             if (i == null) return;

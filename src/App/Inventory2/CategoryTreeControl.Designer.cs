@@ -42,7 +42,7 @@ namespace App.Inventory2
 
 			addButton.ButtonClick += delegate { OpenProductEditor(); };
 			addButton.DropDownItems.Add("批次", null, HandleAddClick);
-			pageNumberLabel.Size = new Size(120, 25);
+			pageNumberLabel.TextBox.MinimumSize = new Size(120, 0);
 			pageNumberLabel.KeyPress += OnEnterKeyPress;
 			toolStrip.Items.AddRange(new ToolStripItem[] {
 				addButton,
