@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data.SqlServerCe;
 using System.Windows.Forms;
-using ObdaviaBlocs;
+using SkenuoBlocs;
 using System.Windows.Forms.DataVisualization.Charting;
 using ComponentFactory.Krypton.Toolkit;
 using Localization;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml;
 using SalesReport;
-using ObdaviaBlocs;
+using SkenuoBlocs;
 using Summaries;
 using StringTable = Localization.StringTable;
 

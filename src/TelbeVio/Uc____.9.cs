@@ -5,7 +5,7 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using ComponentFactory.Krypton.Toolkit;
-using ObdaviaBlocs;
+using SkenuoBlocs;
 using App.Inventory;
 using PurchaseData;
 using Localization;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using FastReport;
-using FastReport.Preview;
 using SkenuoBlocs;
 using System.Drawing.Imaging;
 using ComponentFactory.Krypton.Toolkit;

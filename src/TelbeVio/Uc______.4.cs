@@ -2,13 +2,11 @@ using System.Data;
 using System.Windows.Forms;
 using SkenuoBlocs;
 using FastReport;
-using FastReport.Export.Pdf;
 using GemBox.Spreadsheet;
 using ComponentFactory.Krypton.Toolkit;
 using System.Data.SqlServerCe;
 using System;
 using System.ComponentModel;
-using FastReport.Bars;
 
 #pragma warning disable 1591
 

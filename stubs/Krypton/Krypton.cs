@@ -105,8 +105,28 @@ namespace ComponentFactory.Krypton.Toolkit
     {
         public KryptonLinkLabel() { Values = new ContentValues(this); AutoSize = true; }
         public ContentValues Values { get; }
+        public new KryptonLinkBehavior LinkBehavior { get; set; }
         public new event EventHandler LinkClicked;
         protected override void OnLinkClicked(LinkLabelLinkClickedEventArgs e) { base.OnLinkClicked(e); LinkClicked?.Invoke(this, e); }
+    }
+
+    public enum KryptonLinkBehavior { AlwaysUnderline, HoverUnderline, NeverUnderline }
+
+    public class KryptonDateTimePicker : DateTimePicker { }
+
+    public class KryptonRadioButton : RadioButton
+    {
+        public KryptonRadioButton() { Values = new ContentValues(this); AutoSize = true; }
+        public ContentValues Values { get; }
+    }
+
+    /// <summary>A group box whose contents sit in its Panel.</summary>
+    public class KryptonGroupBox : GroupBox, ISupportInitialize
+    {
+        public KryptonGroupBox() { Panel = new KryptonPanel { Dock = DockStyle.Fill }; Controls.Add(Panel); }
+        public KryptonPanel Panel { get; }
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 
     public class KryptonTextBox : TextBox
