@@ -39,14 +39,26 @@ namespace Tests
         /// <summary>The main window, shown with a user who holds the products flags; its login is answered.</summary>
         static MainForm ShownMain()
         {
-            MainForm main = new MainForm { 用户 = new CheckoutRecord { 商品管理 = true, 商品属性 = true } };
+            return ShownMain(new CheckoutRecord { 商品管理 = true, 商品属性 = true });
+        }
+
+        /// <summary>The main window, shown with the user; its login is answered.</summary>
+        internal static MainForm ShownMain(CheckoutRecord user)
+        {
+            MainForm main = new MainForm { 用户 = user };
             Ui.Answering(main.Show, form => { if (!(form is MainForm)) form.Close(); });
             return main;
         }
 
         static Control Item(MainForm main, string caption)
         {
-            return main.菜单栏.Controls[1].Controls[1].Controls.Cast<Control>().Single(c => c.Text == caption);
+            return Item(main, 1, caption);
+        }
+
+        /// <summary>The item of that caption in the side bar's band of that index (0 is the login band).</summary>
+        internal static Control Item(MainForm main, int band, string caption)
+        {
+            return main.菜单栏.Controls[band].Controls[1].Controls.Cast<Control>().Single(c => c.Text == caption);
         }
 
         /// <summary>A product page in a shown window (its load stops at the database), its tree built from the list above
@@ -61,19 +73,19 @@ namespace Tests
             return page;
         }
 
-        static IEnumerable<Control> All(Control control)
+        internal static IEnumerable<Control> All(Control control)
         {
             return control.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(All(child)));
         }
 
         /// <summary>The tool bar item of that caption, in any tool bar of the control.</summary>
-        static ToolStripItem Tool(Control owner, string caption)
+        internal static ToolStripItem Tool(Control owner, string caption)
         {
             return All(owner).OfType<ToolStrip>().SelectMany(strip => strip.Items.Cast<ToolStripItem>()).First(item => item.Text == caption);
         }
 
         /// <summary>The messages and windows that show while the action runs, each closed.</summary>
-        static List<string> Shown(Action action)
+        internal static List<string> Shown(Action action)
         {
             return Ui.Answering(action, form => form.Close()).Select(form => form is ThreadExceptionDialog ? "error" : Ui.AllText(form)).ToList();
         }
