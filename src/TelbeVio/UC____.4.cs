@@ -7,6 +7,8 @@ using Inventory2;
 using Inventory3;
 using Retail.Sales;
 using SalesReceipts;
+using SaleModels;
+using to8ZFB0VtbQcgwsgfys;
 
 namespace TelbeVio
 {
@@ -15,7 +17,7 @@ namespace TelbeVio
     {
 
         /// <summary>
-        /// Prints the receipt for the sale shown in the grid, using the shop details, template,
+        /// Prints the receipt for the sale of the selected grid row, using the shop details, template,
         /// printer and copy count under the Receipt node of ConfigDocument.
         /// </summary>
         private void PrintSalesReport()
@@ -31,7 +33,7 @@ namespace TelbeVio
             int 查找页面最大值;
             FastReport.Report 报表文件;
 
-            if(DetailGrid.Rows.Count==0)
+            if(GetCount(GetSelectedRows(DetailGrid))==0)
             {
                 MessageBox.Show("没有要打印的小票","提示信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -41,9 +43,8 @@ namespace TelbeVio
                 return;
             }
 
-            // The order number comes from the first cell of the first row, so every row in the
-            // grid is taken to belong to one sale.
-            销售记录=new SalesRecordRepository().GetRecordByOrderNo(GetCellValue(GetCellAt(GetCells(DetailGrid.Rows[0]),0)).ToString());
+            // The order number comes from the first cell of the selected row.
+            销售记录=new SalesRecordRepository().GetRecordByOrderNo(GetCellValue(GetCellAt(GetCells(GetSelectedRow(GetSelectedRows(DetailGrid),0)),0)).ToString());
             // No matching sale record means nothing is printed, and no message is shown.
             if(销售记录==null)
             {
@@ -51,16 +52,16 @@ namespace TelbeVio
             }
 
             小票资料=new ReceiptData();
-            小票资料.ShopName=((XmlNode)SelectXmlNode(ConfigDocument,"Receipt/ShopName")).InnerText;
-            小票资料.OrderNo=销售记录.OrderNo.ToString();
-            小票资料.SaleTime=销售记录.SaleTime.ToString();
-            小票资料.Cashier=销售记录.Cashier.ToString();
-            小票资料.Address=((XmlNode)SelectXmlNode(ConfigDocument,"Receipt/Address")).InnerText;
-            小票资料.Phone=((XmlNode)SelectXmlNode(ConfigDocument,"Receipt/Phone")).InnerText;
+            小票资料.标题=((XmlNode)SelectXmlNode(ConfigDocument,"Receipt/ShopName")).InnerText;
+            小票资料.应收款=销售记录.售价.ToString();
+            小票资料.实收款=销售记录.实收款.ToString();
+            小票资料.找零=销售记录.找零.ToString();
+            小票资料.票尾一=((XmlNode)SelectXmlNode(ConfigDocument,"Receipt/Address")).InnerText;
+            小票资料.票尾二=((XmlNode)SelectXmlNode(ConfigDocument,"Receipt/Phone")).InnerText;
 
-            商品列表=new ProductRepository().GetProductsByKey((string)销售记录.ProductKey);
+            商品列表=new ProductRepository().GetProductsByKey(销售记录.单号);
             小票生成=new ReceiptBuilder();
-            小票模板数据=小票生成.ReceiptDataSet;
+            小票模板数据=小票生成.BuildReceiptDataSet();
             打印数据=小票生成.AppendSale(小票模板数据,小票资料,销售记录,商品列表);
 
             // The template name is the Receipt/Template text plus ".frx", looked up in the goodsma
@@ -77,7 +78,7 @@ namespace TelbeVio
                 // carry over from an earlier print.
                 报表文件=new FastReport.Report();
                 // The password is set before Load so that a protected .frx template can be opened.
-                报表文件.Password=SecurityChecker.GetString("ReportPassword");
+                报表文件.Password=SecurityChecker.DES解密字符串("ReportPassword");
                 //设定报表文件的基本信息
                 报表文件.Load(模板名);
                 报表文件.AutoFillDataSet=true;
@@ -188,7 +189,6 @@ namespace TelbeVio
             // The trimmed text is passed on, so leading or trailing spaces never reach the
             // bill-number filter.
             FilterByBillNo(SearchTextBox.Text.Trim());
-            LoadSalesDetails();
         }
 
             private void OnPrintClick(object sender, EventArgs e)  

@@ -10,8 +10,8 @@ namespace TelbeVio
         //默认刷新
         private void OnFilterSettingsChanged(object e, EventArgs o)
         {
-            EndDatePicker.Value = DateHelper.FirstDayOfMonth;
-            StartDatePicker.Value = DateHelper.DateTime2;
+            StartDatePicker.Value = GetQuarterStart(DateHelper);
+            EndDatePicker.Value = GetQuarterEnd(DateHelper);
             // A non-empty search box takes priority, so the current search stays applied after the
             // dates change.
             if (!string.IsNullOrEmpty(SearchTextBox.Text))
@@ -24,24 +24,24 @@ namespace TelbeVio
 
         private void OnDateRangeReset(object e, EventArgs o)
         {
-            EndDatePicker.Value = DateHelper.FirstDayOfMonth;
-            StartDatePicker.Value = DateHelper.DateTime2;
+            StartDatePicker.Value = GetYearStart(DateHelper);
+            EndDatePicker.Value = GetYearEnd(DateHelper);
             if (string.IsNullOrEmpty(SearchTextBox.Text)) { LoadSalesDetails(); return; }
             FilterByBillNo(SearchTextBox.Text);
         }
 
         private void OnDateRangeApplied(object e, EventArgs o)
         {
-            EndDatePicker.Value = DateHelper.FirstDayOfMonth;
-            StartDatePicker.Value = DateHelper.DateTime2;
+            StartDatePicker.Value = GetMonthStart(DateHelper);
+            EndDatePicker.Value = GetMonthEnd(DateHelper);
             if (string.IsNullOrEmpty(SearchTextBox.Text)) { LoadSalesDetails(); return; }
             FilterByBillNo(SearchTextBox.Text);
         }
 
         private void OnDateRangeChecked(object e, EventArgs o)
         {
-            EndDatePicker.Value = DateHelper.Today2;
-            StartDatePicker.Value = DateHelper.Today2;
+            StartDatePicker.Value = GetWeekStart(DateHelper);
+            EndDatePicker.Value = GetWeekEnd(DateHelper);
             if (string.IsNullOrEmpty(SearchTextBox.Text))
             {
                 LoadSalesDetails();
@@ -54,8 +54,8 @@ namespace TelbeVio
 
         private void OnTodayRangeSelected(object e, EventArgs o)
         {
-            StartDatePicker.Value = DateHelper.YesterdayDay2;
-            EndDatePicker.Value = DateHelper.YesterdayDay2;
+            StartDatePicker.Value = GetToday(DateHelper);
+            EndDatePicker.Value = GetToday(DateHelper);
             if (string.IsNullOrEmpty(SearchTextBox.Text))
             {
                 LoadSalesDetails();
@@ -68,8 +68,8 @@ namespace TelbeVio
 
         private void OnWeekRangeSelected(object e, EventArgs o)
         {
-            StartDatePicker.Value = DateHelper.TomorrowDay2;
-            EndDatePicker.Value = DateHelper.TomorrowDay2;
+            StartDatePicker.Value = GetDayBeforeYesterday(DateHelper);
+            EndDatePicker.Value = GetDayBeforeYesterday(DateHelper);
             if (string.IsNullOrEmpty(SearchTextBox.Text))
             {
                 LoadSalesDetails();
@@ -82,8 +82,8 @@ namespace TelbeVio
 
         private void OnStartDateSelected(object e, EventArgs o)
         {
-            EndDatePicker.Value = DateHelper.FirstDayOfMonth;
-            StartDatePicker.Value = DateHelper.DateTime2;
+            StartDatePicker.Value = GetPreviousMonthStart(DateHelper);
+            EndDatePicker.Value = GetPreviousMonthEnd(DateHelper);
             if (string.IsNullOrEmpty(SearchTextBox.Text))
             {
                 LoadSalesDetails();
@@ -94,8 +94,8 @@ namespace TelbeVio
 
         private void OnMonthRangeSelected(object e, EventArgs o)
         {
-            EndDatePicker.Value = DateHelper.FirstDayOfMonth;
-            StartDatePicker.Value = DateHelper.EndDateOfMonth;
+            StartDatePicker.Value = GetPreviousWeekStart(DateHelper);
+            EndDatePicker.Value = GetPreviousWeekEnd(DateHelper);
             if (string.IsNullOrEmpty(SearchTextBox.Text))
             {
                 LoadSalesDetails();
@@ -106,9 +106,8 @@ namespace TelbeVio
 
         private void OnYearRangeSelected(object e, EventArgs o)
         {
-            var date = DateHelper.EndDateOfYear;
-            StartDatePicker.Value = date;
-            EndDatePicker.Value = date;
+            StartDatePicker.Value = GetYesterday(DateHelper);
+            EndDatePicker.Value = GetYesterday(DateHelper);
             if (string.IsNullOrEmpty(SearchTextBox.Text))
             {
                 LoadSalesDetails();
@@ -147,16 +146,11 @@ namespace TelbeVio
             var p销售清单 = new List<SaleModels.SaleRecord>();
             var p销售明细 = new Retail.Sales.SalesRecordRepository();
 
-            // The query always covers the current day only, whatever the pickers show: from
-            // midnight to one second before the next midnight, so 00:00:00 through 23:59:59.
-            var now = DateTime.Now;
-            var date1 = now.Date;
-            now = DateTime.Now;
-            now = now.Date;
-            now = now.AddDays(1);
-            // Next midnight minus one second keeps the range inclusive without reaching into the
-            // following day.
-            DateTime date2 = now.AddSeconds(-1);
+            // The query covers whole days: from midnight of the start picker's day to one second
+            // before the midnight after the end picker's day, so 00:00:00 through 23:59:59.
+            var 范围 = QueryRange();
+            var date1 = 范围[0];
+            DateTime date2 = 范围[1];
             p销售清单 = p销售明细.GetRecordsByDateRange(date1, date2);
             // A null result ends here with null and the grid stays unbound; FilterByBillNo treats
             // null as "no sales" and binds an empty list.
@@ -208,16 +202,21 @@ namespace TelbeVio
             StatusMessageLabel.Text = num6.ToString(Localization.StringTable.P04V6YILE29(12424));
             return p明细信息;
         }
+
+        private DateTime[] QueryRange()
+        {
+            return new DateTime[] { StartDatePicker.Value.Date, EndDatePicker.Value.Date.AddDays(1).AddSeconds(-1) };
+        }
         #endregion
         #region Search
         private void FilterByBillNo(string e)
         {
-            // The search text is handed to the filter, and its predicate r decides which detail
-            // rows match.
+            // The search text is handed to the filter, and its predicate Matches decides which
+            // detail rows match.
             var filter = new BillNoFilter();
-            filter.string_0 = e;
-            // Every search reloads the day's details first, so results always reflect the current
-            // data rather than the last filtered set.
+            filter.OrderNumber = e;
+            // Every search reloads the period's details first, so results always reflect the
+            // current data rather than the last filtered set.
             var p数据 = LoadSalesDetails();
 
             //如果没有销售数据
@@ -228,7 +227,7 @@ namespace TelbeVio
             }
             // FindAll returns a new list; an empty result binds an empty grid rather than leaving
             // old rows shown.
-            var r = p数据.FindAll(new Predicate<Sales2.SalesRecord>(filter.r));
+            var r = p数据.FindAll(new Predicate<Sales2.SalesRecord>(filter.Matches));
             SetBindingDataSource(DetailBindingSource, new SkenuoBlocs.BindingCollection<Sales2.SalesRecord>(r));
         }
         #endregion
@@ -241,15 +240,15 @@ namespace TelbeVio
         {
             // The two menu items are always set opposite to each other, so only one of them is
             // checked at a time.
-            PBWJumuFgC8GD9iLwYM(MenuItem7, true);
-            PBWJumuFgC8GD9iLwYM(MenuItem8, false);
-            HNI5RvuKEDt1aqBHCb1(Column15, false);
-            HNI5RvuKEDt1aqBHCb1(Column22, false);
+            SetMenuItemChecked(MenuItem7, true);
+            SetMenuItemChecked(MenuItem8, false);
+            SetBandVisible(Column15, false);
+            SetBandVisible(Column22, false);
             // The file is loaded before the node is changed so the save keeps the rest of the
             // stored settings.
-            LoadXmlDocument(ConfigDocument, HAuxt2DguZnrr5FFflJ() + Localization.StringTable.P04V6YILE29(12436));
+            LoadXmlDocument(ConfigDocument, GetStartupPath() + Localization.StringTable.P04V6YILE29(12436));
             SetNodeText(SelectXmlNode(ConfigDocument, Localization.StringTable.P04V6YILE29(12480)), Localization.StringTable.P04V6YILE29(12582));
-            SaveXmlDocument(ConfigDocument, HAuxt2DguZnrr5FFflJ() + Localization.StringTable.P04V6YILE29(12594));
+            SaveXmlDocument(ConfigDocument, GetStartupPath() + Localization.StringTable.P04V6YILE29(12594));
         }
 
         /// <summary>
@@ -258,15 +257,15 @@ namespace TelbeVio
         /// </summary>
         private void RestoreColumnLayout()
         {
-            PBWJumuFgC8GD9iLwYM(MenuItem8, true);
-            PBWJumuFgC8GD9iLwYM(MenuItem7, false);
-            HNI5RvuKEDt1aqBHCb1(Column15, true);
-            HNI5RvuKEDt1aqBHCb1(Column22, true);
+            SetMenuItemChecked(MenuItem8, true);
+            SetMenuItemChecked(MenuItem7, false);
+            SetBandVisible(Column15, true);
+            SetBandVisible(Column22, true);
             // The file is read again here rather than reusing the earlier document, so changes
             // written elsewhere are not overwritten.
-            LoadXmlDocument(ConfigDocument, HAuxt2DguZnrr5FFflJ() + Localization.StringTable.P04V6YILE29(12638));
+            LoadXmlDocument(ConfigDocument, GetStartupPath() + Localization.StringTable.P04V6YILE29(12638));
             SetNodeText(SelectXmlNode(ConfigDocument, Localization.StringTable.P04V6YILE29(12682)), Localization.StringTable.P04V6YILE29(12784));
-            SaveXmlDocument(ConfigDocument, HAuxt2DguZnrr5FFflJ() + Localization.StringTable.P04V6YILE29(12798));
+            SaveXmlDocument(ConfigDocument, GetStartupPath() + Localization.StringTable.P04V6YILE29(12798));
         }
     }
 }

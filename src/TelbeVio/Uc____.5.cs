@@ -21,7 +21,7 @@ namespace TelbeVio
         {
             // The menu option is flipped before the file is touched, so the value written below is
             // the new state, not the one the user saw before clicking.
-            PBWJumuFgC8GD9iLwYM(MenuItem9, !UTOsvLuJ2P2yKOVThKs(MenuItem9));
+            SetMenuItemChecked(MenuItem9, !IsMenuItemChecked(MenuItem9));
             // The settings document is reloaded from disk on every change, so the one node edited
             // below is written back into the file's current contents and not into an older copy
             // held in memory.
@@ -29,7 +29,7 @@ namespace TelbeVio
             // This assumes the XPath matches a node. If it matches none, SelectSingleNode returns
             // null and the assignment throws before anything is saved. Writing bool.ToString()
             // stores "True" or "False".
-            ConfigDocument.SelectSingleNode(StringTable.P04V6YILE29(14712)).InnerText = UTOsvLuJ2P2yKOVThKs(MenuItem9).ToString();
+            ConfigDocument.SelectSingleNode(StringTable.P04V6YILE29(14712)).InnerText = IsMenuItemChecked(MenuItem9).ToString();
             // Save rewrites the whole document. If it throws, the menu has already been flipped,
             // so the screen and the file can disagree until the next successful save.
             ConfigDocument.Save(Application.StartupPath + StringTable.P04V6YILE29(14826));
@@ -37,11 +37,11 @@ namespace TelbeVio
 
         private void UpdateInputTooltip(object sender, EventArgs e)
         {
-            // This runs first so the tooltip below is set after u0KCrTEPD8 has finished.
-            u0KCrTEPD8();
+            // This runs first so the tooltip below is set after LoadColumnSettings has finished.
+            LoadColumnSettings();
             // The text read from the search box is passed as the tooltip's target argument, and
             // the tooltip text is set to the empty string.
-            hAvaX9uqBBDUG2VoiC2(HelpToolTip, p6XGUyubp8c4IPhFhjf(SearchTextBox), "");
+            SetToolTipText(HelpToolTip, GetTextBox(SearchTextBox), "");
         }
 
         /// <summary>
@@ -173,15 +173,6 @@ namespace TelbeVio
         internal static void DisposeObject(object disposable)
         {
             ((IDisposable)disposable).Dispose();
-        }
-
-        /// <summary>
-        /// The disposing flag is passed through unchanged. True releases the child controls as
-        /// well.
-        /// </summary>
-        internal static void DisposeContainer(object container, bool disposing)
-        {
-            ((ContainerControl)container).Dispose(disposing);
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using ComponentFactory.Krypton.Toolkit;
 using Retail.Sales;
+using SaleModels;
 using SkenuoBlocs;
 using System;
 using System.ComponentModel;
@@ -190,11 +191,11 @@ namespace TelbeVio
 			SetPanel2Collapsed(DetailSplitContainer, !GetCheckedState(ApplyFilterCheckBox));
 			// The file is reloaded on every toggle rather than kept in memory, so other settings
 			// in it are written back unchanged alongside this one.
-			LoadXmlDocument(ConfigDocument, ConcatStrings(GetBasePath(), Localization.StringTable.GetString(9372)));
+			LoadXmlDocument(ConfigDocument, ConcatStrings(GetStartupPath(), Localization.StringTable.GetString(9372)));
 			// The state is stored as the text of a bool, "True" or "False", in the node the key
 			// selects.
 			SetNodeText(SelectXmlNode(ConfigDocument, Localization.StringTable.GetString(9416)), GetCheckedState(ApplyFilterCheckBox).ToString());
-			SaveXmlDocument(ConfigDocument, ConcatStrings(GetBasePath(), Localization.StringTable.GetString(9526)));
+			SaveXmlDocument(ConfigDocument, ConcatStrings(GetStartupPath(), Localization.StringTable.GetString(9526)));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

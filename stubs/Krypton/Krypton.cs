@@ -28,7 +28,7 @@ namespace ComponentFactory.Krypton.Toolkit
 
     public class KryptonCheckBox : CheckBox
     {
-        public KryptonCheckBox() { Values = new ContentValues(this); AutoSize = true; }
+        public KryptonCheckBox() { Values = new LabelValues(this); AutoSize = true; }
         public ContentValues Values { get; }
         public LabelStyle LabelStyle { get; set; }
     }
@@ -90,13 +90,13 @@ namespace ComponentFactory.Krypton.Toolkit
 
     public class KryptonButton : Button
     {
-        public KryptonButton() { Values = new ContentValues(this); }
+        public KryptonButton() { Values = new ButtonValues(this); }
         public ContentValues Values { get; }
     }
 
     public class KryptonLabel : Label
     {
-        public KryptonLabel() { Values = new ContentValues(this); AutoSize = true; }
+        public KryptonLabel() { Values = new LabelValues(this); AutoSize = true; }
         public ContentValues Values { get; }
         public PaletteState StateCommon { get; } = new PaletteState();
     }
@@ -123,8 +123,10 @@ namespace ComponentFactory.Krypton.Toolkit
     /// <summary>A group box whose contents sit in its Panel.</summary>
     public class KryptonGroupBox : GroupBox, ISupportInitialize
     {
-        public KryptonGroupBox() { Panel = new KryptonPanel { Dock = DockStyle.Fill }; Controls.Add(Panel); }
+        public KryptonGroupBox() { Panel = new KryptonPanel { Dock = DockStyle.Fill }; Controls.Add(Panel); Values = new HeaderValuesBase(this); }
         public KryptonPanel Panel { get; }
+        public HeaderValuesBase Values { get; }
+        public double CaptionOverlap { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -158,6 +160,24 @@ namespace ComponentFactory.Krypton.Toolkit
         public ContentValues(Control owner) { this.owner = owner; }
         public string Text { get { return owner.Text; } set { owner.Text = value; } }
         public Image Image { get; set; }
+    }
+
+    public class LabelValues : ContentValues
+    {
+        public LabelValues(Control owner) : base(owner) { }
+    }
+
+    public class ButtonValues : ContentValues
+    {
+        public ButtonValues(Control owner) : base(owner) { }
+    }
+
+    /// <summary>A group box's caption; the heading is the box's own text.</summary>
+    public class HeaderValuesBase
+    {
+        readonly Control owner;
+        public HeaderValuesBase(Control owner) { this.owner = owner; }
+        public string Heading { get { return owner.Text; } set { owner.Text = value; } }
     }
 
     public class PaletteState
