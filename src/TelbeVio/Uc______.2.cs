@@ -34,13 +34,13 @@ namespace TelbeVio
             }
             // The stock is shown before the date range is applied, so it is the current stock and
             // not a figure for the chosen period.
-            this.TotalCountLabel.Text = stockItem.Stock.ToString();
+            this.TotalCountLabel.Text = stockItem.数量.ToString();
 
             // All three grids are unbound first. If a later fetch returns null, the method stops
             // early, and the remaining grids stay empty rather than showing an earlier search.
             this.GoodsBindingSource.DataSource = null;
             this.DetailBindingSource.DataSource = null;
-            this.SmigK21P7v.DataSource = null;
+            this.summaryBindingSource.DataSource = null;
             this.GoodsGrid.AutoGenerateColumns = false;
             this.TransferGrid.AutoGenerateColumns = false;
             this.DetailGrid.AutoGenerateColumns = false;
@@ -61,21 +61,20 @@ namespace TelbeVio
             SearchEngines.ProductRepository productSearch = new SearchEngines.ProductRepository();
             foreach (DocumentModel.PurchaseRecord receipt in receipts)
             {
-                // One purchase row is added for each product that the lookup returns. If it
-                // returns two products, the receipt quantity is counted twice in the total. If it
-                // returns none, the receipt is dropped.
-                foreach (ProductModels.ProductItem item in productSearch.FindProducts(receipt.ProductCode))
+                // One purchase row is added for each line of the receipt, looked up by its 单号,
+                // with the line's own quantity.
+                foreach (ProductModels.ProductItem item in productSearch.FindProducts(receipt.单号))
                 {
                     PurchaseRecords.PurchaseRecord purchase = new PurchaseRecords.PurchaseRecord();
-                    purchase.ReceiptNo = receipt.ReceiptNo;
-                    purchase.ProductCode = receipt.ProductCode;
-                    purchase.ProductName = item.ProductName;
-                    purchase.Specifications = item.Specifications;
-                    purchase.Unit = item.Unit;
-                    purchase.Cost = item.Cost;
-                    purchase.SellPrice = item.SellPrice;
-                    purchase.Capacity = item.Capacity;
-                    purchase.Quantity = receipt.Quantity;
+                    purchase.日期 = receipt.日期;
+                    purchase.单号 = receipt.单号;
+                    purchase.商品编码 = item.编码;
+                    purchase.名称 = item.名称;
+                    purchase.单位 = item.单位;
+                    purchase.进货价 = item.进货价;
+                    purchase.数量 = item.数量;
+                    purchase.金额 = item.金额;
+                    purchase.操作员 = receipt.操作员;
                     purchases.Add(purchase);
                 }
             }
@@ -85,9 +84,9 @@ namespace TelbeVio
             int purchaseTotal = 0;
             foreach (PurchaseRecords.PurchaseRecord purchase in matchedPurchases)
             {
-                purchaseTotal += purchase.Quantity;
+                purchaseTotal += purchase.数量;
             }
-            this.OngMJJfacP.Text = purchaseTotal.ToString();
+            this.operatorStatusLabel.Text = purchaseTotal.ToString();
             this.GoodsBindingSource.DataSource = matchedPurchases;
 
             List<SaleModels.SaleRecord> saleRecords = new SalesRecordRepository().GetRecordsByDateRange(startTime, endTime);
@@ -99,23 +98,23 @@ namespace TelbeVio
             Inventory3.ProductRepository productRepository = new Inventory3.ProductRepository();
             foreach (SaleModels.SaleRecord saleRecord in saleRecords)
             {
-                // This works the same way as the purchases: each product that matches the sale's
-                // code adds its own row and its own copy of the quantity.
-                foreach (Inventory2.Product product in productRepository.GetProductsByKey(saleRecord.ProductCode))
+                // This works the same way as the purchases: each line of the sale, looked up by
+                // its 单号, adds its own row with its own quantity.
+                foreach (Inventory2.Product product in productRepository.GetProductsByKey(saleRecord.单号))
                 {
                     SaleItem saleItem = new SaleItem();
-                    saleItem.SaleNo = saleRecord.SaleNo;
-                    saleItem.ProductCode = saleRecord.ProductCode;
-                    saleItem.ProductName = product.ProductName;
-                    saleItem.Brand = product.Brand;
-                    saleItem.Specifications = product.Specifications;
-                    saleItem.Unit = product.Unit;
-                    saleItem.Capacity = product.Capacity;
-                    saleItem.Cost = product.Cost;
-                    saleItem.SellPrice = product.SellPrice;
-                    saleItem.Supplier = product.Supplier;
-                    saleItem.Quantity = saleRecord.Quantity;
-                    saleItem.Remark = product.Remark;
+                    saleItem.日期 = saleRecord.日期;
+                    saleItem.单号 = saleRecord.单号;
+                    saleItem.商品编码 = product.商品编码;
+                    saleItem.名称 = product.名称;
+                    saleItem.单位 = product.单位;
+                    saleItem.原价 = product.原价;
+                    saleItem.折扣 = product.折扣;
+                    saleItem.售价 = product.售价;
+                    saleItem.数量 = product.数量;
+                    saleItem.金额 = product.金额;
+                    saleItem.营业员 = saleRecord.营业员;
+                    saleItem.备注 = product.备注;
                     saleItems.Add(saleItem);
                 }
             }
@@ -123,7 +122,7 @@ namespace TelbeVio
             int saleTotal = 0;
             foreach (SaleItem saleItem in matchedSales)
             {
-                saleTotal += saleItem.Quantity;
+                saleTotal += saleItem.数量;
             }
             this.TransferTotalLabel.Text = saleTotal.ToString();
             this.DetailBindingSource.DataSource = matchedSales;
@@ -137,27 +136,27 @@ namespace TelbeVio
             int changeTotal = 0;
             foreach (FieldEntry change in matchedChanges)
             {
-                changeTotal += change.Quantity;
+                changeTotal += change.数量;
             }
             this.DetailTotalLabel.Text = changeTotal.ToString();
-            this.SmigK21P7v.DataSource = matchedChanges;
+            this.summaryBindingSource.DataSource = matchedChanges;
         }
 
         private bool MatchesGoodsKeyword(PurchaseRecords.PurchaseRecord e)
         {
             // The box is read again at filter time, so these filters compare against its current
             // trimmed text. The match is exact and case-sensitive.
-            return e.ProductCode == this.SearchBox.Text.Trim();
+            return e.商品编码 == this.SearchBox.Text.Trim();
         }
 
         private bool MatchesSaleKeyword(SaleItem e)
         {
-            return e.ProductCode == this.SearchBox.Text.Trim();
+            return e.商品编码 == this.SearchBox.Text.Trim();
         }
 
         private bool MatchesTransferKeyword(FieldEntry e)
         {
-            return e.ProductCode == this.SearchBox.Text.Trim();
+            return e.商品编码 == this.SearchBox.Text.Trim();
         }
     }
 }

@@ -11,7 +11,7 @@ namespace TelbeVio
 {
     public partial class Uc商品进出明细 : System.Windows.Forms.UserControl
     {
-        private void skDataGridView1_KeyPress(object sender, KeyPressEventArgs e)
+        private void OnSearchBoxKeyPress(object sender, KeyPressEventArgs e)
         {
             // In KeyPress the Enter key arrives as the carriage-return character, so this is the
             // Enter test. Every press reruns the whole report.
@@ -47,7 +47,7 @@ namespace TelbeVio
 
         internal static void DisposeContainer(object e, bool o)
         {
-            ((System.Windows.Forms.ContainerControl)e).Dispose(o);
+            ((Uc商品进出明细)e).Dispose(o);
         }
 
         /// <summary>

@@ -7,167 +7,13 @@ using System.Xml;
 
 namespace TelbeVio {
     public partial class Uc商品进出明细 : UserControl {
-        private BindingSource DetailBindingSource;
-
-        private BindingSource GoodsBindingSource;
-
-        private BindingSource TransferBindingSource;
-
-        private ComponentFactory.Krypton.Toolkit.KryptonButton queryButton;
-
-        private ComponentFactory.Krypton.Toolkit.ButtonSpecAny queryButtonSpec;
-
-        private ComponentFactory.Krypton.Toolkit.KryptonDataGridView DetailGrid;
-
-        private ComponentFactory.Krypton.Toolkit.KryptonDataGridView GoodsGrid;
-
-        private ComponentFactory.Krypton.Toolkit.KryptonDataGridView TransferGrid;
-
-        private ComponentFactory.Krypton.Toolkit.KryptonDateTimePicker EndDatePicker;
-
-        private ComponentFactory.Krypton.Toolkit.KryptonDateTimePicker StartDatePicker;
-
-        private IContainer components = null;
-
-        private ComponentFactory.Krypton.Toolkit.KryptonGroupBox criteriaGroupBox;
-
-        private ComponentFactory.Krypton.Toolkit.KryptonGroupBox resultGroupBox;
-
-        private ComponentFactory.Krypton.Toolkit.KryptonGroupBox summaryGroupBox;
-
-        private ComponentFactory.Krypton.Toolkit.KryptonLabel dateRangeLabel;
-
-        private ComponentFactory.Krypton.Toolkit.KryptonLabel productCodeLabel;
-
-        private ComponentFactory.Krypton.Toolkit.KryptonLabel totalQuantityLabel;
-
-        private ComponentFactory.Krypton.Toolkit.KryptonLabel totalAmountLabel;
-
-        private ComponentFactory.Krypton.Toolkit.KryptonLabel stockLabel;
-
-        private ComponentFactory.Krypton.Toolkit.KryptonSplitContainer mainSplitContainer;
-
-        private ComponentFactory.Krypton.Toolkit.KryptonSplitContainer detailSplitContainer;
-
-        private ComponentFactory.Krypton.Toolkit.KryptonLabel TotalCountLabel;
-
-        private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel printLink;
-
-        private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel exportLink;
-
-        private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel refreshLink;
-
-        private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel closeLink;
-
-        private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel clearLink;
-
-        private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel addLink;
-
-        private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel deleteLink;
-
-        private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel editLink;
-
-        private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel helpLink;
-
         private SkDataGridView productGrid = new SkDataGridView();
 
         private SkDateTime dateHelper = new SkDateTime();
 
         private SkSecurity securityService = new SkSecurity();
 
-        private ComponentFactory.Krypton.Toolkit.KryptonSplitContainer gridSplitContainer;
-
-        private StatusStrip statusStrip;
-
-        private ToolStripMenuItem fileMenuItem;
-
-        private ToolStripMenuItem editMenuItem;
-
-        private ToolStripSeparator firstSeparator;
-
-        private ToolStripSeparator secondSeparator;
-
-        private ToolStripSeparator thirdSeparator;
-
-        private ToolStripStatusLabel userStatusLabel;
-
-        private ToolStripStatusLabel dateStatusLabel;
-
-        private ToolStripStatusLabel recordCountLabel;
-
-        private ToolStripStatusLabel GoodsTotalLabel;
-
-        private ToolStripStatusLabel TransferTotalLabel;
-
-        private ToolStripStatusLabel DetailTotalLabel;
-
-        private ComponentFactory.Krypton.Toolkit.KryptonTextBox SearchBox;
-
         private XmlDocument configDocument = new XmlDocument();
-
-        private DataGridViewTextBoxColumn column01;
-
-        private DataGridViewTextBoxColumn column02;
-
-        private DataGridViewTextBoxColumn column03;
-
-        private DataGridViewTextBoxColumn column04;
-
-        private DataGridViewTextBoxColumn column05;
-
-        private DataGridViewTextBoxColumn column06;
-
-        private DataGridViewTextBoxColumn column07;
-
-        private DataGridViewTextBoxColumn column08;
-
-        private ToolStripMenuItem reportMenuItem;
-
-        private DataGridViewTextBoxColumn column09;
-
-        private DataGridViewTextBoxColumn column10;
-
-        private DataGridViewTextBoxColumn column11;
-
-        private DataGridViewTextBoxColumn column12;
-
-        private DataGridViewTextBoxColumn column13;
-
-        private DataGridViewTextBoxColumn column14;
-
-        private DataGridViewTextBoxColumn column15;
-
-        private DataGridViewTextBoxColumn column16;
-
-        private DataGridViewTextBoxColumn column17;
-
-        private ToolStripSeparator fourthSeparator;
-
-        private ToolStripMenuItem helpMenuItem;
-
-        private DataGridViewTextBoxColumn column18;
-
-        private DataGridViewTextBoxColumn column19;
-
-        private DataGridViewTextBoxColumn column20;
-
-        private DataGridViewTextBoxColumn column21;
-
-        private DataGridViewTextBoxColumn column22;
-
-        private DataGridViewTextBoxColumn column23;
-
-        private DataGridViewTextBoxColumn column24;
-
-        private DataGridViewTextBoxColumn column25;
-
-        private DataGridViewTextBoxColumn column26;
-
-        private DataGridViewTextBoxColumn column27;
-
-        private DataGridViewTextBoxColumn column28;
-
-        private DataGridViewTextBoxColumn column29;
 
         public Uc商品进出明细() {
             InitializeComponent();
@@ -187,18 +33,18 @@ namespace TelbeVio {
 
         /// <summary>
         /// All three grids share the one productGrid helper for row painting, so a change in
-        /// PaintGridRow affects the detail, goods and transfer grids alike.
+        /// DrawRowNumbers affects the detail, goods and transfer grids alike.
         /// </summary>
         private void OnPrimaryGridRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e) {
-            PaintGridRow(productGrid, DetailGrid, e);
+            DrawRowNumbers(productGrid, DetailGrid, e);
         }
 
         private void OnSecondaryGridRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e) {
-            PaintGridRow(productGrid, GoodsGrid, e);
+            DrawRowNumbers(productGrid, GoodsGrid, e);
         }
 
         private void OnTertiaryGridRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e) {
-            PaintGridRow(productGrid, TransferGrid, e);
+            DrawRowNumbers(productGrid, TransferGrid, e);
         }
 
         /// <summary>
@@ -218,26 +64,26 @@ namespace TelbeVio {
         /// start and end together rather than on a half-updated range.
         /// </summary>
         private void OnPeriodPresetOne(object sender, EventArgs e) {
-            StartDatePicker.Value = GetPresetOneStart(dateHelper);
-            EndDatePicker.Value = GetPresetOneEnd(dateHelper);
+            StartDatePicker.Value = GetQuarterStart(dateHelper);
+            EndDatePicker.Value = GetQuarterEnd(dateHelper);
             RefreshReport();
         }
 
         private void OnPeriodPresetTwo(object sender, EventArgs e) {
-            StartDatePicker.Value = GetPresetTwoStart(dateHelper);
-            EndDatePicker.Value = GetPresetTwoEnd(dateHelper);
+            StartDatePicker.Value = GetYearStart(dateHelper);
+            EndDatePicker.Value = GetYearEnd(dateHelper);
             RefreshReport();
         }
 
         private void OnPeriodPresetThree(object sender, EventArgs e) {
-            StartDatePicker.Value = GetPresetThreeStart(dateHelper);
-            EndDatePicker.Value = GetPresetThreeEnd(dateHelper);
+            StartDatePicker.Value = GetMonthStart(dateHelper);
+            EndDatePicker.Value = GetMonthEnd(dateHelper);
             RefreshReport();
         }
 
         private void OnPeriodPresetFour(object sender, EventArgs e) {
-            StartDatePicker.Value = GetPresetFourStart(dateHelper);
-            EndDatePicker.Value = GetPresetFourEnd(dateHelper);
+            StartDatePicker.Value = GetWeekStart(dateHelper);
+            EndDatePicker.Value = GetWeekEnd(dateHelper);
             RefreshReport();
         }
 
@@ -246,7 +92,7 @@ namespace TelbeVio {
         /// that single day.
         /// </summary>
         private void OnPeriodPresetFive(object sender, EventArgs e) {
-            DateTime date = GetPresetFiveDate(dateHelper);
+            DateTime date = GetToday(dateHelper);
             EndDatePicker.Value = date;
             StartDatePicker.Value = date;
             RefreshReport();
@@ -256,21 +102,21 @@ namespace TelbeVio {
         /// Single-day preset, like the one above: start and end get the same date.
         /// </summary>
         private void OnPeriodPresetSix(object sender, EventArgs e) {
-            DateTime date = GetPresetSixDate(dateHelper);
+            DateTime date = GetDayBeforeYesterday(dateHelper);
             EndDatePicker.Value = date;
             StartDatePicker.Value = date;
             RefreshReport();
         }
 
         private void OnPeriodPresetSeven(object sender, EventArgs e) {
-            StartDatePicker.Value = GetPresetSevenStart(dateHelper);
-            EndDatePicker.Value = GetPresetSevenEnd(dateHelper);
+            StartDatePicker.Value = GetPreviousMonthStart(dateHelper);
+            EndDatePicker.Value = GetPreviousMonthEnd(dateHelper);
             RefreshReport();
         }
 
         private void OnPeriodPresetEight(object sender, EventArgs e) {
-            StartDatePicker.Value = GetPresetEightStart(dateHelper);
-            EndDatePicker.Value = GetPresetEightEnd(dateHelper);
+            StartDatePicker.Value = GetPreviousWeekStart(dateHelper);
+            EndDatePicker.Value = GetPreviousWeekEnd(dateHelper);
             RefreshReport();
         }
 
@@ -278,7 +124,7 @@ namespace TelbeVio {
         /// Single-day preset: start and end get the same date.
         /// </summary>
         private void OnPeriodPresetNine(object sender, EventArgs e) {
-            DateTime date = GetPresetNineDate(dateHelper);
+            DateTime date = GetYesterday(dateHelper);
             EndDatePicker.Value = date;
             StartDatePicker.Value = date;
             RefreshReport();
@@ -292,7 +138,7 @@ namespace TelbeVio {
             Catalog.CatalogEntry entry = new Catalog.CatalogEntry();
             // The entry is marked as a product lookup before the picker sees it, because the
             // picker is constructed from this entry.
-            SetItemKind(entry, QueryModes.ItemKind.Product);
+            SetTypedItemKind(entry, QueryModes.ItemKind.Product);
             Callbacks.ProductPickerForm picker = new Callbacks.ProductPickerForm(entry);
             picker.ProductsSelected += new Callbacks.ProductPickerForm.ProductsSelectedHandler(OnProductsSelected);
             // ShowDialog is modal, so OnProductsSelected runs while this method is still waiting,

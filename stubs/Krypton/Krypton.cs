@@ -68,6 +68,7 @@ namespace ComponentFactory.Krypton.Toolkit
     {
         public PaletteButtonSpecStyle Type { get; set; }
         public string UniqueName { get; set; }
+        public Image Image { get; set; }
         public event EventHandler Click;
         public void PerformClick() { Click?.Invoke(this, EventArgs.Empty); }
     }
@@ -123,8 +124,10 @@ namespace ComponentFactory.Krypton.Toolkit
     /// <summary>A group box whose contents sit in its Panel.</summary>
     public class KryptonGroupBox : GroupBox, ISupportInitialize
     {
-        public KryptonGroupBox() { Panel = new KryptonPanel { Dock = DockStyle.Fill }; Controls.Add(Panel); }
+        public KryptonGroupBox() { Panel = new KryptonPanel { Dock = DockStyle.Fill }; Controls.Add(Panel); Values = new GroupBoxValues(this); }
         public KryptonPanel Panel { get; }
+        public double CaptionOverlap { get; set; }
+        public GroupBoxValues Values { get; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -158,6 +161,14 @@ namespace ComponentFactory.Krypton.Toolkit
         public ContentValues(Control owner) { this.owner = owner; }
         public string Text { get { return owner.Text; } set { owner.Text = value; } }
         public Image Image { get; set; }
+    }
+
+    /// <summary>A group box's heading, which is its own text.</summary>
+    public class GroupBoxValues
+    {
+        readonly Control owner;
+        public GroupBoxValues(Control owner) { this.owner = owner; }
+        public string Heading { get { return owner.Text; } set { owner.Text = value; } }
     }
 
     public class PaletteState
