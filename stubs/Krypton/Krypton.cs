@@ -68,6 +68,7 @@ namespace ComponentFactory.Krypton.Toolkit
     {
         public PaletteButtonSpecStyle Type { get; set; }
         public string UniqueName { get; set; }
+        public Image Image { get; set; }
         public event EventHandler Click;
         public void PerformClick() { Click?.Invoke(this, EventArgs.Empty); }
     }
