@@ -25,7 +25,7 @@ namespace SkenuoBlocs
             }
             bool 同上 = e.RowIndex > 0 && Equals(表格[列, e.RowIndex - 1].Value, e.Value);
             bool 同下 = e.RowIndex < 表格.Rows.Count - 1 && Equals(表格[列, e.RowIndex + 1].Value, e.Value);
-            using (SolidBrush 底色 = new SolidBrush(e.CellStyle.BackColor))
+            using (SolidBrush 底色 = new SolidBrush((e.State & DataGridViewElementStates.Selected) != 0 ? e.CellStyle.SelectionBackColor : e.CellStyle.BackColor))
             using (Pen 线 = new Pen(表格.GridColor))
             {
                 e.Graphics.FillRectangle(底色, e.CellBounds.Left, e.CellBounds.Top, e.CellBounds.Width - 1, e.CellBounds.Height - 1);
