@@ -124,16 +124,16 @@ namespace TelbeVio
         void OnFirstGridRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
             // Draws the row number on each row of the first grid once the row has been painted.
-            profitGrid.PaintRowNumber(firstGrid, e);
+            profitGrid.绘制行号(firstGrid, e);
         }
         void OnSummaryCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
-            // The first argument passed to MergeHeaderCells is 0.
-            profitGrid.MergeHeaderCells(0, summaryGrid, e);
+            // The first argument passed to 纵向合并同内容单元格 is 0.
+            profitGrid.纵向合并同内容单元格(0, summaryGrid, e);
         }
         void OnSummaryRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
-            profitGrid.PaintRowNumber(summaryGrid, e);
+            profitGrid.绘制行号(summaryGrid, e);
         }
         void OnDetailCellClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -146,10 +146,10 @@ namespace TelbeVio
             // table, so renaming that entry breaks the drill-down; an empty or non-date cell makes
             // the conversion throw.
             DateTime date = Convert.ToDateTime(detailGrid.Rows[e.RowIndex].Cells[Localization.StringTable.GetString(155212)].Value.ToString());
-            DateTime start = baseDate.GetPeriodStart(date);
+            DateTime start = baseDate.取本月第一天(date);
             // The period end is cut to midnight, then moved one day on and back one second, so the
             // loaded range always ends at 23:59:59 of the last day of the period.
-            DateTime end = baseDate.GetPeriodEnd(date).Date;
+            DateTime end = baseDate.取本月最后一天(date).Date;
             end = end.AddDays(1);
             this.LoadSummaryData(start, end.AddSeconds(-1));
         }
@@ -161,11 +161,50 @@ namespace TelbeVio
             {
                 return;
             }
-            var start = baseDate.StartDate.Date;
+            var start = baseDate.取今天().Date;
             // Same end-of-day rule as the query button: the end date becomes 23:59:59 so that
             // day's records are counted.
-            var end = baseDate.EndDate.Date.AddDays(1).AddSeconds(-1);
+            var end = baseDate.取今天().Date.AddDays(1).AddSeconds(-1);
             this.LoadProfitData(start, end);
+        }
+        void OnYearlyRadioMouseUp(object sender, MouseEventArgs e)
+        {
+            if (!yearlyRadio.Checked)
+            {
+                return;
+            }
+            this.LoadProfitData(baseDate.取本年第一天(), baseDate.取本年最后一天().AddDays(1).AddSeconds(-1));
+        }
+        void OnMonthlyRadioMouseUp(object sender, MouseEventArgs e)
+        {
+            if (!monthlyRadio.Checked)
+            {
+                return;
+            }
+            this.LoadProfitData(baseDate.取本月第一天(), baseDate.取本月最后一天().AddDays(1).AddSeconds(-1));
+        }
+        void OnCustomRadioMouseUp(object sender, MouseEventArgs e)
+        {
+            if (!customRadio.Checked)
+            {
+                return;
+            }
+            this.LoadProfitData(startDatePicker.Value.Date, endDatePicker.Value.Date.AddDays(1).AddSeconds(-1));
+        }
+        void OnDetailGridRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
+        {
+            profitGrid.绘制行号(detailGrid, e);
+        }
+        void OnFirstGridCellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            // A day of the daily figures shows that day's order lines, from 00:00:00 to 23:59:59.
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
+            DateTime day = ((Sales.Daily.SalesRecord)firstGrid.Rows[e.RowIndex].DataBoundItem).日期.Date;
+            Sales.Data.SalesReportRepository clsDa = new Sales.Data.SalesReportRepository();
+            totalBindingSource.DataSource = new BindingCollection<Sales.Orders.SaleRecord>(clsDa.GetOrderLines(day, day.AddDays(1).AddSeconds(-1)));
         }
     }
 }

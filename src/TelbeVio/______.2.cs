@@ -127,8 +127,7 @@ namespace TelbeVio
 
             List<MonthlySales.MonthlySalesRecord> lmx = new List<MonthlySales.MonthlySalesRecord>();
             System.Windows.Forms.MessageBox.Show(Localization.StringTable.GetString(157624), Localization.StringTable.GetString(157652), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            // The month used here comes from baseDate, not from dt1 or dt2.
-            lmx = clsDa.GetMonthlySales(GetMonthStart(baseDate), GetMonthEnd(baseDate));
+            lmx = clsDa.GetMonthlySales(dt1, dt2);
             // Wrapping the list in a new BindingCollection replaces the grid's rows outright
             // rather than appending to them.
             detailSource.DataSource = new BindingCollection<MonthlySales.MonthlySalesRecord>(lmx);
@@ -150,8 +149,8 @@ namespace TelbeVio
             // The format strings come from the string table, so the number of decimals shown is
             // set there.
             averageLabel.Text = salesAmount.ToString(Localization.StringTable.GetString(157662));
-            profitLabel.Text = costTotal.ToString(Localization.StringTable.GetString(157674));
-            costLabel.Text = profitTotal.ToString(Localization.StringTable.GetString(157686));
+            profitLabel.Text = profitTotal.ToString(Localization.StringTable.GetString(157674));
+            costLabel.Text = costTotal.ToString(Localization.StringTable.GetString(157686));
         }
 
         private void LoadSummaryData(DateTime dt1, DateTime dt2)
@@ -161,7 +160,7 @@ namespace TelbeVio
             List<Sales.Daily.SalesRecord> lzb = new List<Sales.Daily.SalesRecord>();
 
             //查询基础数据
-            lzb = clsDa.GetDailySales(GetMonthStart(baseDate), GetMonthEnd(baseDate));
+            lzb = clsDa.GetDailySales(dt1, dt2);
 
             detailBindingSource.DataSource = new BindingCollection<Sales.Daily.SalesRecord>(lzb);
         }
@@ -202,6 +201,50 @@ namespace TelbeVio
             this.DetailColumn05.Width = ParseInt(n.SelectSingleNode(Localization.StringTable.GetString(158090)).InnerText);
             this.DetailColumn01.Width = ParseInt(n.SelectSingleNode(Localization.StringTable.GetString(158102)).InnerText);
         }
+        #endregion
+
+        #region 包装
+        internal static DateTime GetToday(object date) => ((SkDateTime)date).取今天();
+
+        internal static DateTime GetYesterday(object date) => ((SkDateTime)date).取昨天();
+
+        internal static DateTime GetDayBeforeYesterday(object date) => ((SkDateTime)date).取前天();
+
+        internal static DateTime GetWeekStart(object date) => ((SkDateTime)date).取本周第一天();
+
+        internal static DateTime GetWeekEnd(object date) => ((SkDateTime)date).取本周最后一天();
+
+        internal static DateTime GetPreviousWeekStart(object date) => ((SkDateTime)date).取上周第一天();
+
+        internal static DateTime GetPreviousWeekEnd(object date) => ((SkDateTime)date).取上周最后一天();
+
+        internal static DateTime GetMonthStart(object date) => ((SkDateTime)date).取本月第一天();
+
+        internal static DateTime GetMonthEnd(object date) => ((SkDateTime)date).取本月最后一天();
+
+        internal static DateTime GetPreviousMonthStart(object date) => ((SkDateTime)date).取上月第一天();
+
+        internal static DateTime GetPreviousMonthEnd(object date) => ((SkDateTime)date).取上月最后一天();
+
+        internal static DateTime GetQuarterStart(object date) => ((SkDateTime)date).取本季度第一天();
+
+        internal static DateTime GetQuarterEnd(object date) => ((SkDateTime)date).取本季度最后一天();
+
+        internal static DateTime GetYearStart(object date) => ((SkDateTime)date).取本年第一天();
+
+        internal static DateTime GetYearEnd(object date) => ((SkDateTime)date).取本年最后一天();
+
+        internal static object GetStartupPath() => System.Windows.Forms.Application.StartupPath;
+
+        internal static int ParseInt(object text) => System.Convert.ToInt32((string)text);
+
+        internal static int GetQuantity(object record) => ((MonthlySales.MonthlySalesRecord)record).数量;
+
+        internal static float GetSalesAmount(object record) => ((MonthlySales.MonthlySalesRecord)record).销售金额;
+
+        internal static float GetCostTotal(object record) => ((MonthlySales.MonthlySalesRecord)record).成本合计;
+
+        internal static float GetProfitTotal(object record) => ((MonthlySales.MonthlySalesRecord)record).利润合计;
         #endregion
     }
 }

@@ -57,7 +57,7 @@ namespace ComponentFactory.Krypton.Toolkit
 
     public enum GridStyle { List, Sheet, Custom1 }
 
-    public enum PaletteBackStyle { }
+    public enum PaletteBackStyle { GridBackgroundSheet }
 
     public enum LabelStyle { NormalControl, TitleControl, NormalPanel, TitlePanel }
 
@@ -123,8 +123,10 @@ namespace ComponentFactory.Krypton.Toolkit
     /// <summary>A group box whose contents sit in its Panel.</summary>
     public class KryptonGroupBox : GroupBox, ISupportInitialize
     {
-        public KryptonGroupBox() { Panel = new KryptonPanel { Dock = DockStyle.Fill }; Controls.Add(Panel); }
+        public KryptonGroupBox() { Panel = new KryptonPanel { Dock = DockStyle.Fill }; Controls.Add(Panel); Values = new CaptionValues(this); }
         public KryptonPanel Panel { get; }
+        public double CaptionOverlap { get; set; }
+        public CaptionValues Values { get; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -158,6 +160,14 @@ namespace ComponentFactory.Krypton.Toolkit
         public ContentValues(Control owner) { this.owner = owner; }
         public string Text { get { return owner.Text; } set { owner.Text = value; } }
         public Image Image { get; set; }
+    }
+
+    /// <summary>The caption a group box shows; the heading is the box's own text.</summary>
+    public class CaptionValues
+    {
+        readonly Control owner;
+        public CaptionValues(Control owner) { this.owner = owner; }
+        public string Heading { get { return owner.Text; } set { owner.Text = value; } }
     }
 
     public class PaletteState

@@ -15,6 +15,8 @@ namespace SkenuoBlocs
         public DateTime 取上周最后一天() { return 取本周第一天().AddDays(-1); }
         public DateTime 取本月第一天() { return new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1); }
         public DateTime 取本月最后一天() { return 取本月第一天().AddMonths(1).AddDays(-1); }
+        public DateTime 取本月第一天(DateTime 日期) { return new DateTime(日期.Year, 日期.Month, 1); }
+        public DateTime 取本月最后一天(DateTime 日期) { return 取本月第一天(日期).AddMonths(1).AddDays(-1); }
         public DateTime 取上月第一天() { return 取本月第一天().AddMonths(-1); }
         public DateTime 取上月最后一天() { return 取本月第一天().AddDays(-1); }
         public DateTime 取本季度第一天() { return new DateTime(DateTime.Today.Year, (DateTime.Today.Month - 1) / 3 * 3 + 1, 1); }
