@@ -15,6 +15,7 @@ namespace Localization
             312,  // Customers.CustomerRepository.AddCustomer writes only when true
             1120, // ItemData.ItemRepository.UpdateItem writes only when true
             1204, // SqlCeDatabaseManager.ArchiveOldRecords runs only when true
+            1216, // TelbeVio.Uc经营利润统计.FillColumnHeaders reads the column widths only when true
         };
 
         public static string P04V6YILE29(int id) { return "#" + id; }
