@@ -22,6 +22,7 @@ namespace GeXr2Z0bxgMPGfac8RC
         internal CategoryTreeControl 商品管理页;
         internal Uc销售明细 销售明细页;
         internal Uc商品进出明细 商品进出明细页;
+        internal Uc经营利润统计 经营利润统计页;
 
         static MainForm()
         {
@@ -59,6 +60,7 @@ namespace GeXr2Z0bxgMPGfac8RC
             面板 报表 = this.添加菜单("销售明细");
             this.添加菜单项(报表, "销售明细", 用户 => 用户.销售明细, this.显示销售明细);
             this.添加菜单项(报表, "商品进出明细", 用户 => 用户.商品进出明细, this.显示商品进出明细);
+            this.添加菜单项(报表, "经营利润统计", 用户 => 用户.经营利润统计, this.显示经营利润统计);
             this.菜单栏.现行选中菜单(0);
 
             base.ClientSize = new Size(1024, 700);
@@ -165,6 +167,15 @@ namespace GeXr2Z0bxgMPGfac8RC
                 this.商品进出明细页 = new Uc商品进出明细();
             }
             this.显示页面(this.商品进出明细页);
+        }
+
+        internal void 显示经营利润统计()
+        {
+            if (this.经营利润统计页 == null)
+            {
+                this.经营利润统计页 = new Uc经营利润统计();
+            }
+            this.显示页面(this.经营利润统计页);
         }
 
         /// <summary>The product page changed products; the pages that list products reload from here as they join the window.</summary>

@@ -57,7 +57,7 @@ namespace ComponentFactory.Krypton.Toolkit
 
     public enum GridStyle { List, Sheet, Custom1 }
 
-    public enum PaletteBackStyle { }
+    public enum PaletteBackStyle { GridBackgroundSheet }
 
     public enum LabelStyle { NormalControl, TitleControl, NormalPanel, TitlePanel }
 
