@@ -5,6 +5,7 @@ using System.Windows.Forms.DataVisualization.Charting;
 using Localization;
 using PurchaseData;
 using SkenuoBlocs;
+using CostRecords;
 
 namespace TelbeVio
 {
@@ -18,8 +19,8 @@ namespace TelbeVio
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnQuickRangeChanged(object e, EventArgs o)
         {
-            StartDatePicker.Value = DateSelector.DayStart;
-            EndDatePicker.Value = DateSelector.DayEnd;
+            StartDatePicker.Value = DateSelector.取本季度第一天();
+            EndDatePicker.Value = DateSelector.取本季度最后一天();
             // Each preset handler sets both pickers first and then refreshes, so the pickers show
             // the new range by the time the grid and chart are rebuilt.
             RefreshPurchaseStatistics();
@@ -27,22 +28,22 @@ namespace TelbeVio
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnMonthRangeChanged(object e, EventArgs o)
         {
-            StartDatePicker.Value = DateSelector.MonthStart;
-            EndDatePicker.Value = DateSelector.MonthEnd;
+            StartDatePicker.Value = DateSelector.取本年第一天();
+            EndDatePicker.Value = DateSelector.取本年最后一天();
             RefreshPurchaseStatistics();
         }
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnYearRangeChanged(object e, EventArgs o)
         {
-            StartDatePicker.Value = DateSelector.YearStart;
-            EndDatePicker.Value = DateSelector.YearEnd;
+            StartDatePicker.Value = DateSelector.取本月第一天();
+            EndDatePicker.Value = DateSelector.取本月最后一天();
             RefreshPurchaseStatistics();
         }
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnCustomRangeChanged(object e, EventArgs o)
         {
-            StartDatePicker.Value = DateSelector.RangeStart;
-            EndDatePicker.Value = DateSelector.RangeEnd;
+            StartDatePicker.Value = DateSelector.取本周第一天();
+            EndDatePicker.Value = DateSelector.取本周最后一天();
             RefreshPurchaseStatistics();
         }
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -50,7 +51,7 @@ namespace TelbeVio
         {
             // The same single date goes into both pickers, so start and end are equal after this
             // handler runs.
-            DateTime date = DateSelector.Week;
+            DateTime date = DateSelector.取今天();
             EndDatePicker.Value = date;
             StartDatePicker.Value = date;
             RefreshPurchaseStatistics();
@@ -60,7 +61,7 @@ namespace TelbeVio
         {
             // As with the week handler, both pickers receive one shared value rather than a start
             // and an end.
-            DateTime date = DateSelector.Month;
+            DateTime date = DateSelector.取前天();
             EndDatePicker.Value = date;
             StartDatePicker.Value = date;
             RefreshPurchaseStatistics();
@@ -68,22 +69,22 @@ namespace TelbeVio
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnFilterChangedA(object e, EventArgs o)
         {
-            StartDatePicker.Value = DateSelector.WeekStart;
-            EndDatePicker.Value = DateSelector.WeekEnd;
+            StartDatePicker.Value = DateSelector.取上月第一天();
+            EndDatePicker.Value = DateSelector.取上月最后一天();
             RefreshPurchaseStatistics();
         }
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnFilterChangedB(object e, EventArgs o)
         {
-            StartDatePicker.Value = DateSelector.QuarterStart;
-            EndDatePicker.Value = DateSelector.QuarterEnd;
+            StartDatePicker.Value = DateSelector.取上周第一天();
+            EndDatePicker.Value = DateSelector.取上周最后一天();
             RefreshPurchaseStatistics();
         }
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ApplyYearRangeToPickers(object e, EventArgs o)
         {
-            // Both pickers receive the one year value, giving an equal start and end.
-            DateTime date = DateSelector.Year;
+            // Both pickers receive the one day, giving an equal start and end.
+            DateTime date = DateSelector.取昨天();
             EndDatePicker.Value = date;
             StartDatePicker.Value = date;
             RefreshPurchaseStatistics();
@@ -111,11 +112,13 @@ namespace TelbeVio
                     caption = StringTable.GetString(71592);
                     break;
             }
+            // The drill-down filters the stock moves by the column the totals are grouped by.
+            groupColumn = caption;
             InventoryRepository repository = new InventoryRepository();
             List<CategorySummary> summaries = new List<CategorySummary>();
-            // The range runs from today's midnight to one second before the next midnight. For
-            // example, on 5 March it covers 00:00:00 through 23:59:59 of that day.
-            summaries = repository.SummarizeByCategory(DateTime.Now.Date, DateTime.Now.Date.AddDays(1).AddSeconds(-1), caption);
+            // The range runs from the start picker's midnight to one second before the midnight after
+            // the end picker's day. For example, 3 to 5 March covers 3 March 00:00:00 through 5 March 23:59:59.
+            summaries = repository.SummarizeByCategory(StartDatePicker.Value.Date, EndDatePicker.Value.Date.AddDays(1).AddSeconds(-1), caption);
             PurchaseGrid.Columns[StringTable.GetString(71600)].HeaderText = caption;
 
             // Each refresh replaces the grid's data source with a new collection instead of
@@ -135,9 +138,9 @@ namespace TelbeVio
             {
                 // Whatever the selected measure, each point plots the category against its
                 // Quantity. The Y axis title, however, names the measure.
-                TrendChart.Series[StringTable.GetString(71706)].Points.AddXY(summary.Category, new object[] { summary.Quantity });
-                totalQuantity += summary.Quantity;
-                totalAmount += summary.Amount;
+                TrendChart.Series[StringTable.GetString(71706)].Points.AddXY(summary.类型名, new object[] { summary.数量 });
+                totalQuantity += summary.数量;
+                totalAmount += summary.成本合计;
             }
 
             UserLabel.Text = totalQuantity.ToString();
@@ -163,11 +166,11 @@ namespace TelbeVio
             DataColumn3.Width = Convert.ToInt32(element.SelectSingleNode(StringTable.GetString(71930)).InnerText);
             DataColumn10.Width = Convert.ToInt32(element.SelectSingleNode(StringTable.GetString(71948)).InnerText);
             DataColumn6.Width = Convert.ToInt32(element.SelectSingleNode(StringTable.GetString(71960)).InnerText);
-            MMapt3KSpX.Width = Convert.ToInt32(element.SelectSingleNode(StringTable.GetString(71992)).InnerText);
+            DataColumn7.Width = Convert.ToInt32(element.SelectSingleNode(StringTable.GetString(71992)).InnerText);
             DataColumn8.Width = Convert.ToInt32(element.SelectSingleNode(StringTable.GetString(72006)).InnerText);
             DataColumn5.Width = Convert.ToInt32(element.SelectSingleNode(StringTable.GetString(72018)).InnerText);
             DataColumn12.Width = Convert.ToInt32(element.SelectSingleNode(StringTable.GetString(72030)).InnerText);
-            rLkpIlAKey.Width = Convert.ToInt32(element.SelectSingleNode(StringTable.GetString(72046)).InnerText);
+            DataColumn13.Width = Convert.ToInt32(element.SelectSingleNode(StringTable.GetString(72046)).InnerText);
             DataColumn9.Width = Convert.ToInt32(element.SelectSingleNode(StringTable.GetString(72066)).InnerText);
         }
 

@@ -23,6 +23,7 @@ namespace TelbeVio
 		private KryptonDateTimePicker EndDatePicker;
 		private KryptonDateTimePicker StartDatePicker;
 		private PurchaseChartMode chartMode;
+		private string groupColumn;
 		private IContainer components;
 		private KryptonGroupBox FilterGroup;
 		private KryptonLabel TitleLabel;
@@ -107,11 +108,54 @@ namespace TelbeVio
 			List<Product> records = repository.QueryStockTransactions(
 				startDate,
 				endDate,
-				(string)this.PurchaseGrid.Columns[StringTable.Get(69814)].Tag,
+				this.groupColumn,
 				(string)this.PurchaseGrid.Rows[e.RowIndex].Cells[StringTable.Get(69824)].Value);
 			// Replacing the DataSource rebinds the detail list, discarding records from any
 			// earlier click.
 			this.RecordsBindingSource.DataSource = new BindingCollection<Product>((IList<Product>)records);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void Uc进货统计_Load(object sender, EventArgs e)
+		{
+			this.LoadPurchaseGridFromXml();
+		}
+
+		// Each radio picks the column the totals are grouped by, in the order the radios stand.
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnRadioOption1CheckedChanged(object sender, EventArgs e)
+		{
+			if (this.RadioOption1.Checked)
+			{
+				this.chartMode = PurchaseChartMode.利润;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnRadioOption2CheckedChanged(object sender, EventArgs e)
+		{
+			if (this.RadioOption2.Checked)
+			{
+				this.chartMode = PurchaseChartMode.成本;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnRadioOption4CheckedChanged(object sender, EventArgs e)
+		{
+			if (this.RadioOption4.Checked)
+			{
+				this.chartMode = PurchaseChartMode.数量;
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void OnRadioOption3CheckedChanged(object sender, EventArgs e)
+		{
+			if (this.RadioOption3.Checked)
+			{
+				this.chartMode = PurchaseChartMode.新品类;
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -143,6 +187,24 @@ namespace TelbeVio
 				this.components.Dispose();
 			}
 			base.Dispose(disposing);
+		}
+
+		internal void SyncRowPostPaint(object e, object o, object p)
+		{
+			((SkDataGridView)e).绘制行号((DataGridView)o, (DataGridViewRowPostPaintEventArgs)p);
+		}
+
+		internal void SyncCellPainting(object e, int column, object o, object p)
+		{
+			((SkDataGridView)e).纵向合并同内容单元格(column, (DataGridView)o, (DataGridViewCellPaintingEventArgs)p);
+		}
+
+		internal enum PurchaseChartMode
+		{
+			利润,
+			成本,
+			数量,
+			新品类
 		}
 	}
 }

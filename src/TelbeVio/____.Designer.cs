@@ -437,18 +437,21 @@ namespace TelbeVio
             // 
             // DataColumn2
             // 
+            this.DataColumn2.DataPropertyName = "类型名";
             this.DataColumn2.HeaderText = "订单编号";
-            this.DataColumn2.Name = "DataColumn2";
+            this.DataColumn2.Name = Localization.StringTable.GetString(69824);
             this.DataColumn2.ReadOnly = true;
             // 
             // DataColumn14
             // 
+            this.DataColumn14.DataPropertyName = "数量";
             this.DataColumn14.HeaderText = "订单状态";
             this.DataColumn14.Name = "DataColumn14";
             this.DataColumn14.ReadOnly = true;
             // 
             // DataColumn1
             // 
+            this.DataColumn1.DataPropertyName = "成本合计";
             this.DataColumn1.HeaderText = "供应状态";
             this.DataColumn1.Name = "DataColumn1";
             this.DataColumn1.ReadOnly = true;
@@ -528,7 +531,7 @@ namespace TelbeVio
             // 
             // DataColumn4
             // 
-            this.DataColumn4.DataPropertyName = "StockID";
+            this.DataColumn4.DataPropertyName = "单号";
             this.DataColumn4.HeaderText = "ID";
             this.DataColumn4.Name = "DataColumn4";
             this.DataColumn4.ReadOnly = true;
@@ -536,7 +539,7 @@ namespace TelbeVio
             // 
             // DataColumn11
             // 
-            this.DataColumn11.DataPropertyName = "StockNO";
+            this.DataColumn11.DataPropertyName = "编码";
             this.DataColumn11.HeaderText = "单据编号";
             this.DataColumn11.Name = "DataColumn11";
             this.DataColumn11.ReadOnly = true;
@@ -544,7 +547,7 @@ namespace TelbeVio
             // 
             // DataColumn3
             // 
-            this.DataColumn3.DataPropertyName = "StockType";
+            this.DataColumn3.DataPropertyName = "名称";
             this.DataColumn3.HeaderText = "单据类型";
             this.DataColumn3.Name = "DataColumn3";
             this.DataColumn3.ReadOnly = true;
@@ -552,7 +555,7 @@ namespace TelbeVio
             // 
             // DataColumn10
             // 
-            this.DataColumn10.DataPropertyName = "StockDate";
+            this.DataColumn10.DataPropertyName = "规格型号";
             this.DataColumn10.HeaderText = "单据日期";
             this.DataColumn10.Name = "DataColumn10";
             this.DataColumn10.ReadOnly = true;
@@ -560,7 +563,7 @@ namespace TelbeVio
             // 
             // DataColumn6
             // 
-            this.DataColumn6.DataPropertyName = "StockState";
+            this.DataColumn6.DataPropertyName = "颜色";
             this.DataColumn6.HeaderText = "单据状态";
             this.DataColumn6.Name = "DataColumn6";
             this.DataColumn6.ReadOnly = true;
@@ -568,7 +571,7 @@ namespace TelbeVio
             // 
             // DataColumn7
             // 
-            this.DataColumn7.DataPropertyName = "StockTime";
+            this.DataColumn7.DataPropertyName = "进货价";
             this.DataColumn7.HeaderText = "开单时间";
             this.DataColumn7.Name = "DataColumn7";
             this.DataColumn7.ReadOnly = true;
@@ -576,7 +579,7 @@ namespace TelbeVio
             // 
             // DataColumn8
             // 
-            this.DataColumn8.DataPropertyName = "SupplierName";
+            this.DataColumn8.DataPropertyName = "单位";
             dataGridViewCellStyle1.NullValue = null;
             this.DataColumn8.DefaultCellStyle = dataGridViewCellStyle1;
             this.DataColumn8.HeaderText = "供应商";
@@ -586,7 +589,7 @@ namespace TelbeVio
             // 
             // DataColumn5
             // 
-            this.DataColumn5.DataPropertyName = "StockTotal";
+            this.DataColumn5.DataPropertyName = "数量";
             this.DataColumn5.HeaderText = "总金额";
             this.DataColumn5.Name = "DataColumn5";
             this.DataColumn5.ReadOnly = true;
@@ -594,7 +597,7 @@ namespace TelbeVio
             // 
             // DataColumn12
             // 
-            this.DataColumn12.DataPropertyName = "StockPayWay";
+            this.DataColumn12.DataPropertyName = "金额";
             this.DataColumn12.HeaderText = "付款方式";
             this.DataColumn12.Name = "DataColumn12";
             this.DataColumn12.ReadOnly = true;
@@ -602,7 +605,7 @@ namespace TelbeVio
             // 
             // DataColumn13
             // 
-            this.DataColumn13.DataPropertyName = "StockPayed";
+            this.DataColumn13.DataPropertyName = "零售价";
             dataGridViewCellStyle2.NullValue = null;
             this.DataColumn13.DefaultCellStyle = dataGridViewCellStyle2;
             this.DataColumn13.HeaderText = "已付金额";
@@ -612,7 +615,7 @@ namespace TelbeVio
             // 
             // DataColumn9
             // 
-            this.DataColumn9.DataPropertyName = "StockNote";
+            this.DataColumn9.DataPropertyName = "日期";
             this.DataColumn9.HeaderText = "备注";
             this.DataColumn9.Name = "DataColumn9";
             this.DataColumn9.ReadOnly = true;

@@ -57,7 +57,7 @@ namespace ComponentFactory.Krypton.Toolkit
 
     public enum GridStyle { List, Sheet, Custom1 }
 
-    public enum PaletteBackStyle { }
+    public enum PaletteBackStyle { ControlClient }
 
     public enum LabelStyle { NormalControl, TitleControl, NormalPanel, TitlePanel }
 
@@ -125,6 +125,7 @@ namespace ComponentFactory.Krypton.Toolkit
     {
         public KryptonGroupBox() { Panel = new KryptonPanel { Dock = DockStyle.Fill }; Controls.Add(Panel); }
         public KryptonPanel Panel { get; }
+        public double CaptionOverlap { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
