@@ -418,6 +418,8 @@ namespace TelbeVio
             this.DataColumn2,
             this.DataColumn14,
             this.DataColumn1});
+            // The record type is set before the grid binds: Mono's grid maps its columns to the properties only then.
+            this.SummaryBindingSource.DataSource = typeof(CostRecords.CategorySummary);
             this.PurchaseGrid.DataSource = this.SummaryBindingSource;
             this.PurchaseGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.PurchaseGrid.GridStyles.Style = ComponentFactory.Krypton.Toolkit.DataGridViewStyle.Mixed;
@@ -512,6 +514,8 @@ namespace TelbeVio
             this.DataColumn12,
             this.DataColumn13,
             this.DataColumn9});
+            // The record type is set before the grid binds: Mono's grid maps its columns to the properties only then.
+            this.RecordsBindingSource.DataSource = typeof(App.Inventory.Product);
             this.DetailGrid.DataSource = this.RecordsBindingSource;
             this.DetailGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.DetailGrid.GridStyles.Style = ComponentFactory.Krypton.Toolkit.DataGridViewStyle.Mixed;
