@@ -23,6 +23,7 @@ namespace GeXr2Z0bxgMPGfac8RC
         internal Uc销售明细 销售明细页;
         internal Uc商品进出明细 商品进出明细页;
         internal Uc经营利润统计 经营利润统计页;
+        internal Uc进货统计 进货统计页;
 
         static MainForm()
         {
@@ -61,6 +62,7 @@ namespace GeXr2Z0bxgMPGfac8RC
             this.添加菜单项(报表, "销售明细", 用户 => 用户.销售明细, this.显示销售明细);
             this.添加菜单项(报表, "商品进出明细", 用户 => 用户.商品进出明细, this.显示商品进出明细);
             this.添加菜单项(报表, "经营利润统计", 用户 => 用户.经营利润统计, this.显示经营利润统计);
+            this.添加菜单项(报表, "进货统计", 用户 => 用户.进货统计, this.显示进货统计);
             this.菜单栏.现行选中菜单(0);
 
             base.ClientSize = new Size(1024, 700);
@@ -176,6 +178,15 @@ namespace GeXr2Z0bxgMPGfac8RC
                 this.经营利润统计页 = new Uc经营利润统计();
             }
             this.显示页面(this.经营利润统计页);
+        }
+
+        internal void 显示进货统计()
+        {
+            if (this.进货统计页 == null)
+            {
+                this.进货统计页 = new Uc进货统计();
+            }
+            this.显示页面(this.进货统计页);
         }
 
         /// <summary>The product page changed products; the pages that list products reload from here as they join the window.</summary>
