@@ -31,7 +31,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 T element = this.FirstOrDefault(item => item.Name == name);
                 if (element == null)
                 {
-                    throw new ArgumentException(string.Format("A chart element with the name '{0}' could not be found in the '{1}'.", name, typeof(T).Name));
+                    throw new ArgumentException("No " + typeof(T).Name + " is named " + name);
                 }
                 return element;
             }
