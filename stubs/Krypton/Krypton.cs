@@ -51,13 +51,14 @@ namespace ComponentFactory.Krypton.Toolkit
         public GridStyle StyleColumn { get; set; }
         public GridStyle StyleDataCells { get; set; }
         public GridStyle StyleRow { get; set; }
+        public GridStyle StyleRowHeaders { get; set; }
     }
 
     public enum DataGridViewStyle { List, Sheet, Custom1, Mixed }
 
     public enum GridStyle { List, Sheet, Custom1 }
 
-    public enum PaletteBackStyle { }
+    public enum PaletteBackStyle { ButtonCommand }
 
     public enum LabelStyle { NormalControl, TitleControl, NormalPanel, TitlePanel }
 
@@ -123,8 +124,12 @@ namespace ComponentFactory.Krypton.Toolkit
     /// <summary>A group box whose contents sit in its Panel.</summary>
     public class KryptonGroupBox : GroupBox, ISupportInitialize
     {
-        public KryptonGroupBox() { Panel = new KryptonPanel { Dock = DockStyle.Fill }; Controls.Add(Panel); }
+        public KryptonGroupBox() { Panel = new KryptonPanel { Dock = DockStyle.Fill }; Controls.Add(Panel); Values = new CaptionValues(this); }
         public KryptonPanel Panel { get; }
+        public double CaptionOverlap { get; set; }
+        // The Panel takes the box's new size at once, layout suspended or not, as its contents are placed against it.
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); Panel.Bounds = DisplayRectangle; }
+        public CaptionValues Values { get; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -158,6 +163,14 @@ namespace ComponentFactory.Krypton.Toolkit
         public ContentValues(Control owner) { this.owner = owner; }
         public string Text { get { return owner.Text; } set { owner.Text = value; } }
         public Image Image { get; set; }
+    }
+
+    /// <summary>The caption a group box shows: its own text.</summary>
+    public class CaptionValues
+    {
+        readonly Control owner;
+        public CaptionValues(Control owner) { this.owner = owner; }
+        public string Heading { get { return owner.Text; } set { owner.Text = value; } }
     }
 
     public class PaletteState
