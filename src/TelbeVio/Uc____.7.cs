@@ -13,61 +13,19 @@ namespace TelbeVio
 {
 	public partial class Uc销售统计 : UserControl
 	{
-		private DataGridViewTextBoxColumn idColumn;
-		private BindingSource reportBindingSource;
-		private BindingSource recordsBindingSource;
-		private KryptonButton searchButton;
-		private Chart salesChart;
-		private KryptonDataGridView reportGrid;
-		private KryptonDataGridView detailGrid;
-		private KryptonDateTimePicker endDatePicker;
-		private KryptonDateTimePicker endPicker;
+		/// <summary>The column the totals are grouped by, one per radio; LoadSalesReport names its hidden column.</summary>
+		internal enum ChartMode
+		{
+			本日,
+			本月,
+			本月年,
+			全部
+		}
 		private ChartMode chartMode;
-		private IContainer components;
-		private KryptonSplitContainer mainSplitContainer;
-		private KryptonGroupBox filterGroupBox;
-		private KryptonLabel startDateLabel;
-		private KryptonLabel endDateLabel;
-		private KryptonLabel titleLabel;
-		private KryptonSplitContainer chartSplitContainer;
-		private KryptonSplitContainer gridSplitContainer;
-		private KryptonSplitContainer filterSplitContainer;
-		private KryptonLinkLabel todayLinkLabel;
-		private KryptonLinkLabel weekLinkLabel;
-		private KryptonLinkLabel monthLinkLabel;
-		private KryptonLinkLabel yearLinkLabel;
-		private KryptonLinkLabel lastMonthLinkLabel;
-		private KryptonLinkLabel lastYearLinkLabel;
-		private KryptonLinkLabel clearLinkLabel;
-		private KryptonLinkLabel exportLinkLabel;
-		private KryptonRadioButton dayRadioButton;
-		private KryptonRadioButton weekRadioButton;
-		private KryptonRadioButton monthRadioButton;
-		private KryptonRadioButton yearRadioButton;
+		// The group column the totals were last loaded with; a group's drill-down looks up its sales by it.
+		private string groupColumn;
 		private SkDataGridView paintGrid;
 		private SkDateTime dateHelper;
-		private StatusStrip statusBar;
-		private KryptonLinkLabel helpLinkLabel;
-		private ToolStripSeparator statusSeparator;
-		private ToolStripStatusLabel statusMessageLabel;
-		private ToolStripStatusLabel recordCountLabel;
-		private ToolStripStatusLabel totalAmountLabel;
-		private ToolStripStatusLabel countLabel;
-		private DataGridViewTextBoxColumn codeColumn;
-		private DataGridViewTextBoxColumn nameColumn;
-		private DataGridViewTextBoxColumn productCodeColumn;
-		private DataGridViewTextBoxColumn customerNameColumn;
-		private DataGridViewTextBoxColumn amountColumn;
-		private DataGridViewTextBoxColumn discountColumn2;
-		private DataGridViewTextBoxColumn regionColumn;
-		private DataGridViewTextBoxColumn totalColumn;
-		private DataGridViewTextBoxColumn discountColumn;
-		private DataGridViewTextBoxColumn salesmanColumn;
-		private DataGridViewTextBoxColumn amountColumn2;
-		private DataGridViewTextBoxColumn customerColumn;
-		private DataGridViewTextBoxColumn categoryColumn;
-		private DataGridViewTextBoxColumn categoryColumn2;
-		private DataGridViewTextBoxColumn profitColumn;
 		/// <summary>
 		/// The paint and date helpers are created before InitializeComponent because handlers wired
 		/// there may use them.
@@ -107,9 +65,8 @@ namespace TelbeVio
 			// The end bound is the last second of the chosen end day: an end date of 5 March gives
 			// 5 March 23:59:59, so records from the whole final day are included.
 			DateTime endDate = endDatePicker.Value.Date.AddDays(1.0).AddSeconds(-1.0);
-			// The grouping code comes from the Tag of the 编号 column of the report grid, so the
-			// detail lookup follows whatever code that column was set up with.
-			string code = (string)reportGrid.Columns["编号"].Tag;
+			// The group column is the one the shown totals were loaded with.
+			string code = this.groupColumn;
 			string value = (string)reportGrid.Rows[e.RowIndex].Cells[StringTable.P04V6YILE29(18148)].Value.ToString();
 			records = query.GetSalesRecords(startDate, endDate, code, value);
 			// Replacing the data source swaps the whole detail list, so rows from a previous click
@@ -118,15 +75,47 @@ namespace TelbeVio
 		}
 		private void HandleSalesGridRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
 		{
-			paintGrid.PaintRowNumber(reportGrid, e);
+			paintGrid.绘制行号(reportGrid, e);
 		}
 		private void HandleDetailGridCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
 		{
-			paintGrid.PaintCell(0, detailGrid, e);
+			paintGrid.纵向合并同内容单元格(0, detailGrid, e);
 		}
 		private void HandleDetailGridRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
 		{
-			paintGrid.PaintRowNumber(detailGrid, e);
+			paintGrid.绘制行号(detailGrid, e);
+		}
+		private void OnControlLoad(object sender, EventArgs e)
+		{
+			ParseSalesXml();
+		}
+		private void OnDayRadioCheckedChanged(object sender, EventArgs e)
+		{
+			if (dayRadioButton.Checked)
+			{
+				chartMode = ChartMode.本日;
+			}
+		}
+		private void OnMonthRadioCheckedChanged(object sender, EventArgs e)
+		{
+			if (monthRadioButton.Checked)
+			{
+				chartMode = ChartMode.本月;
+			}
+		}
+		private void OnYearRadioCheckedChanged(object sender, EventArgs e)
+		{
+			if (yearRadioButton.Checked)
+			{
+				chartMode = ChartMode.本月年;
+			}
+		}
+		private void OnWeekRadioCheckedChanged(object sender, EventArgs e)
+		{
+			if (weekRadioButton.Checked)
+			{
+				chartMode = ChartMode.全部;
+			}
 		}
 		protected override void Dispose(bool disposing)
 		{

@@ -15,56 +15,62 @@ namespace TelbeVio
         //---------------------------方法细节（以下）--------
         private void OnWeekPeriodSelected(Object e,EventArgs o)
         {
-            this.endPicker.Value =this.dateHelper.WeekEnd();
-            this.endDatePicker.Value =this.dateHelper.WeekStart();
+            this.endPicker.Value =this.dateHelper.取本年第一天();
+            this.endDatePicker.Value =this.dateHelper.取本年最后一天();
             LoadSalesReport();
         }
         private void OnMonthPeriodSelected(Object e,EventArgs o)//当月
         {
-            this.endPicker.Value =this.dateHelper.MonthEnd();
-            this.endDatePicker.Value =this.dateHelper.MonthStart();
+            this.endPicker.Value =this.dateHelper.取本月第一天();
+            this.endDatePicker.Value =this.dateHelper.取本月最后一天();
             LoadSalesReport();
         }
         private void OnTodayPeriodSelected(Object e,EventArgs o)//当日
         {
             // From and to pickers both get the same date, so the shown range is a single day.
-            DateTime today =this.dateHelper.Today();
+            DateTime today =this.dateHelper.取今天();
             this.endDatePicker.Value =today;
             this.endPicker.Value =today;
             LoadSalesReport();
         }
         private void OnLastMonthPeriodSelected(Object e,EventArgs o)
         {
-            // Both pickers get the one date returned for last month.
-            DateTime lastMonth =this.dateHelper.LastMonth();
+            // Both pickers get the day before yesterday.
+            DateTime lastMonth =this.dateHelper.取前天();
             this.endDatePicker.Value =lastMonth;
             this.endPicker.Value =lastMonth;
             LoadSalesReport();
         }
         private void OnLastYearPeriodSelected(Object e,EventArgs o)
         {
-            // Both pickers get the one date returned for last year.
-            DateTime lastYear =this.dateHelper.LastYear();
+            // Both pickers get yesterday.
+            DateTime lastYear =this.dateHelper.取昨天();
             this.endDatePicker.Value =lastYear;
             this.endPicker.Value =lastYear;
             LoadSalesReport();
         }
         private void OnCustomPeriodSelected(Object e,EventArgs o)
         {
-            this.endPicker.Value =this.dateHelper.CustomEnd();
-            this.endDatePicker.Value =this.dateHelper.CustomStart();
+            this.endPicker.Value =this.dateHelper.取上周第一天();
+            this.endDatePicker.Value =this.dateHelper.取上周最后一天();
             LoadSalesReport();
         }
         private void OnQuarterPeriodSelected(Object e,EventArgs o)
         {
-            this.endPicker.Value =this.dateHelper.QuarterEnd();
-            this.endDatePicker.Value =this.dateHelper.QuarterStart();
+            this.endPicker.Value =this.dateHelper.取本周第一天();
+            this.endDatePicker.Value =this.dateHelper.取本周最后一天();
             LoadSalesReport();
         }
         private void OnYearPeriodSelected(Object e,EventArgs o)
         {
-            this.endPicker.Value =this.dateHelper.YearEnd();
-            this.endDatePicker.Value =this.dateHelper.YearStart();
+            this.endPicker.Value =this.dateHelper.取上月第一天();
+            this.endDatePicker.Value =this.dateHelper.取上月最后一天();
+            LoadSalesReport();
+        }
+        private void OnHelpLinkClicked(Object e,EventArgs o)
+        {
+            this.endPicker.Value =this.dateHelper.取本季度第一天();
+            this.endDatePicker.Value =this.dateHelper.取本季度最后一天();
             LoadSalesReport();
         }
         private void LoadSalesReport()
@@ -99,13 +105,14 @@ namespace TelbeVio
                     periodText=StringTable.P04V6YILE29(19996);
                     break;
             }
+            this.groupColumn=periodText;
             query = new SalesQuery();
             summaries=new List<ItemSummary>();
-            // The query always covers the current day only, whatever the pickers show. At 14:30 it
-            // runs from 00:00:00 to 23:59:59 of that day; one second is subtracted so the next
-            // midnight is excluded.
-            DateTime startDate=DateTime.Now.Date;
-            DateTime endDate=DateTime.Now.Date.AddDays(1d).AddSeconds(-1d);
+            // The query covers the pickers' range, from 00:00:00 of the start day to 23:59:59 of the
+            // end day; one second is subtracted so the next midnight is excluded.
+            DateTime[] range=QueryRange();
+            DateTime startDate=range[0];
+            DateTime endDate=range[1];
             summaries=query.GetCategorySummaries(startDate,endDate,periodText);
             this.reportGrid.Columns[StringTable.P04V6YILE29(20004)].HeaderText=periodText;
             // A new binding collection replaces the grid's data on every load rather than updating
@@ -123,12 +130,16 @@ namespace TelbeVio
             this.salesChart.ChartAreas[StringTable.P04V6YILE29(20078)].AxisY.Title=StringTable.P04V6YILE29(20102);
             foreach(ItemSummary item in summaries)
             {
-                this.salesChart.Series[StringTable.P04V6YILE29(20110)].Points.AddXY(item.类别名称,item.金额);
+                this.salesChart.Series[StringTable.P04V6YILE29(20110)].Points.AddXY(item.类型名,item.金额合计);
                 count+=item.数量;
-                amount+=item.金额;
+                amount+=item.金额合计;
             }
             this.countLabel.Text=count.ToString();
             this.totalAmountLabel.Text=amount.ToString(StringTable.P04V6YILE29(20128));
+        }
+        private DateTime[] QueryRange()
+        {
+            return new DateTime[] { this.endPicker.Value.Date, this.endDatePicker.Value.Date.AddDays(1d).AddSeconds(-1d) };
         }
         private void ParseSalesXml()
         {

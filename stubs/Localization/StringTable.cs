@@ -12,6 +12,8 @@ namespace Localization
         // ProgressDialogs.ProgressForm builds its bar (InitializeComponent) and moves it (AdvanceProgress).
         static readonly HashSet<int> Enabled = new HashSet<int>
         {
+            120,  // TelbeVio.Uc销售统计.LoadSalesReport loads the totals only when true
+            124,  // TelbeVio.Uc销售统计.ParseSalesXml reads the column settings only when true
             312,  // Customers.CustomerRepository.AddCustomer writes only when true
             1120, // ItemData.ItemRepository.UpdateItem writes only when true
             1204, // SqlCeDatabaseManager.ArchiveOldRecords runs only when true
