@@ -20,6 +20,7 @@ namespace GeXr2Z0bxgMPGfac8RC
         internal Panel 菜单区;
         internal Panel 内容区;
         internal CategoryTreeControl 商品管理页;
+        internal Uc销售统计 销售统计页;
 
         static MainForm()
         {
@@ -54,6 +55,8 @@ namespace GeXr2Z0bxgMPGfac8RC
             面板 商品 = this.添加菜单("商品管理");
             this.添加菜单项(商品, "商品管理", 用户 => 用户.商品管理, this.显示商品管理);
             this.添加菜单项(商品, "商品属性", 用户 => 用户.商品属性, delegate { this.打开对话框(new Frm商品属性()); });
+            面板 报表 = this.添加菜单("销售明细");
+            this.添加菜单项(报表, "销售统计", 用户 => 用户.销售统计, this.显示销售统计);
             this.菜单栏.现行选中菜单(0);
 
             base.ClientSize = new Size(1024, 700);
@@ -138,6 +141,15 @@ namespace GeXr2Z0bxgMPGfac8RC
                 this.商品管理页.PageChanged += this.商品已变动;
             }
             this.显示页面(this.商品管理页);
+        }
+
+        internal void 显示销售统计()
+        {
+            if (this.销售统计页 == null)
+            {
+                this.销售统计页 = new Uc销售统计();
+            }
+            this.显示页面(this.销售统计页);
         }
 
         /// <summary>The product page changed products; the pages that list products reload from here as they join the window.</summary>
