@@ -21,9 +21,10 @@ namespace GeXr2Z0bxgMPGfac8RC
         internal Panel 内容区;
         internal CategoryTreeControl 商品管理页;
         internal Uc销售明细 销售明细页;
+        internal Uc销售统计 销售统计页;
+        internal Uc进货统计 进货统计页;
         internal Uc商品进出明细 商品进出明细页;
         internal Uc经营利润统计 经营利润统计页;
-        internal Uc进货统计 进货统计页;
 
         static MainForm()
         {
@@ -60,9 +61,10 @@ namespace GeXr2Z0bxgMPGfac8RC
             this.添加菜单项(商品, "商品属性", 用户 => 用户.商品属性, delegate { this.打开对话框(new Frm商品属性()); });
             面板 报表 = this.添加菜单("销售明细");
             this.添加菜单项(报表, "销售明细", 用户 => 用户.销售明细, this.显示销售明细);
+            this.添加菜单项(报表, "销售统计", 用户 => 用户.销售统计, this.显示销售统计);
+            this.添加菜单项(报表, "进货统计", 用户 => 用户.进货统计, this.显示进货统计);
             this.添加菜单项(报表, "商品进出明细", 用户 => 用户.商品进出明细, this.显示商品进出明细);
             this.添加菜单项(报表, "经营利润统计", 用户 => 用户.经营利润统计, this.显示经营利润统计);
-            this.添加菜单项(报表, "进货统计", 用户 => 用户.进货统计, this.显示进货统计);
             this.菜单栏.现行选中菜单(0);
 
             base.ClientSize = new Size(1024, 700);
@@ -77,21 +79,26 @@ namespace GeXr2Z0bxgMPGfac8RC
 
         /// <summary>
         /// The pages' layouts are saved once the main window has closed. A saver that fails shows in the exception
-        /// dialog and leaves the window closed.
+        /// dialog and leaves the window closed; the other pages' layouts are saved all the same.
         /// </summary>
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             base.OnFormClosed(e);
+            if (this.商品管理页 != null)
+            {
+                保存布局(this.商品管理页.WriteXmlFields);
+            }
+            if (this.销售明细页 != null)
+            {
+                保存布局(this.销售明细页.SaveXmlValues);
+            }
+        }
+
+        static void 保存布局(Action 保存)
+        {
             try
             {
-                if (this.商品管理页 != null)
-                {
-                    this.商品管理页.WriteXmlFields();
-                }
-                if (this.销售明细页 != null)
-                {
-                    this.销售明细页.SaveXmlValues();
-                }
+                保存();
             }
             catch (Exception 异常)
             {
@@ -162,6 +169,24 @@ namespace GeXr2Z0bxgMPGfac8RC
             this.显示页面(this.销售明细页);
         }
 
+        internal void 显示销售统计()
+        {
+            if (this.销售统计页 == null)
+            {
+                this.销售统计页 = new Uc销售统计();
+            }
+            this.显示页面(this.销售统计页);
+        }
+
+        internal void 显示进货统计()
+        {
+            if (this.进货统计页 == null)
+            {
+                this.进货统计页 = new Uc进货统计();
+            }
+            this.显示页面(this.进货统计页);
+        }
+
         internal void 显示商品进出明细()
         {
             if (this.商品进出明细页 == null)
@@ -178,15 +203,6 @@ namespace GeXr2Z0bxgMPGfac8RC
                 this.经营利润统计页 = new Uc经营利润统计();
             }
             this.显示页面(this.经营利润统计页);
-        }
-
-        internal void 显示进货统计()
-        {
-            if (this.进货统计页 == null)
-            {
-                this.进货统计页 = new Uc进货统计();
-            }
-            this.显示页面(this.进货统计页);
         }
 
         /// <summary>The product page changed products; the pages that list products reload from here as they join the window.</summary>

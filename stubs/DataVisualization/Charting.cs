@@ -42,6 +42,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
     {
         public string Name { get; set; }
         public Axis AxisX { get; } = new Axis();
+        public Axis AxisX2 { get; } = new Axis();
         public Axis AxisY { get; } = new Axis();
     }
 
@@ -62,6 +63,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public string Name { get; set; }
         public string ChartArea { get; set; }
         public bool IsValueShownAsLabel { get; set; }
+        public string Label { get; set; }
         public Color ShadowColor { get; set; }
         public int ShadowOffset { get; set; }
         public DataPointCollection Points { get; } = new DataPointCollection();

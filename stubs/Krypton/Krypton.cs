@@ -51,13 +51,14 @@ namespace ComponentFactory.Krypton.Toolkit
         public GridStyle StyleColumn { get; set; }
         public GridStyle StyleDataCells { get; set; }
         public GridStyle StyleRow { get; set; }
+        public GridStyle StyleRowHeaders { get; set; }
     }
 
     public enum DataGridViewStyle { List, Sheet, Custom1, Mixed }
 
     public enum GridStyle { List, Sheet, Custom1 }
 
-    public enum PaletteBackStyle { ControlClient, GridBackgroundSheet }
+    public enum PaletteBackStyle { ButtonCommand, ControlClient, GridBackgroundSheet }
 
     public enum LabelStyle { NormalControl, TitleControl, NormalPanel, TitlePanel }
 
@@ -128,6 +129,8 @@ namespace ComponentFactory.Krypton.Toolkit
         public KryptonPanel Panel { get; }
         public HeaderValuesBase Values { get; }
         public double CaptionOverlap { get; set; }
+        // The Panel takes the box's new size at once, layout suspended or not, as its contents are placed against it.
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); Panel.Bounds = DisplayRectangle; }
         public void BeginInit() { }
         public void EndInit() { }
     }
