@@ -176,6 +176,15 @@ namespace TelbeVio
         }
 
         /// <summary>
+        /// The disposing flag is passed through unchanged. True releases the child controls as
+        /// well.
+        /// </summary>
+        internal static void DisposeContainer(object container, bool disposing)
+        {
+            ((Uc销售明细)container).Dispose(disposing);
+        }
+
+        /// <summary>
         /// Each BeginInit has to be matched by an EndInit once setup is done, or the component
         /// stays in its initializing state.
         /// </summary>

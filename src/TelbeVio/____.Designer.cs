@@ -535,7 +535,7 @@ namespace TelbeVio
             // 
             // DataColumn4
             // 
-            this.DataColumn4.DataPropertyName = "单号";
+            this.DataColumn4.DataPropertyName = "StockID";
             this.DataColumn4.HeaderText = "ID";
             this.DataColumn4.Name = "DataColumn4";
             this.DataColumn4.ReadOnly = true;
@@ -543,7 +543,7 @@ namespace TelbeVio
             // 
             // DataColumn11
             // 
-            this.DataColumn11.DataPropertyName = "编码";
+            this.DataColumn11.DataPropertyName = "StockNO";
             this.DataColumn11.HeaderText = "单据编号";
             this.DataColumn11.Name = "DataColumn11";
             this.DataColumn11.ReadOnly = true;
@@ -551,7 +551,7 @@ namespace TelbeVio
             // 
             // DataColumn3
             // 
-            this.DataColumn3.DataPropertyName = "名称";
+            this.DataColumn3.DataPropertyName = "StockType";
             this.DataColumn3.HeaderText = "单据类型";
             this.DataColumn3.Name = "DataColumn3";
             this.DataColumn3.ReadOnly = true;
@@ -559,7 +559,7 @@ namespace TelbeVio
             // 
             // DataColumn10
             // 
-            this.DataColumn10.DataPropertyName = "规格型号";
+            this.DataColumn10.DataPropertyName = "StockDate";
             this.DataColumn10.HeaderText = "单据日期";
             this.DataColumn10.Name = "DataColumn10";
             this.DataColumn10.ReadOnly = true;
@@ -567,7 +567,7 @@ namespace TelbeVio
             // 
             // DataColumn6
             // 
-            this.DataColumn6.DataPropertyName = "颜色";
+            this.DataColumn6.DataPropertyName = "StockState";
             this.DataColumn6.HeaderText = "单据状态";
             this.DataColumn6.Name = "DataColumn6";
             this.DataColumn6.ReadOnly = true;
@@ -575,7 +575,7 @@ namespace TelbeVio
             // 
             // DataColumn7
             // 
-            this.DataColumn7.DataPropertyName = "进货价";
+            this.DataColumn7.DataPropertyName = "StockTime";
             this.DataColumn7.HeaderText = "开单时间";
             this.DataColumn7.Name = "DataColumn7";
             this.DataColumn7.ReadOnly = true;
@@ -583,7 +583,7 @@ namespace TelbeVio
             // 
             // DataColumn8
             // 
-            this.DataColumn8.DataPropertyName = "单位";
+            this.DataColumn8.DataPropertyName = "SupplierName";
             dataGridViewCellStyle1.NullValue = null;
             this.DataColumn8.DefaultCellStyle = dataGridViewCellStyle1;
             this.DataColumn8.HeaderText = "供应商";
@@ -593,7 +593,7 @@ namespace TelbeVio
             // 
             // DataColumn5
             // 
-            this.DataColumn5.DataPropertyName = "数量";
+            this.DataColumn5.DataPropertyName = "StockTotal";
             this.DataColumn5.HeaderText = "总金额";
             this.DataColumn5.Name = "DataColumn5";
             this.DataColumn5.ReadOnly = true;
@@ -601,7 +601,7 @@ namespace TelbeVio
             // 
             // DataColumn12
             // 
-            this.DataColumn12.DataPropertyName = "金额";
+            this.DataColumn12.DataPropertyName = "StockPayWay";
             this.DataColumn12.HeaderText = "付款方式";
             this.DataColumn12.Name = "DataColumn12";
             this.DataColumn12.ReadOnly = true;
@@ -609,7 +609,7 @@ namespace TelbeVio
             // 
             // DataColumn13
             // 
-            this.DataColumn13.DataPropertyName = "零售价";
+            this.DataColumn13.DataPropertyName = "StockPayed";
             dataGridViewCellStyle2.NullValue = null;
             this.DataColumn13.DefaultCellStyle = dataGridViewCellStyle2;
             this.DataColumn13.HeaderText = "已付金额";
@@ -619,7 +619,7 @@ namespace TelbeVio
             // 
             // DataColumn9
             // 
-            this.DataColumn9.DataPropertyName = "日期";
+            this.DataColumn9.DataPropertyName = "StockNote";
             this.DataColumn9.HeaderText = "备注";
             this.DataColumn9.Name = "DataColumn9";
             this.DataColumn9.ReadOnly = true;
