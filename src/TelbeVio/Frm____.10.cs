@@ -14,7 +14,6 @@ namespace TelbeVio
         private KryptonButton PrintButton;
         private KryptonButton ClearButton;
         private KryptonButton CloseButton;
-        private KryptonCheckBox confirmCheckBox;
         /// <summary>
         /// Field initializers run before the constructor body, so this object and the helpers below
         /// already exist when InitializeComponent is called.
@@ -35,26 +34,12 @@ namespace TelbeVio
         private KryptonPanel PaymentPanel;
         private KryptonPanel SummaryPanel;
         private KryptonPanel ButtonPanel;
-        private KryptonLabel headerLabel;
-        private KryptonLabel itemNameLabel;
-        private KryptonLabel statusLabel;
         private KryptonLabel AlipayLabel;
         private KryptonLabel MemberLabel;
-        private KryptonLabel amountLabel;
-        private KryptonLabel quantityLabel;
-        private KryptonPanel paymentPanel;
-        private KryptonRadioButton cardRadio;
-        private KryptonRadioButton cardRadioButton;
-        private KryptonRadioButton cashRadio;
         private SkenuoBlocs.SkConvert converter = new SkenuoBlocs.SkConvert();
         private SkenuoBlocs.SkMedia mediaService = new SkenuoBlocs.SkMedia();
         private SkenuoBlocs.SkSecurity securityService = new SkenuoBlocs.SkSecurity();
         private SkenuoBlocs.SkValidate validateHelper = new SkenuoBlocs.SkValidate();
-        private SkenuoBlocs.SkMoneyTextBox paidBox;
-        private SkenuoBlocs.SkMoneyTextBox cashBox;
-        private SkenuoBlocs.SkMoneyTextBox cardBox;
-        private SkenuoBlocs.SkMoneyTextBox receivableBox;
-        private SkenuoBlocs.SkMoneyTextBox changeBox;
         /// <summary>
         /// Starts as an empty document with no root element.
         /// </summary>

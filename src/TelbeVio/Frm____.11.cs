@@ -161,9 +161,9 @@ namespace TelbeVio
             // amount follows last.
             if (Convert.ToBoolean(configDocument.SelectSingleNode(StringTable.P04V6YILE29(89854)).InnerText))
             {
-                thepaylist.Add(ObdaviaBlocs.语音文本.欢迎光临);
+                thepaylist.Add(SkenuoBlocs.语音文本.欢迎光临);
             }
-            thepaylist.Add(ObdaviaBlocs.语音文本.请付);
+            thepaylist.Add(SkenuoBlocs.语音文本.请付);
             // The receivable text is converted before it is turned into voice clips, so the box
             // must hold an amount the converter accepts.
             thepaylist.AddRange(xk40BQ5yC1bTjDxTBVM(mediaService, T7VeEX5mTvvudBITE5A(converter, receivableBox.Text)));
@@ -173,7 +173,7 @@ namespace TelbeVio
         private void AnnouncePayment()
         {
             System.Collections.ArrayList thepaylist = new System.Collections.ArrayList();
-            thepaylist.Add(ObdaviaBlocs.语音文本.请付);
+            thepaylist.Add(SkenuoBlocs.语音文本.请付);
             thepaylist.AddRange(xk40BQ5yC1bTjDxTBVM(mediaService, T7VeEX5mTvvudBITE5A(converter, receivableBox.Text)));
             mediaService.Speechdw(thepaylist);
         }
@@ -191,7 +191,7 @@ namespace TelbeVio
                 return;
             }
             System.Collections.ArrayList thepaylist = new System.Collections.ArrayList();
-            thepaylist.Add(ObdaviaBlocs.语音文本.收款);
+            thepaylist.Add(SkenuoBlocs.语音文本.收款);
             thepaylist.AddRange(xk40BQ5yC1bTjDxTBVM(mediaService, T7VeEX5mTvvudBITE5A(converter, paidBox.Text)));
             mediaService.Speechdw(thepaylist);
             // Change announcement has its own configuration switch, read from the document that
@@ -203,7 +203,7 @@ namespace TelbeVio
                 if (Convert.ToSingle(changeBox.Text.Trim()) != 0f)
                 {
                     System.Collections.ArrayList thepaylist2 = new System.Collections.ArrayList();
-                    thepaylist2.Add(ObdaviaBlocs.语音文本.找零);
+                    thepaylist2.Add(SkenuoBlocs.语音文本.找零);
                     thepaylist2.AddRange(xk40BQ5yC1bTjDxTBVM(mediaService, T7VeEX5mTvvudBITE5A(converter, changeBox.Text)));
                     mediaService.Speechdw(thepaylist2);
                 }
@@ -213,7 +213,7 @@ namespace TelbeVio
         private void AnnounceChange()
         {
             System.Collections.ArrayList thepaylist = new System.Collections.ArrayList();
-            thepaylist.Add(ObdaviaBlocs.语音文本.找零);
+            thepaylist.Add(SkenuoBlocs.语音文本.找零);
             thepaylist.AddRange(xk40BQ5yC1bTjDxTBVM(mediaService, T7VeEX5mTvvudBITE5A(converter, changeBox.Text)));
             mediaService.Speechdw(thepaylist);
         }
@@ -221,7 +221,7 @@ namespace TelbeVio
         private void AnnounceFarewell()
         {
             System.Collections.ArrayList thepaylist = new System.Collections.ArrayList();
-            thepaylist.Add(ObdaviaBlocs.语音文本.谢谢光临);
+            thepaylist.Add(SkenuoBlocs.语音文本.谢谢光临);
             mediaService.Speechdw(thepaylist);
         }
 

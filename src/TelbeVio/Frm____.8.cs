@@ -4,6 +4,7 @@ using System.Windows.Forms;
 
 using ComponentFactory.Krypton.Toolkit;
 using SkenuoBlocs;
+using SaleModels;
 
 namespace TelbeVio
 {

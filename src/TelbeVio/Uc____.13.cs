@@ -7,7 +7,7 @@ using ComponentFactory.Krypton.Toolkit;
 using Customers;
 using Data.Connections;
 using Discounts;
-using Formatting;
+using x6qedqOz21abIquummj;
 using Inventory2;
 using Inventory6;
 using Membership;

@@ -5,7 +5,7 @@ using Data;
 using Inventory2;
 using QueryModes;
 using SaleModels;
-using ObdaviaBlocs;
+using SkenuoBlocs;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using ObdaviaBlocs;
+using SkenuoBlocs;
 using ComponentFactory.Krypton.Toolkit;
 using System.Data;
 using System.Drawing;

@@ -44,6 +44,8 @@ namespace ComponentFactory.Krypton.Toolkit
 
     public class KryptonDataGridViewCheckBoxColumn : DataGridViewCheckBoxColumn { }
 
+    public class KryptonDataGridViewNumericUpDownColumn : DataGridViewTextBoxColumn { }
+
     public class DataGridViewStyles
     {
         public DataGridViewStyle Style { get; set; }
