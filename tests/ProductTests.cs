@@ -55,6 +55,12 @@ namespace Tests
             return Item(main, 1, caption);
         }
 
+        /// <summary>The item of that caption in the side bar's band of that caption.</summary>
+        internal static Control Item(MainForm main, string band, string caption)
+        {
+            return Item(main, main.菜单栏.Controls.Cast<Control>().ToList().FindIndex(b => b.Controls[0].Text == band), caption);
+        }
+
         /// <summary>The item of that caption in the side bar's band of that index (0 is the login band).</summary>
         internal static Control Item(MainForm main, int band, string caption)
         {
