@@ -382,7 +382,7 @@ namespace TelbeVio
             this.receivableBox.StateCommon.Content.Font = new System.Drawing.Font(Localization.StringTable.P04V6YILE29(88574), 26.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.receivableBox.TabIndex = 0;
             this.receivableBox.Text = Localization.StringTable.P04V6YILE29(88582);
-            this.receivableBox.TextChanged += new System.EventHandler(this.OnReceivableTextChanged);
+            this.receivableBox.TextChanged += new System.EventHandler(this.RecalculateChange);
             this.receivableBox.Enter += new System.EventHandler(this.OnReceivableEnter);
             // 
             // receivableVoiceButton

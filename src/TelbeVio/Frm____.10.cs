@@ -234,7 +234,7 @@ namespace TelbeVio
         /// </summary>
         private void OnCheckoutLoaded(object sender, System.EventArgs e)
         {
-            PrepareForm(this);
+            HandleCheckedChanged(sender, e);
         }
 
         /// <summary>
@@ -243,26 +243,37 @@ namespace TelbeVio
         /// </summary>
         private void OnPaymentMethodChanged(object sender, System.EventArgs e)
         {
-            UpdatePaymentMethod();
+            ApplyPaymentMode(cashRadio.Checked);
         }
 
-        private void OnAmountEdited(object sender, System.EventArgs e)
+        private void SpeakPaid(object sender, System.EventArgs e)
         {
             AnnounceTransaction();
         }
 
-        private void OnMemberChanged(object sender, System.EventArgs e)
+        private void SpeakReceivable(object sender, System.EventArgs e)
         {
             AnnouncePayment();
         }
 
-        /// <summary>
-        /// Takes plain EventArgs, so it has no access to a Cancel flag and cannot stop the form
-        /// from closing.
-        /// </summary>
-        private void OnCheckoutClosing(object sender, System.EventArgs e)
+        private void SpeakChange(object sender, System.EventArgs e)
         {
             AnnounceChange();
+        }
+
+        private void OnReceivableEnter(object sender, System.EventArgs e)
+        {
+            receivableBox.SelectAll();
+        }
+
+        private void ConfirmButtonClick(object sender, System.EventArgs e)
+        {
+            CompleteCheckout();
+        }
+
+        private void ActionButtonClick(object sender, System.EventArgs e)
+        {
+            Close();
         }
     }
 }

@@ -23,7 +23,7 @@ namespace TelbeVio
         {
             if (StringTable.EKBV6bsmKGk(608))
                 return;
-            System.Collections.Generic.List<object> paymentData = sct5GFIBOM.Invoke(false);
+            System.Collections.Generic.List<object> paymentData = paymentLoader.Invoke(false);
             // Assumes the first entry of the returned list is a non-empty list of sale records;
             // its first record fills the form.
             SaleRecord row = (paymentData[0] as System.Collections.Generic.List<SaleRecord>)[0];

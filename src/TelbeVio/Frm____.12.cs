@@ -7,6 +7,7 @@ using Inventory2;
 using Localization;
 using Membership;
 using Sales;
+using SaleModels;
 
 namespace TelbeVio
 {
@@ -44,33 +45,33 @@ namespace TelbeVio
             // throws here before anything is saved.
             销售 = (变量_集合[0] as List<SaleRecord>)[0];
             支付 = BuildPaymentInfo();
-            销售.PaymentMethod = 支付.paymentMethod;
+            销售.付款方式 = 支付.paymentMethod;
             if (支付.paymentMethod == StringTable.GetString(90112)) {
-                销售.CashAmount = 支付.cashAmount;
+                销售.现金 = 支付.cashAmount;
                 变量_现金额 = 支付.cashAmount;
             } else if (支付.paymentMethod == StringTable.GetString(90120)) {
-                销售.CardAmount = 支付.cardAmount;
+                销售.刷卡 = 支付.cardAmount;
             } else if (支付.paymentMethod == StringTable.GetString(90128)) {
-                销售.CashAmount = 支付.cashAmount;
-                销售.CardAmount = 支付.cardAmount;
+                销售.现金 = 支付.cashAmount;
+                销售.刷卡 = 支付.cardAmount;
                 变量_现金额 = 支付.cashAmount;
             }
-            销售.PaidAmount = Convert.ToSingle(paidBox.Text);
-            销售.ChangeAmount = Convert.ToSingle(changeBox.Text);
+            销售.实收款 = Convert.ToSingle(paidBox.Text);
+            销售.找零 = Convert.ToSingle(changeBox.Text);
             商品 = 变量_集合[1] as List<Product>;
             会员库 = new MemberRepository();
-            会员 = (MemberRecord)会员库.GetMemberByCardNo(销售.MemberCode);
+            会员 = (MemberRecord)会员库.GetMemberByCardNo(销售.会员卡号);
             if (会员 != null) {
                 // Points equal the amount due rounded to a whole number. Convert.ToInt32 rounds
                 // halves to the even integer, so 12.5 earns 12 points and 13.5 earns 14.
                 积分 = GetRoundedAmount(会员, Convert.ToSingle(receivableBox.Text));
-                会员.Points = 会员.Points + 积分;
+                会员.积分 = 会员.积分 + 积分;
                 // Spending grows by the amount due, not by the amount paid, so any change is not
                 // counted.
-                会员.TotalSpent = 会员.TotalSpent + Convert.ToSingle(receivableBox.Text);
-                会员.LastVisitDate = DateTime.Now.Date;
-                销售.MemberPoints = 会员.Points;
-                销售.EarnedPoints = 积分;
+                会员.消费金额 = 会员.消费金额 + Convert.ToSingle(receivableBox.Text);
+                会员.最后消费日期 = DateTime.Now.Date;
+                销售.会员积分 = 会员.积分;
+                销售.本次积分 = 积分;
             }
             // The reset, print and finish callbacks run only when the sale is saved. The farewell
             // check and Close below run even when saving fails.
@@ -120,7 +121,7 @@ namespace TelbeVio
             return RES;
         }
 
-        private void OnPaymentPanelDisabled(object sender, EventArgs e) {
+        private void OnCardRadioEnter(object sender, EventArgs e) {
             ApplyPaymentMode(false);
         }
 
@@ -157,7 +158,7 @@ namespace TelbeVio
         /// <summary>
         /// Only this mode enables both the cash and card boxes, so that the amount can be split.
         /// </summary>
-        private void OnMixedModeSelected(object sender, EventArgs e) {
+        private void OnCashRadioCheckedChanged(object sender, EventArgs e) {
             cashRadio.Checked = true;
             cashRadio.Enabled = true;
             cardBox.Enabled = true;

@@ -24,9 +24,9 @@ namespace TelbeVio
 
         private struct CheckoutRecord
         {
-            internal string Note;
-            internal float Subtotal;
-            internal float Discount;
+            internal string paymentMethod;
+            internal float cashAmount;
+            internal float cardAmount;
         }
         #endregion
 
@@ -173,6 +173,51 @@ namespace TelbeVio
         internal static void InvokeChangeHandler(object handler, float 差价)
         {
             ((ChangeHandler)handler).Invoke(差价);
+        }
+
+        internal static float Xd08em5TWxfTFAjkmYQ(object record)
+        {
+            return ((SaleRecord)record).售价;
+        }
+
+        internal static int O7Y6Xn5fXIPGr2TZnvw(object record)
+        {
+            return ((SaleRecord)record).数量;
+        }
+
+        internal static float tEaZ415PUGGySUgZCqe(object record)
+        {
+            return ((SaleRecord)record).折扣额;
+        }
+
+        internal static string S1XmRZ5MlpVRLd1wo5h(object record)
+        {
+            return ((SaleRecord)record).会员卡号;
+        }
+
+        internal static object xBbGTC52BCM8506oWHV(object repository, object cardNo)
+        {
+            return ((Data.MemberRepository)repository).GetMemberByCardNo((string)cardNo);
+        }
+
+        internal static object cDn2B65SvZklZIHRDgU(object member)
+        {
+            return ((MemberRecord)member).等级;
+        }
+
+        internal static object xNNL5C5p3PgqNp9JD2D(object repository, object name)
+        {
+            return ((Customers.CustomerRepository)repository).GetCustomer((string)name);
+        }
+
+        internal static object T7VeEX5mTvvudBITE5A(object converter, object amount)
+        {
+            return ((SkConvert)converter).金额转语音文本((string)amount);
+        }
+
+        internal static ICollection xk40BQ5yC1bTjDxTBVM(object media, object text)
+        {
+            return ((SkMedia)media).文本转语音列表((string)text);
         }
     }
 }

@@ -11,8 +11,8 @@ namespace TelbeVio
 	{
 		private void HandleCheckedChanged(object sender, EventArgs e)
 		{
-			// The receivable amount stays editable only while the sale has no order number.
-			if (!string.IsNullOrEmpty(this.checkoutState.OrderNumber))
+			// The receivable amount stays editable only for a user allowed to change it at checkout.
+			if (!this.checkoutState().结帐修改应收款)
 			{
 				this.receivableBox.ReadOnly = true;
 			}

@@ -16,7 +16,10 @@ namespace ComponentFactory.Krypton.Toolkit
         public void EndInit() { }
     }
 
-    public class KryptonPanel : VisualPanel { }
+    public class KryptonPanel : VisualPanel
+    {
+        public PaletteColors StateCommon { get; } = new PaletteColors();
+    }
 
     public class VisualControl : Control, ISupportInitialize
     {
@@ -96,6 +99,7 @@ namespace ComponentFactory.Krypton.Toolkit
     {
         public KryptonButton() { Values = new ButtonValues(this); }
         public ContentValues Values { get; }
+        public PaletteState StateCommon { get; } = new PaletteState();
     }
 
     public class KryptonLabel : Label
@@ -190,10 +194,17 @@ namespace ComponentFactory.Krypton.Toolkit
     {
         public PaletteColors ShortText { get; } = new PaletteColors();
         public PaletteColors Back { get; } = new PaletteColors();
+        public PaletteContent Content { get; } = new PaletteContent();
     }
 
     public class PaletteColors
     {
         public Color Color1 { get; set; }
+        public Font Font { get; set; }
+    }
+
+    public class PaletteContent : PaletteColors
+    {
+        public PaletteColors ShortText { get; } = new PaletteColors();
     }
 }

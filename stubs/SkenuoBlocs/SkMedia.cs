@@ -11,5 +11,8 @@ namespace SkenuoBlocs
     {
         public void Speechdw(ArrayList 内容) { }
         public void RunPlayStringAsync(ArrayList 内容) { }
+
+        /// <summary>The clips a text is spoken with, one a character.</summary>
+        public ArrayList 文本转语音列表(string 文本) { return new ArrayList(文本.ToCharArray()); }
     }
 }

@@ -6,6 +6,8 @@ namespace SkenuoBlocs
 {
     public class SkMoneyTextBox : TextBox
     {
+        public ComponentFactory.Krypton.Toolkit.PaletteState StateCommon { get; } = new ComponentFactory.Krypton.Toolkit.PaletteState();
+
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
             base.OnKeyPress(e);
