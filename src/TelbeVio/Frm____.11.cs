@@ -86,10 +86,10 @@ namespace TelbeVio
             }
             else if (cashRadio.Checked)
             {
-                // In mixed payment, cashAmount is taken from cardBox and cardAmount from cashBox.
+                // In mixed payment, cashAmount is taken from cashBox and cardAmount from cardBox.
                 sp.paymentMethod = StringTable.P04V6YILE29(88904);
-                sp.cashAmount = Convert.ToSingle(cardBox.Text.Trim());
-                sp.cardAmount = Convert.ToSingle(cashBox.Text.Trim());
+                sp.cashAmount = Convert.ToSingle(cashBox.Text.Trim());
+                sp.cardAmount = Convert.ToSingle(cardBox.Text.Trim());
             }
             // With no radio button checked, the record comes back with default fields.
             return sp;

@@ -126,6 +126,7 @@ namespace TelbeVio
         }
 
         private void OnCashModeSelected(object sender, EventArgs e) {
+            if (!cardRadio.Checked) return;
             cardRadio.Checked = true;
             cardRadio.Enabled = true;
             paidBox.Enabled = true;
@@ -141,6 +142,7 @@ namespace TelbeVio
         }
 
         private void OnCardModeSelected(object sender, EventArgs e) {
+            if (!cardRadioButton.Checked) return;
             cardRadioButton.Checked = true;
             cardRadioButton.Enabled = true;
             paidBox.Enabled = true;
@@ -159,6 +161,7 @@ namespace TelbeVio
         /// Only this mode enables both the cash and card boxes, so that the amount can be split.
         /// </summary>
         private void OnCashRadioCheckedChanged(object sender, EventArgs e) {
+            if (!cashRadio.Checked) return;
             cashRadio.Checked = true;
             cashRadio.Enabled = true;
             cardBox.Enabled = true;
@@ -169,12 +172,14 @@ namespace TelbeVio
         }
 
         private void RecalculateChange(object sender, EventArgs e) {
+            if (paidBox.Text.Trim() == string.Empty || receivableBox.Text.Trim() == string.Empty) return;
             // Change is paid minus due, rounded to two places. For example, 50 − 37.5 gives 12.5.
             // If too little is paid, the result is negative.
             changeBox.Text = Math.Round(Convert.ToSingle(paidBox.Text.Trim()) - Convert.ToSingle(receivableBox.Text.Trim()), 2).ToString(StringTable.GetString(90240));
         }
 
         private void SyncPaidAmount(object sender, EventArgs e) {
+            if (cashBox.Text.Trim() == string.Empty || receivableBox.Text.Trim() == string.Empty) return;
             // The card share is what is due minus the cash. For example, 100 due with 30 cash
             // gives 70. Cash above the amount due is reset to the amount due.
             double 变量_差额 = Math.Round(Convert.ToSingle(receivableBox.Text.Trim()) - Convert.ToSingle(cashBox.Text.Trim()), 2);
@@ -186,6 +191,7 @@ namespace TelbeVio
         }
 
         private void SyncDiscountAmount(object sender, EventArgs e) {
+            if (cardBox.Text.Trim() == string.Empty || receivableBox.Text.Trim() == string.Empty) return;
             double 变量_差额 = Math.Round(Convert.ToSingle(receivableBox.Text.Trim()) - Convert.ToSingle(cardBox.Text.Trim()), 2);
             cashBox.Text = 变量_差额.ToString();
             // Trim('.') strips only leading and trailing dots from the amount due before the

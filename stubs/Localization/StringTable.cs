@@ -9,12 +9,17 @@ namespace Localization
     public static class StringTable
     {
         // Numbers that answer true; every other number answers false, among them 1020 and 1024, for which
-        // ProgressDialogs.ProgressForm builds its bar (InitializeComponent) and moves it (AdvanceProgress).
+        // ProgressDialogs.ProgressForm builds its bar (InitializeComponent) and moves it (AdvanceProgress), and
+        // for TelbeVio.Frm销售结账: 608 (PrintReceipt fills the amounts), 616 (BuildPaymentInfo reads the chosen
+        // payment mode rather than putting all on card) and 628 (AnnounceTransaction announces the amount paid).
         static readonly HashSet<int> Enabled = new HashSet<int>
         {
             120,  // TelbeVio.Uc销售统计.LoadSalesReport loads the totals only when true
             124,  // TelbeVio.Uc销售统计.ParseSalesXml reads the column settings only when true
             312,  // Customers.CustomerRepository.AddCustomer writes only when true
+            612,  // TelbeVio.Frm销售结账.ApplyPaymentMode moves the payment panel and resets its boxes only when true
+            620,  // TelbeVio.Frm销售结账.PrintReport prints the receipt only when true
+            624,  // TelbeVio.Frm销售结账.AnnounceCheckout announces the amount due only when true
             1120, // ItemData.ItemRepository.UpdateItem writes only when true
             1204, // SqlCeDatabaseManager.ArchiveOldRecords runs only when true
             1216, // TelbeVio.Uc经营利润统计.FillColumnHeaders reads the column widths only when true
