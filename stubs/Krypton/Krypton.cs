@@ -147,6 +147,8 @@ namespace ComponentFactory.Krypton.Toolkit
 
     public class KryptonComboBox : ComboBox, ISupportInitialize
     {
+        public KryptonComboBox() { ButtonSpecs = new ButtonSpecCollection(this); }
+        public ButtonSpecCollection ButtonSpecs { get; }
         public ComboBox ComboBox { get { return this; } }
         public void BeginInit() { }
         public void EndInit() { }
