@@ -288,14 +288,14 @@ namespace TelbeVio
 		internal void LoadChangeTypes()
 		{
 			schemeComboBox.DataSource = reasonRepository.GetReasons();
-			schemeComboBox.DisplayMember = "获取名称";
-			schemeComboBox.ValueMember = "获取ID";
+			schemeComboBox.DisplayMember = "原因名称";
+			schemeComboBox.ValueMember = "ID";
 		}
 		internal void LoadChangeNatures()
 		{
 			reasonComboBox.DataSource = contactRepository.LoadContacts();
-			reasonComboBox.DisplayMember = "原因";
-			reasonComboBox.ValueMember = "原因";
+			reasonComboBox.DisplayMember = "姓名";
+			reasonComboBox.ValueMember = "姓名";
 		}
 		private void ShowProductPicker()
 		{
@@ -363,13 +363,13 @@ namespace TelbeVio
 			fieldEntry.商品编码 = codeTextBox.Text.Trim();
 			fieldEntry.名称 = e.名称;
 			fieldEntry.性质 = reasonRepository.FindReasonByName(schemeComboBox.Text).性质;
-			// The adjustment nature is looked up from the chosen type's name, so a type that is
-			// neither "盘点" nor "盘亏" leaves the quantity at the entry's default.
-			if (Convert.ToString(fieldEntry.性质).Equals("盘点"))
+			// The adjustment nature is looked up from the chosen type's name; the reasons editor
+			// offers "增加" (stock up) and "减少" (stock down).
+			if (Convert.ToString(fieldEntry.性质).Equals("增加"))
 			{
 				fieldEntry.数量 = Convert.ToInt32(numberUpDown.Value);
 			}
-			else if (Convert.ToString(fieldEntry.性质).Equals("盘亏"))
+			else if (Convert.ToString(fieldEntry.性质).Equals("减少"))
 			{
 				// A loss may not take stock below zero: with 5 on hand, 5 is accepted and 6 is
 				// refused.
@@ -397,8 +397,7 @@ namespace TelbeVio
 				Changed();
 				KryptonMessageBox.Show("保存成功！", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
-			// The dialog closes whether or not the save succeeded.
-			this.Close();
+			// The dialog stays open for the next change ("确定并继续"); 关闭 closes it.
 		}
 	}
 }
