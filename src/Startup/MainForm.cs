@@ -65,6 +65,8 @@ namespace GeXr2Z0bxgMPGfac8RC
             this.添加菜单项(报表, "进货统计", 用户 => 用户.进货统计, this.显示进货统计);
             this.添加菜单项(报表, "商品进出明细", 用户 => 用户.商品进出明细, this.显示商品进出明细);
             this.添加菜单项(报表, "经营利润统计", 用户 => 用户.经营利润统计, this.显示经营利润统计);
+            面板 进货 = this.添加菜单("商品进货");
+            this.添加菜单项(进货, "库存变动", 用户 => 用户.库存变动, this.打开库存变动);
             this.菜单栏.现行选中菜单(0);
 
             base.ClientSize = new Size(1024, 700);
@@ -203,6 +205,14 @@ namespace GeXr2Z0bxgMPGfac8RC
                 this.经营利润统计页 = new Uc经营利润统计();
             }
             this.显示页面(this.经营利润统计页);
+        }
+
+        /// <summary>Opens the stock change window; a change it books counts as a change of products.</summary>
+        internal void 打开库存变动()
+        {
+            Frm添加变动 窗口 = new Frm添加变动();
+            窗口.Changed += this.商品已变动;
+            this.打开对话框(窗口);
         }
 
         /// <summary>The product page changed products; the pages that list products reload from here as they join the window.</summary>
