@@ -38,6 +38,32 @@ namespace ComponentFactory.Krypton.Toolkit
     public class KryptonDataGridView : DataGridView
     {
         public DataGridViewStyles GridStyles { get; } = new DataGridViewStyles();
+
+        // Mono's grid loses its columns' binding (their cells stay empty) when the BindingSource it shows is given
+        // another list; the grid is bound to the BindingSource again then.
+        BindingSource bound;
+
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            if (bound != null) bound.DataSourceChanged -= Rebind;
+            bound = DataSource as BindingSource;
+            if (bound != null) bound.DataSourceChanged += Rebind;
+        }
+
+        void Rebind(object sender, EventArgs e)
+        {
+            BindingSource source = bound;
+            foreach (DataGridViewColumn column in Columns)
+            {
+                if (column.DataPropertyName.Length > 0 && !column.IsDataBound)
+                {
+                    DataSource = null;
+                    DataSource = source;
+                    return;
+                }
+            }
+        }
     }
 
     public class KryptonDataGridViewComboBoxColumn : DataGridViewComboBoxColumn { }
