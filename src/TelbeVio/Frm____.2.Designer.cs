@@ -66,6 +66,10 @@ namespace TelbeVio
             ((System.ComponentModel.ISupportInitialize)(this.memberGrid)).BeginInit();
             this.SuspendLayout();
             // 
+            // memberBindingSource
+            // 
+            this.memberBindingSource.DataSource = typeof(Membership.MemberRecord);
+            // 
             // toolStrip
             // 
             this.toolStrip.Font = new System.Drawing.Font("微软雅黑", 9F);
@@ -92,6 +96,7 @@ namespace TelbeVio
             this.searchTextBox.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.searchTextBox.Name = "searchTextBox";
             this.searchTextBox.Size = new System.Drawing.Size(150, 25);
+            this.searchTextBox.TextBox.MinimumSize = new System.Drawing.Size(150, 0);
             this.searchTextBox.ToolTipText = "输入客户手机后四位数，回车即可";
             this.searchTextBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.SearchTextBox_KeyPress);
             // 
@@ -164,14 +169,14 @@ namespace TelbeVio
             // 
             // phoneColumn
             // 
-            this.phoneColumn.DataPropertyName = "手机号";
+            this.phoneColumn.DataPropertyName = "电话";
             this.phoneColumn.HeaderText = "手机号";
             this.phoneColumn.Name = "phoneColumn";
             this.phoneColumn.ReadOnly = true;
             // 
             // memberNoColumn
             // 
-            this.memberNoColumn.DataPropertyName = "会员编号";
+            this.memberNoColumn.DataPropertyName = "卡号";
             this.memberNoColumn.HeaderText = "会员编号";
             this.memberNoColumn.Name = "memberNoColumn";
             this.memberNoColumn.ReadOnly = true;
@@ -185,7 +190,7 @@ namespace TelbeVio
             // 
             // customerRemarkColumn
             // 
-            this.customerRemarkColumn.DataPropertyName = "客户备注";
+            this.customerRemarkColumn.DataPropertyName = "备注";
             dataGridViewCellStyle1.Format = "d";
             dataGridViewCellStyle1.NullValue = null;
             this.customerRemarkColumn.DefaultCellStyle = dataGridViewCellStyle1;
@@ -216,7 +221,7 @@ namespace TelbeVio
             // 
             // levelColumn
             // 
-            this.levelColumn.DataPropertyName = "会员等级";
+            this.levelColumn.DataPropertyName = "等级";
             this.levelColumn.HeaderText = "会员等级";
             this.levelColumn.Name = "levelColumn";
             this.levelColumn.ReadOnly = true;

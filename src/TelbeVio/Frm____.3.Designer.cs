@@ -36,6 +36,10 @@ namespace TelbeVio
             ((System.ComponentModel.ISupportInitialize)(this.dGV挂单列表)).BeginInit();
             this.SuspendLayout();
             // 
+            // bindingSource挂单
+            // 
+            this.bindingSource挂单.DataSource = typeof(SaleModels.SaleRecord);
+            // 
             // toolStrip1
             // 
             this.toolStrip1.Font = new System.Drawing.Font(Localization.StringTable.P04V6YILE29(69208), 9F);
@@ -101,6 +105,7 @@ namespace TelbeVio
             this.dGV挂单列表.Size = new System.Drawing.Size(820, 411);
             this.dGV挂单列表.TabIndex = 51;
             this.dGV挂单列表.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dGV挂单列表_CellDoubleClick);
+            this.dGV挂单列表.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.绘制行号);
             // 
             // column1
             // 
@@ -115,7 +120,7 @@ namespace TelbeVio
             this.column2.DataPropertyName = Localization.StringTable.P04V6YILE29(69526);
             this.column2.FillWeight = 130F;
             this.column2.HeaderText = Localization.StringTable.P04V6YILE29(69534);
-            this.column2.Name = Localization.StringTable.P04V6YILE29(69542);
+            this.column2.Name = "销售单号";
             this.column2.ReadOnly = true;
             // 
             // column3

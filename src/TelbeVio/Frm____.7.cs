@@ -42,7 +42,6 @@ namespace TelbeVio
             // On the last row the grid cannot move, so the index is kept.
             if (fromEnterKey && memberGrid.Rows.Count > 1 && memberGrid.CurrentRow.Index != memberGrid.Rows.Count - 1)
             {
-                MessageBox.Show(memberGrid.CurrentRow.Index.ToString() + "/" + memberGrid.Rows.Count.ToString());
                 rowIndex = memberGrid.CurrentRow.Index - 1;
             }
             else

@@ -220,6 +220,8 @@ namespace TelbeVio
             // 
             this.kryptonNumericUpDown金额.DecimalPlaces = 2;
             this.kryptonNumericUpDown金额.Location = new Point(335, 45);
+            this.kryptonNumericUpDown金额.Maximum = new decimal(new int[] { 100000000, 0, 0, 0 });
+            this.kryptonNumericUpDown金额.Minimum = new decimal(new int[] { 100000000, 0, 0, -2147483648 });
             this.kryptonNumericUpDown金额.Name = StringTable.P04V6YILE29(129686);
             this.kryptonNumericUpDown金额.Size = new Size(86, 22);
             this.kryptonNumericUpDown金额.TabIndex = 3;
@@ -230,6 +232,7 @@ namespace TelbeVio
             // 
             this.kryptonNumericUpDown售价.DecimalPlaces = 2;
             this.kryptonNumericUpDown售价.Location = new Point(201, 45);
+            this.kryptonNumericUpDown售价.Maximum = new decimal(new int[] { 100000000, 0, 0, 0 });
             this.kryptonNumericUpDown售价.Name = StringTable.P04V6YILE29(129700);
             this.kryptonNumericUpDown售价.Size = new Size(86, 22);
             this.kryptonNumericUpDown售价.TabIndex = 2;
@@ -250,6 +253,8 @@ namespace TelbeVio
             // kryptonNumericUpDown数量
             // 
             this.kryptonNumericUpDown数量.Location = new Point(65, 19);
+            this.kryptonNumericUpDown数量.Maximum = new decimal(new int[] { 100000000, 0, 0, 0 });
+            this.kryptonNumericUpDown数量.Minimum = new decimal(new int[] { 100000000, 0, 0, -2147483648 });
             this.kryptonNumericUpDown数量.Name = StringTable.P04V6YILE29(129728);
             this.kryptonNumericUpDown数量.Size = new Size(66, 22);
             this.kryptonNumericUpDown数量.TabIndex = 0;
@@ -475,8 +480,9 @@ namespace TelbeVio
         /// <summary>点击确定后收集数据</summary>
         private void 收集数据()
         {
-            // A new Product is built from the boxes. Code, name and 原价 are not copied into it.
+            // A new Product is built from the boxes and the loaded 原价. Code and name are not copied into it.
             Product 销售单物品 = new Product();
+            销售单物品.原价 = 原价;
             if (kryptonNumericUpDown金额.Focused == false)
             {
                 销售单物品.金额 = Convert.ToSingle(kryptonNumericUpDown金额.Value);
