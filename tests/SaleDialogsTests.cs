@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ComponentFactory.Krypton.Toolkit;
+using HarmonyLib;
+using Inventory2;
+using Membership;
+using TelbeVio;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The sale screen's dialogs (member choice, held orders, line editor), opened directly as the sale screen opens them.</summary>
+    public class SaleDialogsTests
+    {
+        static readonly List<string> Given = new List<string>();
+
+        // Runs (by Lib.Harmony) before the patched repository call, which then goes on as written.
+        static void Give(MethodBase __originalMethod, object[] __args)
+        {
+            Given.Add(__originalMethod.Name + " " + __args[0]);
+        }
+
+        /// <summary>What the action hands to the repository method (which goes on to the database and stops there).</summary>
+        static List<string> Calls(Type type, string method, Action action)
+        {
+            Harmony patches = new Harmony("Tests.SaleDialogsTests");
+            patches.Patch(AccessTools.Method(type, method), new HarmonyMethod(typeof(SaleDialogsTests), nameof(Give)));
+            Given.Clear();
+            try
+            {
+                Exception error = Record.Exception(action);
+                ProductTests.StopsAtTheDatabase(error.Message + error.StackTrace, method);
+            }
+            finally
+            {
+                patches.UnpatchAll("Tests.SaleDialogsTests");
+            }
+            return new List<string>(Given);
+        }
+
+        [Fact]
+        public void TheMemberPickerListsSearchesAndHandsOnThePickedCard()
+        {
+            using (Frm会员选择 picker = new Frm会员选择())
+            {
+                ProductTests.StopsAtTheDatabase(ProductTests.Error(picker.Show), "MemberRepository.GetAllMembers");
+                Ui.Field<ToolStripTextBox>(picker, "searchTextBox").Text = " 1234 ";
+                Assert.Equal(new[] { "SearchMembers 1234" },
+                    Calls(typeof(Data.MemberRepository), "SearchMembers", Ui.Field<ToolStripButton>(picker, "searchButton").PerformClick));
+
+                // A listed member shows its phone, card, level and birthday; confirming asks for the member by the card shown.
+                Ui.Field<BindingSource>(picker, "memberBindingSource").DataSource = new List<MemberRecord>
+                {
+                    new MemberRecord { 卡号 = "VIP0007", 姓名 = "王芳", 电话 = "13800001234", 等级 = "金卡", 生日 = "05-01", 备注 = "常客" },
+                };
+                DataGridViewRow row = Ui.Field<KryptonDataGridView>(picker, "memberGrid").Rows[0];
+                Assert.Equal(new object[] { "13800001234", "VIP0007", "金卡", "05-01", "常客" }, new[] { "phoneColumn", "memberNoColumn", "levelColumn", "birthdayColumn", "customerRemarkColumn" }
+                    .Select(column => row.Cells[column].Value));
+                Assert.Equal(new[] { "GetMemberByCardNo VIP0007" },
+                    Calls(typeof(Data.MemberRepository), "GetMemberByCardNo", Ui.Field<ToolStripButton>(picker, "confirmButton").PerformClick));
+            }
+        }
+
+        [Fact]
+        public void AHeldOrderIsTakenOutByItsNumberOrDeleted()
+        {
+            using (Frm挂单管理 orders = new Frm挂单管理())
+            {
+                ProductTests.StopsAtTheDatabase(ProductTests.Error(orders.Show), "SalesRecordRepository.GetSuspendedRecords");
+                KryptonDataGridView grid = Ui.Field<KryptonDataGridView>(orders, "dGV挂单列表");
+                grid.DataSource = null;
+                grid.Rows.Add("2026-12-13", "XS20261213001", "李明", "VIP0007", "3", "30", "27", "3");
+                grid.Rows[0].Selected = true;
+
+                List<string> taken = new List<string>();
+                orders.OrderSelected += 单号 => taken.Add(单号);
+                Assert.Equal(new[] { "DeleteSalesOrder XS20261213001" },
+                    Calls(typeof(Importing.StoreTransactions), "DeleteSalesOrder", Ui.Field<ToolStripButton>(orders, "btn取出").PerformClick));
+                Assert.Equal(new[] { "XS20261213001" }, taken);
+
+                // Deleting asks first; answered Yes, the same order goes to the database.
+                Assert.Equal(new[] { "DeleteSalesOrder XS20261213001" }, Calls(typeof(Importing.StoreTransactions), "DeleteSalesOrder",
+                    () => Ui.Answering(Ui.Field<ToolStripButton>(orders, "btn删除").PerformClick, form => form.AcceptButton.PerformClick())));
+                Assert.Single(taken);
+            }
+        }
+
+        [Fact]
+        public void TheLineEditorLinksPriceDiscountQuantityAndAmountAndHandsTheEditBack()
+        {
+            Product line = new Product { 商品编码 = "6901", 名称 = "礼盒", 数量 = 2, 原价 = 250, 折扣 = 0.8f, 售价 = 200, 金额 = 400, 备注 = "" };
+            Product handed = null;
+            Frm销售修改 editor = new Frm销售修改();
+            editor.ItemRequested += item => { handed = item; return item == null ? line : null; };
+            editor.Show();
+            Func<string, decimal, decimal[]> edit = delegate (string box, decimal value)
+            {
+                Ui.Call(editor, "kryptonNumericUpDown" + box + "_Enter", editor, EventArgs.Empty);
+                Ui.Field<KryptonNumericUpDown>(editor, "kryptonNumericUpDown" + box).Value = value;
+                return new[] { "数量", "折扣", "售价", "金额" }.Select(name => Ui.Field<KryptonNumericUpDown>(editor, "kryptonNumericUpDown" + name).Value).ToArray();
+            };
+
+            // 金额 = 售价 × 数量; 售价 = 原价 × 折扣; 折扣 = 售价 / 原价; an amount below zero turns the quantity negative.
+            Assert.Equal(new[] { 150m, 0.8m, 200m, 30000m }, edit("数量", 150));
+            Assert.Equal(new[] { 150m, 0.5m, 125m, 18750m }, edit("折扣", 0.5m));
+            Assert.Equal(new[] { 150m, 0.8m, 200m, 30000m }, edit("售价", 200));
+            Assert.Equal(new[] { -150m, 0.016m, 4m, -600m }, edit("金额", -600));
+
+            Ui.Click(Ui.Field<KryptonButton>(editor, "kryptonButton确定"));
+            Assert.Equal(new object[] { -150, 250f, 0.016f, 4f, -600f }, new object[] { handed.数量, handed.原价, handed.折扣, handed.售价, handed.金额 });
+            Assert.True(editor.IsDisposed);
+        }
+    }
+}
