@@ -87,11 +87,9 @@ namespace TelbeVio
                 return;
             }
 
-            // Reads the order number from the column named 销售单号, while the delete path reads
-            // Cells[1]; both must point at the same data, so renaming or reordering columns
-            // affects one path and not the other. Appending "" turns a null cell value into an
-            // empty string.
-            取出单号 = this.dGV挂单列表.SelectedRows[0].Cells["销售单号"].Value + "";
+            // Reads the order number from the order number column, the one the delete path reads
+            // as Cells[1]. Appending "" turns a null cell value into an empty string.
+            取出单号 = this.dGV挂单列表.SelectedRows[0].Cells[Localization.StringTable.P04V6YILE29(69542)].Value + "";
             // Subscribers receive the order number before it is removed from the held list. If no
             // handler is attached, this call throws a NullReferenceException.
             this.OrderSelected(取出单号);
