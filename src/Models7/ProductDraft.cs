@@ -26,5 +26,8 @@ namespace Models7
         public string 状态 { get; set; }
 
         public string 备注 { get; set; }
+
+        /// <summary>The stocktake page's grid row the line was read from; not stored.</summary>
+        public int 其他 { get; set; }
     }
 }

@@ -33,7 +33,10 @@ namespace ComponentFactory.Krypton.Toolkit
         public LabelStyle LabelStyle { get; set; }
     }
 
-    public class KryptonNumericUpDown : NumericUpDown { }
+    public class KryptonNumericUpDown : NumericUpDown
+    {
+        public NumericUpDown NumericUpDown { get { return this; } }
+    }
 
     public class KryptonDataGridView : DataGridView
     {
@@ -67,9 +70,13 @@ namespace ComponentFactory.Krypton.Toolkit
     public enum PaletteButtonSpecStyle { Generic, Close, ArrowLeft, ArrowRight, ArrowUp, ArrowDown }
 
     /// <summary>A button a text box shows at its right edge; clicking it raises Click.</summary>
-    public class ButtonSpecAny : Component
+    public class ButtonSpecAny : ButtonSpec
     {
         public PaletteButtonSpecStyle Type { get; set; }
+    }
+
+    public class ButtonSpec : Component
+    {
         public string UniqueName { get; set; }
         public Image Image { get; set; }
         public event EventHandler Click;
@@ -90,6 +97,11 @@ namespace ComponentFactory.Krypton.Toolkit
                 owner.Controls.Add(button);
             }
         }
+    }
+
+    public class ButtonSpecCollection<T> : ButtonSpecCollection where T : ButtonSpec
+    {
+        public ButtonSpecCollection(Control owner) : base(owner) { }
     }
 
     public class KryptonButton : Button
@@ -139,8 +151,9 @@ namespace ComponentFactory.Krypton.Toolkit
 
     public class KryptonTextBox : TextBox
     {
-        public KryptonTextBox() { ButtonSpecs = new ButtonSpecCollection(this); }
-        public ButtonSpecCollection ButtonSpecs { get; }
+        public KryptonTextBox() { ButtonSpecs = new ButtonSpecCollection<ButtonSpecAny>(this); }
+        public ButtonSpecCollection<ButtonSpecAny> ButtonSpecs { get; }
+        public PaletteInputControlTripleRedirect StateCommon { get; } = new PaletteInputControlTripleRedirect();
         public TextBox TextBox { get { return this; } }
         public PaletteState StateActive { get; } = new PaletteState();
     }
@@ -190,6 +203,16 @@ namespace ComponentFactory.Krypton.Toolkit
     {
         public PaletteColors ShortText { get; } = new PaletteColors();
         public PaletteColors Back { get; } = new PaletteColors();
+    }
+
+    public class PaletteInputControlTripleRedirect
+    {
+        public PaletteInputControlContentStates Content { get; } = new PaletteInputControlContentStates();
+    }
+
+    public class PaletteInputControlContentStates
+    {
+        public Font Font { get; set; }
     }
 
     public class PaletteColors

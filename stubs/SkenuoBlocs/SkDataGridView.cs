@@ -1,6 +1,7 @@
 // Stand-in for SkenuoBlocs.SkDataGridView, a grid helper of the maker's absent helper library: the
 // called members do their real work.
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace SkenuoBlocs
@@ -13,6 +14,15 @@ namespace SkenuoBlocs
             Rectangle header = new Rectangle(e.RowBounds.Left, e.RowBounds.Top, 表格.RowHeadersWidth, e.RowBounds.Height);
             TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), 表格.RowHeadersDefaultCellStyle.Font ?? 表格.Font, header,
                 表格.RowHeadersDefaultCellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Right);
+        }
+
+        /// <summary>Removes the grid's selected rows.</summary>
+        public void 删除行(DataGridView 表格)
+        {
+            foreach (DataGridViewRow 行 in 表格.SelectedRows.Cast<DataGridViewRow>().ToList())
+            {
+                表格.Rows.Remove(行);
+            }
         }
 
         /// <summary>Paints the column's cells so that runs of equal values read as one cell: the value

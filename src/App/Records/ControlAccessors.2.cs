@@ -93,7 +93,7 @@ namespace App.Records
             // Runs only after AddGridRow, because the returned index is needed to read the new
             // row's cell and write the value derived from it together with that index back into
             // the row.
-            SetCellValue(GetCellByName(GetRowCells(GetGridRowAt(GetGridRows(gridView), rowIndex)), Localization.StringTable.P04V6YILE29(108394)), Xe48tcon6f(ParseInt32(GetCellValue(GetCellByName(GetRowCells(GetGridRowAt(GetGridRows(gridView), rowIndex)), Localization.StringTable.P04V6YILE29(108402)))), rowIndex));
+            SetCellValue(GetCellByName(GetRowCells(GetGridRowAt(GetGridRows(gridView), rowIndex)), Localization.StringTable.P04V6YILE29(108394)), UpdateRowStatus(ParseInt32(GetCellValue(GetCellByName(GetRowCells(GetGridRowAt(GetGridRows(gridView), rowIndex)), Localization.StringTable.P04V6YILE29(108402)))), rowIndex));
         }
 
         /// <summary>
@@ -116,7 +116,7 @@ namespace App.Records
             // Can be negative whenever the stock quantity is larger than the count.
             values[8] = (string)FormatInt(count - GetProductQuantity(product));
             rowIndex = AddGridRow(GetGridRows(gridView), values);
-            SetCellValue(GetCellByName(GetRowCells(GetGridRowAt(GetGridRows(gridView), rowIndex)), Localization.StringTable.P04V6YILE29(108412)), Xe48tcon6f(ParseInt32(GetCellValue(GetCellByName(GetRowCells(GetGridRowAt(GetGridRows(gridView), rowIndex)), Localization.StringTable.P04V6YILE29(108420)))), rowIndex));
+            SetCellValue(GetCellByName(GetRowCells(GetGridRowAt(GetGridRows(gridView), rowIndex)), Localization.StringTable.P04V6YILE29(108412)), UpdateRowStatus(ParseInt32(GetCellValue(GetCellByName(GetRowCells(GetGridRowAt(GetGridRows(gridView), rowIndex)), Localization.StringTable.P04V6YILE29(108420)))), rowIndex));
         }
 
         /// <summary>
@@ -127,7 +127,7 @@ namespace App.Records
         {
             Inventory6.Product product;
             product = new Inventory6.Product();
-            product = (Inventory6.Product)LookupProduct(IWVOvibg4G, TrimText(GetControlText(PGRO7ELT9F)));
+            product = (Inventory6.Product)LookupProduct(productRepository, TrimText(GetControlText(PGRO7ELT9F)));
             if (product != null)
             {
                 RenumberRows(product);
@@ -204,7 +204,7 @@ namespace App.Records
                 }
             }
             product = new Inventory6.Product();
-            product = (Inventory6.Product)LookupProduct(IWVOvibg4G, TrimText(GetControlText(PGRO7ELT9F)));
+            product = (Inventory6.Product)LookupProduct(productRepository, TrimText(GetControlText(PGRO7ELT9F)));
             if (product != null)
             {
                 // The count comes from the numeric control, so the row records the count entered

@@ -55,7 +55,7 @@ namespace App.Records
             SetCellValue(GetCellByName(GetRowCells(dr), Localization.StringTable.P04V6YILE29(108724)), ParseInt32(GetCellValue(GetCellByName(GetRowCells(dr), Localization.StringTable.P04V6YILE29(108734)))) - ParseInt32(GetCellValue(GetCellByName(GetRowCells(dr), Localization.StringTable.P04V6YILE29(108744)))));
             // The dependent cell is derived from the freshly written difference and the row's band
             // index, so it must run after the line above.
-            SetCellValue(GetCellByName(GetRowCells(dr), Localization.StringTable.P04V6YILE29(108754)), CalculateRowValue(ParseInt32(GetCellValue(GetCellByName(GetRowCells(dr), Localization.StringTable.P04V6YILE29(108762)))), GetBandIndex(dr)));
+            SetCellValue(GetCellByName(GetRowCells(dr), Localization.StringTable.P04V6YILE29(108754)), UpdateRowStatus(ParseInt32(GetCellValue(GetCellByName(GetRowCells(dr), Localization.StringTable.P04V6YILE29(108762)))), GetBandIndex(dr)));
         }
 
         void ImportRecords()
@@ -83,7 +83,7 @@ namespace App.Records
                 SetNature(movement, GetDifferenceCount(dr) > 0 ? Localization.StringTable.P04V6YILE29(108880) : Localization.StringTable.P04V6YILE29(108866));
 
                 Inventory6.Product stockItem = new Inventory6.Product();
-                stockItem = (Inventory6.Product)LookupProduct(productStore, GetProductCode2(dr));
+                stockItem = (Inventory6.Product)LookupProduct(productRepository, GetProductCode2(dr));
                 // Adds the signed difference to the stored quantity: recorded 10, counted 7 gives
                 // a difference of -3 and a new quantity of 7.
                 SetLineQuantity(stockItem, GetProductQuantity(stockItem) + GetDifferenceCount(dr));
@@ -97,7 +97,7 @@ namespace App.Records
                 // The movement, stock quantity and draft fields are all set before this call, so
                 // when it returns false the grid row is left untouched and the loop moves on to
                 // the next draft.
-                if (!ImportRecords(transactions, repository, productStore, dataProvider, movement, stockItem, dr)) continue;
+                if (!ImportRecords(transactions, repository, productRepository, dataProvider, movement, stockItem, dr)) continue;
 
                 // The draft's stored count is used as the grid row index here, so it must still
                 // point at the row the draft was built from.
@@ -108,7 +108,7 @@ namespace App.Records
                 SetCellValue(GetCellByName(cells, Localization.StringTable.P04V6YILE29(108944)), Localization.StringTable.P04V6YILE29(108952));
                 // Recomputes with a zero difference for the row the draft points to, keeping the
                 // dependent cell in step with the reset difference.
-                CalculateRowValue(0, GetOtherCount(dr));
+                UpdateRowStatus(0, GetOtherCount(dr));
             }
         }
 

@@ -41,7 +41,7 @@ namespace App.Records
                     SetCellValue(GetCellByName(GetRowCells(p), global::Localization.StringTable.P04V6YILE29(109748)), (object)(ParseInt32(GetCellValue(GetCellByName(GetRowCells(p), global::Localization.StringTable.P04V6YILE29(109758)))) - ParseInt32(GetCellValue(GetCellByName(GetRowCells(p), global::Localization.StringTable.P04V6YILE29(109768))))));
                     // The row's own index is passed along with the parsed cell value, so the
                     // result depends on where the row sits in the grid.
-                    SetCellValue(GetCellByName(GetRowCells(p), global::Localization.StringTable.P04V6YILE29(109778)), Xe48tcon6f(ParseInt32(GetCellValue(GetCellByName(GetRowCells(p), global::Localization.StringTable.P04V6YILE29(109786)))), GetBandIndex(p)));
+                    SetCellValue(GetCellByName(GetRowCells(p), global::Localization.StringTable.P04V6YILE29(109778)), UpdateRowStatus(ParseInt32(GetCellValue(GetCellByName(GetRowCells(p), global::Localization.StringTable.P04V6YILE29(109786)))), GetBandIndex(p)));
                     // Returns at once, so only the first matching row is ever updated.
                     return;
                 }
@@ -157,7 +157,7 @@ namespace App.Records
             // warning and nothing is processed.
             if (IsChecked(editorControl))
             {
-                Res8hZ0oKD();
+                AddProductByCode();
             }
             else
             {

@@ -161,7 +161,7 @@ namespace App.Records
             // columns keep their colour when a row is selected.
             if (GetColumnIndex(o) == 7 || GetColumnIndex(o) == 10)
             {
-                ApplySelectionBackColor(GetCellStyle(o), GetBackColor(GetCellStyle(o)));
+                SetSelectionBackColor(GetCellStyle(o), GetBackColor(GetCellStyle(o)));
             }
         }
 
@@ -194,8 +194,9 @@ namespace App.Records
             {
                 DisposeObject(ownedResources);
             }
-            // Runs in both cases so the base control and its components are always torn down.
-            DisposeContainer(this, e);
+            // Runs in both cases so the base control and its components are always torn down: the
+            // base's own Dispose, as DisposeContainer's virtual call would come back here without end.
+            base.Dispose(e);
         }
     }
 }
