@@ -9,7 +9,8 @@ namespace Localization
     public static class StringTable
     {
         // Numbers that answer true; every other number answers false, among them 1020 and 1024, for which
-        // ProgressDialogs.ProgressForm builds its bar (InitializeComponent) and moves it (AdvanceProgress).
+        // ProgressDialogs.ProgressForm builds its bar (InitializeComponent) and moves it (AdvanceProgress), and 820, for
+        // which App.Records.ControlAccessors.RenumberRows takes a scan (true ignores it).
         static readonly HashSet<int> Enabled = new HashSet<int>
         {
             120,  // TelbeVio.Uc销售统计.LoadSalesReport loads the totals only when true

@@ -64,10 +64,15 @@ namespace App.Records
             if (ShowMessageBox(Localization.StringTable.P04V6YILE29(108772), Localization.StringTable.P04V6YILE29(108832), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != DialogResult.Yes) return;
             List<Models7.ProductDraft> drafts = new List<Models7.ProductDraft>();
             drafts = GetSelectedItems();
+            // The stocktake row to update is the saved draft line of the same code: the grid's first
+            // column holds the product's ID, not the draft's, for scanned and picked rows.
+            List<Models7.ProductDraft> saved = ((ProductData.StockTakeRepository)dataProvider).LoadStockItems();
             ImportSheets.InventoryChangeRepository repository = new ImportSheets.InventoryChangeRepository();
             Importing.StoreTransactions transactions = new Importing.StoreTransactions();
             foreach (Models7.ProductDraft dr in drafts)
             {
+                Models7.ProductDraft line = saved.Find(item => item.商品编码 == dr.商品编码);
+                dr.ID = line == null ? 0 : line.ID;
                 Values.FieldEntry movement = new Values.FieldEntry();
                 SetChangeReason(movement, GetStatus(dr));
                 SetMovementProductCode(movement, GetProductCode2(dr));

@@ -14,7 +14,7 @@ namespace App.Records
 	internal partial class ControlAccessors : UserControl
 	{
 		/// <summary>
-		/// Collects the selected grid rows as drafts, in the order SelectedRows gives them.
+		/// Collects the selected grid rows that are not balanced as drafts, in the order SelectedRows gives them.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private List<ProductDraft> GetSelectedItems()
@@ -22,12 +22,11 @@ namespace App.Records
 			List<ProductDraft> list = new List<ProductDraft>();
 			foreach (DataGridViewRow r in ((DataGridView)gridView).SelectedRows)
 			{
-				// The first selected row whose status starts with the balanced text ends the scan,
-				// and rows gathered so far are returned; rows after it are never read, even
-				// unbalanced ones.
+				// A selected row whose status starts with the balanced text has nothing to post and
+				// is skipped; the rows after it are still read.
 				if (Convert.ToString(r.Cells[StringTable.GetString(109358)].Value).StartsWith(Convert.ToString(StocktakeResult.盘平)))
 				{
-					return list;
+					continue;
 				}
 				ProductDraft product = new ProductDraft();
 				product.ID = Convert.ToInt32(r.Cells[StringTable.GetString(109366)].Value);
