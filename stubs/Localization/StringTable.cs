@@ -9,9 +9,10 @@ namespace Localization
     public static class StringTable
     {
         // Numbers that answer true; every other number answers false, among them 1020 and 1024, for which
-        // ProgressDialogs.ProgressForm builds its bar (InitializeComponent) and moves it (AdvanceProgress), and
-        // for TelbeVio.Frm销售结账: 608 (PrintReceipt fills the amounts), 616 (BuildPaymentInfo reads the chosen
-        // payment mode rather than putting all on card) and 628 (AnnounceTransaction announces the amount paid).
+        // ProgressDialogs.ProgressForm builds its bar (InitializeComponent) and moves it (AdvanceProgress); 820, for
+        // which App.Records.ControlAccessors.RenumberRows takes a scan (true ignores it); and for TelbeVio.Frm销售结账:
+        // 608 (PrintReceipt fills the amounts), 616 (BuildPaymentInfo reads the chosen payment mode rather than
+        // putting all on card) and 628 (AnnounceTransaction announces the amount paid).
         static readonly HashSet<int> Enabled = new HashSet<int>
         {
             120,  // TelbeVio.Uc销售统计.LoadSalesReport loads the totals only when true
