@@ -174,9 +174,9 @@ kHcjnvs3Ox67OYMl5OI7(lastError, false);
 
         private void OpenHelp()
         {
-            ChooserForm chooser = new ChooserForm();
-            
-            NcXMo2sQfI9usHdjb3YY(chooser);
+            ProgressDialogs.ProgressForm chooser = new ProgressDialogs.ProgressForm();
+            gridHandler = new RowEventHandler(chooser.AdvanceProgress);
+            NcXMo2sQfI9usHdjb3YY(chooser, this);
         }
 
         /// <summary>

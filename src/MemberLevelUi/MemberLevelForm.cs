@@ -27,7 +27,7 @@ namespace MemberLevelUi
         private object displayState;
         private object printMargin;
         private object exportPath;
-        private object lastError;
+        private ToolStripButton lastError;
         private object retryCount;
         private object pageNumber;
         private object pageSize;
@@ -49,15 +49,15 @@ namespace MemberLevelUi
         private object loadCount;
         private object saveCount;
         private object cellCache;
-        private DataGridViewCell cellSource;
-        private object keyBuffer;
+        private ToolStripComboBox cellSource;
+        private DataGridViewColumn keyBuffer;
         private object viewState;
-        private object dateValue;
+        private DataGridViewColumn dateValue;
         private object pendingValue;
-        private object scrollOffset;
-        private object fileValue;
-        private object gridTheme;
-        private object menuItems;
+        private DataGridViewColumn scrollOffset;
+        private DataGridViewColumn fileValue;
+        private DataGridViewColumn gridTheme;
+        private DataGridViewColumn menuItems;
 
         internal MemberLevelForm()
         {
@@ -65,10 +65,9 @@ namespace MemberLevelUi
         }
 
         /// <summary>
-        /// FormClosing fires before FormClosed, so the entries are saved here before ExportXml
-        /// runs.
+        /// A new cell selection offers the level names when it starts in the level column.
         /// </summary>
-        private void HandleFormClosing(object e, CancelEventArgs o) => SaveItems();
+        private void HandleSelectionChanged(object e, System.EventArgs o) => SaveItems();
 
         private void HandleCellContentClick(object e, DataGridViewCellEventArgs o) => ProcessCellClick();
 
@@ -88,23 +87,21 @@ namespace MemberLevelUi
         }
 
         /// <summary>
-        /// Runs only after the form has closed, when HandleFormClosing has already saved the
-        /// entries.
+        /// Runs only after the form has closed.
         /// </summary>
         private void HandleFormClosed(object e, FormClosedEventArgs o) => ExportXml();
 
         private void HandleFormLoad(object e, System.EventArgs o) => LoadLayout();
 
         /// <summary>
-        /// Copies cellSource's value into every selected cell, so cellSource must be set before
-        /// this runs or it throws. With no selection nothing changes, and cellSource, if selected,
-        /// just keeps its own value.
+        /// Copies the level chosen in cellSource into every selected cell. With no selection
+        /// nothing changes.
         /// </summary>
         private void RefreshCells()
         {
             foreach (DataGridViewCell cell in dataSource.SelectedCells)
             {
-                cell.Value = cellSource.Value;
+                cell.Value = cellSource.Text;
             }
         }
     }

@@ -9,12 +9,15 @@ namespace Localization
     public static class StringTable
     {
         // Numbers that answer true; every other number answers false, among them 1020 and 1024, for which
-        // ProgressDialogs.ProgressForm builds its bar (InitializeComponent) and moves it (AdvanceProgress).
+        // ProgressDialogs.ProgressForm builds its bar (InitializeComponent) and moves it (AdvanceProgress), and 932
+        // and 940, for which MemberLevelUi.MemberLevelForm saves its column widths (ExportXml) and loads the levels (BuildGrid).
         static readonly HashSet<int> Enabled = new HashSet<int>
         {
             120,  // TelbeVio.Uc销售统计.LoadSalesReport loads the totals only when true
             124,  // TelbeVio.Uc销售统计.ParseSalesXml reads the column settings only when true
             312,  // Customers.CustomerRepository.AddCustomer writes only when true
+            928,  // MemberLevelUi.MemberLevelForm.SaveItems offers the level names for the selected cells only when true
+            936,  // MemberLevelUi.MemberLevelForm.ValidateEntries checks and saves the batch rows only when true
             1120, // ItemData.ItemRepository.UpdateItem writes only when true
             1204, // SqlCeDatabaseManager.ArchiveOldRecords runs only when true
             1216, // TelbeVio.Uc经营利润统计.FillColumnHeaders reads the column widths only when true
