@@ -47,17 +47,17 @@ namespace TelbeVio
 
             // A new entry is added only when no existing entry already has this code; otherwise
             // the code box is flagged and selected so it can be retyped.
-            if (this.dataService.FindByCode(Convert.ToString(this.idTextBox.Text)) == null)
+            if (this.dataService.GetByName(Convert.ToString(this.idTextBox.Text)) == null)
             {
                 Supplier entry = new Supplier
                 {
-                    编号 = Convert.ToString(this.idTextBox.Text),
-                    姓名 = Convert.ToString(this.addressTextBox.Text),
+                    名称 = Convert.ToString(this.idTextBox.Text),
+                    联系人 = Convert.ToString(this.addressTextBox.Text),
                     电话 = Convert.ToString(this.personNameTextBox.Text),
                     地址 = Convert.ToString(this.nameTextBox2.Text),
-                    备注 = Convert.ToString(this.remarkTextBox.Text)
+                    备注 = Convert.ToString(this.idCardTextBox.Text)
                 };
-                this.dataService.Add(entry);
+                this.dataService.Save(entry);
                 this.RefreshGrid();
             }
             else
@@ -89,11 +89,11 @@ namespace TelbeVio
             // is not reported as a duplicate.
             if (this.dataService.FindByIdAndName(this.GetCurrentEntry().ID, Convert.ToString(this.idTextBox.Text)) == null)
             {
-                this.GetCurrentEntry().编号 = Convert.ToString(this.idTextBox.Text);
-                this.GetCurrentEntry().姓名 = Convert.ToString(this.addressTextBox.Text);
+                this.GetCurrentEntry().名称 = Convert.ToString(this.idTextBox.Text);
+                this.GetCurrentEntry().联系人 = Convert.ToString(this.addressTextBox.Text);
                 this.GetCurrentEntry().电话 = Convert.ToString(this.personNameTextBox.Text);
                 this.GetCurrentEntry().地址 = Convert.ToString(this.nameTextBox2.Text);
-                this.GetCurrentEntry().备注 = Convert.ToString(this.remarkTextBox.Text);
+                this.GetCurrentEntry().备注 = Convert.ToString(this.idCardTextBox.Text);
                 this.dataService.Update(this.GetCurrentEntry().ID, this.GetCurrentEntry());
                 this.RefreshGrid();
             }
@@ -200,7 +200,7 @@ namespace TelbeVio
             }
 
             // The duplicate check runs only on add, and it matches on the code field alone.
-            if (this.dataSourceProvider.FindByCode(Convert.ToString(this.nameTextBox.Text)) == null)
+            if (this.dataSourceProvider.FindByNumber(Convert.ToString(this.nameTextBox.Text)) == null)
             {
                 ContactRecord data = new ContactRecord
                 {
@@ -211,7 +211,7 @@ namespace TelbeVio
                     职务 = Convert.ToString(this.bankTextBox.Text),
                     备注 = Convert.ToString(this.contactTextBox.Text)
                 };
-                this.dataSourceProvider.Add(data);
+                this.dataSourceProvider.InsertContact(data);
                 // The whole list is reloaded from the provider instead of appending the new
                 // record, so the grid shows what the store actually holds.
                 this.RefreshBindingList();

@@ -77,6 +77,12 @@ namespace TelbeVio
         private DataGridViewTextBoxColumn statusColumn;
         private DataGridViewTextBoxColumn createdColumn;
         private DataGridViewTextBoxColumn updatedColumn;
+        private DataGridViewTextBoxColumn employeeNameColumn;
+        private DataGridViewTextBoxColumn resignedColumn;
+        private KryptonTextBox idCardTextBox;
+        private KryptonLabel hireDateLabel;
+        private KryptonLabel numberLabel;
+        private ToolStripButton addButton;
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal Frm员工及供应商()
@@ -113,7 +119,7 @@ namespace TelbeVio
             {
                 return;
             }
-            if (listGrid.SelectedRows.Count == 0)
+            if (mainGrid.SelectedRows.Count == 0)
             {
                 return;
             }
@@ -124,7 +130,7 @@ namespace TelbeVio
             addressTextBox.Text = Convert.ToString(dataGridViewRow.Cells[StringTable.GetString(14884)].Value);
             personNameTextBox.Text = Convert.ToString(dataGridViewRow.Cells[StringTable.GetString(14900)].Value);
             nameTextBox2.Text = Convert.ToString(dataGridViewRow.Cells[StringTable.GetString(14914)].Value);
-            codeTextBox.Text = Convert.ToString(dataGridViewRow.Cells[StringTable.GetString(14928)].Value);
+            idCardTextBox.Text = Convert.ToString(dataGridViewRow.Cells[StringTable.GetString(14928)].Value);
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]

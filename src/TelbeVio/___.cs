@@ -119,7 +119,7 @@ namespace TelbeVio
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void OnDeleteClicked(object e, EventArgs o)
 		{
-			this.HandleDeleteAction();
+			this.DeleteSelectedRecords();
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -231,6 +231,28 @@ namespace TelbeVio
 			// The message is shown in a Krypton dialog so it matches the form's theme, and the
 			// button the user pressed is returned.
 			return KryptonMessageBox.Show((string)object_0, (string)object_1, messageBoxButtons_2, messageBoxIcon_3);
+		}
+
+		internal static bool TextEquals(object object_0, object object_1) => (string)object_0 == (string)object_1;
+		internal static object NormalizeText(object object_0) => Convert.ToString(object_0).Trim();
+		internal static object GetControlText(object object_0) => ((Control)object_0).Text;
+		internal static object FindByName(object object_0, int int_1, object object_2) => ((ContactDataAccess.ContactRepository)object_0).FindByIdAndNumber(int_1, (string)object_2);
+		internal static void SetStaffName(object object_0, object object_1) => ((ContactRecord)object_0).编号 = (string)object_1;
+		internal static void SetStaffAccount(object object_0, object object_1) => ((ContactRecord)object_0).姓名 = (string)object_1;
+		internal static void SetStaffAddress(object object_0, object object_1) => ((ContactRecord)object_0).电话 = (string)object_1;
+		internal static void SetStaffDuty(object object_0, object object_1) => ((ContactRecord)object_0).地址 = (string)object_1;
+		internal static void SetStaffBank(object object_0, object object_1) => ((ContactRecord)object_0).职务 = (string)object_1;
+		internal static void SetStaffContact(object object_0, object object_1) => ((ContactRecord)object_0).备注 = (string)object_1;
+		internal static void UpdateRecord(object object_0, int int_1, object object_2) => ((ContactDataAccess.ContactRepository)object_0).UpdateContact(int_1, (ContactRecord)object_2);
+		internal static DialogResult ShowWarning(object object_0, object object_1) => ShowMessage(object_0, object_1, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+		internal static void SetError(object object_0, object object_1, object object_2) => ((ErrorProvider)object_0).SetError((Control)object_1, (string)object_2);
+		internal static bool FocusControl(object object_0) => ((Control)object_0).Focus();
+
+		/// <summary>A failed save or delete is logged and shown; the list is left as it was.</summary>
+		private void ReleaseHandle(Exception exception)
+		{
+			iaYNSgr2COkDghkBP4.ErrorLogger.CG0cq3TnGW(exception);
+			ShowMessage(exception.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

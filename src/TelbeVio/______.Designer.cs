@@ -253,9 +253,9 @@ namespace TelbeVio
             // 
             // remarkColumn
             // 
-            this.remarkColumn.DataPropertyName = "场次编号";
-            this.remarkColumn.HeaderText = "场次编号";
-            this.remarkColumn.Name = "remarkColumn";
+            this.remarkColumn.DataPropertyName = "Id";
+            this.remarkColumn.HeaderText = "Id";
+            this.remarkColumn.Name = Localization.StringTable.GetString(17720);
             this.remarkColumn.ReadOnly = true;
             this.remarkColumn.Visible = false;
             // 
@@ -263,42 +263,42 @@ namespace TelbeVio
             // 
             this.bankColumn.DataPropertyName = "编号";
             this.bankColumn.HeaderText = "编号";
-            this.bankColumn.Name = "bankColumn";
+            this.bankColumn.Name = Localization.StringTable.GetString(17732);
             this.bankColumn.ReadOnly = true;
             // 
             // employeeNameColumn
             // 
-            this.employeeNameColumn.DataPropertyName = "员工姓名";
-            this.employeeNameColumn.HeaderText = "员工姓名";
-            this.employeeNameColumn.Name = "employeeNameColumn";
+            this.employeeNameColumn.DataPropertyName = "姓名";
+            this.employeeNameColumn.HeaderText = "姓名";
+            this.employeeNameColumn.Name = Localization.StringTable.GetString(17744);
             this.employeeNameColumn.ReadOnly = true;
             // 
             // statusColumn
             // 
-            this.statusColumn.DataPropertyName = "性别";
-            this.statusColumn.HeaderText = "性别";
-            this.statusColumn.Name = "statusColumn";
+            this.statusColumn.DataPropertyName = "电话";
+            this.statusColumn.HeaderText = "电话";
+            this.statusColumn.Name = Localization.StringTable.GetString(17756);
             this.statusColumn.ReadOnly = true;
             // 
             // accountColumn
             // 
-            this.accountColumn.DataPropertyName = "入职日期";
-            this.accountColumn.HeaderText = "入职日期";
-            this.accountColumn.Name = "accountColumn";
+            this.accountColumn.DataPropertyName = "地址";
+            this.accountColumn.HeaderText = "地址";
+            this.accountColumn.Name = Localization.StringTable.GetString(17768);
             this.accountColumn.ReadOnly = true;
             // 
             // updatedColumn
             // 
-            this.updatedColumn.DataPropertyName = "联系方式";
-            this.updatedColumn.HeaderText = "联系方式";
-            this.updatedColumn.Name = "updatedColumn";
+            this.updatedColumn.DataPropertyName = "职务";
+            this.updatedColumn.HeaderText = "职务";
+            this.updatedColumn.Name = Localization.StringTable.GetString(17780);
             this.updatedColumn.ReadOnly = true;
             // 
             // resignedColumn
             // 
-            this.resignedColumn.DataPropertyName = "是否离职";
-            this.resignedColumn.HeaderText = "是否离职";
-            this.resignedColumn.Name = "resignedColumn";
+            this.resignedColumn.DataPropertyName = "备注";
+            this.resignedColumn.HeaderText = "备注";
+            this.resignedColumn.Name = Localization.StringTable.GetString(17792);
             this.resignedColumn.ReadOnly = true;
             // 
             // supplierToolStrip
@@ -480,45 +480,45 @@ namespace TelbeVio
             // 
             // emailColumn
             // 
-            this.emailColumn.DataPropertyName = "场次编号";
-            this.emailColumn.HeaderText = "场次编号";
-            this.emailColumn.Name = "emailColumn";
+            this.emailColumn.DataPropertyName = "名称";
+            this.emailColumn.HeaderText = "名称";
+            this.emailColumn.Name = Localization.StringTable.GetString(18028);
             this.emailColumn.ReadOnly = true;
             // 
             // codeColumn
             // 
-            this.codeColumn.DataPropertyName = "编号";
-            this.codeColumn.HeaderText = "编号";
-            this.codeColumn.Name = "codeColumn";
+            this.codeColumn.DataPropertyName = "ID";
+            this.codeColumn.HeaderText = "ID";
+            this.codeColumn.Name = Localization.StringTable.GetString(18014);
             this.codeColumn.ReadOnly = true;
             this.codeColumn.Visible = false;
             // 
             // addressColumn
             // 
-            this.addressColumn.DataPropertyName = "供应商名字";
-            this.addressColumn.HeaderText = "供应商名字";
-            this.addressColumn.Name = "addressColumn";
+            this.addressColumn.DataPropertyName = "联系人";
+            this.addressColumn.HeaderText = "联系人";
+            this.addressColumn.Name = Localization.StringTable.GetString(18042);
             this.addressColumn.ReadOnly = true;
             // 
             // contactColumn
             // 
-            this.contactColumn.DataPropertyName = "联系方式";
-            this.contactColumn.HeaderText = "联系方式";
-            this.contactColumn.Name = "contactColumn";
+            this.contactColumn.DataPropertyName = "电话";
+            this.contactColumn.HeaderText = "电话";
+            this.contactColumn.Name = Localization.StringTable.GetString(18058);
             this.contactColumn.ReadOnly = true;
             // 
             // phoneColumn
             // 
-            this.phoneColumn.DataPropertyName = "联系地址";
-            this.phoneColumn.HeaderText = "联系地址";
-            this.phoneColumn.Name = "phoneColumn";
+            this.phoneColumn.DataPropertyName = "地址";
+            this.phoneColumn.HeaderText = "地址";
+            this.phoneColumn.Name = Localization.StringTable.GetString(18072);
             this.phoneColumn.ReadOnly = true;
             // 
             // nameColumn
             // 
-            this.nameColumn.DataPropertyName = "诚信度";
-            this.nameColumn.HeaderText = "诚信度";
-            this.nameColumn.Name = "nameColumn";
+            this.nameColumn.DataPropertyName = "备注";
+            this.nameColumn.HeaderText = "备注";
+            this.nameColumn.Name = Localization.StringTable.GetString(18086);
             this.nameColumn.ReadOnly = true;
             // 
             // personToolStrip
