@@ -235,6 +235,8 @@ namespace TelbeVio
             this.accountColumn,
             this.updatedColumn,
             this.resignedColumn});
+            // The record type is set before the grid binds: Mono's grid maps its columns to the properties only then.
+            this.bindingSource.DataSource = typeof(Contacts.ContactRecord);
             this.listGrid.DataSource = this.bindingSource;
             this.listGrid.GridStyles.Style = ComponentFactory.Krypton.Toolkit.DataGridViewStyle.Mixed;
             this.listGrid.GridStyles.StyleBackground = (ComponentFactory.Krypton.Toolkit.PaletteBackStyle)26;
@@ -462,6 +464,8 @@ namespace TelbeVio
             this.contactColumn,
             this.phoneColumn,
             this.nameColumn});
+            // The record type is set before the grid binds: Mono's grid maps its columns to the properties only then.
+            this.recordBindingSource.DataSource = typeof(SupplierModels.Supplier);
             this.mainGrid.DataSource = this.recordBindingSource;
             this.mainGrid.GridStyles.Style = ComponentFactory.Krypton.Toolkit.DataGridViewStyle.Mixed;
             this.mainGrid.GridStyles.StyleBackground = (ComponentFactory.Krypton.Toolkit.PaletteBackStyle)26;
@@ -575,7 +579,8 @@ namespace TelbeVio
             // errorProvider
             // 
             this.errorProvider.ContainerControl = this;
-            this.errorProvider.Icon = ((System.Drawing.Icon)(resources.GetObject("kvXFaVDFRf.Icon")));
+            // The form's resources are lost: without its icon the provider keeps its own, which SetError needs.
+            this.errorProvider.Icon = ((System.Drawing.Icon)(resources.GetObject("kvXFaVDFRf.Icon"))) ?? this.errorProvider.Icon;
             // 
             // Frm员工及供应商
             // 

@@ -10,9 +10,12 @@ namespace Localization
     {
         // Numbers that answer true; every other number answers false, among them 1020 and 1024, for which
         // ProgressDialogs.ProgressForm builds its bar (InitializeComponent) and moves it (AdvanceProgress), and 932
-        // and 940, for which MemberLevelUi.MemberLevelForm saves its column widths (ExportXml) and loads the levels (BuildGrid).
+        // and 940, for which MemberLevelUi.MemberLevelForm saves its column widths (ExportXml) and loads the levels (BuildGrid),
+        // and 72, 76 and 80, for which TelbeVio.Frm员工及供应商 picks a supplier row (OnSupplierGridCellMouseDown), picks a
+        // staff row (OnPersonGridCellMouseDown) and deletes staff (DeleteSelectedRecords).
         static readonly HashSet<int> Enabled = new HashSet<int>
         {
+            108,  // TelbeVio.Frm员工及供应商.SaveRecord saves the edited staff record only when true
             120,  // TelbeVio.Uc销售统计.LoadSalesReport loads the totals only when true
             124,  // TelbeVio.Uc销售统计.ParseSalesXml reads the column settings only when true
             312,  // Customers.CustomerRepository.AddCustomer writes only when true
