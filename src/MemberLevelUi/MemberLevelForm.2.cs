@@ -56,7 +56,7 @@ kHcjnvs3Ox67OYMl5OI7(lastError, false);
 
         /// <summary>
         /// Checks the grid before loading. The last row is never counted, so a grid holding only
-        /// that row shows a notice and stops. An empty cell in any other row stops with an error.
+        /// that row shows a notice and stops. A cell marked by the row checks stops with an error.
         /// </summary>
         private void ValidateEntries() {
             if (!Localization.StringTable.EKBV6bsmKGk(936))
@@ -106,7 +106,7 @@ kHcjnvs3Ox67OYMl5OI7(lastError, false);
                 }
             }
 
-            // The empty-cell check runs again after the marking, so a stop here reflects the cells
+            // The mark check runs again after the marking, so a stop here reflects the cells
             // as they stand once the marks are written.
             for (int j = 0; j < k7gv6WsQIUH04XYYFx08(IaWdkbsQlcLEJfqKvBuW(dataSource)) - 1; j++)
             {
