@@ -70,6 +70,8 @@ namespace GeXr2Z0bxgMPGfac8RC
             面板 进货 = this.添加菜单("商品进货");
             this.添加菜单项(进货, "库存盘点", 用户 => 用户.库存盘点, this.显示库存盘点);
             this.添加菜单项(进货, "库存变动", 用户 => 用户.库存变动, this.打开库存变动);
+            面板 会员 = this.添加菜单("会员管理");
+            this.添加菜单项(会员, "员工供应商管理", 用户 => 用户.员工供应商管理, delegate { this.打开对话框(new Frm员工及供应商()); });
             this.菜单栏.现行选中菜单(0);
 
             base.ClientSize = new Size(1024, 700);

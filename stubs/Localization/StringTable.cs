@@ -10,17 +10,23 @@ namespace Localization
     {
         // Numbers that answer true; every other number answers false, among them 1020 and 1024, for which
         // ProgressDialogs.ProgressForm builds its bar (InitializeComponent) and moves it (AdvanceProgress); 820, for
-        // which App.Records.ControlAccessors.RenumberRows takes a scan (true ignores it); and for TelbeVio.Frm销售结账:
+        // which App.Records.ControlAccessors.RenumberRows takes a scan (true ignores it); for TelbeVio.Frm销售结账:
         // 608 (PrintReceipt fills the amounts), 616 (BuildPaymentInfo reads the chosen payment mode rather than
-        // putting all on card) and 628 (AnnounceTransaction announces the amount paid).
+        // putting all on card) and 628 (AnnounceTransaction announces the amount paid); 932 and 940, for which
+        // MemberLevelUi.MemberLevelForm saves its column widths (ExportXml) and loads the levels (BuildGrid); and 72, 76
+        // and 80, for which TelbeVio.Frm员工及供应商 picks a supplier row (OnSupplierGridCellMouseDown), picks a staff row
+        // (OnPersonGridCellMouseDown) and deletes staff (DeleteSelectedRecords).
         static readonly HashSet<int> Enabled = new HashSet<int>
         {
+            108,  // TelbeVio.Frm员工及供应商.SaveRecord saves the edited staff record only when true
             120,  // TelbeVio.Uc销售统计.LoadSalesReport loads the totals only when true
             124,  // TelbeVio.Uc销售统计.ParseSalesXml reads the column settings only when true
             312,  // Customers.CustomerRepository.AddCustomer writes only when true
             612,  // TelbeVio.Frm销售结账.ApplyPaymentMode moves the payment panel and resets its boxes only when true
             620,  // TelbeVio.Frm销售结账.PrintReport prints the receipt only when true
             624,  // TelbeVio.Frm销售结账.AnnounceCheckout announces the amount due only when true
+            928,  // MemberLevelUi.MemberLevelForm.SaveItems offers the level names for the selected cells only when true
+            936,  // MemberLevelUi.MemberLevelForm.ValidateEntries checks and saves the batch rows only when true
             1120, // ItemData.ItemRepository.UpdateItem writes only when true
             1204, // SqlCeDatabaseManager.ArchiveOldRecords runs only when true
             1216, // TelbeVio.Uc经营利润统计.FillColumnHeaders reads the column widths only when true
