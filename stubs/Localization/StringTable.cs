@@ -9,12 +9,15 @@ namespace Localization
     public static class StringTable
     {
         // Numbers that answer true; every other number answers false, among them 1020 and 1024, for which
-        // ProgressDialogs.ProgressForm builds its bar (InitializeComponent) and moves it (AdvanceProgress).
+        // ProgressDialogs.ProgressForm builds its bar (InitializeComponent) and moves it (AdvanceProgress), and
+        // 496, 500 and 508, for which App.GridView.BirthdayMemberView upgrades the selected members' levels
+        // (ConfirmDeleteSelected, LoadMembersInBackground) and lists today's birthdays (FilterBirthdayMembers).
         static readonly HashSet<int> Enabled = new HashSet<int>
         {
             120,  // TelbeVio.Uc销售统计.LoadSalesReport loads the totals only when true
             124,  // TelbeVio.Uc销售统计.ParseSalesXml reads the column settings only when true
             312,  // Customers.CustomerRepository.AddCustomer writes only when true
+            504,  // App.GridView.BirthdayMemberView.ExportToExcel exports the member grid only when true
             1120, // ItemData.ItemRepository.UpdateItem writes only when true
             1204, // SqlCeDatabaseManager.ArchiveOldRecords runs only when true
             1216, // TelbeVio.Uc经营利润统计.FillColumnHeaders reads the column widths only when true
