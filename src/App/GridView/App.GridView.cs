@@ -38,13 +38,13 @@ namespace App.GridView
             foreach (MemberRecord member in appList)
             {
                 // Members with no stored birthday string are skipped before comparison.
-                if (member.PnQOxD == null)
+                if (member.生日 == null)
                     continue;
                 // A member whose day string matches several entries would be added once per match;
                 // the four generated strings are distinct, so each member is added at most once.
                 for (int index2 = 0; index2 < generics.Count; ++index2)
                 {
-                    if (member.PnQOxD == generics[index2].ToString())
+                    if (member.生日 == generics[index2].ToString())
                         birthdayMembers.Add(member);
                 }
             }
@@ -55,7 +55,7 @@ namespace App.GridView
         {
             ProgressForm progressForm = new ProgressForm();
             this.cachedView = new SelectionHandler(progressForm.AdvanceProgress);
-            progressForm.ShowDialog(this);
+            progressForm.Show(this);
         }
 
         private void ShowBirthdayRangeDialog()
@@ -70,11 +70,12 @@ namespace App.GridView
         internal void RefreshBindings()
         {
             this.actionButton.AutoGenerateColumns = false;
-            // Copies the repository list into a new list before binding, then shows its count.
+            // Copies the repository list into a new list before binding, then shows its count and the
+            // members' total spending.
             List<MemberRecord> appList = new List<MemberRecord>((IEnumerable<MemberRecord>)((MemberRepository)this.dataSource).GetAllMembers());
             this.memberBindingSource.DataSource = (object)new SkenuoBlocs.BindingCollection<MemberRecord>((IList<MemberRecord>)appList);
             this.CVAopaLST9.Text = appList.Count.ToString();
-            this.dateLabel.Text = this.dataSource.ToString();
+            this.dateLabel.Text = this.dataSource.GetTotalAmount().ToString();
         }
 
         private void BindBirthdayMembers(List<MemberRecord> 生日会员列表)
@@ -94,16 +95,16 @@ namespace App.GridView
             // The settings node and every child read below must exist in the file; a missing one
             // makes SelectSingleNode return null and the following InnerText access throws.
             XmlNode xmlNode = document.SelectSingleNode("/UOAoV80uFCRhdSQGmWg/enumBorrowType");
-            this.exportFormat.Text = xmlNode.SelectSingleNode("wvHIRhrMNR").InnerText.ToString();
-            this.emailBox.Text = xmlNode.SelectSingleNode("agaWWBNSrX").InnerText.ToString();
-            this.scrollBarState.Text = xmlNode.SelectSingleNode("GZMr4KhiSB").InnerText.ToString();
-            this.branchBox.Text = xmlNode.SelectSingleNode("HyMJO8Q7JC").InnerText.ToString();
-            this.gridPen.Text = xmlNode.SelectSingleNode("snyS76QrPI").InnerText.ToString();
-            this.endDateBox.Text = xmlNode.SelectSingleNode("gxttoiioiBF").InnerText.ToString();
-            this.cardNoBox.Text = xmlNode.SelectSingleNode("pCIB50Bvj0").InnerText.ToString();
-            this.dragState.Text = xmlNode.SelectSingleNode("YTlU0jPPT2").InnerText.ToString();
-            this.pibokFbjo8.Text = xmlNode.SelectSingleNode("E4ZV0dPoRu").InnerText.ToString();
-            this.birthdayBox.Text = xmlNode.SelectSingleNode("UrJvoekx8r").InnerText.ToString();
+            this.exportFormat.Width = Convert.ToInt32(xmlNode.SelectSingleNode("wvHIRhrMNR").InnerText);
+            this.emailBox.Width = Convert.ToInt32(xmlNode.SelectSingleNode("agaWWBNSrX").InnerText);
+            this.scrollBarState.Width = Convert.ToInt32(xmlNode.SelectSingleNode("GZMr4KhiSB").InnerText);
+            this.branchBox.Width = Convert.ToInt32(xmlNode.SelectSingleNode("HyMJO8Q7JC").InnerText);
+            this.gridPen.Width = Convert.ToInt32(xmlNode.SelectSingleNode("snyS76QrPI").InnerText);
+            this.endDateBox.Width = Convert.ToInt32(xmlNode.SelectSingleNode("gxttoiioiBF").InnerText);
+            this.cardNoBox.Width = Convert.ToInt32(xmlNode.SelectSingleNode("pCIB50Bvj0").InnerText);
+            this.dragState.Width = Convert.ToInt32(xmlNode.SelectSingleNode("YTlU0jPPT2").InnerText);
+            this.pibokFbjo8.Width = Convert.ToInt32(xmlNode.SelectSingleNode("E4ZV0dPoRu").InnerText);
+            this.birthdayBox.Width = Convert.ToInt32(xmlNode.SelectSingleNode("UrJvoekx8r").InnerText);
         }
 
         /// <summary>
@@ -116,16 +117,16 @@ namespace App.GridView
             document.XmlResolver = null;
             document.Load(Application.StartupPath + "\\配置.xml");
             XmlNode xmlNode = document.SelectSingleNode("/UOAoV80uFCRhdSQGmWg/enumBorrowType");
-            xmlNode.SelectSingleNode("wvHIRhrMNR").InnerText = this.exportFormat.Text.ToString();
-            xmlNode.SelectSingleNode("agaWWBNSrX").InnerText = this.emailBox.Text.ToString();
-            xmlNode.SelectSingleNode("GZMr4KhiSB").InnerText = this.scrollBarState.Text.ToString();
-            xmlNode.SelectSingleNode("HyMJO8Q7JC").InnerText = this.branchBox.Text.ToString();
-            xmlNode.SelectSingleNode("snyS76QrPI").InnerText = this.gridPen.Text.ToString();
-            xmlNode.SelectSingleNode("gxttoiioiBF").InnerText = this.endDateBox.Text.ToString();
-            xmlNode.SelectSingleNode("pCIB50Bvj0").InnerText = this.cardNoBox.Text.ToString();
-            xmlNode.SelectSingleNode("YTlU0jPPT2").InnerText = this.dragState.Text.ToString();
-            xmlNode.SelectSingleNode("E4ZV0dPoRu").InnerText = this.pibokFbjo8.Text.ToString();
-            xmlNode.SelectSingleNode("UrJvoekx8r").InnerText = this.birthdayBox.Text.ToString();
+            xmlNode.SelectSingleNode("wvHIRhrMNR").InnerText = this.exportFormat.Width.ToString();
+            xmlNode.SelectSingleNode("agaWWBNSrX").InnerText = this.emailBox.Width.ToString();
+            xmlNode.SelectSingleNode("GZMr4KhiSB").InnerText = this.scrollBarState.Width.ToString();
+            xmlNode.SelectSingleNode("HyMJO8Q7JC").InnerText = this.branchBox.Width.ToString();
+            xmlNode.SelectSingleNode("snyS76QrPI").InnerText = this.gridPen.Width.ToString();
+            xmlNode.SelectSingleNode("gxttoiioiBF").InnerText = this.endDateBox.Width.ToString();
+            xmlNode.SelectSingleNode("pCIB50Bvj0").InnerText = this.cardNoBox.Width.ToString();
+            xmlNode.SelectSingleNode("YTlU0jPPT2").InnerText = this.dragState.Width.ToString();
+            xmlNode.SelectSingleNode("E4ZV0dPoRu").InnerText = this.pibokFbjo8.Width.ToString();
+            xmlNode.SelectSingleNode("UrJvoekx8r").InnerText = this.birthdayBox.Width.ToString();
             document.Save(Application.StartupPath + "\\配置.xml");
         }
 
@@ -158,7 +159,7 @@ namespace App.GridView
                     return;
                 // The regeneration runs on a new thread so the panel stays responsive; it starts
                 // only after the user answers Yes.
-                new Thread(new ThreadStart(this.LcvuZJeHxT)).Start();
+                new Thread(new ThreadStart(this.LoadMembersInBackground)).Start();
                 return;
             }
             MessageBox.Show("请先选择会员", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

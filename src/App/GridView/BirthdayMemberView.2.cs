@@ -20,7 +20,7 @@ namespace App.GridView
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void RunSteps()
     {
-      p7SMjhkJ1bCVEBH12FS(StringTable.P04V6YILE29(75126));
+      ApplySpreadsheetLicense(StringTable.P04V6YILE29(75126));
       this.RefreshBindings();
       this.LoadSettingsFromXml();
     }
@@ -57,9 +57,9 @@ namespace App.GridView
       // opposite sense.
       if (StringTable.EKBV6bsmKGk(496))
         return;
-      CheckoutRecord checkoutRecord = new CheckoutRecord();
-      // Reassignment needs this dialog's approval before any selection or confirmation check.
-      if (checkoutRecord.ShowDialog((IWin32Window) dateFilterControl) != DialogResult.OK)
+      CheckoutRecord checkoutRecord = this.RowPaint();
+      // Reassignment needs the logged-in user's 会员升级 right before any selection or confirmation check.
+      if (!IsMembershipUpgraded(checkoutRecord))
       {
         MessageBox.Show(StringTable.P04V6YILE29(75272), StringTable.P04V6YILE29(75304), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         return;
@@ -95,7 +95,7 @@ namespace App.GridView
           // on a lower level.
           if (member.消费金额 >= discount.消费金额)
           {
-            member.等级 = discount.等级;
+            member.等级 = discount.名称;
             ((MemberRepository) dataSource).UpdateMember(member.MemberId, member);
             break;
           }
@@ -161,8 +161,8 @@ namespace App.GridView
     private void BindMemberList()
     {
       ((DataGridView) actionButton).AutoGenerateColumns = false;
-      ((BindingSource) memberBindingSource).DataSource = new BindingCollection<MemberRecord>((IList<MemberRecord>) ((MemberRepository) dataSource).SearchMembers(((Control) zinoucltrG).Text.Trim()));
-      ((Control) zinoucltrG).Focus();
+      ((BindingSource) memberBindingSource).DataSource = new BindingCollection<MemberRecord>((IList<MemberRecord>) ((MemberRepository) dataSource).SearchMembers(zinoucltrG.Text.Trim()));
+      zinoucltrG.Focus();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

@@ -7,27 +7,27 @@ namespace App.GridView
 {
 	internal partial class BirthdayMemberView: UserControl
 	{
-		private object memberBindingSource = null;
+		private BindingSource memberBindingSource = null;
 		private object headerCaption = null;
 		/// <summary>
 		/// Created at field initialization, so the data store connection exists before the
 		/// constructor body and InitializeComponent run.
 		/// </summary>
-		private object dataSource = new MemberRepository();
+		private MemberRepository dataSource = new MemberRepository();
 		private object sortOrder = null;
-		private object cachedView = null;
-		private object actionButton = null;
-		private object resourceHandle = null;
+		private SelectionHandler cachedView = null;
+		private KryptonDataGridView actionButton = null;
+		private System.ComponentModel.IContainer resourceHandle = null;
 		private object searchText = null;
 		private object pageIndex = null;
 		private object pageSize = null;
 		private object filterExpression = null;
-		private object filePathTextBox = null;
+		private SaveFileDialog filePathTextBox = null;
 		/// <summary>
 		/// Also created at field initialization, so the grid instance is available to
 		/// InitializeComponent and to row painting from the start.
 		/// </summary>
-		private object dataGrid = new SkDataGridView();
+		private SkDataGridView dataGrid = new SkDataGridView();
 		private object columnWidths = null;
 		private object toolTipText = null;
 		private object statusLabel = null;
@@ -65,22 +65,21 @@ namespace App.GridView
 		private object tooltipProvider = null;
 		private object animationTimer = null;
 		private object nameBox = null;
-		private object dateLabel = null;
+		private ToolStripStatusLabel dateLabel = null;
 		private object phoneBox = null;
-		private object dragState = null;
-		private object birthdayBox = null;
-		private object scrollBarState = null;
-		private object endDateBox = null;
-		private object gridPen = null;
-		private object exportFormat = null;
-		private object cardNoBox = null;
-		private object branchBox = null;
-		private object emailBox = null;
+		private DataGridViewTextBoxColumn dragState = null;
+		private DataGridViewTextBoxColumn birthdayBox = null;
+		private DataGridViewTextBoxColumn scrollBarState = null;
+		private DataGridViewTextBoxColumn endDateBox = null;
+		private DataGridViewTextBoxColumn gridPen = null;
+		private DataGridViewTextBoxColumn exportFormat = null;
+		private DataGridViewTextBoxColumn cardNoBox = null;
+		private DataGridViewTextBoxColumn branchBox = null;
+		private DataGridViewTextBoxColumn emailBox = null;
 		private object birthdayPicker = null;
 		private object dateFilterControl = null;
 		/// <summary>
-		/// Subscribers supply the per-row painting; this control only raises the event and holds no
-		/// painting logic of its own.
+		/// Subscribers return the logged-in user, whose 会员升级 right the level upgrade checks.
 		/// </summary>
 		internal event RowPaintHandler RowPaint;
 

@@ -1,0 +1,118 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using ComponentFactory.Krypton.Toolkit;
+using Localization;
+using SkenuoBlocs;
+
+namespace App.GridView
+{
+	/// <summary>
+	/// The member panel's layout, which was lost: a tool bar (add, batch add, edit, delete, export, level
+	/// upgrade, birthdays, search), the member grid, and the count and total spending below it.
+	/// </summary>
+	internal partial class BirthdayMemberView : UserControl
+	{
+		private ToolStripStatusLabel CVAopaLST9;
+		private ToolStripTextBox zinoucltrG;
+		private DataGridViewTextBoxColumn pibokFbjo8;
+
+		private void InitializeComponent()
+		{
+			resourceHandle = new System.ComponentModel.Container();
+			memberBindingSource = new BindingSource(resourceHandle);
+			memberBindingSource.DataSource = typeof(Membership.MemberRecord);
+			actionButton = new KryptonDataGridView();
+			ToolStrip toolStrip = new ToolStrip();
+			ToolStripSplitButton addButton = new ToolStripSplitButton("添加");
+			ToolStripSplitButton birthdayButton = new ToolStripSplitButton("生日");
+			zinoucltrG = new ToolStripTextBox();
+			StatusStrip statusStrip = new StatusStrip();
+			CVAopaLST9 = new ToolStripStatusLabel();
+			dateLabel = new ToolStripStatusLabel();
+			filePathTextBox = new SaveFileDialog();
+
+			addButton.ButtonClick += delegate { OpenMembershipDialog(); };
+			addButton.DropDownItems.Add("批次", null, delegate { OpenEditDialog(); });
+			birthdayButton.ButtonClick += delegate { LoadBirthdayMembers(); };
+			birthdayButton.DropDownItems.Add("今天", null, delegate { FilterBirthdayMembers(); });
+			birthdayButton.DropDownItems.Add("日期查询", null, delegate { ShowBirthdayRangeDialog(); });
+			zinoucltrG.TextBox.MinimumSize = new Size(120, 0);
+			zinoucltrG.KeyPress += delegate (object sender, KeyPressEventArgs e) { HandleEnterKeyPress(e); };
+			toolStrip.Items.AddRange(new ToolStripItem[] {
+				addButton,
+				new ToolStripButton("修改", null, delegate { ValidateStartup(); }),
+				new ToolStripButton("删除", null, delegate { DeleteSelectedMembers(); }),
+				new ToolStripButton("导出Excel", null, delegate { ExportToExcel(); }),
+				new ToolStripButton("会员升级", null, delegate { ConfirmDeleteSelected(); }),
+				birthdayButton,
+				new ToolStripSeparator(),
+				zinoucltrG,
+				new ToolStripButton("查询", null, delegate { BindMemberList(); }),
+				new ToolStripButton("全部", null, delegate { RefreshBindings(); })});
+
+			// Each column is named by the text GetSelectedMembers looks it up with; ID stays hidden. The other ten
+			// are the columns whose widths the settings file keeps, in its order.
+			string[] members = { "MemberId", "卡号", "姓名", "等级", "消费金额", "积分", "电话", "生日", "办卡日期", "最后消费日期", "备注" };
+			int[] names = { 75168, 75176, 75184, 75192, 75200, 75212, 75220, 75228, 75236, 75248, 75264 };
+			DataGridViewTextBoxColumn[] columns = new DataGridViewTextBoxColumn[members.Length];
+			for (int i = 0; i < columns.Length; i++)
+			{
+				columns[i] = new DataGridViewTextBoxColumn { DataPropertyName = members[i], HeaderText = members[i], Name = StringTable.P04V6YILE29(names[i]) };
+			}
+			columns[0].Visible = false;
+			exportFormat = columns[1];
+			emailBox = columns[2];
+			scrollBarState = columns[3];
+			branchBox = columns[4];
+			gridPen = columns[5];
+			endDateBox = columns[6];
+			cardNoBox = columns[7];
+			dragState = columns[8];
+			pibokFbjo8 = columns[9];
+			birthdayBox = columns[10];
+			actionButton.AutoGenerateColumns = false;
+			actionButton.Columns.AddRange(columns);
+			actionButton.DataSource = memberBindingSource;
+			actionButton.Dock = DockStyle.Fill;
+			actionButton.ReadOnly = true;
+			actionButton.AllowUserToAddRows = false;
+			actionButton.AllowUserToDeleteRows = false;
+			actionButton.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+			actionButton.CellDoubleClick += delegate { ValidateStartup(); };
+			actionButton.RowPostPaint += OnGridRowPostPaint;
+
+			statusStrip.Items.AddRange(new ToolStripItem[] { new ToolStripStatusLabel("记录总数"), CVAopaLST9, new ToolStripStatusLabel("合计金额："), dateLabel });
+
+			Controls.Add(actionButton);
+			Controls.Add(toolStrip);
+			Controls.Add(statusStrip);
+			Size = new Size(900, 600);
+			Load += delegate { RunSteps(); };
+		}
+
+		/// <summary>Deletes each selected member, found by the card number in its row, then lists all again.</summary>
+		private void DeleteSelectedMembers()
+		{
+			object rows = GetSelectedRows(actionButton);
+			if (GetCollectionCount(rows) == 0)
+			{
+				MessageBox.Show("请先选择会员", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				return;
+			}
+			if (MessageBox.Show("确定要删除已选项吗?", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) != DialogResult.Yes)
+				return;
+			for (int i = 0; i < GetCollectionCount(rows); i++)
+			{
+				object cardNo = ConvertToText(GetCellValue(GetCellByName(GetRowCells(GetSelectedRowAt(rows, i)), StringTable.P04V6YILE29(75176))));
+				ProcessRecordAt(dataSource, GetMemberId(FindRecordByKey(dataSource, cardNo)));
+			}
+			RefreshBindings();
+		}
+
+		internal static void PaintGridRow(object e, object o, object p)
+		{
+			((SkDataGridView)e).绘制行号((DataGridView)o, (DataGridViewRowPostPaintEventArgs)p);
+		}
+	}
+}
