@@ -4,6 +4,7 @@ namespace GeXr2Z0bxgMPGfac8RC
     using System.Drawing;
     using System.Threading;
     using System.Windows.Forms;
+    using App.GridView;
     using App.Inventory2;
     using App.Records;
     using ComponentFactory.Krypton.Toolkit;
@@ -27,6 +28,7 @@ namespace GeXr2Z0bxgMPGfac8RC
         internal Uc商品进出明细 商品进出明细页;
         internal Uc经营利润统计 经营利润统计页;
         internal ControlAccessors 库存盘点页;
+        internal BirthdayMemberView 会员管理页;
 
         static MainForm()
         {
@@ -71,6 +73,7 @@ namespace GeXr2Z0bxgMPGfac8RC
             this.添加菜单项(进货, "库存盘点", 用户 => 用户.库存盘点, this.显示库存盘点);
             this.添加菜单项(进货, "库存变动", 用户 => 用户.库存变动, this.打开库存变动);
             面板 会员 = this.添加菜单("会员管理");
+            this.添加菜单项(会员, "会员管理", 用户 => 用户.会员管理, this.显示会员管理);
             this.添加菜单项(会员, "员工供应商管理", 用户 => 用户.员工供应商管理, delegate { this.打开对话框(new Frm员工及供应商()); });
             this.菜单栏.现行选中菜单(0);
 
@@ -102,6 +105,10 @@ namespace GeXr2Z0bxgMPGfac8RC
             if (this.库存盘点页 != null)
             {
                 保存布局(this.库存盘点页.ExportToXml);
+            }
+            if (this.会员管理页 != null)
+            {
+                保存布局(this.会员管理页.SaveSettingsToXml);
             }
         }
 
@@ -231,6 +238,17 @@ namespace GeXr2Z0bxgMPGfac8RC
             Frm添加变动 窗口 = new Frm添加变动();
             窗口.Changed += this.商品已变动;
             this.打开对话框(窗口);
+        }
+
+        /// <summary>The member panel; its level upgrade asks it for the logged-in user.</summary>
+        internal void 显示会员管理()
+        {
+            if (this.会员管理页 == null)
+            {
+                this.会员管理页 = new BirthdayMemberView();
+                this.会员管理页.RowPaint += () => this.用户;
+            }
+            this.显示页面(this.会员管理页);
         }
 
         /// <summary>The product page changed products; the pages that list products reload from here as they join the window.</summary>

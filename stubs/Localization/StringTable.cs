@@ -15,13 +15,16 @@ namespace Localization
         // putting all on card) and 628 (AnnounceTransaction announces the amount paid); 932 and 940, for which
         // MemberLevelUi.MemberLevelForm saves its column widths (ExportXml) and loads the levels (BuildGrid); and 72, 76
         // and 80, for which TelbeVio.Frm员工及供应商 picks a supplier row (OnSupplierGridCellMouseDown), picks a staff row
-        // (OnPersonGridCellMouseDown) and deletes staff (DeleteSelectedRecords).
+        // (OnPersonGridCellMouseDown) and deletes staff (DeleteSelectedRecords); and 496, 500 and 508, for which
+        // App.GridView.BirthdayMemberView upgrades the selected members' levels (ConfirmDeleteSelected,
+        // LoadMembersInBackground) and lists today's birthdays (FilterBirthdayMembers).
         static readonly HashSet<int> Enabled = new HashSet<int>
         {
             108,  // TelbeVio.Frm员工及供应商.SaveRecord saves the edited staff record only when true
             120,  // TelbeVio.Uc销售统计.LoadSalesReport loads the totals only when true
             124,  // TelbeVio.Uc销售统计.ParseSalesXml reads the column settings only when true
             312,  // Customers.CustomerRepository.AddCustomer writes only when true
+            504,  // App.GridView.BirthdayMemberView.ExportToExcel exports the member grid only when true
             612,  // TelbeVio.Frm销售结账.ApplyPaymentMode moves the payment panel and resets its boxes only when true
             620,  // TelbeVio.Frm销售结账.PrintReport prints the receipt only when true
             624,  // TelbeVio.Frm销售结账.AnnounceCheckout announces the amount due only when true
