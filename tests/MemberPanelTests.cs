@@ -156,7 +156,9 @@ namespace Tests
                     Assert.Equal("2", Ui.Field<ToolStripStatusLabel>(panel, "CVAopaLST9").Text);
                 });
                 // The panel's column widths are saved as the main window closes, in the settings file beside the program.
-                Assert.Contains("配置.xml", ProductTests.Error(main.Close));
+                Ui.Field<DataGridViewColumn>(panel, "exportFormat").Width = 123;
+                Assert.Null(ProductTests.Error(main.Close));
+                Assert.Contains("<wvHIRhrMNR>123</wvHIRhrMNR>", System.IO.File.ReadAllText(Application.StartupPath + "/配置.xml"));
             }
         }
 
