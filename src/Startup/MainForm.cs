@@ -5,6 +5,7 @@ namespace GeXr2Z0bxgMPGfac8RC
     using System.Threading;
     using System.Windows.Forms;
     using App.Inventory2;
+    using App.ProductSelection;
     using ComponentFactory.Krypton.Toolkit;
     using TelbeVio;
     using ugprdOiXOXK3EG8phbn;
@@ -25,6 +26,7 @@ namespace GeXr2Z0bxgMPGfac8RC
         internal Uc进货统计 进货统计页;
         internal Uc商品进出明细 商品进出明细页;
         internal Uc经营利润统计 经营利润统计页;
+        internal ProductEditor 商品进货页;
 
         static MainForm()
         {
@@ -65,6 +67,8 @@ namespace GeXr2Z0bxgMPGfac8RC
             this.添加菜单项(报表, "进货统计", 用户 => 用户.进货统计, this.显示进货统计);
             this.添加菜单项(报表, "商品进出明细", 用户 => 用户.商品进出明细, this.显示商品进出明细);
             this.添加菜单项(报表, "经营利润统计", 用户 => 用户.经营利润统计, this.显示经营利润统计);
+            面板 进货 = this.添加菜单("商品进货");
+            this.添加菜单项(进货, "商品进货", 用户 => 用户.商品进货, this.显示商品进货);
             this.菜单栏.现行选中菜单(0);
 
             base.ClientSize = new Size(1024, 700);
@@ -91,6 +95,10 @@ namespace GeXr2Z0bxgMPGfac8RC
             if (this.销售明细页 != null)
             {
                 保存布局(this.销售明细页.SaveXmlValues);
+            }
+            if (this.商品进货页 != null)
+            {
+                保存布局(this.商品进货页.SaveXmlSettings);
             }
         }
 
@@ -203,6 +211,16 @@ namespace GeXr2Z0bxgMPGfac8RC
                 this.经营利润统计页 = new Uc经营利润统计();
             }
             this.显示页面(this.经营利润统计页);
+        }
+
+        internal void 显示商品进货()
+        {
+            if (this.商品进货页 == null)
+            {
+                this.商品进货页 = new ProductEditor();
+                this.商品进货页.ReceiptSaved += this.商品已变动;
+            }
+            this.显示页面(this.商品进货页);
         }
 
         /// <summary>The product page changed products; the pages that list products reload from here as they join the window.</summary>

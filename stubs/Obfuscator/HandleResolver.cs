@@ -12,5 +12,11 @@ namespace h97Vwon3AmixSPldKxt
         {
             return Assembly.GetCallingAssembly().ManifestModule.ResolveType(token).TypeHandle;
         }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public static System.RuntimeTypeHandle ResolveTypeHandle(int token)
+        {
+            return Assembly.GetCallingAssembly().ManifestModule.ResolveType(token).TypeHandle;
+        }
     }
 }

@@ -6,5 +6,7 @@ namespace Startup2
         public static void t5eYH85z25HFt() { }
 
         public static void Initialize() { }
+
+        public static void ResetCache() { }
     }
 }

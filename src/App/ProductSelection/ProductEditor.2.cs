@@ -14,7 +14,7 @@ namespace App.ProductSelection
     {
         #region 打开采购汇总
         /// <summary>
-        /// The dialog is modal, so ReloadProducts runs only after the summary window closes. Any
+        /// The dialog is modal, so ComputeTotals runs only after the summary window closes. Any
         /// order the user picks is loaded through the event while the window is still open.
         /// </summary>
         private void InitializeSession()
@@ -22,7 +22,7 @@ namespace App.ProductSelection
             PurchaseSummaryForm summaryForm = new PurchaseSummaryForm();
             summaryForm.OrderNumberSelected += new PurchaseSummaryForm.OrderNumberHandler(LoadPurchaseRecord);
             summaryForm.ShowDialog();
-            ReloadProducts();
+            ComputeTotals();
         }
         #endregion
         #region 读取XML配置
@@ -39,23 +39,23 @@ namespace App.ProductSelection
             doc.Load(System.Windows.Forms.Application.StartupPath.ToString() +
               StringTable.P04V6YILE29(54406));
             var node = doc.SelectSingleNode(StringTable.P04V6YILE29(54450));
-            nameInput.Text = node.SelectSingleNode(StringTable.P04V6YILE29(54552)).InnerText.Trim();
+            nameInput.FillWeight = ParseFloat(node.SelectSingleNode(StringTable.P04V6YILE29(54552)).InnerText.Trim());
 
-            sizeInput.Text = node.SelectSingleNode(StringTable.P04V6YILE29(54584)).InnerText.Trim();
+            sizeInput.FillWeight = ParseFloat(node.SelectSingleNode(StringTable.P04V6YILE29(54584)).InnerText.Trim());
 
-            ownerInput.Text = node.SelectSingleNode(StringTable.P04V6YILE29(54602)).InnerText.Trim();
+            ownerInput.FillWeight = ParseFloat(node.SelectSingleNode(StringTable.P04V6YILE29(54602)).InnerText.Trim());
 
-            XAteaa9OcU.Text = node.SelectSingleNode(StringTable.P04V6YILE29(54614)).InnerText.Trim();
+            XAteaa9OcU.FillWeight = ParseFloat(node.SelectSingleNode(StringTable.P04V6YILE29(54614)).InnerText.Trim());
 
-            widthInput.Text = node.SelectSingleNode(StringTable.P04V6YILE29(54628)).InnerText.Trim();
+            widthInput.FillWeight = ParseFloat(node.SelectSingleNode(StringTable.P04V6YILE29(54628)).InnerText.Trim());
 
-            sourceInput.Text = node.SelectSingleNode(StringTable.P04V6YILE29(54640)).InnerText.Trim();
+            sourceInput.FillWeight = ParseFloat(node.SelectSingleNode(StringTable.P04V6YILE29(54640)).InnerText.Trim());
 
-            E7Ge20SSEX.Text = node.SelectSingleNode(StringTable.P04V6YILE29(54652)).InnerText.Trim();
+            E7Ge20SSEX.FillWeight = ParseFloat(node.SelectSingleNode(StringTable.P04V6YILE29(54652)).InnerText.Trim());
 
-            ArueKTuJxY.Text = node.SelectSingleNode(StringTable.P04V6YILE29(54668)).InnerText.Trim();
+            ArueKTuJxY.FillWeight = ParseFloat(node.SelectSingleNode(StringTable.P04V6YILE29(54668)).InnerText.Trim());
 
-            dateInput.Text = node.SelectSingleNode(StringTable.P04V6YILE29(54688)).InnerText.Trim();
+            dateInput.FillWeight = ParseFloat(node.SelectSingleNode(StringTable.P04V6YILE29(54688)).InnerText.Trim());
         }
         #endregion
         #region 写入XML配置
@@ -70,15 +70,15 @@ namespace App.ProductSelection
             doc.Load(System.Windows.Forms.Application.StartupPath.ToString() +
                 StringTable.P04V6YILE29(54718));
             var node = doc.SelectSingleNode(StringTable.P04V6YILE29(54762));
-            node.SelectSingleNode(StringTable.P04V6YILE29(54864)).InnerText = nameInput.Text.ToString();
-            node.SelectSingleNode(StringTable.P04V6YILE29(54896)).InnerText = sizeInput.Text.ToString();
-            node.SelectSingleNode(StringTable.P04V6YILE29(54914)).InnerText = ownerInput.Text.ToString();
-            node.SelectSingleNode(StringTable.P04V6YILE29(54926)).InnerText = XAteaa9OcU.Text.ToString();
-            node.SelectSingleNode(StringTable.P04V6YILE29(54940)).InnerText = widthInput.Text.ToString();
-            node.SelectSingleNode(StringTable.P04V6YILE29(54952)).InnerText = sourceInput.Text.ToString();
-            node.SelectSingleNode(StringTable.P04V6YILE29(54964)).InnerText = E7Ge20SSEX.Text.ToString();
-            node.SelectSingleNode(StringTable.P04V6YILE29(54980)).InnerText = ArueKTuJxY.Text.ToString();
-            node.SelectSingleNode(StringTable.P04V6YILE29(55000)).InnerText = dateInput.Text.ToString();
+            node.SelectSingleNode(StringTable.P04V6YILE29(54864)).InnerText = nameInput.FillWeight.ToString();
+            node.SelectSingleNode(StringTable.P04V6YILE29(54896)).InnerText = sizeInput.FillWeight.ToString();
+            node.SelectSingleNode(StringTable.P04V6YILE29(54914)).InnerText = ownerInput.FillWeight.ToString();
+            node.SelectSingleNode(StringTable.P04V6YILE29(54926)).InnerText = XAteaa9OcU.FillWeight.ToString();
+            node.SelectSingleNode(StringTable.P04V6YILE29(54940)).InnerText = widthInput.FillWeight.ToString();
+            node.SelectSingleNode(StringTable.P04V6YILE29(54952)).InnerText = sourceInput.FillWeight.ToString();
+            node.SelectSingleNode(StringTable.P04V6YILE29(54964)).InnerText = E7Ge20SSEX.FillWeight.ToString();
+            node.SelectSingleNode(StringTable.P04V6YILE29(54980)).InnerText = ArueKTuJxY.FillWeight.ToString();
+            node.SelectSingleNode(StringTable.P04V6YILE29(55000)).InnerText = dateInput.FillWeight.ToString();
 
             //保存xml文件
             doc.Save(System.Windows.Forms.Application.StartupPath.ToString() +
@@ -93,32 +93,32 @@ namespace App.ProductSelection
         private void LoadPurchaseRecord(string orderNumber)
         {
             PurchaseRecord record = dataSource.GetReceiptByNumber(orderNumber);
-            bool editable = !record.IsAudited;
+            bool editable = !record.审核;
             if (editable)
             {
-                SetEditable(true);
+                SetControlsEnabled(true);
                 ToeenQh6Z4.Text = StringTable.P04V6YILE29(55084);
             }
             else
             {
-                SetEditable(false);
+                SetControlsEnabled(false);
                 ToeenQh6Z4.Text = StringTable.P04V6YILE29(55074);
             }
-            Ruxel0aQTW.Text = record.Supplier;
-            nodeField.Text = record.Warehouse;
-            nameField.Text = record.EmployeeId.ToString();
-            countField.Text = record.TotalQuantity.ToString();
-            dateField.Value = record.PurchaseDate;
-            keyField.Text = record.OrderNumber;
-            remarkField.Text = record.Remark;
+            Ruxel0aQTW.Text = record.单号;
+            nodeField.Text = record.备注;
+            nameField.Text = record.数量.ToString();
+            countField.Text = record.本单金额.ToString();
+            dateField.Value = record.日期;
+            keyField.Text = record.操作员;
+            remarkField.Text = record.供应商;
             List<ProductItem> products = new List<ProductItem>();
             products = filterEngine.FindProducts(orderNumber);
             itemsSource.Rows.Clear();
             foreach (ProductItem product in products)
             {
-                itemsSource.Rows.Add(new object[] { product.Id, product.Code, product.Name,
-                    product.Specification, product.Unit, product.Origin, product.Price,
-                    product.Quantity, product.Amount, product.Cost, product.Supplier, product.Remark });
+                itemsSource.Rows.Add(new object[] { product.ID, product.编码, product.名称,
+                    product.规格型号, product.颜色, product.单位, product.进货价,
+                    product.数量, product.金额, product.零售价, product.类别, product.品牌 });
             }
         }
         #endregion
@@ -132,25 +132,25 @@ namespace App.ProductSelection
             int quantity;
             if (useQuantity)
             {
-                quantity = entry.Quantity;
+                quantity = entry.数量;
             }
             else
             {
                 quantity = 1;
             }
             string[] row = new string[12];
-            row[0] = entry.Id.ToString();
-            row[1] = entry.Code;
-            row[2] = entry.Name;
-            row[3] = entry.Specification;
-            row[4] = entry.Unit;
-            row[5] = entry.Origin;
-            row[6] = entry.Price.ToString(StringTable.P04V6YILE29(55094));
+            row[0] = entry.ID.ToString();
+            row[1] = entry.编码;
+            row[2] = entry.名称;
+            row[3] = entry.规格型号;
+            row[4] = entry.颜色;
+            row[5] = entry.单位;
+            row[6] = entry.进货价.ToString(StringTable.P04V6YILE29(55094));
             row[7] = quantity.ToString();
-            row[8] = entry.Price.ToString(StringTable.P04V6YILE29(55106));
-            row[9] = entry.Cost.ToString(StringTable.P04V6YILE29(55118));
-            row[10] = entry.Supplier;
-            row[11] = entry.Remark;
+            row[8] = entry.进货价.ToString(StringTable.P04V6YILE29(55106));
+            row[9] = entry.零售价.ToString(StringTable.P04V6YILE29(55118));
+            row[10] = entry.类别;
+            row[11] = entry.品牌;
             itemsSource.Rows.Add(row);
         }
 
@@ -168,7 +168,7 @@ namespace App.ProductSelection
             }
             for (int i = 0; i < itemsSource.Rows.Count; i++)
             {
-                if (itemsSource.Rows[i].Cells[StringTable.P04V6YILE29(55130)].Value.ToString() == entry.Code)
+                if (itemsSource.Rows[i].Cells[StringTable.P04V6YILE29(55130)].Value.ToString() == entry.编码)
                 {
                     return;
                 }

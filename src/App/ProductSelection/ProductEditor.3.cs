@@ -34,23 +34,23 @@ namespace App.ProductSelection
             {
                 return;
             }
-            // Columns 6 and 7 keep their normal text colour when selected, so a warning colour
+            // Columns 6 and 7 keep their normal background when selected, so a warning colour
             // stays visible on the highlighted row.
-            if (GetColumnIndex(e) == 6 || GetColumnIndex(e) == 7)
+            if (GetFormatColumnIndex(e) == 6 || GetFormatColumnIndex(e) == 7)
             {
-                SetSelectionForeColor(GetCellStyle(e), GetForeColor(GetCellStyle(e)));
+                SetSelectionBackColor(GetFormatCellStyle(e), GetCellBackColor(GetFormatCellStyle(e)));
             }
             int number;
             // Column 7 is coloured only when its text parses as an integer below zero. Empty or
             // non-integer text is left in the default colour.
-            if (GetColumnIndex(e) == 7 && int.TryParse(GetFormattedValue(e).ToString(), out number) && number < 0)
+            if (GetFormatColumnIndex(e) == 7 && int.TryParse(GetConvertedValue(e).ToString(), out number) && number < 0)
             {
-                SetForeColor(GetCellStyle(e), GetNegativeColor());
+                SetCellForeColor(GetFormatCellStyle(e), GetRedColor());
             }
             // Column 8 is converted to a float, so an amount of -0.5 gets the warning colour.
-            if (GetColumnIndex(e) == 8 && ToSingle(GetFormattedValue(e)) < 0f)
+            if (GetFormatColumnIndex(e) == 8 && ConvertToFloat(GetConvertedValue(e)) < 0f)
             {
-                SetForeColor(GetCellStyle(e), GetNegativeColor());
+                SetCellForeColor(GetFormatCellStyle(e), GetRedColor());
             }
         }
 
@@ -64,7 +64,7 @@ namespace App.ProductSelection
             CatalogEntry entry = new CatalogEntry();
             SetEntryKind(entry, ItemKind.Product);
             ProductPickerForm picker = new ProductPickerForm(entry);
-            AddProductsSelectedHandler(picker, new ProductPickerForm.ProductsSelectedHandler(ApplySelectionToItems));
+            AddValueChangedHandler(picker, new ProductPickerForm.ProductsSelectedHandler(ApplySelectionToItems));
             ShowForm(picker);
         }
 
@@ -97,19 +97,19 @@ namespace App.ProductSelection
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnPrintClicked(object sender, EventArgs e)
         {
-            PrintList();
+            PromptSaveChanges();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnExportClicked(object sender, EventArgs e)
         {
-            ExportList();
+            SubmitPurchase();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnCloseClicked(object sender, EventArgs e)
         {
-            CloseEditor();
+            DeleteSelectedRows();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -122,20 +122,20 @@ namespace App.ProductSelection
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnResetClicked(object sender, EventArgs e)
         {
-            ResetInputs();
+            InitializeBindings();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnEditClicked(object sender, EventArgs e)
         {
-            EditSelectedRow();
+            OpenProductEditor();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OnCancelClicked(object sender, EventArgs e)
         {
-            // Cancel closes the editor just like the close button, without saving.
-            CloseEditor();
+            // The grid's menu deletes the selected lines just like the tool bar's button.
+            DeleteSelectedRows();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -155,7 +155,7 @@ namespace App.ProductSelection
         {
             // The form is reset first, so the loaded settings are applied to cleared inputs and
             // are not overwritten afterwards.
-            ResetForm();
+            ClearInputs();
             LoadXmlSettings();
         }
 
@@ -179,10 +179,10 @@ namespace App.ProductSelection
             }
             // An index of -1 means nothing is selected. Focus moves to the field so the user can
             // fix it.
-            if (GetSelectedIndex(keyField) == -1)
+            if (GetComboIndex(keyField) == -1)
             {
                 ShowMessage(StringTable.Get(55210), StringTable.Get(55230), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                FocusControl(keyField);
+                FocusComboBox(keyField);
                 return;
             }
             if (ShowMessage(StringTable.Get(55238), StringTable.Get(55256), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.No)
@@ -190,45 +190,45 @@ namespace App.ProductSelection
                 return;
             }
             PurchaseRecord record = new PurchaseRecord();
-            SetRecordNumber(record, GetFieldValue(Ruxel0aQTW));
-            SetRecordNode(record, GetFieldValue(nodeField));
-            SetRecordCount(record, ParseCount(GetText(countField)));
-            SetRecordKey(record, GetFieldValue(keyField));
-            SetRecordRemark(record, GetFieldValue(remarkField));
-            DateTime date = GetDateValue(dateField);
+            SetOrderNumber(record, GetText(Ruxel0aQTW));
+            SetRemark(record, GetText(nodeField));
+            SetOrderAmount(record, ConvertToFloat(GetItemText(countField)));
+            SetOperator(record, GetText(keyField));
+            SetSupplier(record, GetText(remarkField));
+            DateTime date = GetPickerDate(dateField);
             // Only the calendar date is stored. The time of day from the picker is dropped, so
             // 14:30 on a given day is saved as midnight of that day.
-            SetRecordDate(record, date.Date);
+            SetOrderDate(record, date.Date);
             // The flag is kept on the record and also decides below whether the form is cleared
             // after saving.
-            SetRecordOption(record, refreshAll);
-            SetRecordName(record, NormalizeText(GetText(nameField)));
+            SetAudited(record, refreshAll);
+            SetQuantity2(record, ParseInt(GetItemText(nameField)));
             // All grid rows are copied into items before any stored data is touched. A read
             // failure here leaves the existing receipt in place.
             List<ProductItem> items = new List<ProductItem>();
-            IEnumerator enumerator = (IEnumerator)GetEnumerator(GetRows(itemsSource));
+            IEnumerator enumerator = (IEnumerator)OpenEnumerable(GetRows(itemsSource));
             try
             {
-                while (MoveNext(enumerator))
+                while (AdvanceEnumerator(enumerator))
                 {
-                    DataGridViewRow row = (DataGridViewRow)GetCurrent(enumerator);
+                    DataGridViewRow row = (DataGridViewRow)ReadCurrent(enumerator);
                     ProductItem item = new ProductItem();
                     // Every item takes the same receipt number as the header record, so the items
                     // stay linked to this receipt.
-                    SetItemRecordNumber(item, GetFieldValue(Ruxel0aQTW));
-                    SetItemCode(item, ToText(GetCellValue(GetCell(GetCells(row), StringTable.Get(55266)))));
-                    SetItemName(item, ToText(GetCellValue(GetCell(GetCells(row), StringTable.Get(55274)))));
-                    SetItemSpecification(item, ToText(GetCellValue(GetCell(GetCells(row), StringTable.Get(55282)))));
-                    SetItemBarcode(item, ToText(GetCellValue(GetCell(GetCells(row), StringTable.Get(55294)))));
-                    SetPurchasePrice(item, ToSingle(GetCellValue(GetCell(GetCells(row), StringTable.Get(55302)))));
-                    SetUnit(item, ToText(GetCellValue(GetCell(GetCells(row), StringTable.Get(55312)))));
+                    SetProductOrderNumber(item, GetText(Ruxel0aQTW));
+                    SetProductCode(item, ObjectToText(GetCellValue(GetCellByName(GetCells(row), StringTable.Get(55266)))));
+                    SetProductName(item, ObjectToText(GetCellValue(GetCellByName(GetCells(row), StringTable.Get(55274)))));
+                    SetProductSpec(item, ObjectToText(GetCellValue(GetCellByName(GetCells(row), StringTable.Get(55282)))));
+                    SetProductColor(item, ObjectToText(GetCellValue(GetCellByName(GetCells(row), StringTable.Get(55294)))));
+                    SetPurchasePrice(item, ConvertToFloat(GetCellValue(GetCellByName(GetCells(row), StringTable.Get(55302)))));
+                    SetUnit(item, ObjectToText(GetCellValue(GetCellByName(GetCells(row), StringTable.Get(55312)))));
                     // Quantity is read as an integer, while price, amount and retail price are
                     // read as floats. Negative values pass through unchanged.
-                    SetQuantity(item, ToInt32(GetCellValue(GetCell(GetCells(row), StringTable.Get(55320)))));
-                    SetAmount(item, ToSingle(GetCellValue(GetCell(GetCells(row), StringTable.Get(55328)))));
-                    SetRetailPrice(item, ToSingle(GetCellValue(GetCell(GetCells(row), StringTable.Get(55336)))));
-                    SetCategory(item, ToText(GetCellValue(GetCell(GetCells(row), StringTable.Get(55346)))));
-                    SetBrand(item, ToText(GetCellValue(GetCell(GetCells(row), StringTable.Get(55354)))));
+                    SetQuantity(item, ConvertToInt(GetCellValue(GetCellByName(GetCells(row), StringTable.Get(55320)))));
+                    SetAmount(item, ConvertToFloat(GetCellValue(GetCellByName(GetCells(row), StringTable.Get(55328)))));
+                    SetRetailPrice(item, ConvertToFloat(GetCellValue(GetCellByName(GetCells(row), StringTable.Get(55336)))));
+                    SetCategory(item, ObjectToText(GetCellValue(GetCellByName(GetCells(row), StringTable.Get(55346)))));
+                    SetBrand(item, ObjectToText(GetCellValue(GetCellByName(GetCells(row), StringTable.Get(55354)))));
                     items.Add(item);
                 }
             }
@@ -245,9 +245,9 @@ namespace App.ProductSelection
             // If a receipt with this number is already stored, it is removed before booking.
             // Saving again therefore replaces the earlier receipt instead of adding its quantities
             // to stock a second time.
-            if (FindReceipt(dataSource, GetFieldValue(Ruxel0aQTW)) != null)
+            if (LookupRecord(dataSource, GetText(Ruxel0aQTW)) != null)
             {
-                RemoveExistingReceipt(gridControl, dataSource, record, filterEngine);
+                ValidateOrder(gridControl, dataSource, record, filterEngine);
             }
             // Books the receipt and its items into stock. On failure the user is warned and the
             // form keeps its entries, so the save can be retried. The success path continues
@@ -262,7 +262,7 @@ namespace App.ProductSelection
             // entries on screen.
             if (refreshAll)
             {
-                ResetForm();
+                ClearInputs();
                 InvokeCallback(listField);
             }
         }

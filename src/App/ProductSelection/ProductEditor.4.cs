@@ -207,7 +207,7 @@ namespace App.ProductSelection
 			/// </summary>
 			internal static void AddSelectionHandler(object p, object o)
 						{
-							((Purchasing.Reports.PurchaseSummaryForm)p).OrderSelected += (Purchasing.Reports.PurchaseSummaryForm.OrderNumberHandler)o;
+							((Purchasing.Reports.PurchaseSummaryForm)p).OrderNumberSelected += (Purchasing.Reports.PurchaseSummaryForm.OrderNumberHandler)o;
 						}
 			
 			/// <summary>

@@ -30,12 +30,13 @@ namespace App.ProductSelection
         private void OpenProductEditor()
         {
             Catalog.CatalogEntry entry = new Catalog.CatalogEntry();
-            // The entry is put in Add mode before the editor form is built from it.
-            ud8G6Qpj2LNRralilUT(entry, QueryModes.ItemKind.Add);
+            // The entry is put in Pick mode before the editor form is built from it, so the editor hands
+            // the product it adds back through SelectionChanged.
+            SetEntryKind(entry, QueryModes.ItemKind.Pick);
             Catalog.CatalogEntry option = entry;
             var f = new TelbeVio.Frm商品添修(option);
             f.SelectionChanged += new TelbeVio.Frm商品添修.SelectionHandler(OnProductsChosen);
-            tL5VtlpfDvZoKadPs5j(f);
+            ShowForm(f);
         }
 
         private void OnProductsChosen(List<Inventory6.Product> 选定商品集)
