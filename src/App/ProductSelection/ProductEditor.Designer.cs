@@ -145,7 +145,7 @@ namespace App.ProductSelection
 
             // The line columns in the order of the rows written to them; each is named as the save reads it.
             string[] members = { "ID", "编码", "名称", "规格型号", "颜色", "单位", "进货价", "数量", "金额", "零售价", "类别", "品牌" };
-            int[] names = { 0, 55266, 55274, 55282, 55294, 55302, 55312, 55320, 55328, 55336, 55346, 55354 };
+            int[] names = { 0, 55266, 55274, 55282, 55294, 55312, 55302, 55320, 55328, 55336, 55346, 55354 };
             DataGridViewColumn[] columns = new DataGridViewColumn[members.Length];
             for (int i = 0; i < columns.Length; i++)
             {
