@@ -7,6 +7,7 @@ namespace GeXr2Z0bxgMPGfac8RC
     using App.GridView;
     using App.Inventory2;
     using App.Records;
+    using App.ProductSelection;
     using ComponentFactory.Krypton.Toolkit;
     using TelbeVio;
     using ugprdOiXOXK3EG8phbn;
@@ -27,6 +28,7 @@ namespace GeXr2Z0bxgMPGfac8RC
         internal Uc进货统计 进货统计页;
         internal Uc商品进出明细 商品进出明细页;
         internal Uc经营利润统计 经营利润统计页;
+        internal ProductEditor 商品进货页;
         internal ControlAccessors 库存盘点页;
         internal BirthdayMemberView 会员管理页;
 
@@ -70,6 +72,7 @@ namespace GeXr2Z0bxgMPGfac8RC
             this.添加菜单项(报表, "商品进出明细", 用户 => 用户.商品进出明细, this.显示商品进出明细);
             this.添加菜单项(报表, "经营利润统计", 用户 => 用户.经营利润统计, this.显示经营利润统计);
             面板 进货 = this.添加菜单("商品进货");
+            this.添加菜单项(进货, "商品进货", 用户 => 用户.商品进货, this.显示商品进货);
             this.添加菜单项(进货, "库存盘点", 用户 => 用户.库存盘点, this.显示库存盘点);
             this.添加菜单项(进货, "库存变动", 用户 => 用户.库存变动, this.打开库存变动);
             面板 会员 = this.添加菜单("会员管理");
@@ -101,6 +104,10 @@ namespace GeXr2Z0bxgMPGfac8RC
             if (this.销售明细页 != null)
             {
                 保存布局(this.销售明细页.SaveXmlValues);
+            }
+            if (this.商品进货页 != null)
+            {
+                保存布局(this.商品进货页.SaveXmlSettings);
             }
             if (this.库存盘点页 != null)
             {
@@ -223,6 +230,15 @@ namespace GeXr2Z0bxgMPGfac8RC
             this.显示页面(this.经营利润统计页);
         }
 
+        internal void 显示商品进货()
+        {
+            if (this.商品进货页 == null)
+            {
+                this.商品进货页 = new ProductEditor();
+                this.商品进货页.ReceiptSaved += this.商品已变动;
+            }
+            this.显示页面(this.商品进货页);
+            }
         internal void 显示库存盘点()
         {
             if (this.库存盘点页 == null)
