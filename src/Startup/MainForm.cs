@@ -75,6 +75,8 @@ namespace GeXr2Z0bxgMPGfac8RC
             面板 会员 = this.添加菜单("会员管理");
             this.添加菜单项(会员, "会员管理", 用户 => 用户.会员管理, this.显示会员管理);
             this.添加菜单项(会员, "员工供应商管理", 用户 => 用户.员工供应商管理, delegate { this.打开对话框(new Frm员工及供应商()); });
+            面板 设置 = this.添加菜单("基本设置");
+            this.添加菜单项(设置, "基本设置", 用户 => 用户.基本设置, this.打开基本设置);
             this.菜单栏.现行选中菜单(0);
 
             base.ClientSize = new Size(1024, 700);
@@ -237,6 +239,14 @@ namespace GeXr2Z0bxgMPGfac8RC
         {
             Frm添加变动 窗口 = new Frm添加变动();
             窗口.Changed += this.商品已变动;
+            this.打开对话框(窗口);
+        }
+
+        /// <summary>The settings window; the shop title it saves becomes the window's title.</summary>
+        internal void 打开基本设置()
+        {
+            Frm基本设置 窗口 = new Frm基本设置();
+            窗口.ShopTitleChanged += delegate (string 店铺标题) { this.Text = 店铺标题; };
             this.打开对话框(窗口);
         }
 

@@ -34,6 +34,7 @@ namespace TelbeVio
             this.checkBoxOption3 = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
             this.checkBoxOption7 = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
             this.labelBasic = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.tabPageGroup = new System.Windows.Forms.TabPage();
             this.tabPagePrint = new System.Windows.Forms.TabPage();
             this.linkLabelEditReport = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
             this.textBoxText3 = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
@@ -65,6 +66,7 @@ namespace TelbeVio
             this.buttonSpecAny = new ComponentFactory.Krypton.Toolkit.ButtonSpecAny();
             this.tabControl.SuspendLayout();
             this.tabPageBasic.SuspendLayout();
+            this.tabPageGroup.SuspendLayout();
             this.tabPagePrint.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.comboBoxPrinter)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.comboBoxReport)).BeginInit();
@@ -97,6 +99,7 @@ namespace TelbeVio
             this.tabControl.BaseColor = System.Drawing.Color.FromArgb(223, 235, 247);
             this.tabControl.BorderColor = System.Drawing.Color.FromArgb(152, 170, 188);
             this.tabControl.Controls.Add(this.tabPageBasic);
+            this.tabControl.Controls.Add(this.tabPageGroup);
             this.tabControl.Controls.Add(this.tabPagePrint);
             this.tabControl.Controls.Add(this.tabPageExtra);
             this.tabControl.Location = new System.Drawing.Point(8, 12);
@@ -207,6 +210,14 @@ namespace TelbeVio
             this.labelBasic.Size = new System.Drawing.Size(73, 20);
             this.labelBasic.TabIndex = 168;
             this.labelBasic.Values.Text = Localization.StringTable.P04V6YILE29(99458);
+            // 
+            // tabPageGroup
+            // 
+            this.tabPageGroup.Controls.Add(this.groupBoxGroup);
+            this.tabPageGroup.Location = new System.Drawing.Point(4, 26);
+            this.tabPageGroup.Size = new System.Drawing.Size(563, 296);
+            this.tabPageGroup.TabIndex = 1;
+            this.tabPageGroup.Text = Localization.StringTable.P04V6YILE29(100434);
             // 
             // tabPagePrint
             // 
@@ -498,6 +509,7 @@ namespace TelbeVio
             this.tabControl.ResumeLayout(false);
             this.tabPageBasic.ResumeLayout(false);
             this.tabPageBasic.PerformLayout();
+            this.tabPageGroup.ResumeLayout(false);
             this.tabPagePrint.ResumeLayout(false);
             this.tabPagePrint.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.comboBoxPrinter)).EndInit();
@@ -558,6 +570,7 @@ namespace TelbeVio
         private SkenuoBlocs.TabControlEx tabControl;
         private System.Windows.Forms.TabPage tabPageBasic;
         private System.Windows.Forms.TabPage tabPageExtra;
+        private System.Windows.Forms.TabPage tabPageGroup;
         private System.Windows.Forms.TabPage tabPagePrint;
         private System.Windows.Forms.TextBox textBoxShopTitle;
         private ComponentFactory.Krypton.Toolkit.KryptonTextBox textBoxGroup;

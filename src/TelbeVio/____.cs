@@ -24,7 +24,6 @@ namespace TelbeVio
             Startup2.StartupHelper.t5eYH85z25HFt();
             this.security = new SkSecurity();
             this.validate = new SkValidate();
-            nqrBtwsDmRNtwgeZO5ym(this);
             this.InitializeComponent();
         }
         private void buttonTestPrint_Click(object e, EventArgs o)
