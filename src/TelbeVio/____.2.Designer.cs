@@ -411,7 +411,7 @@ namespace TelbeVio
             this.groupBoxGroup.Panel.Controls.Add(this.textBoxGroup);
             this.groupBoxGroup.Panel.Controls.Add(this.label7);
             this.groupBoxGroup.Panel.Controls.Add(this.buttonGroup);
-            this.groupBoxGroup.Size = new System.Drawing.Size(551, 354);
+            this.groupBoxGroup.Size = new System.Drawing.Size(551, 285);
             this.groupBoxGroup.TabIndex = 26;
             this.groupBoxGroup.Text = Localization.StringTable.P04V6YILE29(100424);
             this.groupBoxGroup.Values.Heading = Localization.StringTable.P04V6YILE29(100434);
