@@ -75,6 +75,11 @@ namespace GeXr2Z0bxgMPGfac8RC
             面板 会员 = this.添加菜单("会员管理");
             this.添加菜单项(会员, "会员管理", 用户 => 用户.会员管理, this.显示会员管理);
             this.添加菜单项(会员, "员工供应商管理", 用户 => 用户.员工供应商管理, delegate { this.打开对话框(new Frm员工及供应商()); });
+            面板 设置 = this.添加菜单("基本设置");
+            this.添加菜单项(设置, "数据维护", 用户 => 用户.数据维护, delegate { this.打开对话框(new Frm数据维护(false)); });
+            this.添加菜单项(设置, "钱箱管理", 用户 => 用户.钱箱管理, delegate { this.打开对话框(new Frm钱箱金额管理()); });
+            // The discount rules are the promotion settings.
+            this.添加菜单项(设置, "折扣优先级", 用户 => 用户.促销管理, delegate { this.打开对话框(new Frm折扣优先级()); });
             this.菜单栏.现行选中菜单(0);
 
             base.ClientSize = new Size(1024, 700);

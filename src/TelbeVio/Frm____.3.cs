@@ -21,7 +21,7 @@ namespace TelbeVio
             this.mainTabs = new SkenuoBlocs.TabControlEx();
             this.exportTab = new System.Windows.Forms.TabPage();
             this.importGroup = new ComponentFactory.Krypton.Toolkit.KryptonGroupBox();
-            this.IrXTYS2xR = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.infoLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.FilePathTextBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
             this.calendarButtonSpec = new ComponentFactory.Krypton.Toolkit.ButtonSpecAny();
             this.rangeLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
@@ -55,9 +55,9 @@ namespace TelbeVio
             this.ImportCheckBox = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
             this.hintLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.OutputTextBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
-            this.SSupWlpi5 = new ComponentFactory.Krypton.Toolkit.ButtonSpecAny();
+            this.extraButtonSpec = new ComponentFactory.Krypton.Toolkit.ButtonSpecAny();
             this.sourceLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
-            this.scKLbofRF = new ComponentFactory.Krypton.Toolkit.KryptonButton();
+            this.actionButton = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             this.imageList = new System.Windows.Forms.ImageList(this.Components);
             ((System.ComponentModel.ISupportInitialize)(this.contentPanel)).BeginInit();
             this.contentPanel.SuspendLayout();
@@ -108,7 +108,7 @@ namespace TelbeVio
             this.mainTabs.SelectedIndex = 0;
             this.mainTabs.Size = new System.Drawing.Size(571, 395);
             this.mainTabs.TabIndex = 1;
-            this.mainTabs.Selecting += new System.Windows.Forms.TabControlCancelEventHandler(this.Xn7SK1X4y);
+            this.mainTabs.Selecting += new System.Windows.Forms.TabControlCancelEventHandler(this.TabControl1Selecting);
             // 
             // exportTab
             // 
@@ -126,7 +126,7 @@ namespace TelbeVio
             // 
             this.importGroup.Location = new System.Drawing.Point(6, 184);
             this.importGroup.Name = Localization.StringTable.P04V6YILE29(4472);
-            this.importGroup.Panel.Controls.Add(this.IrXTYS2xR);
+            this.importGroup.Panel.Controls.Add(this.infoLabel);
             this.importGroup.Panel.Controls.Add(this.FilePathTextBox);
             this.importGroup.Panel.Controls.Add(this.rangeLabel);
             this.importGroup.Panel.Controls.Add(this.exportButton);
@@ -135,13 +135,13 @@ namespace TelbeVio
             this.importGroup.Text = Localization.StringTable.P04V6YILE29(4508);
             this.importGroup.Values.Heading = Localization.StringTable.P04V6YILE29(4518);
             // 
-            // IrXTYS2xR
+            // infoLabel
             // 
-            this.IrXTYS2xR.Location = new System.Drawing.Point(9, 15);
-            this.IrXTYS2xR.Name = Localization.StringTable.P04V6YILE29(4528);
-            this.IrXTYS2xR.Size = new System.Drawing.Size(517, 31);
-            this.IrXTYS2xR.TabIndex = 15;
-            this.IrXTYS2xR.Values.Text = Localization.StringTable.P04V6YILE29(4558);
+            this.infoLabel.Location = new System.Drawing.Point(9, 15);
+            this.infoLabel.Name = Localization.StringTable.P04V6YILE29(4528);
+            this.infoLabel.Size = new System.Drawing.Size(517, 31);
+            this.infoLabel.TabIndex = 15;
+            this.infoLabel.Values.Text = Localization.StringTable.P04V6YILE29(4558);
             // 
             // FilePathTextBox
             // 
@@ -173,7 +173,7 @@ namespace TelbeVio
             this.exportButton.Size = new System.Drawing.Size(90, 25);
             this.exportButton.TabIndex = 1;
             this.exportButton.Values.Text = Localization.StringTable.P04V6YILE29(4866);
-            this.exportButton.Click += new System.EventHandler(this.jfysF6uIg);
+            this.exportButton.Click += new System.EventHandler(this.OnRestoreClick);
             // 
             // exportGroup
             // 
@@ -236,7 +236,7 @@ namespace TelbeVio
             // browseButtonSpec
             // 
             this.browseButtonSpec.Image = ((System.Drawing.Image)(resources.GetObject(Localization.StringTable.P04V6YILE29(5260))));
-            this.browseButtonSpec.Style = (ComponentFactory.Krypton.Toolkit.PaletteButtonSpecStyle)22;
+            this.browseButtonSpec.Type = (ComponentFactory.Krypton.Toolkit.PaletteButtonSpecStyle)22;
             this.browseButtonSpec.UniqueName = Localization.StringTable.P04V6YILE29(5298);
             this.browseButtonSpec.Click += new System.EventHandler(this.OnBrowseFolderClick);
             // 
@@ -435,7 +435,7 @@ namespace TelbeVio
             this.optionsGroup.Panel.Controls.Add(this.hintLabel);
             this.optionsGroup.Panel.Controls.Add(this.OutputTextBox);
             this.optionsGroup.Panel.Controls.Add(this.sourceLabel);
-            this.optionsGroup.Panel.Controls.Add(this.scKLbofRF);
+            this.optionsGroup.Panel.Controls.Add(this.actionButton);
             this.optionsGroup.Size = new System.Drawing.Size(551, 354);
             this.optionsGroup.TabIndex = 0;
             this.optionsGroup.Text = Localization.StringTable.P04V6YILE29(6474);
@@ -472,17 +472,17 @@ namespace TelbeVio
             // OutputTextBox
             // 
             this.OutputTextBox.ButtonSpecs.AddRange(new ComponentFactory.Krypton.Toolkit.ButtonSpecAny[] {
-            this.SSupWlpi5});
+            this.extraButtonSpec});
             this.OutputTextBox.Location = new System.Drawing.Point(17, 102);
             this.OutputTextBox.Name = Localization.StringTable.P04V6YILE29(6736);
             this.OutputTextBox.Size = new System.Drawing.Size(404, 23);
             this.OutputTextBox.TabIndex = 0;
             // 
-            // SSupWlpi5
+            // extraButtonSpec
             // 
-            this.SSupWlpi5.Image = ((System.Drawing.Image)(resources.GetObject(Localization.StringTable.P04V6YILE29(6756))));
-            this.SSupWlpi5.UniqueName = Localization.StringTable.P04V6YILE29(6792);
-            this.SSupWlpi5.Click += new System.EventHandler(this.OnSaveFileClick);
+            this.extraButtonSpec.Image = ((System.Drawing.Image)(resources.GetObject(Localization.StringTable.P04V6YILE29(6756))));
+            this.extraButtonSpec.UniqueName = Localization.StringTable.P04V6YILE29(6792);
+            this.extraButtonSpec.Click += new System.EventHandler(this.OnSaveFileClick);
             // 
             // sourceLabel
             // 
@@ -492,14 +492,14 @@ namespace TelbeVio
             this.sourceLabel.TabIndex = 21;
             this.sourceLabel.Values.Text = Localization.StringTable.P04V6YILE29(6892);
             // 
-            // scKLbofRF
+            // actionButton
             // 
-            this.scKLbofRF.Location = new System.Drawing.Point(440, 174);
-            this.scKLbofRF.Name = Localization.StringTable.P04V6YILE29(6912);
-            this.scKLbofRF.Size = new System.Drawing.Size(90, 25);
-            this.scKLbofRF.TabIndex = 2;
-            this.scKLbofRF.Values.Text = Localization.StringTable.P04V6YILE29(6930);
-            this.scKLbofRF.Click += new System.EventHandler(this.OnImportClick);
+            this.actionButton.Location = new System.Drawing.Point(440, 174);
+            this.actionButton.Name = Localization.StringTable.P04V6YILE29(6912);
+            this.actionButton.Size = new System.Drawing.Size(90, 25);
+            this.actionButton.TabIndex = 2;
+            this.actionButton.Values.Text = Localization.StringTable.P04V6YILE29(6930);
+            this.actionButton.Click += new System.EventHandler(this.OnImportClick);
             // 
             // imageList
             // 
@@ -523,8 +523,8 @@ namespace TelbeVio
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = Localization.StringTable.P04V6YILE29(7088);
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.L9RnDaVFx);
-            this.Load += new System.EventHandler(this.HrnvbjMLO);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.SaveSettingsOnFormClosed);
+            this.Load += new System.EventHandler(this.LoadSettingsForm);
             ((System.ComponentModel.ISupportInitialize)(this.contentPanel)).EndInit();
             this.contentPanel.ResumeLayout(false);
             this.mainTabs.ResumeLayout(false);

@@ -22,6 +22,10 @@ namespace TelbeVio
 			}
 		}
 
+		internal static int GetTabPageIndex(object e) => ((System.Windows.Forms.TabControlCancelEventArgs)e).TabPageIndex;
+
+		internal static void SetCancel(object e, bool o) => ((System.ComponentModel.CancelEventArgs)e).Cancel = o;
+
 		internal static object GetStartupPath() => System.Windows.Forms.Application.StartupPath;
 
 		internal static object ConcatTwo(object e, object o)
@@ -231,11 +235,11 @@ namespace TelbeVio
 			return System.Drawing.Color.FromArgb(e, o, p);
 		}
 
-		internal static void SetArrowColor(object e, System.Drawing.Color o) => ((ObdaviaBlocs.TabControlEx)e).ArrowColor = o;
+		internal static void SetArrowColor(object e, System.Drawing.Color o) => ((SkenuoBlocs.TabControlEx)e).ArrowColor = o;
 
-		internal static void SetBaseColor(object e, System.Drawing.Color o) => ((ObdaviaBlocs.TabControlEx)e).BaseColor = o;
+		internal static void SetBaseColor(object e, System.Drawing.Color o) => ((SkenuoBlocs.TabControlEx)e).BaseColor = o;
 
-		internal static void SetBorderColor(object e, System.Drawing.Color o) => ((ObdaviaBlocs.TabControlEx)e).BorderColor = o;
+		internal static void SetBorderColor(object e, System.Drawing.Color o) => ((SkenuoBlocs.TabControlEx)e).BorderColor = o;
 
 		internal static void SetTabImageList(object e, object o) => ((System.Windows.Forms.TabControl)e).ImageList = (System.Windows.Forms.ImageList)o;
 

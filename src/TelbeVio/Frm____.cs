@@ -72,16 +72,16 @@ namespace TelbeVio
             document.XmlResolver = null;
             // With XmlResolver cleared, the document never fetches external entities or DTDs while
             // loading, so only the file's own content is read.
-            rB6VwaGwrMsBGQvg5C(document, QPk2QJ0yPVxudxcEK0(nv0qGgQ4C7KFqUpYXT(), Localization.StringTable.P04V6YILE29(374)));
-            // The tab selected at start depends on whether this node's text matches the compared
-            // value, and each branch reads a different node.
-            if (!mlRyrbTWuZTtmgb6eM(q1RhnZeiaXf0MRGTjN(t3R71QRg3W6xmYdFZn(document, Localization.StringTable.P04V6YILE29(418))), Localization.StringTable.P04V6YILE29(500)))
+            LoadXmlDocument(document, ConcatTwo(GetStartupPath(), Localization.StringTable.P04V6YILE29(374)));
+            // The tabs' back colour is named by one of two nodes, picked by whether this node's
+            // text matches the compared value.
+            if (!StringEquals(GetNodeText(SelectXmlNode(document, Localization.StringTable.P04V6YILE29(418))), Localization.StringTable.P04V6YILE29(500)))
             {
-                this.RyUDg8fYZJA3WPqFWO(mainTabs, PaKnvrjTaJ33ksA4Hc(q1RhnZeiaXf0MRGTjN(t3R71QRg3W6xmYdFZn(document, Localization.StringTable.P04V6YILE29(592))).ToString()));
+                SetBackColor(mainTabs, ColorFromName(GetNodeText(SelectXmlNode(document, Localization.StringTable.P04V6YILE29(592))).ToString()));
             }
             else
             {
-                this.RyUDg8fYZJA3WPqFWO(mainTabs, PaKnvrjTaJ33ksA4Hc(q1RhnZeiaXf0MRGTjN(t3R71QRg3W6xmYdFZn(document, Localization.StringTable.P04V6YILE29(506))).ToString()));
+                SetBackColor(mainTabs, ColorFromName(GetNodeText(SelectXmlNode(document, Localization.StringTable.P04V6YILE29(506))).ToString()));
             }
         }
 
@@ -91,34 +91,34 @@ namespace TelbeVio
         private void OnImportClick2(object sender, EventArgs e)
         {
             // An empty folder path stops the backup before any file is touched.
-            if (UpELEwMJtS7lCfdaQf(C0CAmTPoBwZGZ0mhFF(PathTextBox), ""))
+            if (AreStringsEqual(GetControlText(PathTextBox), ""))
             {
-                this.UFxgL8N1qJSe7l9Ybq(Localization.StringTable.P04V6YILE29(674), Localization.StringTable.P04V6YILE29(696), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                ShowMessageBox(Localization.StringTable.P04V6YILE29(674), Localization.StringTable.P04V6YILE29(696), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
             // The current database path must pass this check before anything is written to the
             // target folder.
-            if (!this.mUkUsTS8whujtZWCIS(aPcj5A2C3Nx3hKNOoK(selectedFiles)))
+            if (!FileExists(CallGetStartupFilePath(selectedFiles)))
             {
-                this.UFxgL8N1qJSe7l9Ybq(Localization.StringTable.P04V6YILE29(706), Localization.StringTable.P04V6YILE29(728), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                ShowMessageBox(Localization.StringTable.P04V6YILE29(706), Localization.StringTable.P04V6YILE29(728), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
             // The call on the target folder runs only when this check on it fails, so an existing
             // folder is used as it is.
-            if (!gf0Yatp14t34LbWLtt(C0CAmTPoBwZGZ0mhFF(PathTextBox)))
+            if (!DirectoryExists(GetControlText(PathTextBox)))
             {
-                this.jRXA45iGyweR9UjooA(C0CAmTPoBwZGZ0mhFF(PathTextBox));
+                CreateDirectory(GetControlText(PathTextBox));
             }
-            this.lRL6PjdPdCGTWQIvyh(TargetControl, C0CAmTPoBwZGZ0mhFF(PathTextBox));
+            CallBackupDatabase(TargetControl, GetControlText(PathTextBox));
             // The outcome message comes from checking the combined path built from the folder, a
             // separator string and the database file name.
-            if (this.mUkUsTS8whujtZWCIS(nhNVWyWSfSpLyf7AS1(C0CAmTPoBwZGZ0mhFF(PathTextBox), Localization.StringTable.P04V6YILE29(738), ImNQ4jXo07EoEXL4qE(selectedFiles))))
+            if (FileExists(ConcatThree(GetControlText(PathTextBox), Localization.StringTable.P04V6YILE29(738), CallGetConfigValueB(selectedFiles))))
             {
-                this.UFxgL8N1qJSe7l9Ybq(Localization.StringTable.P04V6YILE29(744), Localization.StringTable.P04V6YILE29(770), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                ShowMessageBox(Localization.StringTable.P04V6YILE29(744), Localization.StringTable.P04V6YILE29(770), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {
-                this.UFxgL8N1qJSe7l9Ybq(Localization.StringTable.P04V6YILE29(780), Localization.StringTable.P04V6YILE29(800), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                ShowMessageBox(Localization.StringTable.P04V6YILE29(780), Localization.StringTable.P04V6YILE29(800), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
@@ -128,29 +128,29 @@ namespace TelbeVio
         private void OnRestoreClick(object sender, EventArgs e)
         {
             // The chosen backup file must pass this check first. Otherwise nothing is changed.
-            if (!this.mUkUsTS8whujtZWCIS(C0CAmTPoBwZGZ0mhFF(FilePathTextBox)))
+            if (!FileExists(GetControlText(FilePathTextBox)))
             {
-                this.UFxgL8N1qJSe7l9Ybq(Localization.StringTable.P04V6YILE29(810), Localization.StringTable.P04V6YILE29(836), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                ShowMessageBox(Localization.StringTable.P04V6YILE29(810), Localization.StringTable.P04V6YILE29(836), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
             // This runs on the database manager before the file call below, so the order of these
             // two steps must be kept.
-            this.U2P2fCmwCHETnB2sp9(TargetControl);
+            CallReleaseConnection(TargetControl);
             // The final argument is true, which lets the call replace the current database file.
-            nB6or5yXGf45QXEomB(C0CAmTPoBwZGZ0mhFF(FilePathTextBox), aPcj5A2C3Nx3hKNOoK(selectedFiles), true);
+            CopyFile(GetControlText(FilePathTextBox), CallGetStartupFilePath(selectedFiles), true);
             // Success is judged by checking the database path again afterwards. The repair flag
             // only changes which success text is shown.
-            if (!this.mUkUsTS8whujtZWCIS(aPcj5A2C3Nx3hKNOoK(selectedFiles)))
+            if (!FileExists(CallGetStartupFilePath(selectedFiles)))
             {
-                this.UFxgL8N1qJSe7l9Ybq(Localization.StringTable.P04V6YILE29(922), Localization.StringTable.P04V6YILE29(942), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                ShowMessageBox(Localization.StringTable.P04V6YILE29(922), Localization.StringTable.P04V6YILE29(942), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
             else if (!this.repairMode)
             {
-                this.UFxgL8N1qJSe7l9Ybq(Localization.StringTable.P04V6YILE29(886), Localization.StringTable.P04V6YILE29(912), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                ShowMessageBox(Localization.StringTable.P04V6YILE29(886), Localization.StringTable.P04V6YILE29(912), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             else
             {
-                this.UFxgL8N1qJSe7l9Ybq(Localization.StringTable.P04V6YILE29(846), Localization.StringTable.P04V6YILE29(876), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                ShowMessageBox(Localization.StringTable.P04V6YILE29(846), Localization.StringTable.P04V6YILE29(876), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
@@ -160,54 +160,52 @@ namespace TelbeVio
         /// </summary>
         private void ApplyDateRange(object sender, EventArgs e)
         {
-            if (ziLdaAAlvlgKAS6mYO(rangeComboBox) == -1)
+            if (GetComboSelectedIndex(rangeComboBox) == -1)
             {
-                this.UFxgL8N1qJSe7l9Ybq(Localization.StringTable.P04V6YILE29(952), Localization.StringTable.P04V6YILE29(974), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                ShowMessageBox(Localization.StringTable.P04V6YILE29(952), Localization.StringTable.P04V6YILE29(974), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
-            if (ziLdaAAlvlgKAS6mYO(rangeComboBox) == -1)
+            if (GetComboSelectedIndex(periodComboBox) == -1)
             {
-                this.UFxgL8N1qJSe7l9Ybq(Localization.StringTable.P04V6YILE29(984), Localization.StringTable.P04V6YILE29(1008), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                ShowMessageBox(Localization.StringTable.P04V6YILE29(984), Localization.StringTable.P04V6YILE29(1008), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
             // Default bound when the range index falls outside 0 to 5: three months before today
             // at midnight.
-            DateTime date = nLMAaQBFwCT4HcIKhB().Date;
+            DateTime date = GetNow().Date;
             DateTime limit = date.AddMonths(-3);
             // Each case moves the start to the day after the cutoff, and limit ends up one second
             // before it. With today at midnight T, case 1 gives limit = (T minus 3 months) at
             // 23:59:59. Case 0 gives 23:59:59 of today, so everything up to the end of today is in
             // range.
-            switch (ziLdaAAlvlgKAS6mYO(rangeComboBox))
+            switch (GetComboSelectedIndex(rangeComboBox))
             {
                 case 0:
-                    date = nLMAaQBFwCT4HcIKhB().Date.AddDays(1d);
+                    date = GetNow().Date.AddDays(1d);
                     limit = date.AddSeconds(-1d);
                     break;
                 case 1:
-                    date = nLMAaQBFwCT4HcIKhB().Date.AddMonths(-3).AddDays(1d);
+                    date = GetNow().Date.AddMonths(-3).AddDays(1d);
                     limit = date.AddSeconds(-1d);
                     break;
                 case 2:
-                    date = nLMAaQBFwCT4HcIKhB().Date.AddMonths(-6).AddDays(1d);
+                    date = GetNow().Date.AddMonths(-6).AddDays(1d);
                     limit = date.AddSeconds(-1d);
                     break;
                 case 3:
-                    date = nLMAaQBFwCT4HcIKhB().Date.AddYears(-1).AddDays(1d);
+                    date = GetNow().Date.AddYears(-1).AddDays(1d);
                     limit = date.AddSeconds(-1d);
                     break;
                 case 4:
-                    date = nLMAaQBFwCT4HcIKhB().Date.AddYears(-2).AddDays(1d);
+                    date = GetNow().Date.AddYears(-2).AddDays(1d);
                     limit = date.AddSeconds(-1d);
                     break;
                 case 5:
-                    date = nLMAaQBFwCT4HcIKhB().Date.AddYears(-3).AddDays(1d);
+                    date = GetNow().Date.AddYears(-3).AddDays(1d);
                     limit = date.AddSeconds(-1d);
                     break;
             }
-            // A null selection skips the purge entirely, but the closing message below is still
-            // shown.
-            string period = (string)C0CAmTPoBwZGZ0mhFF(periodComboBox);
+            string period = (string)GetControlText(periodComboBox);
             int periodIndex;
             if (period != null)
             {
@@ -235,33 +233,33 @@ namespace TelbeVio
                         // Index 0 only warns. The closing message after the switch is shown as
                         // well.
                         case 0:
-                            this.UFxgL8N1qJSe7l9Ybq(Localization.StringTable.P04V6YILE29(1126), Localization.StringTable.P04V6YILE29(1166), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                            ShowMessageBox(Localization.StringTable.P04V6YILE29(1126), Localization.StringTable.P04V6YILE29(1166), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                             break;
                         case 1:
                             // Only this case passes limit straight through. Cases 2 to 5 build a
                             // formatted condition from limit together with a string, and case 6
                             // ignores the date.
-                            WJ1bYyOaYVMQPP6cWG(TargetControl, limit);
+                            CallArchiveOldRecords(TargetControl, limit);
                             break;
                         case 2:
-                            SUv6EQZwi2eeW6RcUa(TargetControl, Localization.StringTable.P04V6YILE29(1176), NKkWSZHnxihc5lGHsy(Localization.StringTable.P04V6YILE29(1192), limit));
+                            CallExecuteStatement(TargetControl, Localization.StringTable.P04V6YILE29(1176), FormatString(Localization.StringTable.P04V6YILE29(1192), limit));
                             break;
                         case 3:
-                            SUv6EQZwi2eeW6RcUa(TargetControl, Localization.StringTable.P04V6YILE29(1214), NKkWSZHnxihc5lGHsy(Localization.StringTable.P04V6YILE29(1230), limit));
+                            CallExecuteStatement(TargetControl, Localization.StringTable.P04V6YILE29(1214), FormatString(Localization.StringTable.P04V6YILE29(1230), limit));
                             break;
                         case 4:
-                            SUv6EQZwi2eeW6RcUa(TargetControl, Localization.StringTable.P04V6YILE29(1252), NKkWSZHnxihc5lGHsy(Localization.StringTable.P04V6YILE29(1264), limit));
+                            CallExecuteStatement(TargetControl, Localization.StringTable.P04V6YILE29(1252), FormatString(Localization.StringTable.P04V6YILE29(1264), limit));
                             break;
                         case 5:
-                            SUv6EQZwi2eeW6RcUa(TargetControl, Localization.StringTable.P04V6YILE29(1286), NKkWSZHnxihc5lGHsy(Localization.StringTable.P04V6YILE29(1302), limit));
+                            CallExecuteStatement(TargetControl, Localization.StringTable.P04V6YILE29(1286), FormatString(Localization.StringTable.P04V6YILE29(1302), limit));
                             break;
                         case 6:
-                            Vw0tvHtXGnAi240k66(TargetControl, Localization.StringTable.P04V6YILE29(1324));
+                            CallExecuteQuery(TargetControl, Localization.StringTable.P04V6YILE29(1324));
                             break;
                     }
                 }
             }
-            this.UFxgL8N1qJSe7l9Ybq(Localization.StringTable.P04V6YILE29(1332), Localization.StringTable.P04V6YILE29(1382), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            ShowMessageBox(Localization.StringTable.P04V6YILE29(1332), Localization.StringTable.P04V6YILE29(1382), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
     }
 }

@@ -39,7 +39,7 @@ namespace TelbeVio
             }
             // The chosen code is passed to ContactDataAccess.DeleteContact before the form closes;
             // the code read back on load comes from ExecuteCommand.
-            new ContactDataAccess().DeleteContact(优先级);
+            new Database.ContactDataAccess().DeleteContact(优先级);
             this.Close();
         }
         #endregion
@@ -50,7 +50,7 @@ namespace TelbeVio
         /// </summary>
         private void u窗口加载时(object e, EventArgs o)
         {
-            ContactDataAccess 数据 = new ContactDataAccess();
+            Database.ContactDataAccess 数据 = new Database.ContactDataAccess();
             // A stored value other than 0, 1 or 2 matches no case, so the designer default rdo单品优先
             // stays checked.
             switch (数据.ExecuteCommand())

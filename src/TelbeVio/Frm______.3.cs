@@ -149,12 +149,12 @@ namespace TelbeVio
             ((ISupportInitialize)(this.errorProvider)).BeginInit();
             ((ISupportInitialize)(this.entryBindingSource)).BeginInit();
             this.toolStrip.SuspendLayout();
-            ((VisualControl)(this.splitContainer)).BeginInit();
+            ((ISupportInitialize)(this.splitContainer)).BeginInit();
             this.splitContainer.Panel1.SuspendLayout();
             this.splitContainer.Panel2.SuspendLayout();
             this.splitContainer.SuspendLayout();
             ((ISupportInitialize)(this.entryGrid)).BeginInit();
-            ((VisualControl)(this.summaryGroupBox)).BeginInit();
+            ((ISupportInitialize)(this.summaryGroupBox)).BeginInit();
             this.summaryGroupBox.Panel.SuspendLayout();
             this.summaryGroupBox.SuspendLayout();
             this.SuspendLayout();
@@ -305,13 +305,12 @@ namespace TelbeVio
             this.typeColumn.HeaderText = "类型";
             this.typeColumn.Name = "typeColumn";
             this.typeColumn.ReadOnly = true;
-            this.orderColumn.DataPropertyName = "DescOrderNumber";
+            this.orderColumn.DataPropertyName = "ID";
             this.orderColumn.FillWeight = 60f;
             this.orderColumn.HeaderText = "序号";
             this.orderColumn.Name = "orderColumn";
             this.orderColumn.ReadOnly = true;
-            this.withdrawColumn.DataPropertyName = "取走金额";
-            dataGridViewCellStyle3.Format = "N2";
+            this.withdrawColumn.DataPropertyName = "日期";
             dataGridViewCellStyle3.NullValue = null;
             this.withdrawColumn.DefaultCellStyle = dataGridViewCellStyle3;
             this.withdrawColumn.FillWeight = 90f;
@@ -418,12 +417,12 @@ namespace TelbeVio
             this.toolStrip.PerformLayout();
             this.splitContainer.Panel1.ResumeLayout(false);
             this.splitContainer.Panel2.ResumeLayout(false);
-            ((VisualControl)(this.splitContainer)).EndInit();
+            ((ISupportInitialize)(this.splitContainer)).EndInit();
             this.splitContainer.ResumeLayout(false);
             ((ISupportInitialize)(this.entryGrid)).EndInit();
             this.summaryGroupBox.Panel.ResumeLayout(false);
             this.summaryGroupBox.Panel.PerformLayout();
-            ((VisualControl)(this.summaryGroupBox)).EndInit();
+            ((ISupportInitialize)(this.summaryGroupBox)).EndInit();
             this.summaryGroupBox.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -528,18 +527,18 @@ namespace TelbeVio
                         Frm钱箱金额管理.ShowMessage("请输入正确的天数", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
                     }
-                    startDate = this.dateHelper.取今天();
-                    // The day count moves the end date forward from today, so the range is today
-                    // plus the following days.
+                    // The day count moves the start date back from today, so the range is the
+                    // days before today plus today.
                     timeSpan = new TimeSpan(Convert.ToInt32(this.daysTextBox.Text.Trim()), 0, 0, 0);
-                    endDate = this.dateHelper.取今天().Add(timeSpan);
+                    startDate = this.dateHelper.取今天().Subtract(timeSpan);
+                    endDate = this.dateHelper.取今天();
                     break;
                 default:
                     break;
             }
             // The end bound is the last second of endDate's day, so a single-day range covers
-            // 00:00:00 to 23:59:59; for index 8 with 3 days typed, today 00:00:00 runs to the end
-            // of the day three days ahead. An index outside the switch leaves both dates at
+            // 00:00:00 to 23:59:59; for index 8 with 3 days typed, 00:00:00 three days ago runs to
+            // the end of today. An index outside the switch leaves both dates at
             // DateTime's default and queries that one day.
             List<LedgerEntry> entries = new List<LedgerEntry>(this.ledgerRepository.GetEntriesBetween(startDate.Date, endDate.Date.AddDays(1.0).AddSeconds(-1.0)));
             this.entryBindingSource.DataSource = new BindingCollection<LedgerEntry>(entries);
