@@ -505,9 +505,13 @@ namespace TelbeVio
             // 
             this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject(Localization.StringTable.P04V6YILE29(6942))));
             this.imageList.TransparentColor = System.Drawing.Color.Transparent;
-            this.imageList.Images.SetKeyName(0, Localization.StringTable.P04V6YILE29(6990));
-            this.imageList.Images.SetKeyName(1, Localization.StringTable.P04V6YILE29(7016));
-            this.imageList.Images.SetKeyName(2, Localization.StringTable.P04V6YILE29(7042));
+            // The form's resources are lost: without the images there are no keys to name.
+            if (this.imageList.Images.Count == 3)
+            {
+                this.imageList.Images.SetKeyName(0, Localization.StringTable.P04V6YILE29(6990));
+                this.imageList.Images.SetKeyName(1, Localization.StringTable.P04V6YILE29(7016));
+                this.imageList.Images.SetKeyName(2, Localization.StringTable.P04V6YILE29(7042));
+            }
             // 
             // Frm数据维护
             // 

@@ -266,6 +266,8 @@ namespace TelbeVio
                 this.balanceColumn,
                 this.remarkColumn
             });
+            // The record type is set before the grid binds: Mono's grid maps its columns to the properties only then.
+            this.entryBindingSource.DataSource = typeof(LedgerEntry);
             this.entryGrid.DataSource = this.entryBindingSource;
             this.entryGrid.Dock = DockStyle.Fill;
             this.entryGrid.GridStyles.Style = DataGridViewStyle.Mixed;
