@@ -39,7 +39,7 @@ namespace Tests
         static bool Between(DateTime 开始日期, DateTime 结束日期, ref List<LedgerEntry> __result)
         {
             Asked.Add(开始日期.ToString("yyyy-MM-dd HH:mm:ss") + " " + 结束日期.ToString("yyyy-MM-dd HH:mm:ss"));
-            __result = new List<LedgerEntry>();
+            __result = new List<LedgerEntry> { new LedgerEntry { ID = 7, 日期 = 开始日期 } };
             return false;
         }
         static bool Loaded(ref AccountBalance __result) { __result = Balance; return false; }
@@ -224,6 +224,9 @@ namespace Tests
                         Field<ToolStripComboBox>(form, "rangeComboBox").SelectedIndex = i;
                         Ui.Call(form, "QueryByRange");
                     }
+                    // The entries show their number and date.
+                    DataGridViewRow row = Field<DataGridView>(form, "entryGrid").Rows[0];
+                    Assert.Equal(new object[] { 7, ranges[7][0] }, new[] { row.Cells["orderColumn"].Value, row.Cells["withdrawColumn"].Value });
                     // The custom days need a whole number above zero.
                     Field<ToolStripTextBox>(form, "daysTextBox").Text = "0";
                     Assert.Contains("请输入正确的天数", ProductTests.Shown(() => Ui.Call(form, "QueryByRange")).Single());
