@@ -25,6 +25,7 @@ namespace GeXr2Z0bxgMPGfac8RC
         internal Uc进货统计 进货统计页;
         internal Uc商品进出明细 商品进出明细页;
         internal Uc经营利润统计 经营利润统计页;
+        internal Uc商品销售 商品销售页;
 
         static MainForm()
         {
@@ -65,6 +66,8 @@ namespace GeXr2Z0bxgMPGfac8RC
             this.添加菜单项(报表, "进货统计", 用户 => 用户.进货统计, this.显示进货统计);
             this.添加菜单项(报表, "商品进出明细", 用户 => 用户.商品进出明细, this.显示商品进出明细);
             this.添加菜单项(报表, "经营利润统计", 用户 => 用户.经营利润统计, this.显示经营利润统计);
+            面板 销售 = this.添加菜单("商品销售");
+            this.添加菜单项(销售, "商品销售", 用户 => 用户.商品销售, this.显示商品销售);
             this.菜单栏.现行选中菜单(0);
 
             base.ClientSize = new Size(1024, 700);
@@ -203,6 +206,17 @@ namespace GeXr2Z0bxgMPGfac8RC
                 this.经营利润统计页 = new Uc经营利润统计();
             }
             this.显示页面(this.经营利润统计页);
+        }
+
+        /// <summary>The sale screen asks for the logged-in user (whether it may choose the sale's date, who sells).</summary>
+        internal void 显示商品销售()
+        {
+            if (this.商品销售页 == null)
+            {
+                this.商品销售页 = new Uc商品销售();
+                this.商品销售页.ProductSelected += () => this.用户;
+            }
+            this.显示页面(this.商品销售页);
         }
 
         /// <summary>The product page changed products; the pages that list products reload from here as they join the window.</summary>

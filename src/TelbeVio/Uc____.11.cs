@@ -233,7 +233,7 @@ namespace TelbeVio
             }
             // The base disposal runs in both cases so handles owned by the control are always
             // freed.
-            DisposeContainer(this, disposing);
+            base.Dispose(disposing);
         }
         #endregion
         #region 按钮操作

@@ -9,6 +9,7 @@ using Data.Connections;
 using ImportConfig;
 using Membership;
 using Inventory6;
+using x6qedqOz21abIquummj;
 
 namespace TelbeVio
 {
@@ -54,17 +55,9 @@ namespace TelbeVio
         private void ResetSaleForm()
         {
             billNoLabel.Text = salesModel.BuildBackupName(NumberFormat.Sale);
-            CheckoutRecord checkout = new CheckoutRecord();
-            bool flag = !string.IsNullOrEmpty(aB01whulJT.ToString());
-            if (flag)
-            {
-                DatePicker.Enabled = false;
-            }
-            else
-            {
-                DatePicker.Enabled = true;
-            }
-            XpCKberDxW.Text = string.Empty;
+            // The date can be chosen only by a user allowed to (选择销售日期 of the user record the host gives).
+            SetControlEnabled(DatePicker, IsSalesDateSelected(InvokeHandler(productSelected)));
+            keywordTextBox.Text = string.Empty;
             changeLabel.Text = string.Empty;
             ProductNameLabel.Text = string.Empty;
             memberPointsLabel.Text = string.Empty;
@@ -77,58 +70,39 @@ namespace TelbeVio
             RefreshSaleList();
         }
 
+        /// <summary>
+        /// Puts the product on the sale: a line of one at its retail price times the line discount (seconds), in the
+        /// columns' order; a product already on the sale gets one more instead.
+        /// </summary>
         private void BuildSaleRecordXml(Inventory6.Product ccm, float seconds)
         {
-            int sign = 1;
-            float num = ccm.销售数量 * seconds;
-            float num2 = num;
-            string text = "";
-            // A zero amount puts "0" into column 10; any other amount leaves that column empty.
-            bool flag = !(seconds == 0f);
-            if (!flag)
+            foreach (DataGridViewRow line in salesGrid.Rows)
             {
-                text = "0";
+                if (AreStringsEqual(ConvertToString(line.Cells[codeColumn.Index].Value), GetProductCode(ccm)))
+                {
+                    line.Cells[quantityColumn.Index].Value = ToInt(line.Cells[quantityColumn.Index].Value) + 1;
+                    RefreshTotals();
+                    return;
+                }
             }
-            XmlDocument xml = new XmlDocument();
-            xml.XmlResolver = null;
-            // The config file must exist beside the executable and hold a boolean in /config/sale,
-            // or Load or ToBoolean throws before any row is added.
-            xml.Load(Application.StartupPath + "\\SaleOneXml.frx");
-            bool flag2;
-            // When the config flag is false every line gets sign 1; when it is true, a line is
-            // positive only if 库存数量 is above zero, otherwise sign becomes -1 and column 9 is
-            // negated.
-            if (!Convert.ToBoolean(xml.SelectSingleNode("/config/sale").InnerText))
-            {
-                flag2 = true;
-            }
-            else
-            {
-                flag2 = ccm.库存数量 > 0;
-            }
-            if (!flag2)
-            {
-                sign = -1;
-                num2 *= -1f;
-            }
-            // The array order must match the grid's column order, since Rows.Add fills cells by
-            // position; columns 7 and 9 are the ones FormatGridCell colours red when negative.
-            string[] ands = new string[14];
-            ands[0] = ccm.销售ID;
-            ands[1] = ccm.商品名称;
-            ands[2] = ccm.商品ID;
-            ands[3] = ccm.商品编码;
-            ands[4] = ccm.销售数量.ToString("0.00");
-            ands[5] = seconds.ToString("0.0");
-            ands[6] = num.ToString("0.00");
-            ands[7] = sign.ToString();
-            ands[8] = ccm.维护人;
-            ands[9] = num2.ToString("0.00");
-            ands[10] = text;
-            ands[11] = ccm.销售备注;
-            ands[12] = ccm.下次联系时间;
-            ands[13] = ccm.积分.ToString();
-            salesGrid.Rows.Add(ands);
+            float price = GetRetailPrice(ccm);
+            float num = ToFloatFromDouble(RoundValue(price * seconds, 2));
+            object[] ands = new object[14];
+            ands[0] = GetProductCode(ccm);
+            ands[1] = GetProductName(ccm);
+            ands[2] = GetSpecification(ccm);
+            ands[3] = GetColor(ccm);
+            ands[4] = 1;
+            ands[5] = GetUnit(ccm);
+            ands[6] = price;
+            ands[7] = seconds;
+            ands[8] = num;
+            ands[9] = num;
+            ands[10] = string.Empty;
+            ands[11] = GetCategory(ccm);
+            ands[12] = GetBrand(ccm);
+            ands[13] = GetPurchasePrice(ccm);
+            AddRow(GetGridRows(salesGrid), ands);
             RefreshTotals();
         }
         #endregion
@@ -211,14 +185,14 @@ namespace TelbeVio
             bool flag = member != null;
             if (flag)
             {
-                XpCKberDxW.Text = member.手机号;
-                changeLabel.Text = member.会员等级;
-                ProductNameLabel.Text = member.实体卡号;
-                memberPointsLabel.Text = member.会员余额.ToString();
+                keywordTextBox.Text = (string)GetCardNumber(member);
+                changeLabel.Text = (string)GetMemberName(member);
+                ProductNameLabel.Text = (string)GetMemberLevel(member);
+                memberPointsLabel.Text = GetPoints(member).ToString();
             }
             else
             {
-                XpCKberDxW.Text = string.Empty;
+                keywordTextBox.Text = string.Empty;
                 changeLabel.Text = string.Empty;
                 ProductNameLabel.Text = string.Empty;
                 memberPointsLabel.Text = string.Empty;

@@ -12,6 +12,8 @@ using Inventory2;
 using Inventory6;
 using Membership;
 using Sales;
+using ugprdOiXOXK3EG8phbn;
+using Product = Inventory2.Product;
 
 namespace TelbeVio
 {

@@ -22,20 +22,20 @@ namespace TelbeVio
             XmlDocument xmldoc;
             XmlNode xmlnode;
             xmldoc = new XmlDocument();
-            LoadXmlDocument(xmldoc, ConcatTwo(GetStartupPath(), StringTable.GetString(115590)));
-            xmlnode = SelectNode(xmldoc, StringTable.GetString(115634));
-            WriteInnerText(SelectNode(xmlnode, StringTable.GetString(115728)), ReadFillWeight(amountColumn).ToString());
-            WriteInnerText(SelectNode(xmlnode, StringTable.GetString(115746)), ReadFillWeight(columnQuantity).ToString());
-            WriteInnerText(SelectNode(xmlnode, StringTable.GetString(115758)), ReadFillWeight(columnSpec).ToString());
-            WriteInnerText(SelectNode(xmlnode, StringTable.GetString(115790)), ReadFillWeight(columnBatch).ToString());
-            WriteInnerText(SelectNode(xmlnode, StringTable.GetString(115804)), ReadFillWeight(discountColumn).ToString());
-            WriteInnerText(SelectNode(xmlnode, StringTable.GetString(115820)), ReadFillWeight(columnName).ToString());
-            WriteInnerText(SelectNode(xmlnode, StringTable.GetString(115832)), ReadFillWeight(columnExpiry).ToString());
-            WriteInnerText(SelectNode(xmlnode, StringTable.GetString(115862)), ReadFillWeight(priceColumn).ToString());
-            WriteInnerText(SelectNode(xmlnode, StringTable.GetString(115882)), ReadFillWeight(quantityColumn).ToString());
-            WriteInnerText(SelectNode(xmlnode, StringTable.GetString(115908)), ReadFillWeight(columnUnit).ToString());
-            WriteInnerText(SelectNode(xmlnode, StringTable.GetString(115928)), ReadFillWeight(codeColumn).ToString());
-            SaveXmlDocument(xmldoc, ConcatTwo(GetStartupPath(), StringTable.GetString(115944)));
+            LoadXmlDocument(xmldoc, ConcatStrings(GetStartupPath(), StringTable.GetString(115590)));
+            xmlnode = (XmlNode)SelectXmlNode(xmldoc, StringTable.GetString(115634));
+            WriteInnerText(SelectXmlNode(xmlnode, StringTable.GetString(115728)), ReadFillWeight(amountColumn).ToString());
+            WriteInnerText(SelectXmlNode(xmlnode, StringTable.GetString(115746)), ReadFillWeight(columnQuantity).ToString());
+            WriteInnerText(SelectXmlNode(xmlnode, StringTable.GetString(115758)), ReadFillWeight(columnSpec).ToString());
+            WriteInnerText(SelectXmlNode(xmlnode, StringTable.GetString(115790)), ReadFillWeight(columnBatch).ToString());
+            WriteInnerText(SelectXmlNode(xmlnode, StringTable.GetString(115804)), ReadFillWeight(discountColumn).ToString());
+            WriteInnerText(SelectXmlNode(xmlnode, StringTable.GetString(115820)), ReadFillWeight(columnName).ToString());
+            WriteInnerText(SelectXmlNode(xmlnode, StringTable.GetString(115832)), ReadFillWeight(columnExpiry).ToString());
+            WriteInnerText(SelectXmlNode(xmlnode, StringTable.GetString(115862)), ReadFillWeight(priceColumn).ToString());
+            WriteInnerText(SelectXmlNode(xmlnode, StringTable.GetString(115882)), ReadFillWeight(quantityColumn).ToString());
+            WriteInnerText(SelectXmlNode(xmlnode, StringTable.GetString(115908)), ReadFillWeight(columnUnit).ToString());
+            WriteInnerText(SelectXmlNode(xmlnode, StringTable.GetString(115928)), ReadFillWeight(codeColumn).ToString());
+            SaveXmlDocument(xmldoc, ConcatStrings(GetStartupPath(), StringTable.GetString(115944)));
         }
         private void HandleKeyPress(KeyPressEventArgs e)
         {
@@ -63,7 +63,7 @@ namespace TelbeVio
         }
         private void RefreshTotalLabel()
         {
-            SetText(statusLabel2, ConcatThree(GetCurrentTime().ToString(), StringTable.GetString(115988), GetWeekday(avh1L6lngy, GetCurrentTime())));
+            SetControlText(statusLabel2, ConcatThree(GetCurrentTime().ToString(), StringTable.GetString(115988), GetWeekday(converter, GetCurrentTime())));
         }
         private void ShowMemberSwipeForm()
         {
@@ -98,13 +98,13 @@ namespace TelbeVio
                 case Keys.Subtract:
                     if (GetCount(GetSelectedRows(salesGrid)) != 0)
                     {
-                        SetCellValue(GetCellByName(GetCells(GetRowAt(GetSelectedRows(salesGrid), 0)), StringTable.GetString(116010)), ToNumber(GetCellValue(GetCellByName(GetCells(GetRowAt(GetSelectedRows(salesGrid), 0)), StringTable.GetString(116018)))) - 1);
+                        SetCellValue(GetCellByName(GetRowCells(GetSelectedRowAt(GetSelectedRows(salesGrid), 0)), StringTable.GetString(116010)), ToInt(GetCellValue(GetCellByName(GetRowCells(GetSelectedRowAt(GetSelectedRows(salesGrid), 0)), StringTable.GetString(116018)))) - 1);
                     }
                     break;
                 case Keys.Add:
                     if (GetCount(GetSelectedRows(salesGrid)) != 0)
                     {
-                        SetCellValue(GetCellByName(GetCells(GetRowAt(GetSelectedRows(salesGrid), 0)), StringTable.GetString(115994)), ToNumber(GetCellValue(GetCellByName(GetCells(GetRowAt(GetSelectedRows(salesGrid), 0)), StringTable.GetString(116002)))) + 1);
+                        SetCellValue(GetCellByName(GetRowCells(GetSelectedRowAt(GetSelectedRows(salesGrid), 0)), StringTable.GetString(115994)), ToInt(GetCellValue(GetCellByName(GetRowCells(GetSelectedRowAt(GetSelectedRows(salesGrid), 0)), StringTable.GetString(116002)))) + 1);
                     }
                     break;
                 case Keys.F7:
@@ -149,7 +149,7 @@ namespace TelbeVio
         {
             if (GetCount(GetSelectedRows(salesGrid)) != 0)
             {
-                SetClipboardData(GetCellValue(GetCellByName(GetCells(GetRowAt(GetSelectedRows(salesGrid), 0)), StringTable.GetString(116046))).ToString());
+                SetClipboardData(GetCellValue(GetCellByName(GetRowCells(GetSelectedRowAt(GetSelectedRows(salesGrid), 0)), StringTable.GetString(116046))).ToString());
             }
         }
         private void OnResetClick(object e, EventArgs o)
@@ -166,14 +166,14 @@ namespace TelbeVio
             CustomerRepository 客户库;
             DiscountRecord 折扣;
             会员库 = new MemberRepository();
-            if (ResolveLookupValue(会员库, TrimText(GetText(XpCKberDxW))) != null)
+            if (ResolveLookupValue(会员库, TrimString(GetControlText(keywordTextBox))) != null)
             {
                 客户库 = new CustomerRepository();
-                折扣 = (DiscountRecord)FindDiscount(客户库, GetText(ProductNameLabel));
+                折扣 = (DiscountRecord)FindProduct(客户库, GetControlText(ProductNameLabel));
                 if (折扣 != null)
                 {
-                    SetCellValue(GetCellByName(GetCells(GetRowAt(GetSelectedRows(salesGrid), 0)), StringTable.GetString(116054)), GetDiscountRate(折扣));
-                    SetCellValue(GetCellByName(GetCells(GetRowAt(GetSelectedRows(salesGrid), 0)), StringTable.GetString(116062)), StringTable.GetString(116070));
+                    SetCellValue(GetCellByName(GetRowCells(GetSelectedRowAt(GetSelectedRows(salesGrid), 0)), StringTable.GetString(116054)), GetEnjoyedDiscount(折扣));
+                    SetCellValue(GetCellByName(GetRowCells(GetSelectedRowAt(GetSelectedRows(salesGrid), 0)), StringTable.GetString(116062)), StringTable.GetString(116070));
                 }
             }
             RefreshTotals();
@@ -185,11 +185,11 @@ namespace TelbeVio
             {
                 return;
             }
-            商品 = new ProductRepository().GetProductByCode(GetCellValue(GetCellAt(GetCells(GetRowAt(GetSelectedRows(salesGrid), 0)), 0)).ToString());
+            商品 = new ProductRepository().GetProductByCode(GetCellValue(GetCellAt(GetRowCells(GetSelectedRowAt(GetSelectedRows(salesGrid), 0)), 0)).ToString());
             if (商品 != null)
             {
-                SetCellValue(GetCellByName(GetCells(GetRowAt(GetSelectedRows(salesGrid), 0)), StringTable.GetString(116082)), GetProductPrice(商品));
-                SetCellValue(GetCellByName(GetCells(GetRowAt(GetSelectedRows(salesGrid), 0)), StringTable.GetString(116090)), StringTable.GetString(116098));
+                SetCellValue(GetCellByName(GetRowCells(GetSelectedRowAt(GetSelectedRows(salesGrid), 0)), StringTable.GetString(116082)), GetDiscount(商品));
+                SetCellValue(GetCellByName(GetRowCells(GetSelectedRowAt(GetSelectedRows(salesGrid), 0)), StringTable.GetString(116090)), StringTable.GetString(116098));
             }
             RefreshTotals();
         }

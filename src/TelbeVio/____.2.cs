@@ -19,9 +19,9 @@ namespace TelbeVio
             Data.MemberRepository memberRepository = new Data.MemberRepository();
             // The card number is stored only when a member with that card exists; otherwise the
             // header gets an empty string rather than the typed text.
-            if (memberRepository.GetMemberByCardNo(XpCKberDxW.Text) != null)
+            if (memberRepository.GetMemberByCardNo(keywordTextBox.Text) != null)
             {
-                record.会员卡号 = XpCKberDxW.Text;
+                record.会员卡号 = keywordTextBox.Text;
             }
             else
             {
@@ -38,8 +38,8 @@ namespace TelbeVio
             record.付款方式 = string.Empty;
             record.成本 = CalculateTotalCost();
             // Relies on saleItems being the combo box data source in the same order, so
-            // SelectedIndex maps to the same entry; a SelectedIndex of -1 throws.
-            record.营业员编号 = saleItems[categoryComboBox.SelectedIndex].编号;
+            // SelectedIndex maps to the same entry; with no salesperson chosen (-1) it stays empty.
+            record.营业员编号 = categoryComboBox.SelectedIndex == -1 ? string.Empty : saleItems[categoryComboBox.SelectedIndex].编号;
             records.Add(record);
             List<Inventory2.Product> items = new List<Inventory2.Product>();
             foreach (DataGridViewRow row in salesGrid.Rows)
@@ -78,9 +78,9 @@ namespace TelbeVio
             for (int i = 0; i < salesGrid.Rows.Count; i++)
             {
                 DataGridViewRow row = salesGrid.Rows[i];
-                // Calls ToString on each cell value, so a row with an empty cell throws instead of
-                // counting as zero. An empty grid returns 0.
-                total += Convert.ToInt32(row.Cells[Localization.StringTable.P04V6YILE29(114416)].Value.ToString()) * Convert.ToSingle(row.Cells[Localization.StringTable.P04V6YILE29(114426)].Value.ToString());
+                // Quantity times purchase price, read as numbers so decimals count; an empty cell
+                // counts as zero. An empty grid returns 0.
+                total += Convert.ToSingle(row.Cells[Localization.StringTable.P04V6YILE29(114416)].Value) * Convert.ToSingle(row.Cells[Localization.StringTable.P04V6YILE29(114426)].Value);
             }
             return total;
         }
@@ -102,7 +102,7 @@ namespace TelbeVio
             // A new bill number is taken before the rest of the form is reset, so the next sale
             // starts with a fresh number.
             billNoLabel.Text = salesModel.BuildBackupName(x6qedqOz21abIquummj.NumberFormat.Read);
-            XpCKberDxW.Text = string.Empty;
+            keywordTextBox.Text = string.Empty;
             ProductNameLabel.Text = string.Empty;
             changeLabel.Text = string.Empty;
             memberPointsLabel.Text = string.Empty;
@@ -121,22 +121,22 @@ namespace TelbeVio
             DataGridViewRow row = salesGrid.SelectedRows[0];
             if (item != null)
             {
-                row.Cells[Localization.StringTable.P04V6YILE29(114522)].Value = item.原价;
-                row.Cells[Localization.StringTable.P04V6YILE29(114530)].Value = item.折扣;
-                row.Cells[Localization.StringTable.P04V6YILE29(114538)].Value = item.售价;
-                row.Cells[Localization.StringTable.P04V6YILE29(114546)].Value = item.金额;
-                row.Cells[Localization.StringTable.P04V6YILE29(114554)].Value = item.备注;
+                row.Cells[Localization.StringTable.P04V6YILE29(114522)].Value = GetItemQuantity(item);
+                row.Cells[Localization.StringTable.P04V6YILE29(114530)].Value = ReadDiscount(item);
+                row.Cells[Localization.StringTable.P04V6YILE29(114538)].Value = ReadSalePrice(item);
+                row.Cells[Localization.StringTable.P04V6YILE29(114546)].Value = ReadAmount(item);
+                row.Cells[Localization.StringTable.P04V6YILE29(114554)].Value = ReadRemark(item);
             }
             else
             {
-                result.成本 = Convert.ToSingle(row.Cells[Localization.StringTable.P04V6YILE29(114450)].Value.ToString());
-                result.售价 = Convert.ToSingle(row.Cells[Localization.StringTable.P04V6YILE29(114462)].Value.ToString());
-                result.总积分 = Convert.ToSingle(row.Cells[Localization.StringTable.P04V6YILE29(114474)].Value.ToString());
-                result.数量 = Convert.ToInt32(row.Cells[Localization.StringTable.P04V6YILE29(114482)].Value.ToString());
-                result.消费积分 = Convert.ToInt32(row.Cells[Localization.StringTable.P04V6YILE29(114490)].Value.ToString());
-                result.储值账户 = Convert.ToInt32(row.Cells[Localization.StringTable.P04V6YILE29(114498)].Value.ToString());
-                result.赠送额 = Convert.ToInt32(row.Cells[Localization.StringTable.P04V6YILE29(114506)].Value.ToString());
-                result.账户余额 = Convert.ToSingle(row.Cells[Localization.StringTable.P04V6YILE29(114514)].Value.ToString());
+                SetProductCode(result, ConvertToString(row.Cells[Localization.StringTable.P04V6YILE29(114450)].Value));
+                SetProductName(result, ConvertToString(row.Cells[Localization.StringTable.P04V6YILE29(114462)].Value));
+                SetQuantity(result, Convert.ToInt32(row.Cells[Localization.StringTable.P04V6YILE29(114474)].Value));
+                SetOriginalPrice(result, Convert.ToSingle(row.Cells[Localization.StringTable.P04V6YILE29(114482)].Value));
+                SetDiscount(result, Convert.ToSingle(row.Cells[Localization.StringTable.P04V6YILE29(114490)].Value));
+                SetSalePrice(result, Convert.ToSingle(row.Cells[Localization.StringTable.P04V6YILE29(114498)].Value));
+                SetAmount(result, Convert.ToSingle(row.Cells[Localization.StringTable.P04V6YILE29(114506)].Value));
+                SetRemark(result, ConvertToString(row.Cells[Localization.StringTable.P04V6YILE29(114514)].Value));
             }
             return result;
         }

@@ -15,8 +15,8 @@ namespace TelbeVio
 	public partial class Uc商品销售 : UserControl
 	{
 		/// <summary>
-		/// Runs before a save: writes two fields into the item behind the first selected grid row,
-		/// then recomputes the totals so the saved sale reflects the change.
+		/// Runs before a save: writes two cells of the first selected grid row, then recomputes the
+		/// totals so the saved sale reflects the change.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void ValidateSelectionBeforeSave(object e, EventArgs o)
@@ -30,11 +30,11 @@ namespace TelbeVio
 			// Only the first selected row is marked, even when several rows are selected. The
 			// first field is set to zero and the second to a localized string, both keyed by
 			// StringTable ids.
-			SetItemValue(GetItemRow(GetRowItem(GetRowAt(GetSelectedRows(salesGrid), 0))), StringTable.GetString(116110), 0d);
+			SetCellValue(GetCellByName(GetRowCells(GetSelectedRowAt(GetSelectedRows(salesGrid), 0)), StringTable.GetString(116110)), 0d);
 			// The selected-row collection is fetched again rather than reused from the previous
 			// step; both steps resolve to the same first row as long as the selection does not
 			// change in between.
-			SetItemValue(GetItemRow(GetRowItem(GetRowAt(GetSelectedRows(salesGrid), 0))), StringTable.GetString(116118), StringTable.GetString(116126));
+			SetCellValue(GetCellByName(GetRowCells(GetSelectedRowAt(GetSelectedRows(salesGrid), 0)), StringTable.GetString(116118)), StringTable.GetString(116126));
 			// Totals are recomputed last, after both fields are written, so they include the
 			// zeroed value.
 			RefreshTotals();
@@ -126,16 +126,6 @@ namespace TelbeVio
 		internal static void DisposeObject(object e)
 		{
 			((IDisposable)e).Dispose();
-		}
-
-		/// <summary>
-		/// Passing true also releases managed resources; false releases only unmanaged ones, as in
-		/// a finalizer path.
-		/// </summary>
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal static void DisposeContainer(object e, bool o)
-		{
-			((ContainerControl)e).Dispose(o);
 		}
 
 		/// <summary>

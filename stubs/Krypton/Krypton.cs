@@ -47,7 +47,13 @@ namespace ComponentFactory.Krypton.Toolkit
 
     public class KryptonDataGridViewCheckBoxColumn : DataGridViewCheckBoxColumn { }
 
-    public class KryptonDataGridViewNumericUpDownColumn : DataGridViewTextBoxColumn { }
+    public class KryptonDataGridViewNumericUpDownColumn : DataGridViewTextBoxColumn
+    {
+        public int DecimalPlaces { get; set; }
+        public decimal Increment { get; set; } = 1m;
+        public decimal Maximum { get; set; } = 100m;
+        public decimal Minimum { get; set; }
+    }
 
     public class DataGridViewStyles
     {
@@ -70,13 +76,18 @@ namespace ComponentFactory.Krypton.Toolkit
     public enum PaletteButtonSpecStyle { Generic, Close, ArrowLeft, ArrowRight, ArrowUp, ArrowDown }
 
     /// <summary>A button a text box shows at its right edge; clicking it raises Click.</summary>
-    public class ButtonSpecAny : Component
+    public class ButtonSpec : Component
     {
-        public PaletteButtonSpecStyle Type { get; set; }
         public string UniqueName { get; set; }
         public Image Image { get; set; }
+        public string Text { get; set; }
         public event EventHandler Click;
         public void PerformClick() { Click?.Invoke(this, EventArgs.Empty); }
+    }
+
+    public class ButtonSpecAny : ButtonSpec
+    {
+        public PaletteButtonSpecStyle Type { get; set; }
     }
 
     public class ButtonSpecCollection
@@ -143,8 +154,8 @@ namespace ComponentFactory.Krypton.Toolkit
 
     public class KryptonTextBox : TextBox
     {
-        public KryptonTextBox() { ButtonSpecs = new ButtonSpecCollection(this); }
-        public ButtonSpecCollection ButtonSpecs { get; }
+        public KryptonTextBox() { ButtonSpecs = new ButtonSpecCollection<ButtonSpecAny>(this); }
+        public ButtonSpecCollection<ButtonSpecAny> ButtonSpecs { get; }
         public TextBox TextBox { get { return this; } }
         public PaletteState StateActive { get; } = new PaletteState();
     }
