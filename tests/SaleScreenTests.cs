@@ -122,8 +122,16 @@ namespace Tests
                 box.Text = "6901";
                 ProductTests.StopsAtTheDatabase(ProductTests.Error(() => Ui.Call(box, "OnKeyPress", new KeyPressEventArgs('\r'))), "GetProductByCode");
 
-                // Picked products become lines at their discount; one picked again raises its line's quantity.
-                Ui.Call(page, "ApplySelectedItems", new List<Inventory6.Product> { Product("6901", 0.8f), Product("6902", 1f), Product("6901", 0.8f) });
+                // Products picked with F6 become lines at their discount; one picked again raises its line's quantity.
+                string listed = null;
+                Ui.Answering(() => Press(page, Keys.F6), delegate (Form form)
+                {
+                    if (form is ThreadExceptionDialog) listed = Ui.AllText(form);
+                    else if (form is Callbacks.ProductPickerForm) Ui.Field<Callbacks.ProductPickerForm.ProductsSelectedHandler>(form, "ProductsSelected")(new List<Inventory6.Product> { Product("6901", 0.8f), Product("6902", 1f), Product("6901", 0.8f) });
+                    else return;
+                    form.Close();
+                });
+                Assert.Contains("#153996", listed);
                 DataGridView grid = Grid(page);
                 Assert.Equal(new object[] { "6901", 2, 5f, 0.8f, 4f }, new[] { 0, 4, 6, 7, 8 }.Select(c => grid.Rows[0].Cells[c].Value));
                 Assert.Equal(new[] { "3", "15.00", "2.00", "13.00" }, Totals(page));
@@ -234,11 +242,11 @@ namespace Tests
                 salesperson.DisplayMember = "姓名";
                 ProductTests.StopsAtTheDatabase(ProductTests.Error(checkout.PerformClick), "GetAllRecords");
 
-                // Held: the sale as BuildSaleRecords makes it (its hidden-named cost cells added), with its lines.
+                // Held: the sale as BuildSaleRecords makes it (its hidden-named cost cells added; a decimal quantity counts), with its lines.
                 Ui.Field<List<Contacts.ContactRecord>>(page, "saleItems").AddRange((List<Contacts.ContactRecord>)salesperson.DataSource);
                 Ui.Field<KryptonLabel>(page, "billNoLabel").Text = "S001";
                 DataGridViewRow row = Line(page, "6901", 5f, 0.8f, 2);
-                Hidden(row, 114398, 2, 114406, 2f, 114416, 2, 114426, 2f);
+                Hidden(row, 114398, 2, 114406, 2f, 114416, 2.5m, 114426, 2f);
                 Ui.Call(page, "RefreshTotals");
                 Held.Clear();
                 Harmony patches = new Harmony("Tests.SaleScreenTests.Hold");
@@ -252,7 +260,7 @@ namespace Tests
                 }
                 finally { patches.UnpatchAll("Tests.SaleScreenTests.Hold"); }
                 SaleRecord sale = (SaleRecord)Held.Single()[0];
-                Assert.Equal(new object[] { "S001", "李", "E1", true, 2, 10f, 8f, 4f }, new object[] { sale.单号, sale.营业员, sale.营业员编号, sale.挂单, sale.数量, sale.原价, sale.售价, sale.成本 });
+                Assert.Equal(new object[] { "S001", "李", "E1", true, 2, 10f, 8f, 5f }, new object[] { sale.单号, sale.营业员, sale.营业员编号, sale.挂单, sale.数量, sale.原价, sale.售价, sale.成本 });
                 Assert.Equal("6901", ((List<Inventory2.Product>)Held.Single()[1]).Single().商品编码);
 
                 // Recall: the held orders (their list from the database); the one taken out is read back onto the screen.

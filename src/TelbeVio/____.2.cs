@@ -121,11 +121,11 @@ namespace TelbeVio
             DataGridViewRow row = salesGrid.SelectedRows[0];
             if (item != null)
             {
-                row.Cells[Localization.StringTable.P04V6YILE29(114522)].Value = GetItemQuantity(item);
-                row.Cells[Localization.StringTable.P04V6YILE29(114530)].Value = ReadDiscount(item);
-                row.Cells[Localization.StringTable.P04V6YILE29(114538)].Value = ReadSalePrice(item);
-                row.Cells[Localization.StringTable.P04V6YILE29(114546)].Value = ReadAmount(item);
-                row.Cells[Localization.StringTable.P04V6YILE29(114554)].Value = ReadRemark(item);
+                row.Cells[Localization.StringTable.P04V6YILE29(114522)].Value = item.数量;
+                row.Cells[Localization.StringTable.P04V6YILE29(114530)].Value = item.折扣;
+                row.Cells[Localization.StringTable.P04V6YILE29(114538)].Value = item.售价;
+                row.Cells[Localization.StringTable.P04V6YILE29(114546)].Value = item.金额;
+                row.Cells[Localization.StringTable.P04V6YILE29(114554)].Value = item.备注;
             }
             else
             {
