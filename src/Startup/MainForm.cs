@@ -31,6 +31,7 @@ namespace GeXr2Z0bxgMPGfac8RC
         internal ProductEditor 商品进货页;
         internal ControlAccessors 库存盘点页;
         internal BirthdayMemberView 会员管理页;
+        internal Uc商品销售 商品销售页;
 
         static MainForm()
         {
@@ -71,6 +72,8 @@ namespace GeXr2Z0bxgMPGfac8RC
             this.添加菜单项(报表, "进货统计", 用户 => 用户.进货统计, this.显示进货统计);
             this.添加菜单项(报表, "商品进出明细", 用户 => 用户.商品进出明细, this.显示商品进出明细);
             this.添加菜单项(报表, "经营利润统计", 用户 => 用户.经营利润统计, this.显示经营利润统计);
+            面板 销售 = this.添加菜单("商品销售");
+            this.添加菜单项(销售, "商品销售", 用户 => 用户.商品销售, this.显示商品销售);
             面板 进货 = this.添加菜单("商品进货");
             this.添加菜单项(进货, "商品进货", 用户 => 用户.商品进货, this.显示商品进货);
             this.添加菜单项(进货, "库存盘点", 用户 => 用户.库存盘点, this.显示库存盘点);
@@ -236,6 +239,17 @@ namespace GeXr2Z0bxgMPGfac8RC
             this.显示页面(this.经营利润统计页);
         }
 
+        /// <summary>The sale screen asks for the logged-in user (whether it may choose the sale's date, who sells).</summary>
+        internal void 显示商品销售()
+        {
+            if (this.商品销售页 == null)
+            {
+                this.商品销售页 = new Uc商品销售();
+                this.商品销售页.ProductSelected += () => this.用户;
+            }
+            this.显示页面(this.商品销售页);
+        }
+
         internal void 显示商品进货()
         {
             if (this.商品进货页 == null)
@@ -244,7 +258,8 @@ namespace GeXr2Z0bxgMPGfac8RC
                 this.商品进货页.ReceiptSaved += this.商品已变动;
             }
             this.显示页面(this.商品进货页);
-            }
+        }
+
         internal void 显示库存盘点()
         {
             if (this.库存盘点页 == null)

@@ -76,7 +76,13 @@ namespace ComponentFactory.Krypton.Toolkit
 
     public class KryptonDataGridViewCheckBoxColumn : DataGridViewCheckBoxColumn { }
 
-    public class KryptonDataGridViewNumericUpDownColumn : DataGridViewTextBoxColumn { }
+    public class KryptonDataGridViewNumericUpDownColumn : DataGridViewTextBoxColumn
+    {
+        public int DecimalPlaces { get; set; }
+        public decimal Increment { get; set; } = 1m;
+        public decimal Maximum { get; set; } = 100m;
+        public decimal Minimum { get; set; }
+    }
 
     public class DataGridViewStyles
     {
@@ -108,6 +114,7 @@ namespace ComponentFactory.Krypton.Toolkit
     {
         public string UniqueName { get; set; }
         public Image Image { get; set; }
+        public string Text { get; set; }
         public event EventHandler Click;
         public void PerformClick() { Click?.Invoke(this, EventArgs.Empty); }
     }
@@ -243,10 +250,7 @@ namespace ComponentFactory.Krypton.Toolkit
         public PaletteInputControlContentStates Content { get; } = new PaletteInputControlContentStates();
     }
 
-    public class PaletteInputControlContentStates
-    {
-        public Font Font { get; set; }
-    }
+    public class PaletteInputControlContentStates : PaletteColors { }
 
     public class PaletteColors
     {
