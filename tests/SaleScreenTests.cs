@@ -108,6 +108,9 @@ namespace Tests
                 main.用户.选择销售日期 = true;
                 Answered(typeof(Data.Connections.SqlCeDatabaseManager), "BuildBackupName", nameof(Bill), () => ProductTests.Error(() => Ui.Call(page, "ResetSaleForm")));
                 Assert.True(page.DatePicker.Enabled);
+
+                // The columns' widths are saved as the main window closes, in a settings file of a hidden name.
+                Assert.Contains("#115590", ProductTests.Error(main.Close));
             }
         }
 

@@ -126,6 +126,10 @@ namespace GeXr2Z0bxgMPGfac8RC
             {
                 保存布局(this.会员管理页.SaveSettingsToXml);
             }
+            if (this.商品销售页 != null)
+            {
+                保存布局(this.商品销售页.SaveSaleToXml);
+            }
         }
 
         static void 保存布局(Action 保存)
