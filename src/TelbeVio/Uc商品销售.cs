@@ -102,7 +102,7 @@ namespace TelbeVio
             barcodeTextBox.Bounds = new Rectangle(8, 6, 260, 30);
             barcodeTextBox.TabIndex = 0;
             AddKeyPress(barcodeTextBox, new KeyPressEventHandler(HandleKeyPress));
-            Tool(editToolButton, "F6", new EventHandler(OnEditClick));
+            Tool(editToolButton, "添加 F6", new EventHandler(OnEditClick));
             Tool(discountButton, "修改 F7", new EventHandler(OnDiscountClick));
             Tool(deleteItemButton, "删除 Del", new EventHandler(OnDeleteClick));
             Tool(addToolButton, "挂单 F8", new EventHandler(HandleSaveClick));
