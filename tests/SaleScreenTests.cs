@@ -153,6 +153,34 @@ namespace Tests
             }
         }
 
+        /// <summary>Types the text into the line's cell of that column, as in the grid's own editor.</summary>
+        static object Typed(DataGridViewRow row, int column, string text)
+        {
+            DataGridView grid = row.DataGridView;
+            grid.CurrentCell = row.Cells[column];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
+            return row.Cells[column].Value;
+        }
+
+        [Fact]
+        public void AQuantityDiscountOrPriceTypedInALineIsANumberHeldWithinItsBounds()
+        {
+            Uc商品销售 page;
+            using (MainForm main = Shown(out page))
+            {
+                DataGridViewRow row = Line(page, "6901", 5f, 1f, 2);
+                Assert.Equal(2, Typed(row, 4, "abc"));
+                Assert.Equal(1m, Typed(row, 7, "5"));
+                Assert.Equal(0.33m, Typed(row, 7, "0.333"));
+                Assert.Equal(new object[] { 1.65f, 3.3f }, new[] { 8, 9 }.Select(c => row.Cells[c].Value));
+                Assert.Equal(0m, Typed(row, 8, "-3"));
+                Assert.Equal(0f, row.Cells[9].Value);
+                Assert.Equal(100000m, Typed(row, 4, "250000"));
+            }
+        }
+
         [Fact]
         public void ALineIsEditedInTheLineEditorAndWrittenBackRemovedOrAllCleared()
         {

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace ComponentFactory.Krypton.Toolkit
@@ -78,10 +79,27 @@ namespace ComponentFactory.Krypton.Toolkit
 
     public class KryptonDataGridViewNumericUpDownColumn : DataGridViewTextBoxColumn
     {
+        public KryptonDataGridViewNumericUpDownColumn() { CellTemplate = new KryptonDataGridViewNumericUpDownCell(); }
         public int DecimalPlaces { get; set; }
         public decimal Increment { get; set; } = 1m;
         public decimal Maximum { get; set; } = 100m;
         public decimal Minimum { get; set; }
+    }
+
+    // A cell takes only a number, held within its column's Minimum..Maximum and rounded to its DecimalPlaces; other
+    // text leaves the value as it was.
+    public class KryptonDataGridViewNumericUpDownCell : DataGridViewTextBoxCell
+    {
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            KryptonDataGridViewNumericUpDownColumn column = (KryptonDataGridViewNumericUpDownColumn)OwningColumn;
+            decimal number;
+            if (!decimal.TryParse(Convert.ToString(formattedValue), NumberStyles.Number, cellStyle.FormatProvider, out number))
+            {
+                return Value;
+            }
+            return Math.Round(Math.Min(Math.Max(number, column.Minimum), column.Maximum), column.DecimalPlaces);
+        }
     }
 
     public class DataGridViewStyles
