@@ -49,6 +49,26 @@ namespace Tests
             }
         }
 
+        /// <summary>The values that the bound grid's first row shows in those columns.</summary>
+        internal static object[] Shown(Control page, string grid, params string[] columns)
+        {
+            DataGridView shown = Ui.Field<DataGridView>(page, grid);
+            return columns.Select(column => shown.Rows[0].Cells[Ui.Field<DataGridViewColumn>(page, column).Index].Value).ToArray();
+        }
+
+        [Fact]
+        public void TheBoundTotalsAndSalesShowTheirRecordsValues()
+        {
+            using (Form host = new Form())
+            {
+                Uc销售统计 page = Page(host);
+                Ui.Field<BindingSource>(page, "reportBindingSource").DataSource = new List<ItemSummary> { new ItemSummary { 类型名 = "饮料", 数量 = 3, 金额合计 = 9f } };
+                Assert.Equal(new object[] { 3 }, Shown(page, "reportGrid", "nameColumn"));
+                Ui.Field<BindingSource>(page, "recordsBindingSource").DataSource = new List<Sales.Models.SalesRecord> { new Sales.Models.SalesRecord { 名称 = "可乐", 单号 = "S001", 规格型号 = "瓶" } };
+                Assert.Equal(new object[] { "可乐", "S001", "瓶" }, Shown(page, "detailGrid", "idColumn", "categoryColumn", "amountColumn2"));
+            }
+        }
+
         [Fact]
         public void EachRadioGroupsTheTotalsByItsColumn()
         {

@@ -453,7 +453,7 @@ namespace TelbeVio
             // 
             // nameColumn
             // 
-            this.nameColumn.DataPropertyName = "销售数量";
+            this.nameColumn.DataPropertyName = "数量";
             this.nameColumn.HeaderText = "销售数量";
             this.nameColumn.Name = "nameColumn";
             this.nameColumn.ReadOnly = true;
@@ -601,7 +601,7 @@ namespace TelbeVio
             // 
             // idColumn
             // 
-            this.idColumn.DataPropertyName = "商品名";
+            this.idColumn.DataPropertyName = "名称";
             this.idColumn.HeaderText = "商品";
             this.idColumn.Name = "idColumn";
             this.idColumn.ReadOnly = true;
@@ -617,7 +617,7 @@ namespace TelbeVio
             // 
             // categoryColumn
             // 
-            this.categoryColumn.DataPropertyName = "订单号";
+            this.categoryColumn.DataPropertyName = "单号";
             dataGridViewCellStyle1.Format = Localization.StringTable.P04V6YILE29(19782);
             dataGridViewCellStyle1.NullValue = null;
             this.categoryColumn.DefaultCellStyle = dataGridViewCellStyle1;
@@ -637,7 +637,7 @@ namespace TelbeVio
             // 
             // amountColumn2
             // 
-            this.amountColumn2.DataPropertyName = "规格";
+            this.amountColumn2.DataPropertyName = "规格型号";
             dataGridViewCellStyle3.Format = Localization.StringTable.P04V6YILE29(19858);
             dataGridViewCellStyle3.NullValue = null;
             this.amountColumn2.DefaultCellStyle = dataGridViewCellStyle3;

@@ -521,7 +521,7 @@ namespace TelbeVio
             // 
             // column11
             // 
-            this.column11.DataPropertyName = "wlmc";
+            this.column11.DataPropertyName = "名称";
             this.column11.FillWeight = 110F;
             this.column11.HeaderText = "物料名称";
             this.column11.Name = "column11";
@@ -544,7 +544,7 @@ namespace TelbeVio
             // 
             // column12
             // 
-            this.column12.DataPropertyName = "txsl";
+            this.column12.DataPropertyName = "数量";
             this.column12.FillWeight = 65F;
             this.column12.HeaderText = "数量";
             this.column12.Name = "column12";
@@ -563,7 +563,7 @@ namespace TelbeVio
             // 
             // column17
             // 
-            this.column17.DataPropertyName = "txje";
+            this.column17.DataPropertyName = "金额";
             this.column17.FillWeight = 65F;
             this.column17.HeaderText = "金额";
             this.column17.Name = "column17";
@@ -571,7 +571,7 @@ namespace TelbeVio
             // 
             // column13
             // 
-            this.column13.DataPropertyName = "wldm";
+            this.column13.DataPropertyName = "商品编码";
             dataGridViewCellStyle3.Format = "";
             dataGridViewCellStyle3.NullValue = null;
             this.column13.DefaultCellStyle = dataGridViewCellStyle3;
@@ -663,7 +663,7 @@ namespace TelbeVio
             // 
             // column24
             // 
-            this.column24.DataPropertyName = "wldm";
+            this.column24.DataPropertyName = "商品编码";
             this.column24.FillWeight = 85F;
             this.column24.HeaderText = "物料代码";
             this.column24.Name = "column24";
@@ -680,7 +680,7 @@ namespace TelbeVio
             // 
             // column19
             // 
-            this.column19.DataPropertyName = "bh";
+            this.column19.DataPropertyName = "单号";
             this.column19.HeaderText = "单据号";
             this.column19.Name = "column19";
             this.column19.ReadOnly = true;
@@ -718,7 +718,7 @@ namespace TelbeVio
             // 
             // column29
             // 
-            this.column29.DataPropertyName = "rq";
+            this.column29.DataPropertyName = "日期";
             dataGridViewCellStyle6.Format = "";
             dataGridViewCellStyle6.NullValue = null;
             this.column29.DefaultCellStyle = dataGridViewCellStyle6;
@@ -730,7 +730,7 @@ namespace TelbeVio
             // 
             // column25
             // 
-            this.column25.DataPropertyName = "txsl";
+            this.column25.DataPropertyName = "数量";
             dataGridViewCellStyle7.Format = "";
             dataGridViewCellStyle7.NullValue = null;
             this.column25.DefaultCellStyle = dataGridViewCellStyle7;
@@ -742,7 +742,7 @@ namespace TelbeVio
             // 
             // column26
             // 
-            this.column26.DataPropertyName = "bz";
+            this.column26.DataPropertyName = "备注";
             this.column26.FillWeight = 70F;
             this.column26.HeaderText = "备注";
             this.column26.Name = "column26";
