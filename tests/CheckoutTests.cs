@@ -86,6 +86,36 @@ namespace Tests
             }
         }
 
+        static bool Completes(ref bool __result) { __result = true; return false; }
+
+        [Fact]
+        public void ASavedSaleRunsItsCallbacksAndItsChangeShowsOnTheSaleScreen()
+        {
+            using (Uc商品销售 screen = new Uc商品销售())
+            using (Frm销售结账 form = Shown())
+            {
+                form.PaymentCompleted += (Frm销售结账.ChangeHandler)Delegate.CreateDelegate(typeof(Frm销售结账.ChangeHandler), screen, "OnChangeGiven");
+                Box<SkMoneyTextBox>(form, "receivableBox").Text = "37";
+                Box<SkMoneyTextBox>(form, "paidBox").Text = "50";
+                // The change as its hidden format would give it.
+                Box<SkMoneyTextBox>(form, "changeBox").Text = "13";
+                Harmony patches = new Harmony("Tests.CheckoutTests");
+                patches.Patch(AccessTools.Method(typeof(Data.MemberRepository), "GetMemberByCardNo"), new HarmonyMethod(typeof(CheckoutTests), nameof(NoMember)));
+                patches.Patch(AccessTools.Method(typeof(Importing.StoreTransactions), "CompleteSale"), new HarmonyMethod(typeof(CheckoutTests), nameof(Completes)));
+                try
+                {
+                    // After the callbacks the window reads its farewell setting under a hidden XPath.
+                    Assert.Contains("XPath.XPathParser", ProductTests.Error(Box<KryptonButton>(form, "confirmButton").PerformClick));
+                }
+                finally
+                {
+                    patches.UnpatchAll("Tests.CheckoutTests");
+                }
+                Assert.Equal(new[] { 1, 1, 1, 1 }, new[] { loaded, resets, prints, finishes });
+                Assert.Equal("13.00", Ui.Field<KryptonLabel>(screen, "statusLabel").Text);
+            }
+        }
+
         /// <summary>What BuildPaymentInfo gives: method, cash, card.</summary>
         static object[] Payment(Frm销售结账 form)
         {

@@ -79,6 +79,24 @@ namespace Tests
             return page;
         }
 
+        /// <summary>The product page that the main window made from its item (its categories' load stops at the database),
+        /// with a category selected.</summary>
+        internal static CategoryTreeControl ProductPage(MainForm main)
+        {
+            StopsAtTheDatabase(Error(() => Ui.Click(Item(main, "商品管理", "商品管理"))), "CategoryCatalog.GetAll");
+            Ui.Call(main.商品管理页, "BuildCategoryTree", Categories, 0, null);
+            TreeView tree = Ui.Field<TreeView>(main.商品管理页, "treeView");
+            StopsAtTheDatabase(Error(() => tree.SelectedNode = tree.Nodes[0]), "GetProductsByPrefix");
+            return main.商品管理页;
+        }
+
+        /// <summary>The error shows that the product page reloaded its selected category's products, stopping at the database.</summary>
+        internal static void Reloads(string error)
+        {
+            StopsAtTheDatabase(error, "RefreshAfterDelete");
+            Assert.Contains("GetProductsByPrefix", error);
+        }
+
         internal static IEnumerable<Control> All(Control control)
         {
             return control.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(All(child)));

@@ -172,6 +172,17 @@ namespace Tests
         }
 
         [Fact]
+        public void ASavedReceiptsNoticeReloadsTheMainWindowsProductPageInItsCategory()
+        {
+            using (MainForm main = ProductTests.ShownMain(new CheckoutRecord { 商品管理 = true, 商品进货 = true }))
+            {
+                ProductTests.ProductPage(main);
+                ProductTests.StopsAtTheDatabase(ProductTests.Error(() => Ui.Click(ProductTests.Item(main, "商品进货", "商品进货"))), "BuildBackupName");
+                ProductTests.Reloads(ProductTests.Error(() => Ui.Field<ProductEditor.ProductAction>(main.商品进货页, "listField")()));
+            }
+        }
+
+        [Fact]
         public void ASaveNeedsLinesAStaffMemberAndConfirmation()
         {
             using (MainForm main = Main())

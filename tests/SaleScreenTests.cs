@@ -307,6 +307,22 @@ namespace Tests
         }
 
         [Fact]
+        public void ASavedSaleReloadsTheMainWindowsProductPageAndMemberPanel()
+        {
+            Uc商品销售 page;
+            using (MainForm main = Shown(out page))
+            {
+                main.用户.商品管理 = main.用户.会员管理 = true;
+                ProductTests.ProductPage(main);
+                ProductTests.StopsAtTheDatabase(ProductTests.Error(() => Ui.Click(ProductTests.Item(main, "会员管理", "会员管理"))), "GetAllMembers");
+
+                // What the checkout calls once the sale is saved: the stock changed, then the member's points and spending.
+                ProductTests.Reloads(ProductTests.Error(() => Ui.Call(page, "OnSaleSaved")));
+                ProductTests.StopsAtTheDatabase(ProductTests.Error(() => Ui.Call(page, "OnSaleFinished")), "RefreshBindings");
+            }
+        }
+
+        [Fact]
         public void ALinesDiscountIsNoneForAGiftElseTheProductsOwn()
         {
             Uc商品销售 page;

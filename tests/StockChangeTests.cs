@@ -146,6 +146,26 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void ABookedChangeReloadsTheMainWindowsProductPageInItsCategory()
+        {
+            using (MainForm main = ProductTests.ShownMain(new CheckoutRecord { 商品管理 = true, 库存变动 = true }))
+            {
+                ProductTests.ProductPage(main);
+                Exception booked = null;
+                Answered(() => booked = Record.Exception(() => Ui.Answering(() => Ui.Click(ProductTests.Item(main, "商品进货", "库存变动")), delegate (Form form)
+                {
+                    if (form is Frm添加变动 change)
+                    {
+                        Ui.Field<KryptonTextBox>(change, "codeTextBox").Text = "P7";
+                        Ui.Field<KryptonButton>(change, "continueButton").PerformClick();
+                    }
+                    form.Close();
+                })), true);
+                ProductTests.Reloads(booked.Message + booked.StackTrace);
+            }
+        }
+
         static void BookAChange(Frm添加变动 change)
         {
             ComboBox reasons = Ui.Field<KryptonComboBox>(change, "schemeComboBox"), staff = Ui.Field<KryptonComboBox>(change, "reasonComboBox");

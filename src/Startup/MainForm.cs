@@ -250,6 +250,8 @@ namespace GeXr2Z0bxgMPGfac8RC
             {
                 this.商品销售页 = new Uc商品销售();
                 this.商品销售页.ProductSelected += () => this.用户;
+                this.商品销售页.SaleChanged += this.商品已变动;
+                this.商品销售页.TotalChanged += this.会员已变动;
             }
             this.显示页面(this.商品销售页);
         }
@@ -300,9 +302,22 @@ namespace GeXr2Z0bxgMPGfac8RC
             this.显示页面(this.会员管理页);
         }
 
-        /// <summary>The product page changed products; the pages that list products reload from here as they join the window.</summary>
+        /// <summary>Products or their stock changed (the product page, a saved receipt, a stock change, a sale): the product page, once made, reloads keeping its category.</summary>
         internal void 商品已变动()
         {
+            if (this.商品管理页 != null)
+            {
+                this.商品管理页.RefreshAfterDelete();
+            }
+        }
+
+        /// <summary>A sale changed its member's points and spending: the member panel, once made, reloads.</summary>
+        internal void 会员已变动()
+        {
+            if (this.会员管理页 != null)
+            {
+                this.会员管理页.RefreshBindings();
+            }
         }
 
         /// <summary>Shows a page in the content area, made once and kept there.</summary>

@@ -73,7 +73,7 @@ namespace TelbeVio
                 销售.会员积分 = 会员.积分;
                 销售.本次积分 = 积分;
             }
-            // The reset, print and finish callbacks run only when the sale is saved. The farewell
+            // The reset, print, finish and change callbacks run only when the sale is saved. The farewell
             // check and Close below run even when saving fails.
             if (checkoutService.CompleteSale(销售, 商品, 会员, 变量_现金额)) {
                 resetCallback();
@@ -82,6 +82,9 @@ namespace TelbeVio
                 }
                 printCallback();
                 finishCallback();
+                if (paymentCompletedHandler != null) {
+                    InvokeChangeHandler(paymentCompletedHandler, 销售.找零);
+                }
             }
             // If the config node is missing, SelectSingleNode returns null and reading InnerText
             // throws, so the form does not close.

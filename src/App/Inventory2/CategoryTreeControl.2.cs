@@ -172,7 +172,7 @@ namespace App.Inventory2
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void RefreshAfterDelete()
+		internal void RefreshAfterDelete()
 		{
 			if (GetSelectedNode(this.treeView) == null)
 			{
