@@ -192,10 +192,20 @@ namespace App.GridView
         // Birthdays are matched by substring on the stored text, so the key built above must
         // follow the same month and day format as the saved values; members with no birthday are
         // skipped.
-        if (member.生日 != null && member.生日.Contains(birthdayKey))
+        if (member.生日 != null && MatchesBirthdayKey(member.生日, birthdayKey))
           birthdayMembers.Add(member);
       }
       ((BindingSource) memberBindingSource).DataSource = new BindingCollection<MemberRecord>((IList<MemberRecord>) birthdayMembers);
+    }
+
+    private static bool MatchesBirthdayKey(string birthday, string key)
+    {
+      for (int index = birthday.IndexOf(key, StringComparison.Ordinal); index >= 0; index = birthday.IndexOf(key, index + 1, StringComparison.Ordinal))
+      {
+        if (index == 0 || !char.IsDigit(birthday[index - 1]))
+          return true;
+      }
+      return false;
     }
   }
 }
