@@ -175,9 +175,10 @@ namespace Tests
                 CategoryTreeControl page = Page(host);
                 TreeView tree = Ui.Field<TreeView>(page, "treeView");
 
-                // Nothing selected: adding and deleting are refused.
+                // Nothing selected: adding and deleting are refused, and renaming opens no edit.
                 Assert.Contains("#25488", Shown(() => Ui.Call(page, "BuildTreeNodes")).Single());
                 Assert.Contains("#25610", Shown(() => Ui.Call(page, "ConfirmNodeRename")).Single());
+                Assert.Null(Record.Exception(() => tree.ContextMenuStrip.Items[1].PerformClick()));
 
                 try { tree.SelectedNode = tree.Nodes[1]; } catch (ArgumentException) { }
                 StopsAtTheDatabase(Error(() => Ui.Call(page, "BuildTreeNodes")), "CategoryCatalog.GetMaxValue");

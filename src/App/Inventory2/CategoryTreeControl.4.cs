@@ -189,7 +189,8 @@ namespace App.Inventory2
 
         private void OnRemoveNodeClick(object sender, EventArgs e)
         {
-            ((TreeView)treeView).SelectedNode.BeginEdit();
+            if (((TreeView)treeView).SelectedNode != null)
+                ((TreeView)treeView).SelectedNode.BeginEdit();
         }
 
         private void OnCloseClick(object sender, EventArgs e)
