@@ -107,6 +107,7 @@ namespace App.Records
 			}
 			SetDialogTitle(filePath, StringTable.GetString(109530));
 			SetDialogFilter(filePath, StringTable.GetString(109560));
+			((FileDialog)filePath).FileName = "";
 			ShowFileDialog(filePath);
 			// An empty file name means the dialog gave no path, so nothing is written.
 			if (!IsDifferentText(GetFileName(filePath), ""))
