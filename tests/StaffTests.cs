@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SqlServerCe;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -144,6 +146,81 @@ namespace Tests
                 // Adding needs both the code and the name.
                 Assert.Contains("#17804", ProductTests.Shown(() => ProductTests.Tool(tools, "添加").PerformClick()).Single());
             });
+        }
+
+        static string DatabaseFile;
+
+        // Runs (by Lib.Harmony) instead of the manager's connection string, a hidden text: the repositories open the test's database.
+        static bool TestDatabase(ref string __result)
+        {
+            __result = "Data Source=" + DatabaseFile;
+            return false;
+        }
+
+        /// <summary>Runs the action with the repositories on a new database made by the statements; the columns that the query then reads, one line a row.</summary>
+        internal static List<string> InDatabase(string[] statements, Action action, string query, params string[] columns)
+        {
+            DatabaseFile = Path.GetTempFileName();
+            Harmony patches = new Harmony("Tests.StaffTests.Database");
+            patches.Patch(AccessTools.Method(typeof(Data.Connections.SqlCeDatabaseManager), "GetConnectionString"), new HarmonyMethod(typeof(StaffTests), nameof(TestDatabase)));
+            try
+            {
+                using (SqlCeConnection connection = new SqlCeConnection("Data Source=" + DatabaseFile))
+                {
+                    connection.Open();
+                    foreach (string statement in statements)
+                    {
+                        using (SqlCeCommand command = connection.CreateCommand())
+                        {
+                            command.CommandText = statement;
+                            command.ExecuteNonQuery();
+                        }
+                    }
+                }
+                action();
+                List<string> rows = new List<string>();
+                using (SqlCeConnection connection = new SqlCeConnection("Data Source=" + DatabaseFile))
+                {
+                    connection.Open();
+                    using (SqlCeCommand command = connection.CreateCommand())
+                    {
+                        command.CommandText = query;
+                        using (var reader = command.ExecuteReader())
+                        {
+                            while (reader.Read()) rows.Add(string.Join(" ", columns.Select(column => reader[column])));
+                        }
+                    }
+                }
+                return rows;
+            }
+            finally
+            {
+                patches.UnpatchAll("Tests.StaffTests.Database");
+                File.Delete(DatabaseFile);
+            }
+        }
+
+        [Fact]
+        public void AStaffEditThatKeepsTheCodeIsSavedAndOneThatTakesAnothersCodeIsRefused()
+        {
+            List<string> rows = InDatabase(new[]
+            {
+                "CREATE TABLE [供应商管理] ([ID] INTEGER PRIMARY KEY, [编号], [姓名], [电话], [地址], [职务], [备注])",
+                "INSERT INTO [供应商管理] VALUES (3, 'E3', '张三', '', '', '', ''), (4, 'E4', '李四', '', '', '', '')"
+            }, () => Opened(delegate (Frm员工及供应商 form, string load)
+            {
+                TabPage tools = Ui.Field<TabPage>(form, "supplierTab");
+                DataGridView grid = Ui.Field<DataGridView>(form, "listGrid");
+                for (int i = 0; i < 7; i++) grid.Columns[i].Name = "#" + (17720 + 12 * i);
+                grid.Rows[0].Selected = true;
+                Ui.Field<Control>(form, "nameTextBox").Text = "E3";
+                Ui.Field<Control>(form, "accountTextBox").Text = "王五";
+                ProductTests.Tool(tools, "修改").PerformClick();
+                grid.Rows[0].Selected = true;
+                Ui.Field<Control>(form, "nameTextBox").Text = "E4";
+                Assert.Contains("#17972", ProductTests.Shown(() => ProductTests.Tool(tools, "修改").PerformClick()).Single());
+            }), "SELECT * FROM [供应商管理] ORDER BY [ID]", "ID", "编号", "姓名");
+            Assert.Equal(new[] { "3 E3 王五", "4 E4 李四" }, rows);
         }
 
         /// <summary>A batch entry window, shown (its levels stop at the database), holding the levels and the rows.</summary>

@@ -53,16 +53,16 @@ namespace ContactDataAccess
         {
             string query;
             List<SqlCeParameter> parameters = new List<SqlCeParameter>();
-            query = @"SELECT * FROM [供应商管理] WHERE [ID]=@ID";
+            query = @"SELECT * FROM [供应商管理] WHERE [编号]=@编号";
             // Values are passed as parameters rather than concatenated into the SQL text, so
             // quotes in the input are not parsed as SQL.
-            parameters.Add(new SqlCeParameter("@ID", number));
+            parameters.Add(new SqlCeParameter("@编号", number));
             SqlCeConnection connection = new SqlCeConnection(((Data.Connections.SqlCeDatabaseManager)connectionManager).GetConnectionString());
             try
             {
                 SqlCeDataReader reader = Data.Access.SqlCeCommandHelper.ExecuteReaderOnConnection(query, parameters, connection);
                 Contacts.ContactRecord result = null;
-                // At most one row is read. If several rows share the ID, the first one the reader
+                // At most one row is read. If several rows share the number, the first one the reader
                 // returns wins. If no row matches, the method returns null rather than throwing,
                 // so callers must check the result.
                 if (reader.Read())
@@ -133,7 +133,7 @@ namespace ContactDataAccess
             List<SqlCeParameter> parameters = new List<SqlCeParameter>();
             parameters.Add(new SqlCeParameter("@ID", id));
             parameters.Add(new SqlCeParameter("@UserName", number));
-            query = @"UPDATE [供应商管理] SET [UserName]=@UserName WHERE [ID]=@ID";
+            query = @"SELECT * FROM [供应商管理] WHERE [ID]<>@ID AND [编号]=@UserName";
             SqlCeConnection connection = new SqlCeConnection(((Data.Connections.SqlCeDatabaseManager)connectionManager).GetConnectionString());
             try
             {
