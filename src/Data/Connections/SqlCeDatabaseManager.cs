@@ -243,8 +243,12 @@ namespace Data.Connections
                 reader = command.ExecuteReader();
                 while (reader.Read())
                 {
-                    command.CommandText = string.Format(StringTable.GetString(154744), reader[StringTable.GetString(154812)]);
-                    command.ExecuteNonQuery();
+                    using (SqlCeCommand itemCommand = connection.CreateCommand())
+                    {
+                        itemCommand.Transaction = transaction;
+                        itemCommand.CommandText = string.Format(StringTable.GetString(154744), reader[StringTable.GetString(154812)]);
+                        itemCommand.ExecuteNonQuery();
+                    }
                 }
                 reader.Close();
 
@@ -256,6 +260,10 @@ namespace Data.Connections
             catch
             {
                 transaction.Rollback();
+            }
+            finally
+            {
+                connection.Dispose();
             }
         }
         /// <summary>
@@ -281,8 +289,12 @@ namespace Data.Connections
                 reader = command.ExecuteReader();
                 while (reader.Read())
                 {
-                    command.CommandText = string.Format(StringTable.GetString(154958), reader[StringTable.GetString(155026)]);
-                    command.ExecuteNonQuery();
+                    using (SqlCeCommand itemCommand = connection.CreateCommand())
+                    {
+                        itemCommand.Transaction = transaction;
+                        itemCommand.CommandText = string.Format(StringTable.GetString(154958), reader[StringTable.GetString(155026)]);
+                        itemCommand.ExecuteNonQuery();
+                    }
                 }
                 reader.Close();
 
@@ -294,6 +306,10 @@ namespace Data.Connections
             catch
             {
                 transaction.Rollback();
+            }
+            finally
+            {
+                connection.Dispose();
             }
         }
         #endregion
