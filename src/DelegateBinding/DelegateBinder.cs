@@ -27,7 +27,7 @@ namespace DelegateBinding
           // 0x0A with the same row; for example, field 0x04000003 resolves member 0x0A000003.
           // Fields and members must line up row by row, and each field's delegate type must match
           // the member's signature, or CreateDelegate throws.
-          Delegate value = (Delegate)CreateDelegate(type, ResolveMethod2(ManagedModule, GetMetadataToken(fieldInfo) + 100663296));
+          Delegate value = (Delegate)CreateDelegate(fieldInfo.FieldType, ResolveMethod2(ManagedModule, GetMetadataToken(fieldInfo) + 100663296));
           // A null target means every field is written as static; an instance field here would
           // fail.
           SetFieldValue(fieldInfo, null, value);
