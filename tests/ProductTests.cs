@@ -369,6 +369,40 @@ namespace Tests
         }
 
         [Fact]
+        public void DeletingTheSelectedBrandsRemovesTheirRows()
+        {
+            using (MainForm main = ShownMain())
+            {
+                string reload = null;
+                List<string> rows = StaffTests.InDatabase(new[]
+                {
+                    "CREATE TABLE [店铺] ([ID] INTEGER PRIMARY KEY, [名称])",
+                    "INSERT INTO [店铺] VALUES (1, '甲'), (2, '乙')"
+                }, () => Ui.Answering(() => Ui.Click(Item(main, "商品属性")), delegate (Form form)
+                    {
+                        // The window's lists load by hidden queries.
+                        if (!(form is Frm商品属性))
+                        {
+                            form.Close();
+                            return;
+                        }
+                        DataGridView grid = Ui.Field<DataGridView>(form, "valueGrid");
+                        // The cells are read under names of their own; named and bound so, the grid lists brand 乙.
+                        grid.Columns[0].Name = "XlhMc";
+                        grid.Columns[0].DataPropertyName = "名称";
+                        grid.Columns[1].Name = "XlhBmDm";
+                        grid.Columns[1].DataPropertyName = "ID";
+                        Ui.Field<BindingSource>(form, "valueBindingSource").DataSource = new List<Inventory.Item> { new Inventory.Item { ID = 2, 名称 = "乙" } };
+                        grid.Rows[0].Selected = true;
+                        Ui.Answering(() => reload = Error(() => Tool(form, "#123194").PerformClick()), confirm => confirm.AcceptButton.PerformClick());
+                        form.Close();
+                    }), "SELECT * FROM [店铺]", "ID", "名称");
+                Assert.Equal(new[] { "1 甲" }, rows);
+                Assert.Contains("#148576", reload);
+            }
+        }
+
+        [Fact]
         public void ThePickerHandsTheChosenProductsToItsOpenerLeavingOutThoseItHolds()
         {
             Product[] products = { new Product { 编码 = "A" }, new Product { 编码 = "B" }, new Product { 编码 = "C" } };

@@ -46,7 +46,7 @@ namespace Inventory.Data
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal Inventory.Item GetById(string 名称)
         {
-            string 语句 = "SELECT * FROM `店铺` WHERE `名称` = @名称";
+            string 语句 = "SELECT * FROM [店铺] WHERE [名称] = @名称";
             using (SqlCeConnection connection = new SqlCeConnection((string)((SqlCeDatabaseManager)_连接字符串).GetConnectionString()))
             {
                 List<SqlCeParameter> parameters = new List<SqlCeParameter> { new SqlCeParameter("@名称", 名称) };
@@ -74,13 +74,12 @@ namespace Inventory.Data
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void Insert(Inventory.Item 实)
         {
-            // The existence check and the insert run as one statement. A name that already exists
+            // The existence check runs before the insert. A name that already exists
             // adds no row and raises no error.
-            string 语句 = "IF NOT EXISTS ( SELECT * FROM `店铺` WHERE `名称` = @名称 )" +
-                  "BEGIN " +
-                     "INSERT INTO `店铺` ( `名称` ) " +
-                     "VALUES (@名称) " +
-                  "END ";
+            if (GetById(实.名称) != null)
+                return;
+            string 语句 = "INSERT INTO [店铺] ( [名称] ) " +
+                     "VALUES (@名称) ";
             List<SqlCeParameter> 参数 = new List<SqlCeParameter>();
             参数.Add(new SqlCeParameter("@名称", 实.名称));
             using (SqlCeConnection connection = new SqlCeConnection((string)((SqlCeDatabaseManager)_连接字符串).GetConnectionString()))
@@ -92,11 +91,10 @@ namespace Inventory.Data
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal void Delete(Inventory.Item 实)
         {
-            // Sets the name of the row whose ID matches. An ID with no row changes nothing.
-            string 语句 = "UPDATE `店铺` SET `名称` = @名称 " +
-                        "WHERE `ID` = @ID";
+            // Removes the row whose ID matches. An ID with no row changes nothing.
+            string 语句 = "DELETE FROM [店铺] " +
+                        "WHERE [ID] = @ID";
             List<SqlCeParameter> 参数 = new List<SqlCeParameter>();
-            参数.Add(new SqlCeParameter("@名称", 实.名称));
             参数.Add(new SqlCeParameter("@ID", 实.ID));
             using (SqlCeConnection connection = new SqlCeConnection((string)((SqlCeDatabaseManager)_连接字符串).GetConnectionString()))
             {
