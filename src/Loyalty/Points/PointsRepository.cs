@@ -64,11 +64,11 @@ namespace Loyalty.Points
                                                                DateTime start,
                                                                DateTime end)
         {
-            // One term fills both card and name patterns, but they are ANDed, so a row matches
-            // only if both its card number and its name contain the term; an empty term matches
+            // One term fills both card and name patterns, and they are ORed, so a row matches
+            // if either its card number or its name contains the term; an empty term matches
             // every row in the date range.
             string php = "select * from tb_积分变动 " +
-                            "WHERE [卡号] LIKE @卡号 AND [姓名] LIKE @姓名 AND @START <= [日期] AND [日期] <= @END";
+                            "WHERE ([卡号] LIKE @卡号 OR [姓名] LIKE @姓名) AND @START <= [日期] AND [日期] <= @END";
 			List<SqlCeParameter> parameters = new List<SqlCeParameter>()
 			{
 				new SqlCeParameter("@卡号",string.Format("%{0}%", DM_或_XM)),
