@@ -20,10 +20,10 @@ namespace Sales.Reports
             // The date range is half-open: 开始 is included and 结束 is not. A day runs from midnight
             // to the next midnight, so records at the end instant are never counted twice across
             // adjacent ranges. Sums are rounded to two places in SQL, per salesperson.
-            string 语句 = "SELECT `营业员`, ROUND( SUM( `收入` ), 2 ) AS `业绩` FROM `流水` " +
-                            "WHERE `日期` >= @开始 " +
-                            "AND `日期` < @结束 " +
-                            "GROUP BY `营业员`";
+            string 语句 = "SELECT [营业员], ROUND( SUM( [收入] ), 2 ) AS [业绩] FROM [流水] " +
+                            "WHERE [日期] >= @开始 " +
+                            "AND [日期] < @结束 " +
+                            "GROUP BY [营业员]";
             List<SqlCeParameter> 参数 = new List<SqlCeParameter>();
             参数.Add(new SqlCeParameter("@开始", 开始));
             参数.Add(new SqlCeParameter("@结束", 结束));
@@ -50,10 +50,10 @@ namespace Sales.Reports
         {
             // Uses the same half-open range as GetPerformance, so the entries listed here add up
             // to that salesperson's total.
-            string 语句 = "SELECT * FROM `流水` " +
-                            "WHERE `日期` >= @开始 " +
-                            "AND `日期` < @结束 " +
-                            "AND `营业员` = @员工";
+            string 语句 = "SELECT * FROM [流水] " +
+                            "WHERE [日期] >= @开始 " +
+                            "AND [日期] < @结束 " +
+                            "AND [营业员] = @员工";
             List<SqlCeParameter> 参数 = new List<SqlCeParameter>();
             参数.Add(new SqlCeParameter("@开始", 开始));
             参数.Add(new SqlCeParameter("@结束", 结束));
