@@ -576,8 +576,8 @@ namespace TelbeVio
 
             // Cells are looked up by column Name; a name that no column in recordGrid carries
             // throws ArgumentException, and an empty cell value throws on ToString.
-            recordCodeTextBox.Text = recordGrid.SelectedRows[0].Cells["XlhBm"].Value.ToString();
-            recordNameTextBox.Text = recordGrid.SelectedRows[0].Cells["XlhMc"].Value.ToString();
+            recordCodeTextBox.Text = recordGrid.SelectedRows[0].Cells["XlhZdBm"].Value.ToString();
+            recordNameTextBox.Text = recordGrid.SelectedRows[0].Cells["XlhZdMc"].Value.ToString();
 
         }
 
