@@ -717,8 +717,8 @@ namespace TelbeVio
       if (this.GetCurrentProduct() == null)
       {
         List<Product> productList = new List<Product>();
-        // Duplicate codes are rejected only when adding. The message differs for a Pick requester,
-        // and no product is created.
+        // Duplicate codes are rejected. The message differs for a Pick requester, and no product is
+        // created.
         if (this.productRepository.GetProductByCode(this.codeTextBox.Text.Trim()) != null)
         {
           if (this.requester.类型 == ItemKind.Pick)
@@ -762,6 +762,15 @@ namespace TelbeVio
         product = this.productRepository.GetProductByCode(this.GetCurrentProduct().编码);
         if (product != null)
         {
+          Product sameCode = this.productRepository.GetProductByCode(this.codeTextBox.Text.Trim());
+          if (sameCode != null && !sameCode.ID.Equals(product.ID))
+          {
+            if (this.requester.类型 == ItemKind.Pick)
+              this.errorProvider.SetError((Control) this.codeTextBox, StringTable.GetString(41608));
+            else
+              this.errorProvider.SetError((Control) this.codeTextBox, StringTable.GetString(41658));
+            return;
+          }
           product.类别 = this.categoryTextBox.Text;
           product.编码 = this.codeTextBox.Text.Trim();
           product.名称 = this.nameTextBox.Text.Trim();
@@ -776,12 +785,21 @@ namespace TelbeVio
             product.颜色 = color.Trim();
           product.进货价 = Convert.ToSingle(this.purchasePriceUpDown.Value);
           product.零售价 = Convert.ToSingle(this.retailPriceUpDown.Value);
-          // Minimum stock falls back to 0 when the box is blank. Any other text goes through
-          // Convert.ToInt32, so non-numeric input throws FormatException.
+          // Minimum stock falls back to 0 when the box is blank. Non-numeric text stops the save
+          // and returns focus to the box.
           product.下限 = 0;
           string minStock = this.minStockComboBox.Text.Trim();
           if (minStock != null && minStock.Trim() != string.Empty)
-            product.下限 = Convert.ToInt32(minStock.Trim());
+          {
+            int minStockValue;
+            if (!int.TryParse(minStock.Trim(), out minStockValue))
+            {
+              this.minStockComboBox.Focus();
+              this.minStockComboBox.SelectAll();
+              return;
+            }
+            product.下限 = minStockValue;
+          }
           this.productRepository.UpdateProduct(product.ID, product);
         }
       }
