@@ -5,6 +5,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using GeXr2Z0bxgMPGfac8RC;
+using HarmonyLib;
 using Localization;
 using Startup;
 using TelbeVio;
@@ -93,6 +94,43 @@ namespace Tests
                 Assert.Equal("#80940", hint);
                 Assert.True(stillOpen);
             }
+        }
+
+        static int Logins;
+
+        // By Lib.Harmony: the login check is counted instead of run, and the user list is not loaded.
+        static bool Counted()
+        {
+            Logins++;
+            return false;
+        }
+
+        static bool Skipped()
+        {
+            return false;
+        }
+
+        [Fact]
+        public void ReturnOnTheFocusedLoginButtonLogsInOnce()
+        {
+            Harmony patches = new Harmony("Tests.StartTests");
+            patches.Patch(AccessTools.Method(typeof(Frm系统登录), "Login"), new HarmonyMethod(typeof(StartTests), nameof(Counted)));
+            patches.Patch(AccessTools.Method(typeof(Frm系统登录), "LoadUsers"), new HarmonyMethod(typeof(StartTests), nameof(Skipped)));
+            Logins = 0;
+            try
+            {
+                using (Frm系统登录 login = new Frm系统登录())
+                {
+                    login.Show();
+                    Button button = Ui.Find<Button>(login, "#80748");
+                    button.Focus();
+                    Application.DoEvents();
+                    Message key = Message.Create(button.Handle, 0x100, (IntPtr)Keys.Return, IntPtr.Zero);
+                    button.PreProcessMessage(ref key);
+                    Assert.Equal(1, Logins);
+                }
+            }
+            finally { patches.UnpatchAll("Tests.StartTests"); }
         }
 
         [Theory]

@@ -202,7 +202,7 @@ namespace TelbeVio
 
         /// <summary>
         /// Escape ends the whole process rather than closing the dialog. Return runs the login
-        /// check, and the key still goes on to the base handler afterwards.
+        /// check, and the key is then treated as handled.
         /// </summary>
         protected override bool ProcessCmdKey(ref Message 消息, Keys 键代码)
         {
@@ -213,6 +213,7 @@ namespace TelbeVio
             else if (键代码 == Keys.Return)
             {
                 Login();
+                return true;
             }
             return base.ProcessCmdKey(ref 消息, 键代码);
         }
