@@ -170,7 +170,7 @@ namespace TelbeVio
             {
                 客户库 = new CustomerRepository();
                 折扣 = (DiscountRecord)FindProduct(客户库, GetControlText(ProductNameLabel));
-                if (折扣 != null)
+                if (折扣 != null && GetCount(GetSelectedRows(salesGrid)) != 0)
                 {
                     SetCellValue(GetCellByName(GetRowCells(GetSelectedRowAt(GetSelectedRows(salesGrid), 0)), StringTable.GetString(116054)), GetEnjoyedDiscount(折扣));
                     SetCellValue(GetCellByName(GetRowCells(GetSelectedRowAt(GetSelectedRows(salesGrid), 0)), StringTable.GetString(116062)), StringTable.GetString(116070));
