@@ -22,6 +22,7 @@ return;
 }
 filePath.Filter = Localization.StringTable.Get(24466);
 filePath.Title = Localization.StringTable.Get(24496);
+filePath.FileName = "";
 filePath.ShowDialog();
 // An empty name means the dialog was cancelled or no file was chosen, so nothing is written.
 if (filePath.FileName == "")
