@@ -898,10 +898,12 @@ namespace TelbeVio
     /// <returns></returns>
     protected override bool ProcessCmdKey(ref Message 消息, Keys 键代码)
     {
-      // Return saves from any focused control. The key is still passed to the base handler
-      // afterwards.
+      // Return saves from any focused control, and the key is then treated as handled.
       if (键代码 == Keys.Return)
+      {
         this.SaveProduct();
+        return true;
+      }
       return base.ProcessCmdKey(ref 消息, 键代码);
     }
 

@@ -160,13 +160,13 @@ namespace TelbeVio
                     break;
                 case Keys.Return:
                     取出挂单();
-                    break;
+                    return true;
                 default:
                     break;
             }
 
-            // The base is still called after each shortcut, so Return, Delete and Escape also keep
-            // their default processing after the custom action runs.
+            // The base is still called after Delete and Escape, so they also keep their default
+            // processing after the custom action runs; Return is handled.
             return base.ProcessCmdKey(ref 消息, 键代码);
         }
         #endregion

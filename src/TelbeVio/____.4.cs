@@ -436,11 +436,12 @@ namespace TelbeVio
         protected override bool ProcessCmdKey(ref Message 参_消息, Keys 参_键代码)
         {
             Keys key = 参_键代码;
-            // Enter submits from whichever control has focus, and Escape closes without
-            // submitting. The base handler still runs for every key.
+            // Enter submits from whichever control has focus and is then handled, and Escape
+            // closes without submitting. The base handler still runs for every other key.
             if (key == Keys.Return)
             {
                 收集数据();
+                return true;
             }
             else if (key == Keys.Escape)
             {

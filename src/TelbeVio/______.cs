@@ -29,7 +29,8 @@ namespace TelbeVio
         }
 
         /// <summary>
-        /// Escape closes and Return starts the save. Both still pass the key to the base handler.
+        /// Escape closes and still passes the key to the base handler. Return starts the save and
+        /// is then handled.
         /// </summary>
         protected override bool ProcessCmdKey(ref Message 消息, Keys 键代码)
         {
@@ -40,6 +41,7 @@ namespace TelbeVio
             else if (键代码 == Keys.Return)
             {
                 Set商品库存下限(); 
+                return true;
             }
             return base.ProcessCmdKey(ref 消息, 键代码);
         }
