@@ -92,7 +92,7 @@ namespace Tests
             using (Form host = new Form())
             {
                 Uc销售统计 page = Page(host);
-                DateTimePicker start = Ui.Field<KryptonDateTimePicker>(page, "endPicker"), end = Ui.Field<KryptonDateTimePicker>(page, "endDatePicker");
+                DateTimePicker start = Ui.Field<KryptonDateTimePicker>(page, "startPicker"), end = Ui.Field<KryptonDateTimePicker>(page, "endDatePicker");
                 SkDateTime 日期 = new SkDateTime();
                 var ranges = new[]
                 {

@@ -58,9 +58,9 @@ namespace TelbeVio
 			}
 			query = new SalesQuery();
 			records = new List<SalesRecord>();
-			// The start of the range is read from endPicker, and its time part is dropped so the
+			// The start of the range is read from startPicker, and its time part is dropped so the
 			// range begins at midnight.
-			DateTime startValue = endPicker.Value;
+			DateTime startValue = startPicker.Value;
 			DateTime startDate = startValue.Date;
 			// The end bound is the last second of the chosen end day: an end date of 5 March gives
 			// 5 March 23:59:59, so records from the whole final day are included.

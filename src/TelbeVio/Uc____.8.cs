@@ -15,13 +15,13 @@ namespace TelbeVio
         //---------------------------方法细节（以下）--------
         private void OnWeekPeriodSelected(Object e,EventArgs o)
         {
-            this.endPicker.Value =this.dateHelper.取本年第一天();
+            this.startPicker.Value =this.dateHelper.取本年第一天();
             this.endDatePicker.Value =this.dateHelper.取本年最后一天();
             LoadSalesReport();
         }
         private void OnMonthPeriodSelected(Object e,EventArgs o)//当月
         {
-            this.endPicker.Value =this.dateHelper.取本月第一天();
+            this.startPicker.Value =this.dateHelper.取本月第一天();
             this.endDatePicker.Value =this.dateHelper.取本月最后一天();
             LoadSalesReport();
         }
@@ -30,7 +30,7 @@ namespace TelbeVio
             // From and to pickers both get the same date, so the shown range is a single day.
             DateTime today =this.dateHelper.取今天();
             this.endDatePicker.Value =today;
-            this.endPicker.Value =today;
+            this.startPicker.Value =today;
             LoadSalesReport();
         }
         private void OnLastMonthPeriodSelected(Object e,EventArgs o)
@@ -38,7 +38,7 @@ namespace TelbeVio
             // Both pickers get the day before yesterday.
             DateTime lastMonth =this.dateHelper.取前天();
             this.endDatePicker.Value =lastMonth;
-            this.endPicker.Value =lastMonth;
+            this.startPicker.Value =lastMonth;
             LoadSalesReport();
         }
         private void OnLastYearPeriodSelected(Object e,EventArgs o)
@@ -46,30 +46,30 @@ namespace TelbeVio
             // Both pickers get yesterday.
             DateTime lastYear =this.dateHelper.取昨天();
             this.endDatePicker.Value =lastYear;
-            this.endPicker.Value =lastYear;
+            this.startPicker.Value =lastYear;
             LoadSalesReport();
         }
         private void OnCustomPeriodSelected(Object e,EventArgs o)
         {
-            this.endPicker.Value =this.dateHelper.取上周第一天();
+            this.startPicker.Value =this.dateHelper.取上周第一天();
             this.endDatePicker.Value =this.dateHelper.取上周最后一天();
             LoadSalesReport();
         }
         private void OnQuarterPeriodSelected(Object e,EventArgs o)
         {
-            this.endPicker.Value =this.dateHelper.取本周第一天();
+            this.startPicker.Value =this.dateHelper.取本周第一天();
             this.endDatePicker.Value =this.dateHelper.取本周最后一天();
             LoadSalesReport();
         }
         private void OnYearPeriodSelected(Object e,EventArgs o)
         {
-            this.endPicker.Value =this.dateHelper.取上月第一天();
+            this.startPicker.Value =this.dateHelper.取上月第一天();
             this.endDatePicker.Value =this.dateHelper.取上月最后一天();
             LoadSalesReport();
         }
         private void OnHelpLinkClicked(Object e,EventArgs o)
         {
-            this.endPicker.Value =this.dateHelper.取本季度第一天();
+            this.startPicker.Value =this.dateHelper.取本季度第一天();
             this.endDatePicker.Value =this.dateHelper.取本季度最后一天();
             LoadSalesReport();
         }
@@ -139,7 +139,7 @@ namespace TelbeVio
         }
         private DateTime[] QueryRange()
         {
-            return new DateTime[] { this.endPicker.Value.Date, this.endDatePicker.Value.Date.AddDays(1d).AddSeconds(-1d) };
+            return new DateTime[] { this.startPicker.Value.Date, this.endDatePicker.Value.Date.AddDays(1d).AddSeconds(-1d) };
         }
         private void ParseSalesXml()
         {

@@ -43,7 +43,7 @@ namespace TelbeVio
             this.titleLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.searchButton = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             this.endDatePicker = new ComponentFactory.Krypton.Toolkit.KryptonDateTimePicker();
-            this.endPicker = new ComponentFactory.Krypton.Toolkit.KryptonDateTimePicker();
+            this.startPicker = new ComponentFactory.Krypton.Toolkit.KryptonDateTimePicker();
             this.endDateLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.startDateLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.gridSplitContainer = new ComponentFactory.Krypton.Toolkit.KryptonSplitContainer();
@@ -172,7 +172,7 @@ namespace TelbeVio
             this.contentSplitContainer.Panel1.Controls.Add(this.titleLabel);
             this.contentSplitContainer.Panel1.Controls.Add(this.searchButton);
             this.contentSplitContainer.Panel1.Controls.Add(this.endDatePicker);
-            this.contentSplitContainer.Panel1.Controls.Add(this.endPicker);
+            this.contentSplitContainer.Panel1.Controls.Add(this.startPicker);
             this.contentSplitContainer.Panel1.Controls.Add(this.endDateLabel);
             this.contentSplitContainer.Panel1.Controls.Add(this.startDateLabel);
             // 
@@ -299,12 +299,12 @@ namespace TelbeVio
             this.endDatePicker.Size = new System.Drawing.Size(152, 20);
             this.endDatePicker.TabIndex = 1;
             // 
-            // endPicker
+            // startPicker
             // 
-            this.endPicker.Location = new System.Drawing.Point(85, 8);
-            this.endPicker.Name = "endPicker";
-            this.endPicker.Size = new System.Drawing.Size(152, 20);
-            this.endPicker.TabIndex = 0;
+            this.startPicker.Location = new System.Drawing.Point(85, 8);
+            this.startPicker.Name = "startPicker";
+            this.startPicker.Size = new System.Drawing.Size(152, 20);
+            this.startPicker.TabIndex = 0;
             // 
             // endDateLabel
             // 
@@ -720,7 +720,7 @@ namespace TelbeVio
         private ComponentFactory.Krypton.Toolkit.KryptonSplitContainer filterSplitContainer;
         private ComponentFactory.Krypton.Toolkit.KryptonSplitContainer gridSplitContainer;
         private ComponentFactory.Krypton.Toolkit.KryptonDateTimePicker endDatePicker;
-        private ComponentFactory.Krypton.Toolkit.KryptonDateTimePicker endPicker;
+        private ComponentFactory.Krypton.Toolkit.KryptonDateTimePicker startPicker;
         private ComponentFactory.Krypton.Toolkit.KryptonRadioButton weekRadioButton;
         private ComponentFactory.Krypton.Toolkit.KryptonRadioButton dayRadioButton;
         private ComponentFactory.Krypton.Toolkit.KryptonRadioButton yearRadioButton;
