@@ -44,7 +44,7 @@ namespace Tests
         }
         static bool Loaded(ref AccountBalance __result) { __result = Balance; return false; }
         static bool Read(ref int __result) { __result = Stored; return false; }
-        static bool Saved(int id) { Asked.Add("saved " + id); return false; }
+        static bool Saved(int priority) { Asked.Add("saved " + priority); return false; }
 
         /// <summary>Runs the action with the methods of the types patched by the prefixes of those names.</summary>
         static void Patched(Action action, params (Type type, string method, string prefix)[] patches)
@@ -259,8 +259,8 @@ namespace Tests
         {
             using (MainForm main = Main())
             {
-                ProductTests.StopsAtTheDatabase(Stop(() => Ui.Click(ProductTests.Item(main, "基本设置", "折扣优先级"))), "ContactDataAccess.ExecuteCommand");
-                Opened<Frm折扣优先级>(main, "折扣优先级", form => ProductTests.StopsAtTheDatabase(Stop(Field<Button>(form, "Btn确定").PerformClick), "DeleteContact"));
+                ProductTests.StopsAtTheDatabase(Stop(() => Ui.Click(ProductTests.Item(main, "基本设置", "折扣优先级"))), "ContactDataAccess.ReadPriority");
+                Opened<Frm折扣优先级>(main, "折扣优先级", form => ProductTests.StopsAtTheDatabase(Stop(Field<Button>(form, "Btn确定").PerformClick), "SavePriority"));
             }
         }
 
@@ -280,7 +280,7 @@ namespace Tests
                         Ui.Click(Field<Control>(form, "Btn确定"));
                     }
                 }
-            }, (typeof(Database.ContactDataAccess), "ExecuteCommand", nameof(Read)), (typeof(Database.ContactDataAccess), "DeleteContact", nameof(Saved)));
+            }, (typeof(Database.ContactDataAccess), "ReadPriority", nameof(Read)), (typeof(Database.ContactDataAccess), "SavePriority", nameof(Saved)));
             Assert.Equal(new[] { "saved 2", "saved 1", "saved 0" }, Asked);
         }
     }

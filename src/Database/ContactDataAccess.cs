@@ -26,7 +26,7 @@ namespace Database
         /// <summary>
         /// 读取数据表往来单位档案
         /// </summary>
-        internal int ExecuteCommand() {
+        internal int ReadPriority() {
             // count(ID) skips rows whose ID is null; an empty table gives 0 rather than null, so
             // the int cast below holds.
             string sql = "select count(ID) from 往来单位档案";
@@ -44,12 +44,12 @@ namespace Database
                 conn.Dispose();
             }
         }
-        internal void DeleteContact(int id)
+        internal void SavePriority(int priority)
         {
             string sql = "insert into 往来单位档案 (入库单ID)  values(@入库单ID)";
             List<SqlCeParameter> ps = new List<SqlCeParameter>();
-            // The id is passed as a parameter instead of being joined into the SQL text.
-            ps.Add(new SqlCeParameter("@入库单ID", id));
+            // The priority is passed as a parameter instead of being joined into the SQL text.
+            ps.Add(new SqlCeParameter("@入库单ID", priority));
             SqlCeConnection conn = new SqlCeConnection(dbManager.GetConnectionString());
             try
             {

@@ -37,9 +37,9 @@ namespace TelbeVio
             {
                 优先级 = 2;
             }
-            // The chosen code is passed to ContactDataAccess.DeleteContact before the form closes;
-            // the code read back on load comes from ExecuteCommand.
-            new Database.ContactDataAccess().DeleteContact(优先级);
+            // The chosen code is passed to ContactDataAccess.SavePriority before the form closes;
+            // the code read back on load comes from ReadPriority.
+            new Database.ContactDataAccess().SavePriority(优先级);
             this.Close();
         }
         #endregion
@@ -53,7 +53,7 @@ namespace TelbeVio
             Database.ContactDataAccess 数据 = new Database.ContactDataAccess();
             // A stored value other than 0, 1 or 2 matches no case, so the designer default rdo单品优先
             // stays checked.
-            switch (数据.ExecuteCommand())
+            switch (数据.ReadPriority())
             {
                 case 0:
                     rdo单品优先.Checked = true;
