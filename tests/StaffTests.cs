@@ -87,7 +87,7 @@ namespace Tests
         {
             Opened(delegate (Frm员工及供应商 form, string load)
             {
-                TabPage tools = Ui.Field<TabPage>(form, "supplierTab");
+                TabPage tools = Ui.Field<TabPage>(form, "staffTab");
                 ProductTests.StopsAtTheDatabase(load, "LoadContacts");
                 DataGridView grid = Listed(form, "listGrid", "bindingSource", new ContactRecord { Id = 3, 编号 = "E3", 姓名 = "张三", 电话 = "123", 地址 = "路", 职务 = "店员", 备注 = "无" });
                 Assert.Equal("张三", grid.Rows[0].Cells["#17744"].Value);
@@ -96,7 +96,7 @@ namespace Tests
                 int[] names = { 17720, 14954, 14942, 14966, 14990, 14978, 15002 };
                 for (int i = 0; i < names.Length; i++) grid.Columns[i].Name = "#" + names[i];
                 Ui.Call(form, "OnPersonGridCellMouseDown", grid, null);
-                Assert.Equal(new[] { "E3", "张三", "123", "路", "店员", "无" }, new[] { "nameTextBox", "accountTextBox", "addressTextBox2", "dutyTextBox", "bankTextBox", "contactTextBox" }.Select(box => Ui.Field<Control>(form, box).Text));
+                Assert.Equal(new[] { "E3", "张三", "123", "路", "店员", "无" }, new[] { "staffCodeTextBox", "staffNameTextBox", "staffPhoneTextBox", "staffAddressTextBox", "staffDutyTextBox", "staffRemarkTextBox" }.Select(box => Ui.Field<Control>(form, box).Text));
 
                 ProductTests.StopsAtTheDatabase(ProductTests.Error(() => ProductTests.Tool(tools, "添加").PerformClick()), "FindByNumber");
                 Listed(form, "listGrid", "bindingSource", new ContactRecord { Id = 3, 编号 = "E3", 姓名 = "张三" });
@@ -111,7 +111,7 @@ namespace Tests
         {
             Opened(delegate (Frm员工及供应商 form, string load)
             {
-                TabPage tools = Ui.Field<TabPage>(form, "personTab");
+                TabPage tools = Ui.Field<TabPage>(form, "supplierTab");
                 ProductTests.StopsAtTheDatabase(ProductTests.Error(() => Ui.Call(form, "RefreshGrid")), "ContactRepository.GetAll");
                 Assert.Contains("#17100", ProductTests.Shown(() => ProductTests.Tool(tools, "添加").PerformClick()).Single());
                 Assert.Contains("#17206", ProductTests.Shown(() => ProductTests.Tool(tools, "修改").PerformClick()).Single());
@@ -123,7 +123,7 @@ namespace Tests
                 for (int i = 0; i < names.Length; i++) grid.Columns[i].Name = "#" + names[i];
                 Ui.Field<DataGridView>(form, "listGrid").ClearSelection();
                 Ui.Call(form, "OnSupplierGridCellMouseDown", grid, null);
-                Assert.Equal(new[] { "甲厂", "李四", "456", "街", "好" }, new[] { "idTextBox", "addressTextBox", "personNameTextBox", "nameTextBox2", "idCardTextBox" }.Select(box => Ui.Field<Control>(form, box).Text));
+                Assert.Equal(new[] { "甲厂", "李四", "456", "街", "好" }, new[] { "supplierNameTextBox", "supplierContactTextBox", "supplierPhoneTextBox", "supplierAddressTextBox", "supplierRemarkTextBox" }.Select(box => Ui.Field<Control>(form, box).Text));
 
                 ProductTests.StopsAtTheDatabase(ProductTests.Error(() => ProductTests.Tool(tools, "添加").PerformClick()), "GetByName");
                 for (int i = 0; i < 6; i++) grid.Columns[i].Name = "#" + new[] { 18028, 18014, 18042, 18058, 18072, 18086 }[i];
@@ -137,12 +137,12 @@ namespace Tests
         {
             Opened(delegate (Frm员工及供应商 form, string load)
             {
-                TabPage tools = Ui.Field<TabPage>(form, "supplierTab");
+                TabPage tools = Ui.Field<TabPage>(form, "staffTab");
                 Assert.Contains("#17890", ProductTests.Shown(() => ProductTests.Tool(tools, "修改").PerformClick()).Single());
                 Assert.Contains("#15014", ProductTests.Shown(() => ProductTests.Tool(tools, "删除").PerformClick()).Single());
                 Listed(form, "listGrid", "bindingSource", new ContactRecord { Id = 3, 编号 = "E3" });
                 Assert.Contains("#17934", ProductTests.Shown(() => ProductTests.Tool(tools, "修改").PerformClick()).Single());
-                Ui.Field<Control>(form, "accountTextBox").Text = "张三";
+                Ui.Field<Control>(form, "staffNameTextBox").Text = "张三";
                 // Adding needs both the code and the name.
                 Assert.Contains("#17804", ProductTests.Shown(() => ProductTests.Tool(tools, "添加").PerformClick()).Single());
             });
@@ -209,15 +209,15 @@ namespace Tests
                 "INSERT INTO [供应商管理] VALUES (3, 'E3', '张三', '', '', '', ''), (4, 'E4', '李四', '', '', '', '')"
             }, () => Opened(delegate (Frm员工及供应商 form, string load)
             {
-                TabPage tools = Ui.Field<TabPage>(form, "supplierTab");
+                TabPage tools = Ui.Field<TabPage>(form, "staffTab");
                 DataGridView grid = Ui.Field<DataGridView>(form, "listGrid");
                 for (int i = 0; i < 7; i++) grid.Columns[i].Name = "#" + (17720 + 12 * i);
                 grid.Rows[0].Selected = true;
-                Ui.Field<Control>(form, "nameTextBox").Text = "E3";
-                Ui.Field<Control>(form, "accountTextBox").Text = "王五";
+                Ui.Field<Control>(form, "staffCodeTextBox").Text = "E3";
+                Ui.Field<Control>(form, "staffNameTextBox").Text = "王五";
                 ProductTests.Tool(tools, "修改").PerformClick();
                 grid.Rows[0].Selected = true;
-                Ui.Field<Control>(form, "nameTextBox").Text = "E4";
+                Ui.Field<Control>(form, "staffCodeTextBox").Text = "E4";
                 Assert.Contains("#17972", ProductTests.Shown(() => ProductTests.Tool(tools, "修改").PerformClick()).Single());
             }), "SELECT * FROM [供应商管理] ORDER BY [ID]", "ID", "编号", "姓名");
             Assert.Equal(new[] { "3 E3 王五", "4 E4 李四" }, rows);

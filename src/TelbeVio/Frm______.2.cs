@@ -37,25 +37,25 @@ namespace TelbeVio
         {
             // An empty code is rejected before the uniqueness lookup, so an empty string is never
             // searched or saved as a code.
-            if (string.IsNullOrEmpty(Convert.ToString(this.idTextBox.Text)))
+            if (string.IsNullOrEmpty(Convert.ToString(this.supplierNameTextBox.Text)))
             {
                 MessageBox.Show(StringTable.GetString(17100), StringTable.GetString(17124), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                this.errorProvider.SetError(this.idTextBox, StringTable.GetString(17134));
-                this.idTextBox.Focus();
+                this.errorProvider.SetError(this.supplierNameTextBox, StringTable.GetString(17134));
+                this.supplierNameTextBox.Focus();
                 return;
             }
 
             // A new entry is added only when no existing entry already has this code; otherwise
             // the code box is flagged and selected so it can be retyped.
-            if (this.dataService.GetByName(Convert.ToString(this.idTextBox.Text)) == null)
+            if (this.dataService.GetByName(Convert.ToString(this.supplierNameTextBox.Text)) == null)
             {
                 Supplier entry = new Supplier
                 {
-                    名称 = Convert.ToString(this.idTextBox.Text),
-                    联系人 = Convert.ToString(this.addressTextBox.Text),
-                    电话 = Convert.ToString(this.personNameTextBox.Text),
-                    地址 = Convert.ToString(this.nameTextBox2.Text),
-                    备注 = Convert.ToString(this.idCardTextBox.Text)
+                    名称 = Convert.ToString(this.supplierNameTextBox.Text),
+                    联系人 = Convert.ToString(this.supplierContactTextBox.Text),
+                    电话 = Convert.ToString(this.supplierPhoneTextBox.Text),
+                    地址 = Convert.ToString(this.supplierAddressTextBox.Text),
+                    备注 = Convert.ToString(this.supplierRemarkTextBox.Text)
                 };
                 this.dataService.Save(entry);
                 this.RefreshGrid();
@@ -63,8 +63,8 @@ namespace TelbeVio
             else
             {
                 MessageBox.Show(StringTable.GetString(17152), StringTable.GetString(17178), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                this.errorProvider.SetError(this.idTextBox, StringTable.GetString(17188));
-                this.idTextBox.SelectAll();
+                this.errorProvider.SetError(this.supplierNameTextBox, StringTable.GetString(17188));
+                this.supplierNameTextBox.SelectAll();
             }
         }
         internal void SearchEntries()      //编辑记录
@@ -74,7 +74,7 @@ namespace TelbeVio
                 MessageBox.Show(StringTable.GetString(17206), StringTable.GetString(17242), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
-            if (Convert.ToString(this.idTextBox.Text) == string.Empty)
+            if (Convert.ToString(this.supplierNameTextBox.Text) == string.Empty)
             {
                 MessageBox.Show(StringTable.GetString(17252), StringTable.GetString(17276), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
@@ -87,21 +87,21 @@ namespace TelbeVio
             this.SetCurrentEntry(arrList[0]);
             // The uniqueness check excludes this entry's own ID, so saving with the code unchanged
             // is not reported as a duplicate.
-            if (this.dataService.FindByIdAndName(this.GetCurrentEntry().ID, Convert.ToString(this.idTextBox.Text)) == null)
+            if (this.dataService.FindByIdAndName(this.GetCurrentEntry().ID, Convert.ToString(this.supplierNameTextBox.Text)) == null)
             {
-                this.GetCurrentEntry().名称 = Convert.ToString(this.idTextBox.Text);
-                this.GetCurrentEntry().联系人 = Convert.ToString(this.addressTextBox.Text);
-                this.GetCurrentEntry().电话 = Convert.ToString(this.personNameTextBox.Text);
-                this.GetCurrentEntry().地址 = Convert.ToString(this.nameTextBox2.Text);
-                this.GetCurrentEntry().备注 = Convert.ToString(this.idCardTextBox.Text);
+                this.GetCurrentEntry().名称 = Convert.ToString(this.supplierNameTextBox.Text);
+                this.GetCurrentEntry().联系人 = Convert.ToString(this.supplierContactTextBox.Text);
+                this.GetCurrentEntry().电话 = Convert.ToString(this.supplierPhoneTextBox.Text);
+                this.GetCurrentEntry().地址 = Convert.ToString(this.supplierAddressTextBox.Text);
+                this.GetCurrentEntry().备注 = Convert.ToString(this.supplierRemarkTextBox.Text);
                 this.dataService.Update(this.GetCurrentEntry().ID, this.GetCurrentEntry());
                 this.RefreshGrid();
             }
             else
             {
                 MessageBox.Show(StringTable.GetString(17286), StringTable.GetString(17306), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                this.errorProvider.SetError(this.idTextBox, StringTable.GetString(17316));
-                this.idTextBox.SelectAll();
+                this.errorProvider.SetError(this.supplierNameTextBox, StringTable.GetString(17316));
+                this.supplierNameTextBox.SelectAll();
             }
         }
         internal void DeleteSelectedEntries()      //删除记录
@@ -192,24 +192,24 @@ namespace TelbeVio
         {
             // The code and the name are both required; whichever is missing, focus goes to the
             // name box.
-            if (string.IsNullOrEmpty(Convert.ToString(this.nameTextBox.Text)) || string.IsNullOrEmpty(Convert.ToString(this.accountTextBox.Text)))
+            if (string.IsNullOrEmpty(Convert.ToString(this.staffCodeTextBox.Text)) || string.IsNullOrEmpty(Convert.ToString(this.staffNameTextBox.Text)))
             {
                 MessageBox.Show(StringTable.GetString(17804), StringTable.GetString(17832));
-                this.accountTextBox.Focus();
+                this.staffNameTextBox.Focus();
                 return;
             }
 
             // The duplicate check runs only on add, and it matches on the code field alone.
-            if (this.dataSourceProvider.FindByNumber(Convert.ToString(this.nameTextBox.Text)) == null)
+            if (this.dataSourceProvider.FindByNumber(Convert.ToString(this.staffCodeTextBox.Text)) == null)
             {
                 ContactRecord data = new ContactRecord
                 {
-                    编号 = Convert.ToString(this.nameTextBox.Text),
-                    姓名 = Convert.ToString(this.accountTextBox.Text),
-                    电话 = Convert.ToString(this.addressTextBox2.Text),
-                    地址 = Convert.ToString(this.dutyTextBox.Text),
-                    职务 = Convert.ToString(this.bankTextBox.Text),
-                    备注 = Convert.ToString(this.contactTextBox.Text)
+                    编号 = Convert.ToString(this.staffCodeTextBox.Text),
+                    姓名 = Convert.ToString(this.staffNameTextBox.Text),
+                    电话 = Convert.ToString(this.staffPhoneTextBox.Text),
+                    地址 = Convert.ToString(this.staffAddressTextBox.Text),
+                    职务 = Convert.ToString(this.staffDutyTextBox.Text),
+                    备注 = Convert.ToString(this.staffRemarkTextBox.Text)
                 };
                 this.dataSourceProvider.InsertContact(data);
                 // The whole list is reloaded from the provider instead of appending the new
@@ -219,8 +219,8 @@ namespace TelbeVio
             else
             {
                 MessageBox.Show(StringTable.GetString(17842), StringTable.GetString(17862));
-                this.errorProvider.SetError(this.nameTextBox, StringTable.GetString(17872));
-                this.nameTextBox.SelectAll();
+                this.errorProvider.SetError(this.staffCodeTextBox, StringTable.GetString(17872));
+                this.staffCodeTextBox.SelectAll();
             }
         }
         #endregion

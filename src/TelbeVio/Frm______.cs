@@ -39,8 +39,8 @@ namespace TelbeVio
         private KryptonLabel searchLabel;
         private SkDataGridView mainGrid2 = new SkDataGridView();
         private TabControlEx mainTabControl;
+        private TabPage staffTab;
         private TabPage supplierTab;
-        private TabPage personTab;
         private ToolStrip supplierToolStrip;
         private ToolStrip personToolStrip;
         private ToolStripSeparator supplierSeparator1;
@@ -54,16 +54,16 @@ namespace TelbeVio
         private ToolStripButton personEditButton;
         private ToolStripButton personDeleteButton;
         private KryptonTextBox codeTextBox;
-        private KryptonTextBox nameTextBox2;
-        private KryptonTextBox personNameTextBox;
-        private KryptonTextBox addressTextBox;
-        private KryptonTextBox idTextBox;
-        private KryptonTextBox contactTextBox;
-        private KryptonTextBox nameTextBox;
-        private KryptonTextBox dutyTextBox;
-        private KryptonTextBox addressTextBox2;
-        private KryptonTextBox accountTextBox;
-        private KryptonTextBox bankTextBox;
+        private KryptonTextBox supplierAddressTextBox;
+        private KryptonTextBox supplierPhoneTextBox;
+        private KryptonTextBox supplierContactTextBox;
+        private KryptonTextBox supplierNameTextBox;
+        private KryptonTextBox staffRemarkTextBox;
+        private KryptonTextBox staffCodeTextBox;
+        private KryptonTextBox staffAddressTextBox;
+        private KryptonTextBox staffPhoneTextBox;
+        private KryptonTextBox staffNameTextBox;
+        private KryptonTextBox staffDutyTextBox;
         private DataGridViewTextBoxColumn codeColumn;
         private DataGridViewTextBoxColumn nameColumn;
         private DataGridViewTextBoxColumn phoneColumn;
@@ -79,7 +79,7 @@ namespace TelbeVio
         private DataGridViewTextBoxColumn updatedColumn;
         private DataGridViewTextBoxColumn employeeNameColumn;
         private DataGridViewTextBoxColumn resignedColumn;
-        private KryptonTextBox idCardTextBox;
+        private KryptonTextBox supplierRemarkTextBox;
         private KryptonLabel hireDateLabel;
         private KryptonLabel numberLabel;
         private ToolStripButton addButton;
@@ -126,11 +126,11 @@ namespace TelbeVio
             DataGridViewRow dataGridViewRow = mainGrid.SelectedRows[0];
             // Cells are found by column names taken from the string table, so these keys must
             // match the column names set in the designer, or the lookup throws.
-            idTextBox.Text = Convert.ToString(dataGridViewRow.Cells[StringTable.GetString(14870)].Value);
-            addressTextBox.Text = Convert.ToString(dataGridViewRow.Cells[StringTable.GetString(14884)].Value);
-            personNameTextBox.Text = Convert.ToString(dataGridViewRow.Cells[StringTable.GetString(14900)].Value);
-            nameTextBox2.Text = Convert.ToString(dataGridViewRow.Cells[StringTable.GetString(14914)].Value);
-            idCardTextBox.Text = Convert.ToString(dataGridViewRow.Cells[StringTable.GetString(14928)].Value);
+            supplierNameTextBox.Text = Convert.ToString(dataGridViewRow.Cells[StringTable.GetString(14870)].Value);
+            supplierContactTextBox.Text = Convert.ToString(dataGridViewRow.Cells[StringTable.GetString(14884)].Value);
+            supplierPhoneTextBox.Text = Convert.ToString(dataGridViewRow.Cells[StringTable.GetString(14900)].Value);
+            supplierAddressTextBox.Text = Convert.ToString(dataGridViewRow.Cells[StringTable.GetString(14914)].Value);
+            supplierRemarkTextBox.Text = Convert.ToString(dataGridViewRow.Cells[StringTable.GetString(14928)].Value);
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -154,12 +154,12 @@ namespace TelbeVio
             }
             DataGridViewRow dataGridViewRow = listGrid.SelectedRows[0];
             // The same rule applies here: each key must name an existing column of the staff grid.
-            accountTextBox.Text = Convert.ToString(dataGridViewRow.Cells[StringTable.GetString(14942)].Value);
-            nameTextBox.Text = Convert.ToString(dataGridViewRow.Cells[StringTable.GetString(14954)].Value);
-            addressTextBox2.Text = Convert.ToString(dataGridViewRow.Cells[StringTable.GetString(14966)].Value);
-            bankTextBox.Text = Convert.ToString(dataGridViewRow.Cells[StringTable.GetString(14978)].Value);
-            dutyTextBox.Text = Convert.ToString(dataGridViewRow.Cells[StringTable.GetString(14990)].Value);
-            contactTextBox.Text = Convert.ToString(dataGridViewRow.Cells[StringTable.GetString(15002)].Value);
+            staffNameTextBox.Text = Convert.ToString(dataGridViewRow.Cells[StringTable.GetString(14942)].Value);
+            staffCodeTextBox.Text = Convert.ToString(dataGridViewRow.Cells[StringTable.GetString(14954)].Value);
+            staffPhoneTextBox.Text = Convert.ToString(dataGridViewRow.Cells[StringTable.GetString(14966)].Value);
+            staffDutyTextBox.Text = Convert.ToString(dataGridViewRow.Cells[StringTable.GetString(14978)].Value);
+            staffAddressTextBox.Text = Convert.ToString(dataGridViewRow.Cells[StringTable.GetString(14990)].Value);
+            staffRemarkTextBox.Text = Convert.ToString(dataGridViewRow.Cells[StringTable.GetString(15002)].Value);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -31,7 +31,7 @@ namespace TelbeVio
 			// Account and name are the only required fields; address, duty, bank and contact may
 			// be empty. Both values are normalized before the comparison, so normalization decides
 			// what counts as blank.
-			if (TextEquals(NormalizeText(GetControlText(this.accountTextBox)), string.Empty) || TextEquals(NormalizeText(GetControlText(this.nameTextBox)), string.Empty))
+			if (TextEquals(NormalizeText(GetControlText(this.staffNameTextBox)), string.Empty) || TextEquals(NormalizeText(GetControlText(this.staffCodeTextBox)), string.Empty))
 			{
 				ShowMessage(StringTable.GetString(17934), StringTable.GetString(17962), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;
@@ -46,17 +46,17 @@ namespace TelbeVio
 			// A null result means no other record already uses this name under a different id, so
 			// saving is allowed. The current record's id is passed in, so keeping its own
 			// unchanged name does not count as a duplicate.
-			bool flag = FindByName(this.dataSourceProvider, GetEntityId(GetCurrentStaff()), NormalizeText(GetControlText(this.nameTextBox))) == null;
+			bool flag = FindByName(this.dataSourceProvider, GetEntityId(GetCurrentStaff()), NormalizeText(GetControlText(this.staffCodeTextBox))) == null;
 			if (flag)
 			{
 				// Each field is normalized in the same way as in the checks above, so the stored
 				// values match what was validated.
-				SetStaffName(GetCurrentStaff(), NormalizeText(GetControlText(this.nameTextBox)));
-				SetStaffAccount(GetCurrentStaff(), NormalizeText(GetControlText(this.accountTextBox)));
-				SetStaffAddress(GetCurrentStaff(), NormalizeText(GetControlText(this.addressTextBox2)));
-				SetStaffDuty(GetCurrentStaff(), NormalizeText(GetControlText(this.dutyTextBox)));
-				SetStaffBank(GetCurrentStaff(), NormalizeText(GetControlText(this.bankTextBox)));
-				SetStaffContact(GetCurrentStaff(), NormalizeText(GetControlText(this.contactTextBox)));
+				SetStaffCode(GetCurrentStaff(), NormalizeText(GetControlText(this.staffCodeTextBox)));
+				SetStaffName(GetCurrentStaff(), NormalizeText(GetControlText(this.staffNameTextBox)));
+				SetStaffPhone(GetCurrentStaff(), NormalizeText(GetControlText(this.staffPhoneTextBox)));
+				SetStaffAddress(GetCurrentStaff(), NormalizeText(GetControlText(this.staffAddressTextBox)));
+				SetStaffDuty(GetCurrentStaff(), NormalizeText(GetControlText(this.staffDutyTextBox)));
+				SetStaffRemark(GetCurrentStaff(), NormalizeText(GetControlText(this.staffRemarkTextBox)));
 				// All six fields are assigned first and then written in one update keyed by the
 				// record's id, so the store never receives a half-edited record.
 				UpdateRecord(this.dataSourceProvider, GetEntityId(GetCurrentStaff()), GetCurrentStaff());
@@ -68,8 +68,8 @@ namespace TelbeVio
 				ShowWarning(StringTable.GetString(17972), StringTable.GetString(17990));
 				// On a duplicate name, nothing is written to the store. The error marker and the
 				// focus both point at the name box so the user can correct it.
-				SetError(this.errorProvider, this.nameTextBox, StringTable.GetString(18000));
-				FocusControl(this.nameTextBox);
+				SetError(this.errorProvider, this.staffCodeTextBox, StringTable.GetString(18000));
+				FocusControl(this.staffCodeTextBox);
 			}
 		}
 
@@ -237,12 +237,12 @@ namespace TelbeVio
 		internal static object NormalizeText(object object_0) => Convert.ToString(object_0).Trim();
 		internal static object GetControlText(object object_0) => ((Control)object_0).Text;
 		internal static object FindByName(object object_0, int int_1, object object_2) => ((ContactDataAccess.ContactRepository)object_0).FindByIdAndNumber(int_1, (string)object_2);
-		internal static void SetStaffName(object object_0, object object_1) => ((ContactRecord)object_0).编号 = (string)object_1;
-		internal static void SetStaffAccount(object object_0, object object_1) => ((ContactRecord)object_0).姓名 = (string)object_1;
-		internal static void SetStaffAddress(object object_0, object object_1) => ((ContactRecord)object_0).电话 = (string)object_1;
-		internal static void SetStaffDuty(object object_0, object object_1) => ((ContactRecord)object_0).地址 = (string)object_1;
-		internal static void SetStaffBank(object object_0, object object_1) => ((ContactRecord)object_0).职务 = (string)object_1;
-		internal static void SetStaffContact(object object_0, object object_1) => ((ContactRecord)object_0).备注 = (string)object_1;
+		internal static void SetStaffCode(object object_0, object object_1) => ((ContactRecord)object_0).编号 = (string)object_1;
+		internal static void SetStaffName(object object_0, object object_1) => ((ContactRecord)object_0).姓名 = (string)object_1;
+		internal static void SetStaffPhone(object object_0, object object_1) => ((ContactRecord)object_0).电话 = (string)object_1;
+		internal static void SetStaffAddress(object object_0, object object_1) => ((ContactRecord)object_0).地址 = (string)object_1;
+		internal static void SetStaffDuty(object object_0, object object_1) => ((ContactRecord)object_0).职务 = (string)object_1;
+		internal static void SetStaffRemark(object object_0, object object_1) => ((ContactRecord)object_0).备注 = (string)object_1;
 		internal static void UpdateRecord(object object_0, int int_1, object object_2) => ((ContactDataAccess.ContactRepository)object_0).UpdateContact(int_1, (ContactRecord)object_2);
 		internal static DialogResult ShowWarning(object object_0, object object_1) => ShowMessage(object_0, object_1, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 		internal static void SetError(object object_0, object object_1, object object_2) => ((ErrorProvider)object_0).SetError((Control)object_1, (string)object_2);

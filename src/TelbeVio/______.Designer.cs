@@ -14,13 +14,13 @@ namespace TelbeVio
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Frm员工及供应商));
             this.detailPanel = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
             this.mainTabControl = new SkenuoBlocs.TabControlEx();
-            this.supplierTab = new System.Windows.Forms.TabPage();
-            this.contactTextBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
-            this.bankTextBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
-            this.nameTextBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
-            this.dutyTextBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
-            this.addressTextBox2 = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
-            this.accountTextBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
+            this.staffTab = new System.Windows.Forms.TabPage();
+            this.staffRemarkTextBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
+            this.staffDutyTextBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
+            this.staffCodeTextBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
+            this.staffAddressTextBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
+            this.staffPhoneTextBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
+            this.staffNameTextBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
             this.bankLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.accountLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.codeLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
@@ -42,12 +42,12 @@ namespace TelbeVio
             this.personDeleteButton = new System.Windows.Forms.ToolStripButton();
             this.personSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.supplierEditButton = new System.Windows.Forms.ToolStripButton();
-            this.personTab = new System.Windows.Forms.TabPage();
-            this.addressTextBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
-            this.idCardTextBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
-            this.nameTextBox2 = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
-            this.idTextBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
-            this.personNameTextBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
+            this.supplierTab = new System.Windows.Forms.TabPage();
+            this.supplierContactTextBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
+            this.supplierRemarkTextBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
+            this.supplierAddressTextBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
+            this.supplierNameTextBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
+            this.supplierPhoneTextBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
             this.nameLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.addressLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.hireDateLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
@@ -71,11 +71,11 @@ namespace TelbeVio
             ((System.ComponentModel.ISupportInitialize)(this.detailPanel)).BeginInit();
             this.detailPanel.SuspendLayout();
             this.mainTabControl.SuspendLayout();
-            this.supplierTab.SuspendLayout();
+            this.staffTab.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.listGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
             this.supplierToolStrip.SuspendLayout();
-            this.personTab.SuspendLayout();
+            this.supplierTab.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.mainGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.recordBindingSource)).BeginInit();
             this.personToolStrip.SuspendLayout();
@@ -97,8 +97,8 @@ namespace TelbeVio
             this.mainTabControl.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(187)))), ((int)(((byte)(206)))), ((int)(((byte)(230)))));
             this.mainTabControl.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(223)))), ((int)(((byte)(235)))), ((int)(((byte)(247)))));
             this.mainTabControl.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(152)))), ((int)(((byte)(170)))), ((int)(((byte)(188)))));
+            this.mainTabControl.Controls.Add(this.staffTab);
             this.mainTabControl.Controls.Add(this.supplierTab);
-            this.mainTabControl.Controls.Add(this.personTab);
             this.mainTabControl.ItemSize = new System.Drawing.Size(54, 30);
             this.mainTabControl.Location = new System.Drawing.Point(3, 3);
             this.mainTabControl.Multiline = true;
@@ -107,71 +107,71 @@ namespace TelbeVio
             this.mainTabControl.Size = new System.Drawing.Size(760, 437);
             this.mainTabControl.TabIndex = 1;
             // 
-            // supplierTab
+            // staffTab
             // 
-            this.supplierTab.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(187)))), ((int)(((byte)(206)))), ((int)(((byte)(230)))));
-            this.supplierTab.Controls.Add(this.contactTextBox);
-            this.supplierTab.Controls.Add(this.bankTextBox);
-            this.supplierTab.Controls.Add(this.nameTextBox);
-            this.supplierTab.Controls.Add(this.dutyTextBox);
-            this.supplierTab.Controls.Add(this.addressTextBox2);
-            this.supplierTab.Controls.Add(this.accountTextBox);
-            this.supplierTab.Controls.Add(this.bankLabel);
-            this.supplierTab.Controls.Add(this.accountLabel);
-            this.supplierTab.Controls.Add(this.codeLabel);
-            this.supplierTab.Controls.Add(this.searchLabel);
-            this.supplierTab.Controls.Add(this.phoneLabel);
-            this.supplierTab.Controls.Add(this.contactLabel);
-            this.supplierTab.Controls.Add(this.listGrid);
-            this.supplierTab.Controls.Add(this.supplierToolStrip);
-            this.supplierTab.Location = new System.Drawing.Point(4, 34);
-            this.supplierTab.Name = "supplierTab";
-            this.supplierTab.Padding = new System.Windows.Forms.Padding(3);
-            this.supplierTab.Size = new System.Drawing.Size(752, 399);
-            this.supplierTab.TabIndex = 5;
-            this.supplierTab.Text = "员工信息";
+            this.staffTab.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(187)))), ((int)(((byte)(206)))), ((int)(((byte)(230)))));
+            this.staffTab.Controls.Add(this.staffRemarkTextBox);
+            this.staffTab.Controls.Add(this.staffDutyTextBox);
+            this.staffTab.Controls.Add(this.staffCodeTextBox);
+            this.staffTab.Controls.Add(this.staffAddressTextBox);
+            this.staffTab.Controls.Add(this.staffPhoneTextBox);
+            this.staffTab.Controls.Add(this.staffNameTextBox);
+            this.staffTab.Controls.Add(this.bankLabel);
+            this.staffTab.Controls.Add(this.accountLabel);
+            this.staffTab.Controls.Add(this.codeLabel);
+            this.staffTab.Controls.Add(this.searchLabel);
+            this.staffTab.Controls.Add(this.phoneLabel);
+            this.staffTab.Controls.Add(this.contactLabel);
+            this.staffTab.Controls.Add(this.listGrid);
+            this.staffTab.Controls.Add(this.supplierToolStrip);
+            this.staffTab.Location = new System.Drawing.Point(4, 34);
+            this.staffTab.Name = "staffTab";
+            this.staffTab.Padding = new System.Windows.Forms.Padding(3);
+            this.staffTab.Size = new System.Drawing.Size(752, 399);
+            this.staffTab.TabIndex = 5;
+            this.staffTab.Text = "员工信息";
             // 
-            // contactTextBox
+            // staffRemarkTextBox
             // 
-            this.contactTextBox.Location = new System.Drawing.Point(67, 121);
-            this.contactTextBox.Name = "contactTextBox";
-            this.contactTextBox.Size = new System.Drawing.Size(420, 21);
-            this.contactTextBox.TabIndex = 5;
+            this.staffRemarkTextBox.Location = new System.Drawing.Point(67, 121);
+            this.staffRemarkTextBox.Name = "staffRemarkTextBox";
+            this.staffRemarkTextBox.Size = new System.Drawing.Size(420, 21);
+            this.staffRemarkTextBox.TabIndex = 5;
             // 
-            // bankTextBox
+            // staffDutyTextBox
             // 
-            this.bankTextBox.Location = new System.Drawing.Point(325, 67);
-            this.bankTextBox.Name = "bankTextBox";
-            this.bankTextBox.Size = new System.Drawing.Size(162, 21);
-            this.bankTextBox.TabIndex = 3;
+            this.staffDutyTextBox.Location = new System.Drawing.Point(325, 67);
+            this.staffDutyTextBox.Name = "staffDutyTextBox";
+            this.staffDutyTextBox.Size = new System.Drawing.Size(162, 21);
+            this.staffDutyTextBox.TabIndex = 3;
             // 
-            // nameTextBox
+            // staffCodeTextBox
             // 
-            this.nameTextBox.Location = new System.Drawing.Point(325, 40);
-            this.nameTextBox.Name = "nameTextBox";
-            this.nameTextBox.Size = new System.Drawing.Size(97, 21);
-            this.nameTextBox.TabIndex = 1;
+            this.staffCodeTextBox.Location = new System.Drawing.Point(325, 40);
+            this.staffCodeTextBox.Name = "staffCodeTextBox";
+            this.staffCodeTextBox.Size = new System.Drawing.Size(97, 21);
+            this.staffCodeTextBox.TabIndex = 1;
             // 
-            // dutyTextBox
+            // staffAddressTextBox
             // 
-            this.dutyTextBox.Location = new System.Drawing.Point(67, 94);
-            this.dutyTextBox.Name = "dutyTextBox";
-            this.dutyTextBox.Size = new System.Drawing.Size(355, 21);
-            this.dutyTextBox.TabIndex = 4;
+            this.staffAddressTextBox.Location = new System.Drawing.Point(67, 94);
+            this.staffAddressTextBox.Name = "staffAddressTextBox";
+            this.staffAddressTextBox.Size = new System.Drawing.Size(355, 21);
+            this.staffAddressTextBox.TabIndex = 4;
             // 
-            // addressTextBox2
+            // staffPhoneTextBox
             // 
-            this.addressTextBox2.Location = new System.Drawing.Point(67, 69);
-            this.addressTextBox2.Name = "addressTextBox2";
-            this.addressTextBox2.Size = new System.Drawing.Size(182, 21);
-            this.addressTextBox2.TabIndex = 2;
+            this.staffPhoneTextBox.Location = new System.Drawing.Point(67, 69);
+            this.staffPhoneTextBox.Name = "staffPhoneTextBox";
+            this.staffPhoneTextBox.Size = new System.Drawing.Size(182, 21);
+            this.staffPhoneTextBox.TabIndex = 2;
             // 
-            // accountTextBox
+            // staffNameTextBox
             // 
-            this.accountTextBox.Location = new System.Drawing.Point(67, 40);
-            this.accountTextBox.Name = "accountTextBox";
-            this.accountTextBox.Size = new System.Drawing.Size(182, 21);
-            this.accountTextBox.TabIndex = 0;
+            this.staffNameTextBox.Location = new System.Drawing.Point(67, 40);
+            this.staffNameTextBox.Name = "staffNameTextBox";
+            this.staffNameTextBox.Size = new System.Drawing.Size(182, 21);
+            this.staffNameTextBox.TabIndex = 0;
             // 
             // bankLabel
             // 
@@ -354,62 +354,62 @@ namespace TelbeVio
             this.supplierEditButton.Text = "删除";
             this.supplierEditButton.Click += new System.EventHandler(this.OnDeleteClicked);
             // 
-            // personTab
+            // supplierTab
             // 
-            this.personTab.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(187)))), ((int)(((byte)(206)))), ((int)(((byte)(230)))));
-            this.personTab.Controls.Add(this.addressTextBox);
-            this.personTab.Controls.Add(this.idCardTextBox);
-            this.personTab.Controls.Add(this.nameTextBox2);
-            this.personTab.Controls.Add(this.idTextBox);
-            this.personTab.Controls.Add(this.personNameTextBox);
-            this.personTab.Controls.Add(this.nameLabel);
-            this.personTab.Controls.Add(this.addressLabel);
-            this.personTab.Controls.Add(this.hireDateLabel);
-            this.personTab.Controls.Add(this.remarkLabel);
-            this.personTab.Controls.Add(this.numberLabel);
-            this.personTab.Controls.Add(this.mainGrid);
-            this.personTab.Controls.Add(this.personToolStrip);
-            this.personTab.Location = new System.Drawing.Point(4, 34);
-            this.personTab.Name = "personTab";
-            this.personTab.Padding = new System.Windows.Forms.Padding(3);
-            this.personTab.Size = new System.Drawing.Size(752, 399);
-            this.personTab.TabIndex = 6;
-            this.personTab.Text = "供应商信息";
+            this.supplierTab.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(187)))), ((int)(((byte)(206)))), ((int)(((byte)(230)))));
+            this.supplierTab.Controls.Add(this.supplierContactTextBox);
+            this.supplierTab.Controls.Add(this.supplierRemarkTextBox);
+            this.supplierTab.Controls.Add(this.supplierAddressTextBox);
+            this.supplierTab.Controls.Add(this.supplierNameTextBox);
+            this.supplierTab.Controls.Add(this.supplierPhoneTextBox);
+            this.supplierTab.Controls.Add(this.nameLabel);
+            this.supplierTab.Controls.Add(this.addressLabel);
+            this.supplierTab.Controls.Add(this.hireDateLabel);
+            this.supplierTab.Controls.Add(this.remarkLabel);
+            this.supplierTab.Controls.Add(this.numberLabel);
+            this.supplierTab.Controls.Add(this.mainGrid);
+            this.supplierTab.Controls.Add(this.personToolStrip);
+            this.supplierTab.Location = new System.Drawing.Point(4, 34);
+            this.supplierTab.Name = "supplierTab";
+            this.supplierTab.Padding = new System.Windows.Forms.Padding(3);
+            this.supplierTab.Size = new System.Drawing.Size(752, 399);
+            this.supplierTab.TabIndex = 6;
+            this.supplierTab.Text = "供应商信息";
             // 
-            // addressTextBox
+            // supplierContactTextBox
             // 
-            this.addressTextBox.Location = new System.Drawing.Point(351, 39);
-            this.addressTextBox.Name = "addressTextBox";
-            this.addressTextBox.Size = new System.Drawing.Size(131, 21);
-            this.addressTextBox.TabIndex = 1;
+            this.supplierContactTextBox.Location = new System.Drawing.Point(351, 39);
+            this.supplierContactTextBox.Name = "supplierContactTextBox";
+            this.supplierContactTextBox.Size = new System.Drawing.Size(131, 21);
+            this.supplierContactTextBox.TabIndex = 1;
             // 
-            // idCardTextBox
+            // supplierRemarkTextBox
             // 
-            this.idCardTextBox.Location = new System.Drawing.Point(64, 97);
-            this.idCardTextBox.Name = "idCardTextBox";
-            this.idCardTextBox.Size = new System.Drawing.Size(416, 21);
-            this.idCardTextBox.TabIndex = 4;
+            this.supplierRemarkTextBox.Location = new System.Drawing.Point(64, 97);
+            this.supplierRemarkTextBox.Name = "supplierRemarkTextBox";
+            this.supplierRemarkTextBox.Size = new System.Drawing.Size(416, 21);
+            this.supplierRemarkTextBox.TabIndex = 4;
             // 
-            // nameTextBox2
+            // supplierAddressTextBox
             // 
-            this.nameTextBox2.Location = new System.Drawing.Point(351, 70);
-            this.nameTextBox2.Name = "nameTextBox2";
-            this.nameTextBox2.Size = new System.Drawing.Size(318, 21);
-            this.nameTextBox2.TabIndex = 3;
+            this.supplierAddressTextBox.Location = new System.Drawing.Point(351, 70);
+            this.supplierAddressTextBox.Name = "supplierAddressTextBox";
+            this.supplierAddressTextBox.Size = new System.Drawing.Size(318, 21);
+            this.supplierAddressTextBox.TabIndex = 3;
             // 
-            // idTextBox
+            // supplierNameTextBox
             // 
-            this.idTextBox.Location = new System.Drawing.Point(64, 39);
-            this.idTextBox.Name = "idTextBox";
-            this.idTextBox.Size = new System.Drawing.Size(198, 21);
-            this.idTextBox.TabIndex = 0;
+            this.supplierNameTextBox.Location = new System.Drawing.Point(64, 39);
+            this.supplierNameTextBox.Name = "supplierNameTextBox";
+            this.supplierNameTextBox.Size = new System.Drawing.Size(198, 21);
+            this.supplierNameTextBox.TabIndex = 0;
             // 
-            // personNameTextBox
+            // supplierPhoneTextBox
             // 
-            this.personNameTextBox.Location = new System.Drawing.Point(64, 68);
-            this.personNameTextBox.Name = "personNameTextBox";
-            this.personNameTextBox.Size = new System.Drawing.Size(198, 21);
-            this.personNameTextBox.TabIndex = 2;
+            this.supplierPhoneTextBox.Location = new System.Drawing.Point(64, 68);
+            this.supplierPhoneTextBox.Name = "supplierPhoneTextBox";
+            this.supplierPhoneTextBox.Size = new System.Drawing.Size(198, 21);
+            this.supplierPhoneTextBox.TabIndex = 2;
             // 
             // nameLabel
             // 
@@ -600,14 +600,14 @@ namespace TelbeVio
             ((System.ComponentModel.ISupportInitialize)(this.detailPanel)).EndInit();
             this.detailPanel.ResumeLayout(false);
             this.mainTabControl.ResumeLayout(false);
-            this.supplierTab.ResumeLayout(false);
-            this.supplierTab.PerformLayout();
+            this.staffTab.ResumeLayout(false);
+            this.staffTab.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.listGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).EndInit();
             this.supplierToolStrip.ResumeLayout(false);
             this.supplierToolStrip.PerformLayout();
-            this.personTab.ResumeLayout(false);
-            this.personTab.PerformLayout();
+            this.supplierTab.ResumeLayout(false);
+            this.supplierTab.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.mainGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.recordBindingSource)).EndInit();
             this.personToolStrip.ResumeLayout(false);
