@@ -46,7 +46,7 @@ namespace ImportConfig
 		{
 			string text = Localization.StringTable.GetString(30242);
 			List<SqlCeParameter> list = new List<SqlCeParameter>();
-			list.Add(new SqlCeParameter(Localization.StringTable.GetString(30524), (object)编码));
+			list.Add(new SqlCeParameter(Localization.StringTable.GetString(30524), 编码));
 			using (SqlCeConnection connection = new SqlCeConnection(((Data.Connections.SqlCeDatabaseManager)databaseManager).GetConnectionString()))
 			{
 				SqlCeDataReader reader = Data.Access.SqlCeCommandHelper.ExecuteReaderOnConnection(text, list, connection);
@@ -81,8 +81,8 @@ namespace ImportConfig
 		{
 			string cmdText = Localization.StringTable.GetString(30678);
 			List<SqlCeParameter> list = new List<SqlCeParameter>();
-			list.Add(new SqlCeParameter(Localization.StringTable.GetString(30984), (object)序号));
-			list.Add(new SqlCeParameter(Localization.StringTable.GetString(30994), (object)名称));
+			list.Add(new SqlCeParameter(Localization.StringTable.GetString(30984), 序号));
+			list.Add(new SqlCeParameter(Localization.StringTable.GetString(30994), 名称));
 			using (SqlCeConnection connection = new SqlCeConnection(((Data.Connections.SqlCeDatabaseManager)databaseManager).GetConnectionString()))
 			{
 				SqlCeDataReader reader = Data.Access.SqlCeCommandHelper.ExecuteReaderOnConnection(cmdText, list, connection);
@@ -117,17 +117,17 @@ namespace ImportConfig
 		{
 			string cmdText = Localization.StringTable.GetString(31174);
 			List<SqlCeParameter> value = new List<SqlCeParameter>();
-			value.Add(new SqlCeParameter(Localization.StringTable.GetString(31448), (object)e.编码));
-			value.Add(new SqlCeParameter(Localization.StringTable.GetString(31458), (object)e.名称));
-			value.Add(new SqlCeParameter(Localization.StringTable.GetString(31468), (object)e.类别));
-			value.Add(new SqlCeParameter(Localization.StringTable.GetString(31478), (object)e.规格型号));
-			value.Add(new SqlCeParameter(Localization.StringTable.GetString(31492), (object)e.颜色));
-			value.Add(new SqlCeParameter(Localization.StringTable.GetString(31502), (object)e.品牌));
-			value.Add(new SqlCeParameter(Localization.StringTable.GetString(31512), (object)e.进货价));
-			value.Add(new SqlCeParameter(Localization.StringTable.GetString(31524), (object)e.单位));
-			value.Add(new SqlCeParameter(Localization.StringTable.GetString(31534), (object)e.零售价));
-			value.Add(new SqlCeParameter(Localization.StringTable.GetString(31546), (object)e.数量));
-			value.Add(new SqlCeParameter(Localization.StringTable.GetString(31556), (object)e.下限));
+			value.Add(new SqlCeParameter(Localization.StringTable.GetString(31448), e.编码));
+			value.Add(new SqlCeParameter(Localization.StringTable.GetString(31458), e.名称));
+			value.Add(new SqlCeParameter(Localization.StringTable.GetString(31468), e.类别));
+			value.Add(new SqlCeParameter(Localization.StringTable.GetString(31478), e.规格型号));
+			value.Add(new SqlCeParameter(Localization.StringTable.GetString(31492), e.颜色));
+			value.Add(new SqlCeParameter(Localization.StringTable.GetString(31502), e.品牌));
+			value.Add(new SqlCeParameter(Localization.StringTable.GetString(31512), e.进货价));
+			value.Add(new SqlCeParameter(Localization.StringTable.GetString(31524), e.单位));
+			value.Add(new SqlCeParameter(Localization.StringTable.GetString(31534), e.零售价));
+			value.Add(new SqlCeParameter(Localization.StringTable.GetString(31546), e.数量));
+			value.Add(new SqlCeParameter(Localization.StringTable.GetString(31556), e.下限));
 			SqlCeConnection sqlCeConnection = new SqlCeConnection(((Data.Connections.SqlCeDatabaseManager)databaseManager).GetConnectionString());
 			try
 			{
@@ -146,22 +146,22 @@ namespace ImportConfig
 		{
 			string cmdText = Localization.StringTable.GetString(31566);
 			List<SqlCeParameter> value = new List<SqlCeParameter>();
-			value.Add(new SqlCeParameter(Localization.StringTable.GetString(32004), (object)m.编码));
-			value.Add(new SqlCeParameter(Localization.StringTable.GetString(32014), (object)m.名称));
-			value.Add(new SqlCeParameter(Localization.StringTable.GetString(32024), (object)m.类别));
-			value.Add(new SqlCeParameter(Localization.StringTable.GetString(32034), (object)m.规格型号));
-			value.Add(new SqlCeParameter(Localization.StringTable.GetString(32048), (object)m.颜色));
-			value.Add(new SqlCeParameter(Localization.StringTable.GetString(32058), (object)m.品牌));
-			value.Add(new SqlCeParameter(Localization.StringTable.GetString(32068), (object)m.进货价));
-			value.Add(new SqlCeParameter(Localization.StringTable.GetString(32080), (object)m.单位));
-			value.Add(new SqlCeParameter(Localization.StringTable.GetString(32090), (object)m.零售价));
-			value.Add(new SqlCeParameter(Localization.StringTable.GetString(32102), (object)m.数量));
-			value.Add(new SqlCeParameter(Localization.StringTable.GetString(32112), (object)m.下限));
-			value.Add(new SqlCeParameter(Localization.StringTable.GetString(32122), (object)m.折扣));
-			value.Add(new SqlCeParameter(Localization.StringTable.GetString(32132), (object)m.赠品));
-			value.Add(new SqlCeParameter(Localization.StringTable.GetString(32142), (object)m.会员折扣));
-			value.Add(new SqlCeParameter(Localization.StringTable.GetString(32156), (object)m.会员积分));
-			value.Add(new SqlCeParameter(Localization.StringTable.GetString(32170), (object)序号));
+			value.Add(new SqlCeParameter(Localization.StringTable.GetString(32004), m.编码));
+			value.Add(new SqlCeParameter(Localization.StringTable.GetString(32014), m.名称));
+			value.Add(new SqlCeParameter(Localization.StringTable.GetString(32024), m.类别));
+			value.Add(new SqlCeParameter(Localization.StringTable.GetString(32034), m.规格型号));
+			value.Add(new SqlCeParameter(Localization.StringTable.GetString(32048), m.颜色));
+			value.Add(new SqlCeParameter(Localization.StringTable.GetString(32058), m.品牌));
+			value.Add(new SqlCeParameter(Localization.StringTable.GetString(32068), m.进货价));
+			value.Add(new SqlCeParameter(Localization.StringTable.GetString(32080), m.单位));
+			value.Add(new SqlCeParameter(Localization.StringTable.GetString(32090), m.零售价));
+			value.Add(new SqlCeParameter(Localization.StringTable.GetString(32102), m.数量));
+			value.Add(new SqlCeParameter(Localization.StringTable.GetString(32112), m.下限));
+			value.Add(new SqlCeParameter(Localization.StringTable.GetString(32122), m.折扣));
+			value.Add(new SqlCeParameter(Localization.StringTable.GetString(32132), m.赠品));
+			value.Add(new SqlCeParameter(Localization.StringTable.GetString(32142), m.会员折扣));
+			value.Add(new SqlCeParameter(Localization.StringTable.GetString(32156), m.会员积分));
+			value.Add(new SqlCeParameter(Localization.StringTable.GetString(32170), 序号));
 			SqlCeConnection sqlCeConnection = new SqlCeConnection(((Data.Connections.SqlCeDatabaseManager)databaseManager).GetConnectionString());
 			try
 			{
@@ -180,22 +180,22 @@ namespace ImportConfig
 		{
 			string cmdText = Localization.StringTable.GetString(32180);
 			List<SqlCeParameter> list = new List<SqlCeParameter>();
-			list.Add(new SqlCeParameter(Localization.StringTable.GetString(32618), (object)m.编码));
-			list.Add(new SqlCeParameter(Localization.StringTable.GetString(32628), (object)m.名称));
-			list.Add(new SqlCeParameter(Localization.StringTable.GetString(32638), (object)m.类别));
-			list.Add(new SqlCeParameter(Localization.StringTable.GetString(32648), (object)m.规格型号));
-			list.Add(new SqlCeParameter(Localization.StringTable.GetString(32662), (object)m.颜色));
-			list.Add(new SqlCeParameter(Localization.StringTable.GetString(32672), (object)m.品牌));
-			list.Add(new SqlCeParameter(Localization.StringTable.GetString(32682), (object)m.进货价));
-			list.Add(new SqlCeParameter(Localization.StringTable.GetString(32694), (object)m.单位));
-			list.Add(new SqlCeParameter(Localization.StringTable.GetString(32704), (object)m.零售价));
-			list.Add(new SqlCeParameter(Localization.StringTable.GetString(32716), (object)m.数量));
-			list.Add(new SqlCeParameter(Localization.StringTable.GetString(32726), (object)m.下限));
-			list.Add(new SqlCeParameter(Localization.StringTable.GetString(32736), (object)m.折扣));
-			list.Add(new SqlCeParameter(Localization.StringTable.GetString(32746), (object)m.赠品));
-			list.Add(new SqlCeParameter(Localization.StringTable.GetString(32756), (object)m.会员折扣));
-			list.Add(new SqlCeParameter(Localization.StringTable.GetString(32770), (object)m.会员积分));
-			list.Add(new SqlCeParameter(Localization.StringTable.GetString(32784), (object)序号));
+			list.Add(new SqlCeParameter(Localization.StringTable.GetString(32618), m.编码));
+			list.Add(new SqlCeParameter(Localization.StringTable.GetString(32628), m.名称));
+			list.Add(new SqlCeParameter(Localization.StringTable.GetString(32638), m.类别));
+			list.Add(new SqlCeParameter(Localization.StringTable.GetString(32648), m.规格型号));
+			list.Add(new SqlCeParameter(Localization.StringTable.GetString(32662), m.颜色));
+			list.Add(new SqlCeParameter(Localization.StringTable.GetString(32672), m.品牌));
+			list.Add(new SqlCeParameter(Localization.StringTable.GetString(32682), m.进货价));
+			list.Add(new SqlCeParameter(Localization.StringTable.GetString(32694), m.单位));
+			list.Add(new SqlCeParameter(Localization.StringTable.GetString(32704), m.零售价));
+			list.Add(new SqlCeParameter(Localization.StringTable.GetString(32716), m.数量));
+			list.Add(new SqlCeParameter(Localization.StringTable.GetString(32726), m.下限));
+			list.Add(new SqlCeParameter(Localization.StringTable.GetString(32736), m.折扣));
+			list.Add(new SqlCeParameter(Localization.StringTable.GetString(32746), m.赠品));
+			list.Add(new SqlCeParameter(Localization.StringTable.GetString(32756), m.会员折扣));
+			list.Add(new SqlCeParameter(Localization.StringTable.GetString(32770), m.会员积分));
+			list.Add(new SqlCeParameter(Localization.StringTable.GetString(32784), 序号));
 			Data.Access.SqlCeCommandHelper.ExecuteNonQueryInTransaction(cmdText, list, tran);
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -203,7 +203,7 @@ namespace ImportConfig
 		{
 			string cmdText = Localization.StringTable.GetString(32794);
 			List<SqlCeParameter> list = new List<SqlCeParameter>();
-			list.Add(new SqlCeParameter(Localization.StringTable.GetString(32898), (object)序号));
+			list.Add(new SqlCeParameter(Localization.StringTable.GetString(32898), 序号));
 			SqlCeConnection sqlCeConnection = new SqlCeConnection(((Data.Connections.SqlCeDatabaseManager)databaseManager).GetConnectionString());
 			try
 			{
@@ -222,7 +222,7 @@ namespace ImportConfig
 		{
 			string cmdText = Localization.StringTable.GetString(32908);
 			List<SqlCeParameter> list = new List<SqlCeParameter>();
-			list.Add(new SqlCeParameter(Localization.StringTable.GetString(33012), (object)ID));
+			list.Add(new SqlCeParameter(Localization.StringTable.GetString(33012), ID));
 			SqlCeConnection sqlCeConnection = new SqlCeConnection(((Data.Connections.SqlCeDatabaseManager)databaseManager).GetConnectionString());
 			try
 			{
@@ -258,7 +258,7 @@ namespace ImportConfig
 		{
 			string cmdText = Localization.StringTable.GetString(33072);
 			List<SqlCeParameter> list = new List<SqlCeParameter>();
-			list.Add(new SqlCeParameter(Localization.StringTable.GetString(33354), (object)ID));
+			list.Add(new SqlCeParameter(Localization.StringTable.GetString(33354), ID));
 			using (SqlCeConnection connection = new SqlCeConnection(((Data.Connections.SqlCeDatabaseManager)databaseManager).GetConnectionString()))
 			{
 				SqlCeDataReader reader = Data.Access.SqlCeCommandHelper.ExecuteReaderOnConnection(cmdText, list, connection);
@@ -326,10 +326,10 @@ namespace ImportConfig
 		{
 			string text = Localization.StringTable.GetString(33944);
 			List<SqlCeParameter> list = new List<SqlCeParameter>();
-			list.Add(new SqlCeParameter(Localization.StringTable.GetString(34398), (object)string.Format(Localization.StringTable.GetString(34408), 关键字)));
-			list.Add(new SqlCeParameter(Localization.StringTable.GetString(34422), (object)string.Format(Localization.StringTable.GetString(34432), 关键字)));
-			list.Add(new SqlCeParameter(Localization.StringTable.GetString(34446), (object)string.Format(Localization.StringTable.GetString(34460), 关键字)));
-			list.Add(new SqlCeParameter(Localization.StringTable.GetString(34474), (object)string.Format(Localization.StringTable.GetString(34484), 关键字)));
+			list.Add(new SqlCeParameter(Localization.StringTable.GetString(34398), string.Format(Localization.StringTable.GetString(34408), 关键字)));
+			list.Add(new SqlCeParameter(Localization.StringTable.GetString(34422), string.Format(Localization.StringTable.GetString(34432), 关键字)));
+			list.Add(new SqlCeParameter(Localization.StringTable.GetString(34446), string.Format(Localization.StringTable.GetString(34460), 关键字)));
+			list.Add(new SqlCeParameter(Localization.StringTable.GetString(34474), string.Format(Localization.StringTable.GetString(34484), 关键字)));
 			SqlCeConnection sqlCeConnection = new SqlCeConnection(((Data.Connections.SqlCeDatabaseManager)databaseManager).GetConnectionString());
 			try
 			{
@@ -372,7 +372,7 @@ namespace ImportConfig
 		{
 			string text = Localization.StringTable.GetString(34642);
 			List<SqlCeParameter> list = new List<SqlCeParameter>();
-			list.Add(new SqlCeParameter(Localization.StringTable.GetString(34924), (object)关键字));
+			list.Add(new SqlCeParameter(Localization.StringTable.GetString(34924), 关键字));
 			SqlCeConnection sqlCeConnection = new SqlCeConnection(((Data.Connections.SqlCeDatabaseManager)databaseManager).GetConnectionString());
 			try
 			{
@@ -458,10 +458,10 @@ namespace ImportConfig
 		{
 			string text = Localization.StringTable.GetString(35528);
 			List<SqlCeParameter> list = new List<SqlCeParameter>();
-			list.Add(new SqlCeParameter(Localization.StringTable.GetString(35922), (object)string.Format(Localization.StringTable.GetString(35932), 打印ID)));
-			list.Add(new SqlCeParameter(Localization.StringTable.GetString(35946), (object)string.Format(Localization.StringTable.GetString(35956), 打印ID)));
-			list.Add(new SqlCeParameter(Localization.StringTable.GetString(35970), (object)string.Format(Localization.StringTable.GetString(35984), 打印ID)));
-			list.Add(new SqlCeParameter(Localization.StringTable.GetString(35998), (object)string.Format(Localization.StringTable.GetString(36008), 打印ID)));
+			list.Add(new SqlCeParameter(Localization.StringTable.GetString(35922), string.Format(Localization.StringTable.GetString(35932), 打印ID)));
+			list.Add(new SqlCeParameter(Localization.StringTable.GetString(35946), string.Format(Localization.StringTable.GetString(35956), 打印ID)));
+			list.Add(new SqlCeParameter(Localization.StringTable.GetString(35970), string.Format(Localization.StringTable.GetString(35984), 打印ID)));
+			list.Add(new SqlCeParameter(Localization.StringTable.GetString(35998), string.Format(Localization.StringTable.GetString(36008), 打印ID)));
 			SqlCeConnection sqlCeConnection = new SqlCeConnection(((Data.Connections.SqlCeDatabaseManager)databaseManager).GetConnectionString());
 			try
 			{

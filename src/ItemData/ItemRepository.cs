@@ -51,7 +51,7 @@ namespace ItemData
 			{
 				new SqlCeParameter(StringTable.P04V6YILE29(141742), 名称)
 			};
-			SqlCeConnection sqlCeConnection = new SqlCeConnection((string)设置.GetConnectionString());
+			SqlCeConnection sqlCeConnection = new SqlCeConnection(设置.GetConnectionString());
 			try
 			{
 				SqlCeDataReader sqlCeDataReader = SqlCeCommandHelper.ExecuteReaderOnConnection(commandText, sqlParams, sqlCeConnection);
@@ -83,7 +83,7 @@ namespace ItemData
 			{
 				new SqlCeParameter(StringTable.P04V6YILE29(141940), 名称)
 			};
-			SqlCeConnection sqlCeConnection = new SqlCeConnection((string)设置.GetConnectionString());
+			SqlCeConnection sqlCeConnection = new SqlCeConnection(设置.GetConnectionString());
 			try
 			{
 				SqlCeDataReader sqlCeDataReader = SqlCeCommandHelper.ExecuteReaderOnConnection(commandText, sqlParams, sqlCeConnection);
@@ -119,7 +119,7 @@ namespace ItemData
 				new SqlCeParameter(StringTable.P04V6YILE29(142162), 编号)
 			};
 			list.Add(new SqlCeParameter(StringTable.P04V6YILE29(142172), 名称));
-			SqlCeConnection sqlCeConnection = new SqlCeConnection((string)设置.GetConnectionString());
+			SqlCeConnection sqlCeConnection = new SqlCeConnection(设置.GetConnectionString());
 			try
 			{
 				SqlCeDataReader sqlCeDataReader = SqlCeCommandHelper.ExecuteReaderOnConnection(cmdText, list, sqlCeConnection);
@@ -147,7 +147,7 @@ namespace ItemData
 			// left unchanged.
 			list.Add(new SqlCeParameter(StringTable.P04V6YILE29(142318), fModel.编号));
 			list.Add(new SqlCeParameter(StringTable.P04V6YILE29(142328), fModel.名称));
-			SqlCeConnection sqlCeConnection = new SqlCeConnection((string)设置.GetConnectionString());
+			SqlCeConnection sqlCeConnection = new SqlCeConnection(设置.GetConnectionString());
 			try
 			{
 				SqlCeCommandHelper.ExecuteNonQueryOnConnection(commandText, list, sqlCeConnection);
@@ -199,7 +199,7 @@ namespace ItemData
 			{
 				new SqlCeParameter(StringTable.P04V6YILE29(142648), fModel.ID)
 			};
-			SqlCeConnection sqlCeConnection = new SqlCeConnection((string)设置.GetConnectionString());
+			SqlCeConnection sqlCeConnection = new SqlCeConnection(设置.GetConnectionString());
 			try
 			{
 				SqlCeCommandHelper.ExecuteNonQueryOnConnection(commandText, list, sqlCeConnection);

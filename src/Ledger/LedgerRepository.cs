@@ -73,15 +73,15 @@ namespace Ledger
             List<SqlCeParameter> sqlCeParameters = new List<SqlCeParameter>();
             // Each parameter name must match a placeholder in the insert text from the string
             // table.
-            sqlCeParameters.Add(new SqlCeParameter(StringTable.GetString(44790), (object)SelectDate(预支记录))); //添加参数 日期
-            sqlCeParameters.Add(new SqlCeParameter(StringTable.GetString(44800), (object)SelectReservedAmount(预支记录))); //添加参数 预留金额
-            sqlCeParameters.Add(new SqlCeParameter(StringTable.GetString(44814), (object)SelectOperationAmount(预支记录))); //添加参数 操作金额
+            sqlCeParameters.Add(new SqlCeParameter(StringTable.GetString(44790), SelectDate(预支记录))); //添加参数 日期
+            sqlCeParameters.Add(new SqlCeParameter(StringTable.GetString(44800), SelectReservedAmount(预支记录))); //添加参数 预留金额
+            sqlCeParameters.Add(new SqlCeParameter(StringTable.GetString(44814), SelectOperationAmount(预支记录))); //添加参数 操作金额
 
             // The type and remark are passed as object, so a null string goes through without
             // being cast.
             sqlCeParameters.Add(new SqlCeParameter(StringTable.GetString(44828), SelectType(预支记录))); //添加参数 类型
-            sqlCeParameters.Add(new SqlCeParameter(StringTable.GetString(44838), (object)SelectIncomeAmount(预支记录))); //添加参数 进账金额
-            sqlCeParameters.Add(new SqlCeParameter(StringTable.GetString(44852), (object)SelectRemainingAmount(预支记录))); //添加参数 剩余金额
+            sqlCeParameters.Add(new SqlCeParameter(StringTable.GetString(44838), SelectIncomeAmount(预支记录))); //添加参数 进账金额
+            sqlCeParameters.Add(new SqlCeParameter(StringTable.GetString(44852), SelectRemainingAmount(预支记录))); //添加参数 剩余金额
             sqlCeParameters.Add(new SqlCeParameter(StringTable.GetString(44866), SelectRemark(预支记录))); //添加参数 备注
             // Gets the connection string through the static helper rather than a direct cast, but
             // both read it from the same manager.

@@ -192,7 +192,7 @@ kHcjnvs3Ox67OYMl5OI7(lastError, false);
 
 KAxG5WsQGcbxlIdcsn9m(itemList);
 
-itemList = ((CustomerRepository)dataSource2).GetCustomers(false);
+itemList = dataSource2.GetCustomers(false);
 
 foreach(var onenode in itemList)
 {

@@ -63,7 +63,7 @@ namespace PosSystem
             string sql = StringTable.P04V6YILE29(63088);
             List<SqlCeParameter> list = new List<SqlCeParameter>();
             list.Add(new SqlCeParameter(StringTable.P04V6YILE29(63566), i_id));
-            using (SqlCeConnection sqlConnection = new SqlCeConnection((string)(databaseManager.GetConnectionString())))
+            using (SqlCeConnection sqlConnection = new SqlCeConnection(databaseManager.GetConnectionString()))
             {
                 SqlCeDataReader dr = SqlCeCommandHelper.ExecuteReaderOnConnection(sql, list, sqlConnection);
                 CheckoutRecord item = null;
@@ -108,7 +108,7 @@ namespace PosSystem
             string sql = StringTable.P04V6YILE29(63910);
             List<SqlCeParameter> list= new List<SqlCeParameter>();
             list.Add(new SqlCeParameter(StringTable.P04V6YILE29(64392), i_UserName));
-            using (SqlCeConnection sqlConnection = new SqlCeConnection((string)databaseManager.GetConnectionString()))
+            using (SqlCeConnection sqlConnection = new SqlCeConnection(databaseManager.GetConnectionString()))
             {
                 SqlCeDataReader dr = SqlCeCommandHelper.ExecuteReaderOnConnection(sql, list, sqlConnection); 
                 CheckoutRecord item = null;
@@ -154,7 +154,7 @@ namespace PosSystem
             List<SqlCeParameter> list = new List<SqlCeParameter>();
             list.Add(new SqlCeParameter(StringTable.P04V6YILE29(65242), i_UserName));
             list.Add(new SqlCeParameter(StringTable.P04V6YILE29(65254), i_Password));
-            using (SqlCeConnection sqlConnection = new SqlCeConnection((string)databaseManager.GetConnectionString()))
+            using (SqlCeConnection sqlConnection = new SqlCeConnection(databaseManager.GetConnectionString()))
             {
                 SqlCeDataReader dr = SqlCeCommandHelper.ExecuteReaderOnConnection(sql, list, sqlConnection);
                 CheckoutRecord item = null;
@@ -200,7 +200,7 @@ namespace PosSystem
             List<SqlCeParameter> list = new List<SqlCeParameter>();
             list.Add(new SqlCeParameter(StringTable.P04V6YILE29(66106), i_id));
             list.Add(new SqlCeParameter(StringTable.P04V6YILE29(66116), i_UserName));
-            using (SqlCeConnection sqlConnection = new SqlCeConnection((string)databaseManager.GetConnectionString())) 
+            using (SqlCeConnection sqlConnection = new SqlCeConnection(databaseManager.GetConnectionString())) 
             {
                 SqlCeDataReader dr = SqlCeCommandHelper.ExecuteReaderOnConnection(sql, list, sqlConnection); 
                 CheckoutRecord item = null;
@@ -269,7 +269,7 @@ namespace PosSystem
             list.Add(new SqlCeParameter(StringTable.P04V6YILE29(67606), item.员工业绩统计));
             list.Add(new SqlCeParameter(StringTable.P04V6YILE29(67624), item.会员升级));
             list.Add(new SqlCeParameter(StringTable.P04V6YILE29(67638), item.商品进出明细));
-			using ( SqlCeConnection sqlConnection = new SqlCeConnection((string)databaseManager.GetConnectionString()) ) {
+			using ( SqlCeConnection sqlConnection = new SqlCeConnection(databaseManager.GetConnectionString()) ) {
 				SqlCeCommandHelper.ExecuteNonQueryOnConnection(sql, list, sqlConnection);
 			}
         }
@@ -303,7 +303,7 @@ namespace PosSystem
             list.Add(new SqlCeParameter(StringTable.P04V6YILE29(68882), item.会员升级));
             list.Add(new SqlCeParameter(StringTable.P04V6YILE29(68896), item.商品进出明细));
             list.Add(new SqlCeParameter(StringTable.P04V6YILE29(68914), i_id));
-			using ( SqlCeConnection sqlConnection = new SqlCeConnection((string)databaseManager.GetConnectionString()) ) {
+			using ( SqlCeConnection sqlConnection = new SqlCeConnection(databaseManager.GetConnectionString()) ) {
 				SqlCeCommandHelper.ExecuteNonQueryOnConnection(sql, list, sqlConnection);
 			}
         }
@@ -312,7 +312,7 @@ namespace PosSystem
             string sql = StringTable.P04V6YILE29(68924);
             List<SqlCeParameter> list = new List<SqlCeParameter>();
             list.Add(new SqlCeParameter(StringTable.P04V6YILE29(69028), i_id));
-			using ( SqlCeConnection sqlConnection = new SqlCeConnection((string)databaseManager.GetConnectionString()) ) {
+			using ( SqlCeConnection sqlConnection = new SqlCeConnection(databaseManager.GetConnectionString()) ) {
 				SqlCeCommandHelper.ExecuteNonQueryOnConnection(sql, list, sqlConnection);
 			}
         }

@@ -426,7 +426,7 @@ namespace TelbeVio
             List<RefundRecord> selected = new List<RefundRecord>();
             // One new record is built per selected row from the cell values, not taken from the
             // bound list, so the cell names ID, ReasonName and Nature must match the column names.
-            foreach (DataGridViewRow row in ((DataGridView)dgvReasons).SelectedRows)
+            foreach (DataGridViewRow row in dgvReasons.SelectedRows)
             {
                 RefundRecord item = new RefundRecord();
                 // The hidden ID column is read here, so it must stay in the grid even though it is

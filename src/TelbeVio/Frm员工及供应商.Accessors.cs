@@ -39,7 +39,7 @@ namespace TelbeVio
 			// The selected staff are copied into a list, and only the first entry becomes the
 			// record being edited. The check above ensures at least one grid row is selected
 			// before this point is reached.
-			List<ContactRecord> list = new List<ContactRecord>((IEnumerable<ContactRecord>)ReadSelectedStaff());
+			List<ContactRecord> list = new List<ContactRecord>(ReadSelectedStaff());
 			// The current staff record is set before the duplicate check, because both the check
 			// and the setters below read it through GetCurrentStaff.
 			SetCurrentStaff(list[0]);
@@ -92,7 +92,7 @@ namespace TelbeVio
 			// Each selected row is copied into a new Supplier with values read cell by cell. The
 			// result is detached from the grid, and editing a returned object does not change any
 			// row.
-			foreach (DataGridViewRow dataGridViewRow in ((DataGridView)this.mainGrid).SelectedRows)
+			foreach (DataGridViewRow dataGridViewRow in mainGrid.SelectedRows)
 			{
 				Supplier supplier = new Supplier();
 				// The ID cell is converted with Convert.ToInt32, which turns a null cell into 0

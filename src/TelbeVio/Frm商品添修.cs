@@ -325,13 +325,13 @@ namespace TelbeVio
       this.minStockComboBox.DropDownWidth = 121;
       this.minStockComboBox.Items.AddRange(new object[7]
       {
-        (object) StringTable.GetString(39742),
-        (object) StringTable.GetString(39748),
-        (object) StringTable.GetString(39754),
-        (object) StringTable.GetString(39760),
-        (object) StringTable.GetString(39768),
-        (object) StringTable.GetString(39776),
-        (object) StringTable.GetString(39784)
+        StringTable.GetString(39742),
+        StringTable.GetString(39748),
+        StringTable.GetString(39754),
+        StringTable.GetString(39760),
+        StringTable.GetString(39768),
+        StringTable.GetString(39776),
+        StringTable.GetString(39784)
       });
       this.minStockComboBox.Location = new Point(294, 170);
       this.minStockComboBox.Name = StringTable.GetString(39794);
@@ -442,33 +442,33 @@ namespace TelbeVio
       this.toolStripMenuItem10.Size = new Size(32, 19);
       this.toolStripMenuItem11.Name = StringTable.GetString(40664);
       this.toolStripMenuItem11.Size = new Size(32, 19);
-      this.errorProvider.ContainerControl = (ContainerControl) this;
+      this.errorProvider.ContainerControl = this;
       this.errorProvider.Icon = (Icon) resources.GetObject(StringTable.GetString(40684));
-      this.mainPanel.Controls.Add((Control) this.categoryTree);
-      this.mainPanel.Controls.Add((Control) this.colorComboBox);
-      this.mainPanel.Controls.Add((Control) this.codeTextBox);
-      this.mainPanel.Controls.Add((Control) this.lblCode);
-      this.mainPanel.Controls.Add((Control) this.lblColor);
-      this.mainPanel.Controls.Add((Control) this.purchasePriceUpDown);
-      this.mainPanel.Controls.Add((Control) this.lblCategory);
-      this.mainPanel.Controls.Add((Control) this.chkCloseAfterSave);
-      this.mainPanel.Controls.Add((Control) this.lblSpec);
-      this.mainPanel.Controls.Add((Control) this.btnSave);
-      this.mainPanel.Controls.Add((Control) this.btnClose);
-      this.mainPanel.Controls.Add((Control) this.brandComboBox);
-      this.mainPanel.Controls.Add((Control) this.minStockComboBox);
-      this.mainPanel.Controls.Add((Control) this.specTextBox);
-      this.mainPanel.Controls.Add((Control) this.lblPurchasePrice);
-      this.mainPanel.Controls.Add((Control) this.nameTextBox);
-      this.mainPanel.Controls.Add((Control) this.lblName);
-      this.mainPanel.Controls.Add((Control) this.categoryTextBox);
-      this.mainPanel.Controls.Add((Control) this.lblBrand);
-      this.mainPanel.Controls.Add((Control) this.unitComboBox);
-      this.mainPanel.Controls.Add((Control) this.lblUnit);
-      this.mainPanel.Controls.Add((Control) this.lblRetailPrice);
-      this.mainPanel.Controls.Add((Control) this.lblMinStock);
-      this.mainPanel.Controls.Add((Control) this.lnkAttributes);
-      this.mainPanel.Controls.Add((Control) this.retailPriceUpDown);
+      this.mainPanel.Controls.Add(categoryTree);
+      this.mainPanel.Controls.Add(colorComboBox);
+      this.mainPanel.Controls.Add(codeTextBox);
+      this.mainPanel.Controls.Add(lblCode);
+      this.mainPanel.Controls.Add(lblColor);
+      this.mainPanel.Controls.Add(purchasePriceUpDown);
+      this.mainPanel.Controls.Add(lblCategory);
+      this.mainPanel.Controls.Add(chkCloseAfterSave);
+      this.mainPanel.Controls.Add(lblSpec);
+      this.mainPanel.Controls.Add(btnSave);
+      this.mainPanel.Controls.Add(btnClose);
+      this.mainPanel.Controls.Add(brandComboBox);
+      this.mainPanel.Controls.Add(minStockComboBox);
+      this.mainPanel.Controls.Add(specTextBox);
+      this.mainPanel.Controls.Add(lblPurchasePrice);
+      this.mainPanel.Controls.Add(nameTextBox);
+      this.mainPanel.Controls.Add(lblName);
+      this.mainPanel.Controls.Add(categoryTextBox);
+      this.mainPanel.Controls.Add(lblBrand);
+      this.mainPanel.Controls.Add(unitComboBox);
+      this.mainPanel.Controls.Add(lblUnit);
+      this.mainPanel.Controls.Add(lblRetailPrice);
+      this.mainPanel.Controls.Add(lblMinStock);
+      this.mainPanel.Controls.Add(lnkAttributes);
+      this.mainPanel.Controls.Add(retailPriceUpDown);
       this.mainPanel.Dock = DockStyle.Fill;
       this.mainPanel.Location = new Point(0, 0);
       this.mainPanel.Name = StringTable.GetString(40704);
@@ -528,7 +528,7 @@ namespace TelbeVio
       this.AutoScaleDimensions = new SizeF(6f, 12f);
       this.AutoScaleMode = AutoScaleMode.Font;
       this.ClientSize = new Size(600, 273);
-      this.Controls.Add((Control) this.mainPanel);
+      this.Controls.Add(mainPanel);
       this.FormBorderStyle = FormBorderStyle.FixedSingle;
       this.MaximizeBox = false;
       this.MinimizeBox = false;
@@ -679,7 +679,7 @@ namespace TelbeVio
     /// <param name="e">事件参数</param>
     private void specTextBox_TextChanged(object sender, EventArgs e)
     {
-      this.errorProvider.SetError((Control) this.specTextBox, string.Empty);
+      this.errorProvider.SetError(specTextBox, string.Empty);
     }
 
     /// <summary>
@@ -696,19 +696,19 @@ namespace TelbeVio
         return;
       }
       //选择类别
-      this.errorProvider.SetError((Control) this.categoryTextBox, "");
+      this.errorProvider.SetError(categoryTextBox, "");
       // The category box is read-only, so it can only be filled from the tree or by the
       // constructor.
       if (this.categoryTextBox.Text.Trim() == string.Empty)
       {
-        this.errorProvider.SetError((Control) this.categoryTextBox, StringTable.GetString(41568));
+        this.errorProvider.SetError(categoryTextBox, StringTable.GetString(41568));
         this.categoryTextBox.Focus();
         this.categoryTextBox.SelectAll();
         return;
       }
       if (this.nameTextBox.Text.Trim() == string.Empty)
       {
-        this.errorProvider.SetError((Control) this.nameTextBox, StringTable.GetString(41586));
+        this.errorProvider.SetError(nameTextBox, StringTable.GetString(41586));
         this.nameTextBox.Focus();
         this.nameTextBox.SelectAll();
         return;
@@ -722,9 +722,9 @@ namespace TelbeVio
         if (this.productRepository.GetProductByCode(this.codeTextBox.Text.Trim()) != null)
         {
           if (this.requester.类型 == ItemKind.Pick)
-            this.errorProvider.SetError((Control) this.codeTextBox, StringTable.GetString(41608));
+            this.errorProvider.SetError(codeTextBox, StringTable.GetString(41608));
           else
-            this.errorProvider.SetError((Control) this.codeTextBox, StringTable.GetString(41658));
+            this.errorProvider.SetError(codeTextBox, StringTable.GetString(41658));
           return;
         }
         Product product = new Product();
@@ -766,9 +766,9 @@ namespace TelbeVio
           if (sameCode != null && !sameCode.ID.Equals(product.ID))
           {
             if (this.requester.类型 == ItemKind.Pick)
-              this.errorProvider.SetError((Control) this.codeTextBox, StringTable.GetString(41608));
+              this.errorProvider.SetError(codeTextBox, StringTable.GetString(41608));
             else
-              this.errorProvider.SetError((Control) this.codeTextBox, StringTable.GetString(41658));
+              this.errorProvider.SetError(codeTextBox, StringTable.GetString(41658));
             return;
           }
           product.类别 = this.categoryTextBox.Text;
@@ -818,7 +818,7 @@ namespace TelbeVio
     {
       List<EntryRecord> units = new List<EntryRecord>();
       units = this.entryRepository.LoadEntries();
-      this.unitComboBox.DataSource = (object) units;
+      this.unitComboBox.DataSource = units;
       this.unitComboBox.DisplayMember = StringTable.GetString(41692);
       this.unitComboBox.ValueMember = StringTable.GetString(41700);
     }
@@ -830,7 +830,7 @@ namespace TelbeVio
     {
       List<Inventory.Item> brands = new List<Inventory.Item>();
       brands = this.brandRepository.GetAll();
-      this.brandComboBox.DataSource = (object) brands;
+      this.brandComboBox.DataSource = brands;
       this.brandComboBox.DisplayMember = StringTable.GetString(41708);
       this.brandComboBox.ValueMember = StringTable.GetString(41716);
     }
@@ -842,7 +842,7 @@ namespace TelbeVio
     {
       List<Partner> colors = new List<Partner>();
       colors = this.colorRepository.GetAllItems();
-      this.colorComboBox.DataSource = (object) colors;
+      this.colorComboBox.DataSource = colors;
       this.colorComboBox.DisplayMember = StringTable.GetString(41724);
       this.colorComboBox.ValueMember = StringTable.GetString(41732);
     }
@@ -864,7 +864,7 @@ namespace TelbeVio
       this.categoryTree.Nodes.Clear();
       // Root categories are those whose parent number is 0. Node names hold the category number,
       // and node text holds the name.
-      this.BuildCategoryTree(this.categories, 0, (TreeNode) null);
+      this.BuildCategoryTree(this.categories, 0, null);
       this.categoryTree.ExpandAll();
     }
 
@@ -926,7 +926,7 @@ namespace TelbeVio
     /// <param name="e">事件参数</param>
     private void nameTextBox_TextChanged(object sender, EventArgs e)
     {
-      this.errorProvider.SetError((Control) this.nameTextBox, string.Empty);
+      this.errorProvider.SetError(nameTextBox, string.Empty);
     }
 
     internal delegate void SelectionHandler(List<Product> 选定商品集);

@@ -282,8 +282,8 @@ namespace TelbeVio
 		/// </summary>
 		private void OnProductsSelected(List<Inventory6.Product> 选定商品集)
 		{
-			((Control)codeTextBox).Text = 选定商品集[0].编码;
-			((Control)goodNameValueLabel).Text = 选定商品集[0].名称;
+			codeTextBox.Text = 选定商品集[0].编码;
+			goodNameValueLabel.Text = 选定商品集[0].名称;
 		}
 		internal void LoadChangeTypes()
 		{

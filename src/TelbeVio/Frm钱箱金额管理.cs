@@ -442,7 +442,7 @@ namespace TelbeVio
 
         private void RefreshSummary()
         {
-            AccountBalance balance = (AccountBalance)this.balanceRepository.LoadRecord();
+            AccountBalance balance = this.balanceRepository.LoadRecord();
             // With no balance record every figure shows as 0 instead of failing.
             bool flag = balance == null;
             if (flag)
@@ -554,7 +554,7 @@ namespace TelbeVio
                 return;
             }
             global::LedgerData.LedgerRepository repository = new global::LedgerData.LedgerRepository();
-            AccountBalance balance = (AccountBalance)repository.LoadRecord();
+            AccountBalance balance = repository.LoadRecord();
             // With no balance record there is nothing to clear, so neither a ledger entry nor a
             // delete happens.
             if (balance == null)

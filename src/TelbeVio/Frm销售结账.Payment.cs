@@ -60,7 +60,7 @@ namespace TelbeVio
             销售.找零 = Convert.ToSingle(changeBox.Text);
             商品 = 变量_集合[1] as List<Product>;
             会员库 = new MemberRepository();
-            会员 = (MemberRecord)会员库.GetMemberByCardNo(销售.会员卡号);
+            会员 = 会员库.GetMemberByCardNo(销售.会员卡号);
             if (会员 != null) {
                 // Points equal the amount due rounded to a whole number. Convert.ToInt32 rounds
                 // halves to the even integer, so 12.5 earns 12 points and 13.5 earns 14.

@@ -110,7 +110,7 @@ namespace TelbeVio
                     ItemProvider combined = (ItemProvider)CombineHandlers(previous, value);
                     current = Interlocked.CompareExchange(ref productSelected, combined, previous);
                 }
-                while ((object)current != (object)previous);
+                while (current != (object)previous);
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             remove
@@ -125,7 +125,7 @@ namespace TelbeVio
                     ItemProvider remaining = (ItemProvider)RemoveHandler(previous, value);
                     current = Interlocked.CompareExchange(ref productSelected, remaining, previous);
                 }
-                while ((object)current != (object)previous);
+                while (current != (object)previous);
             }
         }
 
@@ -146,7 +146,7 @@ namespace TelbeVio
                     SaleChangedHandler combined = (SaleChangedHandler)CombineHandlers(previous, value);
                     current = Interlocked.CompareExchange(ref saleChanged, combined, previous);
                 }
-                while ((object)current != (object)previous);
+                while (current != (object)previous);
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             remove
@@ -159,7 +159,7 @@ namespace TelbeVio
                     SaleChangedHandler remaining = (SaleChangedHandler)RemoveHandler(previous, value);
                     current = Interlocked.CompareExchange(ref saleChanged, remaining, previous);
                 }
-                while ((object)current != (object)previous);
+                while (current != (object)previous);
             }
         }
 
@@ -179,7 +179,7 @@ namespace TelbeVio
                     NotifyCallback combined = (NotifyCallback)CombineHandlers(previous, value);
                     current = Interlocked.CompareExchange(ref totalChanged, combined, previous);
                 }
-                while ((object)current != (object)previous);
+                while (current != (object)previous);
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             remove
@@ -192,7 +192,7 @@ namespace TelbeVio
                     NotifyCallback remaining = (NotifyCallback)RemoveHandler(previous, value);
                     current = Interlocked.CompareExchange(ref totalChanged, remaining, previous);
                 }
-                while ((object)current != (object)previous);
+                while (current != (object)previous);
             }
         }
 

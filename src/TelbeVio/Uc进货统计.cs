@@ -112,7 +112,7 @@ namespace TelbeVio
 				(string)this.PurchaseGrid.Rows[e.RowIndex].Cells[StringTable.Get(69824)].Value);
 			// Replacing the DataSource rebinds the detail list, discarding records from any
 			// earlier click.
-			this.RecordsBindingSource.DataSource = new BindingCollection<Product>((IList<Product>)records);
+			this.RecordsBindingSource.DataSource = new BindingCollection<Product>(records);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

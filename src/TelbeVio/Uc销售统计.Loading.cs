@@ -117,7 +117,7 @@ namespace TelbeVio
             this.reportGrid.Columns[StringTable.P04V6YILE29(20004)].HeaderText=periodText;
             // A new binding collection replaces the grid's data on every load rather than updating
             // the old one.
-            this.reportBindingSource.DataSource=new BindingCollection<ItemSummary>(summaries as IList<ItemSummary>);
+            this.reportBindingSource.DataSource=new BindingCollection<ItemSummary>(summaries);
             // Totals restart at zero on every load; count is an int sum of quantities, amount a
             // float sum of amounts, so large totals can lose cents.
             count=0;

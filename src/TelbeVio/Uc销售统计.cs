@@ -67,7 +67,7 @@ namespace TelbeVio
 			DateTime endDate = endDatePicker.Value.Date.AddDays(1.0).AddSeconds(-1.0);
 			// The group column is the one the shown totals were loaded with.
 			string code = this.groupColumn;
-			string value = (string)reportGrid.Rows[e.RowIndex].Cells[StringTable.P04V6YILE29(18148)].Value.ToString();
+			string value = reportGrid.Rows[e.RowIndex].Cells[StringTable.P04V6YILE29(18148)].Value.ToString();
 			records = query.GetSalesRecords(startDate, endDate, code, value);
 			// Replacing the data source swaps the whole detail list, so rows from a previous click
 			// are never mixed with the new ones.

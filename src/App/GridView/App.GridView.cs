@@ -28,12 +28,12 @@ namespace App.GridView
                 // dates by one day.
                 DateTime now = DateTime.Now;
 
-                DateTime dateTime = now.AddDays((double)index1);
+                DateTime dateTime = now.AddDays(index1);
                 // Builds month-day strings with no zero padding, e.g. March 5 gives "3月5日", so the
                 // stored field must use the same unpadded form for the equality test to match.
-                generics.Add((object)(dateTime.Month.ToString() + "月" + dateTime.Day.ToString() + "日"));
+                generics.Add(dateTime.Month.ToString() + "月" + dateTime.Day.ToString() + "日");
             }
-            List<MemberRecord> appList = ((MemberRepository)this.dataSource).GetAllMembers();
+            List<MemberRecord> appList = dataSource.GetAllMembers();
             List<MemberRecord> birthdayMembers = new List<MemberRecord>();
             foreach (MemberRecord member in appList)
             {
@@ -48,7 +48,7 @@ namespace App.GridView
                         birthdayMembers.Add(member);
                 }
             }
-            this.memberBindingSource.DataSource = (object)new SkenuoBlocs.BindingCollection<MemberRecord>((IList<MemberRecord>)birthdayMembers);
+            this.memberBindingSource.DataSource = new SkenuoBlocs.BindingCollection<MemberRecord>(birthdayMembers);
         }
 
         private void ShowMemberSelector()
@@ -72,15 +72,15 @@ namespace App.GridView
             this.actionButton.AutoGenerateColumns = false;
             // Copies the repository list into a new list before binding, then shows its count and the
             // members' total spending.
-            List<MemberRecord> appList = new List<MemberRecord>((IEnumerable<MemberRecord>)((MemberRepository)this.dataSource).GetAllMembers());
-            this.memberBindingSource.DataSource = (object)new SkenuoBlocs.BindingCollection<MemberRecord>((IList<MemberRecord>)appList);
+            List<MemberRecord> appList = new List<MemberRecord>(dataSource.GetAllMembers());
+            this.memberBindingSource.DataSource = new SkenuoBlocs.BindingCollection<MemberRecord>(appList);
             this.CVAopaLST9.Text = appList.Count.ToString();
             this.dateLabel.Text = this.dataSource.GetTotalAmount().ToString();
         }
 
         private void BindBirthdayMembers(List<MemberRecord> 生日会员列表)
         {
-            this.memberBindingSource.DataSource = (object)new SkenuoBlocs.BindingCollection<MemberRecord>((IList<MemberRecord>)生日会员列表);
+            this.memberBindingSource.DataSource = new SkenuoBlocs.BindingCollection<MemberRecord>(生日会员列表);
         }
 
         private void OnLoadNoOp()

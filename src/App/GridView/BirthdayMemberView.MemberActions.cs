@@ -29,7 +29,7 @@ namespace App.GridView
     private List<MemberRecord> GetSelectedMembers()
     {
       List<MemberRecord> memberList = new List<MemberRecord>();
-      foreach (DataGridViewRow selectedRow in ((DataGridView) actionButton).SelectedRows)
+      foreach (DataGridViewRow selectedRow in actionButton.SelectedRows)
       {
         MemberRecord member = new MemberRecord();
         // Each cell is looked up by column name, so a renamed grid column breaks this lookup;
@@ -64,7 +64,7 @@ namespace App.GridView
         MessageBox.Show(StringTable.P04V6YILE29(75272), StringTable.P04V6YILE29(75304), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         return;
       }
-      if (((DataGridView) actionButton).SelectedRows.Count == 0)
+      if (actionButton.SelectedRows.Count == 0)
       {
         MessageBox.Show(StringTable.P04V6YILE29(75314), StringTable.P04V6YILE29(75352), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         return;
@@ -96,13 +96,13 @@ namespace App.GridView
           if (member.消费金额 >= discount.消费金额)
           {
             member.等级 = discount.名称;
-            ((MemberRepository) dataSource).UpdateMember(member.MemberId, member);
+            dataSource.UpdateMember(member.MemberId, member);
             break;
           }
         }
         // The progress callback runs once per member, even when no threshold matched and the level
         // stayed unchanged; a false result makes the grid refresh on the UI thread.
-        bool handled = (bool) this.Invoke((Delegate) cachedView, new object[] { 1, selectedMembers.Count, StringTable.P04V6YILE29(75416) });
+        bool handled = (bool) this.Invoke(cachedView, new object[] { 1, selectedMembers.Count, StringTable.P04V6YILE29(75416) });
         if (!handled)
           this.Invoke(new MethodInvoker(this.RefreshBindings));
       }
@@ -113,13 +113,13 @@ namespace App.GridView
     {
       if (!StringTable.EKBV6bsmKGk(504))
         return;
-      DataGridView grid = (DataGridView) actionButton;
+      DataGridView grid = actionButton;
       if (grid.Rows.Count == 0)
       {
         MessageBox.Show(StringTable.P04V6YILE29(75452), StringTable.P04V6YILE29(75480), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         return;
       }
-      SaveFileDialog saveDialog = (SaveFileDialog) filePathTextBox;
+      SaveFileDialog saveDialog = filePathTextBox;
       saveDialog.Filter = StringTable.P04V6YILE29(75490);
       saveDialog.Title = StringTable.P04V6YILE29(75520);
       if (saveDialog.ShowDialog() != DialogResult.OK || saveDialog.FileName == "")
@@ -160,8 +160,8 @@ namespace App.GridView
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void BindMemberList()
     {
-      ((DataGridView) actionButton).AutoGenerateColumns = false;
-      ((BindingSource) memberBindingSource).DataSource = new BindingCollection<MemberRecord>((IList<MemberRecord>) ((MemberRepository) dataSource).SearchMembers(zinoucltrG.Text.Trim()));
+      actionButton.AutoGenerateColumns = false;
+      memberBindingSource.DataSource = new BindingCollection<MemberRecord>(dataSource.SearchMembers(zinoucltrG.Text.Trim()));
       zinoucltrG.Focus();
     }
 
@@ -185,7 +185,7 @@ namespace App.GridView
       keyParts[2] = DateTime.Now.Day;
       keyParts[3] = StringTable.P04V6YILE29(75614);
       string birthdayKey = string.Concat(keyParts);
-      List<MemberRecord> allMembers = ((MemberRepository) dataSource).GetAllMembers();
+      List<MemberRecord> allMembers = dataSource.GetAllMembers();
       List<MemberRecord> birthdayMembers = new List<MemberRecord>();
       foreach (MemberRecord member in allMembers)
       {
@@ -195,7 +195,7 @@ namespace App.GridView
         if (member.生日 != null && MatchesBirthdayKey(member.生日, birthdayKey))
           birthdayMembers.Add(member);
       }
-      ((BindingSource) memberBindingSource).DataSource = new BindingCollection<MemberRecord>((IList<MemberRecord>) birthdayMembers);
+      memberBindingSource.DataSource = new BindingCollection<MemberRecord>(birthdayMembers);
     }
 
     private static bool MatchesBirthdayKey(string birthday, string key)

@@ -103,7 +103,7 @@ namespace App.GridView
 			// skips it. A null handle is left alone.
 			if (disposing && resourceHandle != null)
 			{
-				((IDisposable)resourceHandle).Dispose();
+				resourceHandle.Dispose();
 			}
 			// The base call comes last so child controls are torn down after this control's own
 			// resources are released.

@@ -15,12 +15,12 @@ namespace App.Inventory2
         /// </summary>
         private void BuildTreeNodes()
         {
-            if (((TreeView)treeView).SelectedNode != null)
+            if (treeView.SelectedNode != null)
             {
                 // The new code is the highest stored code plus one, so if the highest is 17 the
                 // new category gets 18. Codes are never reused below the current maximum.
                 int Code = ((CategoryCatalog)itemProvider).GetMaxValue(StringTable.Str(25530), StringTable.Str(25544), "") + 1;
-                int parentCode = Convert.ToInt32(((TreeView)treeView).SelectedNode.Name);
+                int parentCode = Convert.ToInt32(treeView.SelectedNode.Name);
 
                 CategoryItem im = new CategoryItem();
                 im.序号 = Code;
@@ -37,10 +37,10 @@ namespace App.Inventory2
                 // back with Convert.ToInt32.
                 tw.Name = Code.ToString();
                 tw.Text = StringTable.Str(25566);
-                ((TreeView)treeView).SelectedNode.Nodes.Add(tw);
-                ((TreeView)treeView).SelectedNode.Expand();
-                ((TreeView)treeView).SelectedNode = tw;
-                ((TreeView)treeView).SelectedNode.BeginEdit();
+                treeView.SelectedNode.Nodes.Add(tw);
+                treeView.SelectedNode.Expand();
+                treeView.SelectedNode = tw;
+                treeView.SelectedNode.BeginEdit();
             }
             else
             {
@@ -77,16 +77,16 @@ namespace App.Inventory2
         /// </summary>
         private void ConfirmNodeRename()
         {
-            if (((TreeView)treeView).SelectedNode == null)
+            if (treeView.SelectedNode == null)
             {
                 MessageBox.Show(StringTable.Str(25610), StringTable.Str(25636), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
             }
 
-            int 选中节点 = Convert.ToInt32(((TreeView)treeView).SelectedNode.Name);
+            int 选中节点 = Convert.ToInt32(treeView.SelectedNode.Name);
             // The first column of the returned row is read as a count of child categories. If the
             // count is above zero, the delete is refused.
-            object[] row = (object[])((CategoryCatalog)itemProvider).QueryRow(StringTable.Str(25646) + 选中节点);
+            object[] row = ((CategoryCatalog)itemProvider).QueryRow(StringTable.Str(25646) + 选中节点);
             if (row != null && (int)row[0] > 0)
             {
                 MessageBox.Show(StringTable.Str(25718), StringTable.Str(25786), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -102,7 +102,7 @@ namespace App.Inventory2
 
             // Products are looked up by the node's text, so a category still linked to any product
             // by name cannot be deleted.
-            if (((ProductRepository)dataProvider).GetProductsByKeyword(((TreeView)treeView).SelectedNode.Text).Count != 0)
+            if (dataProvider.GetProductsByKeyword(treeView.SelectedNode.Text).Count != 0)
             {
                 MessageBox.Show(StringTable.Str(25828), StringTable.Str(25892), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
@@ -120,7 +120,7 @@ namespace App.Inventory2
             items.Clear();
             items = ((CategoryCatalog)itemProvider).GetAll();
 
-            ((TreeView)treeView).SelectedNode.Remove(); //删除当前节点
+            treeView.SelectedNode.Remove(); //删除当前节点
         }
 
         private void UpdateItemLabels(NodeLabelEditEventArgs e)
@@ -128,10 +128,10 @@ namespace App.Inventory2
             if (e.Label == null) return;
             // e.Node.Text is still the old name here because WinForms applies the new label only
             // after the AfterLabelEdit event returns.
-            foreach (var product in ((ProductRepository)dataProvider).GetProductsByKeyword(e.Node.Text))
+            foreach (var product in dataProvider.GetProductsByKeyword(e.Node.Text))
             {
                 product.类别 = e.Label.Trim();
-                ((ProductRepository)dataProvider).UpdateProduct(product.ID, product);
+                dataProvider.UpdateProduct(product.ID, product);
             }
         }
 
@@ -189,8 +189,8 @@ namespace App.Inventory2
 
         private void OnRemoveNodeClick(object sender, EventArgs e)
         {
-            if (((TreeView)treeView).SelectedNode != null)
-                ((TreeView)treeView).SelectedNode.BeginEdit();
+            if (treeView.SelectedNode != null)
+                treeView.SelectedNode.BeginEdit();
         }
 
         private void OnCloseClick(object sender, EventArgs e)

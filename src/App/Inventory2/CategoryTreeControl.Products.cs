@@ -33,7 +33,7 @@ namespace App.Inventory2
 		{
 			// A null cell converts to 0 or an empty string.
 			List<Product> list = new List<Product>();
-			foreach (object obj in ((DataGridView)this.exportButton).SelectedRows)
+			foreach (object obj in exportButton.SelectedRows)
 			{
 				DataGridViewRow dataGridViewRow = (DataGridViewRow)obj;
 				list.Add(new Product
@@ -59,7 +59,7 @@ namespace App.Inventory2
 		internal void LoadProducts()
 		{
 			SetAutoGenerateColumns(this.exportButton, false);
-			List<Product> list = new List<Product>(((ProductRepository)this.dataProvider).LoadAllProducts());
+			List<Product> list = new List<Product>(dataProvider.LoadAllProducts());
 			SetDataSource(this.categoryList, list);
 			// Sums the quantity of every loaded product, so an empty list shows 0.
 			int num = 0;
@@ -75,7 +75,7 @@ namespace App.Inventory2
 		{
 			SetAutoGenerateColumns(this.exportButton, false);
 			// Summaries do not update the count label, which keeps its last total.
-			List<Product> list = new List<Product>(((ProductRepository)this.dataProvider).LoadProductSummaries());
+			List<Product> list = new List<Product>(dataProvider.LoadProductSummaries());
 			SetDataSource(this.categoryList, list);
 		}
 
@@ -84,7 +84,7 @@ namespace App.Inventory2
 		{
 			SetAutoGenerateColumns(this.exportButton, false);
 			// The search term is trimmed before the lookup.
-			List<Product> list = new List<Product>(((ProductRepository)this.dataProvider).SearchProductsByTerm((string)TrimText(GetItemText(this.pageNumberLabel))));
+			List<Product> list = new List<Product>(dataProvider.SearchProductsByTerm((string)TrimText(GetItemText(this.pageNumberLabel))));
 			SetDataSource(this.categoryList, list);
 		}
 
@@ -189,7 +189,7 @@ namespace App.Inventory2
 			{
 				if (ParentNode == null)
 				{
-					TreeNode treeNode = ((TreeView)this.treeView).Nodes.Add(categoryItem.类别名);
+					TreeNode treeNode = treeView.Nodes.Add(categoryItem.类别名);
 					treeNode.Name = categoryItem.序号.ToString();
 					this.BuildCategoryTree(商品树型框集, categoryItem.序号, treeNode);
 				}

@@ -252,7 +252,7 @@ namespace App.ProductSelection
             // Books the receipt and its items into stock. On failure the user is warned and the
             // form keeps its entries, so the save can be retried. The success path continues
             // below.
-            if (!((StoreTransactions)gridControl).ReceivePurchaseStock((ReceiptRepository)dataSource, record, (ProductRepository)filterEngine, items))
+            if (!gridControl.ReceivePurchaseStock(dataSource, record, filterEngine, items))
             {
                 ShowMessage(StringTable.Get(55384), StringTable.Get(55398), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;

@@ -10,7 +10,7 @@ namespace App.ProductSelection
         internal void RebindItemGrid()
         {
             List<SupplierModels.Supplier> suppliers = new List<SupplierModels.Supplier>();
-            suppliers = ((ContactData.ContactRepository)productSource).GetAll();
+            suppliers = productSource.GetAll();
 
             Md6ZybpRZwRk0G7ix5q(remarkField, suppliers);
             xD0OF8pe9wfXdTgd0MC(remarkField, Localization.StringTable.P04V6YILE29(54118));
@@ -20,7 +20,7 @@ namespace App.ProductSelection
         internal void ReloadPageData()
         {
             List<Contacts.ContactRecord> contacts = new List<Contacts.ContactRecord>();
-            contacts = ((ContactDataAccess.ContactRepository)pageSource).LoadContacts();
+            contacts = pageSource.LoadContacts();
 
             Md6ZybpRZwRk0G7ix5q(keyField, contacts);
             xD0OF8pe9wfXdTgd0MC(keyField, Localization.StringTable.P04V6YILE29(54134));

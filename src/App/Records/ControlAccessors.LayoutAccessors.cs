@@ -37,8 +37,8 @@ namespace App.Records
                     // Each of these three lines reads the row's cells as they stand after the
                     // lines above have written to them. Reordering the lines can change the
                     // amounts they compute.
-                    SetCellValue(GetCellByName(GetRowCells(p), global::Localization.StringTable.P04V6YILE29(109728)), (object)(ParseInt32(GetCellValue(GetCellByName(GetRowCells(p), global::Localization.StringTable.P04V6YILE29(109738)))) + 1));
-                    SetCellValue(GetCellByName(GetRowCells(p), global::Localization.StringTable.P04V6YILE29(109748)), (object)(ParseInt32(GetCellValue(GetCellByName(GetRowCells(p), global::Localization.StringTable.P04V6YILE29(109758)))) - ParseInt32(GetCellValue(GetCellByName(GetRowCells(p), global::Localization.StringTable.P04V6YILE29(109768))))));
+                    SetCellValue(GetCellByName(GetRowCells(p), global::Localization.StringTable.P04V6YILE29(109728)), ParseInt32(GetCellValue(GetCellByName(GetRowCells(p), global::Localization.StringTable.P04V6YILE29(109738)))) + 1);
+                    SetCellValue(GetCellByName(GetRowCells(p), global::Localization.StringTable.P04V6YILE29(109748)), ParseInt32(GetCellValue(GetCellByName(GetRowCells(p), global::Localization.StringTable.P04V6YILE29(109758)))) - ParseInt32(GetCellValue(GetCellByName(GetRowCells(p), global::Localization.StringTable.P04V6YILE29(109768)))));
                     // The row's own index is passed along with the parsed cell value, so the
                     // result depends on where the row sits in the grid.
                     SetCellValue(GetCellByName(GetRowCells(p), global::Localization.StringTable.P04V6YILE29(109778)), UpdateRowStatus(ParseInt32(GetCellValue(GetCellByName(GetRowCells(p), global::Localization.StringTable.P04V6YILE29(109786)))), GetBandIndex(p)));

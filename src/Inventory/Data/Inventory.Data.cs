@@ -47,7 +47,7 @@ namespace Inventory.Data
         internal Inventory.Item GetById(string 名称)
         {
             string 语句 = "SELECT * FROM [店铺] WHERE [名称] = @名称";
-            using (SqlCeConnection connection = new SqlCeConnection((string)((SqlCeDatabaseManager)_连接字符串).GetConnectionString()))
+            using (SqlCeConnection connection = new SqlCeConnection(((SqlCeDatabaseManager)_连接字符串).GetConnectionString()))
             {
                 List<SqlCeParameter> parameters = new List<SqlCeParameter> { new SqlCeParameter("@名称", 名称) };
                 SqlCeDataReader 数据 = SqlCeCommandHelper.ExecuteReaderOnConnection(语句, parameters, connection);
@@ -82,7 +82,7 @@ namespace Inventory.Data
                      "VALUES (@名称) ";
             List<SqlCeParameter> 参数 = new List<SqlCeParameter>();
             参数.Add(new SqlCeParameter("@名称", 实.名称));
-            using (SqlCeConnection connection = new SqlCeConnection((string)((SqlCeDatabaseManager)_连接字符串).GetConnectionString()))
+            using (SqlCeConnection connection = new SqlCeConnection(((SqlCeDatabaseManager)_连接字符串).GetConnectionString()))
             {
                 SqlCeCommandHelper.ExecuteNonQueryOnConnection(语句, 参数, connection);
             }
@@ -96,7 +96,7 @@ namespace Inventory.Data
                         "WHERE [ID] = @ID";
             List<SqlCeParameter> 参数 = new List<SqlCeParameter>();
             参数.Add(new SqlCeParameter("@ID", 实.ID));
-            using (SqlCeConnection connection = new SqlCeConnection((string)((SqlCeDatabaseManager)_连接字符串).GetConnectionString()))
+            using (SqlCeConnection connection = new SqlCeConnection(((SqlCeDatabaseManager)_连接字符串).GetConnectionString()))
             {
                 SqlCeCommandHelper.ExecuteNonQueryOnConnection(语句, 参数, connection);
             }

@@ -125,7 +125,7 @@ namespace Loyalty.Points
 
             // The connection is opened per call and disposed on exit, so each record is written
             // outside any transaction.
-            using (SqlCeConnection mySqlConnection = new SqlCeConnection((string)((Data.Connections.SqlCeDatabaseManager)this.dp).GetConnectionString()))
+            using (SqlCeConnection mySqlConnection = new SqlCeConnection(((Data.Connections.SqlCeDatabaseManager)this.dp).GetConnectionString()))
             {
                 Data.Access.SqlCeCommandHelper.ExecuteNonQueryOnConnection(php,parameters,mySqlConnection);
             }

@@ -70,10 +70,10 @@ namespace Purchasing.Receipts
 			// ignored.
 			string sql = StringTable.P04V6YILE29(126816);
 			List<SqlCeParameter> pm = null;
-			using (SqlCeConnection conn = new SqlCeConnection((string)(this.databaseManager.GetConnectionString())))
+			using (SqlCeConnection conn = new SqlCeConnection(this.databaseManager.GetConnectionString()))
 			{
 				pm = new List<SqlCeParameter>();
-				pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(127024), (object)djh));
+				pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(127024), djh));
 				SqlCeDataReader reader = SqlCeCommandHelper.ExecuteReaderOnConnection(sql, pm, conn);
 				// Stays null when no receipt has this number, so callers must check for null.
 				PurchaseRecord temp = null;
@@ -103,8 +103,8 @@ namespace Purchasing.Receipts
 			// the ends are inclusive is decided by the query text alone.
 			string strSql = StringTable.P04V6YILE29(127106);
 			List<SqlCeParameter> p = new List<SqlCeParameter>();
-			p.Add(new SqlCeParameter(StringTable.P04V6YILE29(127352), (object)begin_date));
-			p.Add(new SqlCeParameter(StringTable.P04V6YILE29(127366), (object)end_date));
+			p.Add(new SqlCeParameter(StringTable.P04V6YILE29(127352), begin_date));
+			p.Add(new SqlCeParameter(StringTable.P04V6YILE29(127366), end_date));
 			using (SqlCeConnection conn = new SqlCeConnection(this.databaseManager.GetConnectionString()))
 			{
 				SqlCeDataReader reader = SqlCeCommandHelper.ExecuteReaderOnConnection(strSql, p, conn);
@@ -135,9 +135,9 @@ namespace Purchasing.Receipts
 			// only receipts in exactly that state come back.
 			string strSql = StringTable.P04V6YILE29(127452);
 			List<SqlCeParameter> p = new List<SqlCeParameter>();
-			p.Add(new SqlCeParameter(StringTable.P04V6YILE29(127728), (object)audited));
-			p.Add(new SqlCeParameter(StringTable.P04V6YILE29(127738), (object)begin_date));
-			p.Add(new SqlCeParameter(StringTable.P04V6YILE29(127752), (object)end_date));
+			p.Add(new SqlCeParameter(StringTable.P04V6YILE29(127728), audited));
+			p.Add(new SqlCeParameter(StringTable.P04V6YILE29(127738), begin_date));
+			p.Add(new SqlCeParameter(StringTable.P04V6YILE29(127752), end_date));
 			using (SqlCeConnection conn = new SqlCeConnection(this.databaseManager.GetConnectionString()))
 			{
 				SqlCeDataReader reader = SqlCeCommandHelper.ExecuteReaderOnConnection(strSql, p, conn);
@@ -168,17 +168,17 @@ namespace Purchasing.Receipts
 			// rolled back together with other changes.
 			string sql = StringTable.P04V6YILE29(127838);
 			List<SqlCeParameter> pm = new List<SqlCeParameter>();
-			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128072), (object)entity.单号));
-			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128082), (object)entity.日期));
-			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128092), (object)entity.操作员));
-			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128104), (object)entity.数量));
-			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128114), (object)entity.本单金额));
-			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128128), (object)entity.供应商));
-			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128140), (object)entity.审核));
+			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128072), entity.单号));
+			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128082), entity.日期));
+			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128092), entity.操作员));
+			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128104), entity.数量));
+			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128114), entity.本单金额));
+			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128128), entity.供应商));
+			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128140), entity.审核));
 			// 备注 is written here, but the read methods above do not fill it.
-			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128150), (object)entity.备注));
+			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128150), entity.备注));
 
-			using (SqlCeConnection conn = new SqlCeConnection((string)this.databaseManager.GetConnectionString()))
+			using (SqlCeConnection conn = new SqlCeConnection(this.databaseManager.GetConnectionString()))
 			{
 				SqlCeCommandHelper.ExecuteNonQueryOnConnection(sql, pm, conn);
 			}
@@ -193,14 +193,14 @@ namespace Purchasing.Receipts
 		{
 			string sql = StringTable.P04V6YILE29(128160);
 			List<SqlCeParameter> pm = new List<SqlCeParameter>();
-			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128394), (object)entity.单号));
-			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128404), (object)entity.日期));
-			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128414), (object)entity.操作员));
-			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128426), (object)entity.数量));
-			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128436), (object)entity.本单金额));
-			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128450), (object)entity.供应商));
-			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128462), (object)entity.审核));
-			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128472), (object)entity.备注));
+			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128394), entity.单号));
+			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128404), entity.日期));
+			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128414), entity.操作员));
+			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128426), entity.数量));
+			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128436), entity.本单金额));
+			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128450), entity.供应商));
+			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128462), entity.审核));
+			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128472), entity.备注));
 			SqlCeCommandHelper.ExecuteNonQueryInTransaction(sql, pm, tran);
 		}
 
@@ -211,17 +211,17 @@ namespace Purchasing.Receipts
 			// other field, so it can be changed by this call.
 			string sql = StringTable.P04V6YILE29(128482);
 			List<SqlCeParameter> pm = new List<SqlCeParameter>();
-			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128756), (object)entity.单号));
-			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128766), (object)entity.日期));
-			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128776), (object)entity.操作员));
-			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128788), (object)entity.数量));
-			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128798), (object)entity.本单金额));
-			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128812), (object)entity.供应商));
-			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128824), (object)entity.审核));
-			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128834), (object)entity.备注));
+			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128756), entity.单号));
+			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128766), entity.日期));
+			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128776), entity.操作员));
+			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128788), entity.数量));
+			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128798), entity.本单金额));
+			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128812), entity.供应商));
+			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128824), entity.审核));
+			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128834), entity.备注));
 			// If no row has this ID, nothing is updated and no error is raised here.
-			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128844), (object)ID));
-			using (SqlCeConnection conn = new SqlCeConnection((string)this.databaseManager.GetConnectionString()))
+			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128844), ID));
+			using (SqlCeConnection conn = new SqlCeConnection(this.databaseManager.GetConnectionString()))
 			{
 				SqlCeCommandHelper.ExecuteNonQueryOnConnection(sql, pm, conn);
 			}
@@ -233,8 +233,8 @@ namespace Purchasing.Receipts
 			// Deletes by receipt number, not by ID. Every row carrying that number is affected.
 			string sql = StringTable.P04V6YILE29(128856);
 			List<SqlCeParameter> pm = new List<SqlCeParameter>();
-			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128962), (object)djh));
-			using (SqlCeConnection conn = new SqlCeConnection((string)this.databaseManager.GetConnectionString()))
+			pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(128962), djh));
+			using (SqlCeConnection conn = new SqlCeConnection(this.databaseManager.GetConnectionString()))
 			{
 				SqlCeCommandHelper.ExecuteNonQueryOnConnection(sql, pm, conn);
 			}
@@ -251,7 +251,7 @@ namespace Purchasing.Receipts
 			List<SqlCeParameter> pm;
 			{
 				pm = new List<SqlCeParameter>();
-				pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(129078), (object)djh));
+				pm.Add(new SqlCeParameter(StringTable.P04V6YILE29(129078), djh));
 			}
 
 			SqlCeCommandHelper.ExecuteNonQueryInTransaction(sql, pm, tran);
