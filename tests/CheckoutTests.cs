@@ -7,7 +7,7 @@ using HarmonyLib;
 using SaleModels;
 using SkenuoBlocs;
 using TelbeVio;
-using ugprdOiXOXK3EG8phbn;
+using PosSystem;
 using Xunit;
 
 namespace Tests

@@ -6,7 +6,7 @@ using App.Inventory2;
 using Inventory6;
 using ProgressDialogs;
 using System.Windows.Forms;
-using GeXr2Z0bxgMPGfac8RC;
+using Startup;
 using TelbeVio;
 
 namespace Tests

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Data;
 using SaleModels;
 using SalesReceipts;
-using to8ZFB0VtbQcgwsgfys;
 using Xunit;
 
 namespace Tests

@@ -9,12 +9,12 @@ using System.Xml;
 using Accounting;
 using App.Ledger;
 using ComponentFactory.Krypton.Toolkit;
-using GeXr2Z0bxgMPGfac8RC;
+using Startup;
 using HarmonyLib;
-using p9FwWfOJHFJuRR5hIXt;
+using CashBox;
 using SkenuoBlocs;
 using TelbeVio;
-using ugprdOiXOXK3EG8phbn;
+using PosSystem;
 using Xunit;
 
 namespace Tests

@@ -7,13 +7,13 @@ using App.GridView;
 using Customers;
 using Data;
 using Discounts;
-using GeXr2Z0bxgMPGfac8RC;
+using Startup;
 using HarmonyLib;
 using Membership;
 using Membership2;
 using ProgressDialogs;
 using TelbeVio;
-using ugprdOiXOXK3EG8phbn;
+using PosSystem;
 using Xunit;
 
 namespace Tests

@@ -4,12 +4,12 @@ using System.Linq;
 using System.Windows.Forms;
 using Callbacks;
 using ComponentFactory.Krypton.Toolkit;
-using GeXr2Z0bxgMPGfac8RC;
+using Startup;
 using Inventory6;
 using SaleRecords;
 using SkenuoBlocs;
 using TelbeVio;
-using ugprdOiXOXK3EG8phbn;
+using PosSystem;
 using Values;
 using Xunit;
 

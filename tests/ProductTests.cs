@@ -9,13 +9,13 @@ using App.Inventory2;
 using Callbacks;
 using Catalog;
 using Categories;
-using GeXr2Z0bxgMPGfac8RC;
+using Startup;
 using Inventory6;
 using ProductManagement;
 using ProgressDialogs;
 using QueryModes;
 using TelbeVio;
-using ugprdOiXOXK3EG8phbn;
+using PosSystem;
 using Xunit;
 
 namespace Tests

@@ -5,12 +5,12 @@ using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
-using GeXr2Z0bxgMPGfac8RC;
+using Startup;
 using HarmonyLib;
 using MonthlySales;
 using SkenuoBlocs;
 using TelbeVio;
-using ugprdOiXOXK3EG8phbn;
+using PosSystem;
 using Xunit;
 
 namespace Tests

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using App.ProductSelection;
 using Callbacks;
 using Catalog;
-using GeXr2Z0bxgMPGfac8RC;
+using Startup;
 using HarmonyLib;
 using Inventory6;
 using Localization;
@@ -13,7 +13,7 @@ using Purchasing.Reports;
 using PurchaseReports;
 using QueryModes;
 using TelbeVio;
-using ugprdOiXOXK3EG8phbn;
+using PosSystem;
 using Xunit;
 
 namespace Tests

@@ -5,10 +5,10 @@ using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using App.Inventory;
 using CostRecords;
-using GeXr2Z0bxgMPGfac8RC;
+using Startup;
 using SkenuoBlocs;
 using TelbeVio;
-using ugprdOiXOXK3EG8phbn;
+using PosSystem;
 using Xunit;
 
 namespace Tests

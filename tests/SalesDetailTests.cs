@@ -6,10 +6,10 @@ using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using System.Xml;
 using ComponentFactory.Krypton.Toolkit;
-using GeXr2Z0bxgMPGfac8RC;
+using Startup;
 using SkenuoBlocs;
 using TelbeVio;
-using ugprdOiXOXK3EG8phbn;
+using PosSystem;
 using Xunit;
 
 namespace Tests

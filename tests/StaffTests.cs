@@ -7,13 +7,13 @@ using System.Reflection;
 using System.Windows.Forms;
 using Contacts;
 using Discounts;
-using GeXr2Z0bxgMPGfac8RC;
+using Startup;
 using HarmonyLib;
 using MemberLevelUi;
 using ProgressDialogs;
 using SupplierModels;
 using TelbeVio;
-using ugprdOiXOXK3EG8phbn;
+using PosSystem;
 using Xunit;
 
 namespace Tests

@@ -6,12 +6,12 @@ using System.Windows.Forms;
 using Callbacks;
 using ComponentFactory.Krypton.Toolkit;
 using Contacts;
-using GeXr2Z0bxgMPGfac8RC;
+using Startup;
 using HarmonyLib;
 using Inventory6;
 using Refunds;
 using TelbeVio;
-using ugprdOiXOXK3EG8phbn;
+using PosSystem;
 using Values;
 using Xunit;
 

@@ -7,11 +7,11 @@ using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using App.Records;
 using ComponentFactory.Krypton.Toolkit;
-using GeXr2Z0bxgMPGfac8RC;
+using Startup;
 using HarmonyLib;
 using Inventory6;
 using Models7;
-using ugprdOiXOXK3EG8phbn;
+using PosSystem;
 using Xunit;
 
 namespace Tests

@@ -1,4 +1,4 @@
-namespace x6qedqOz21abIquummj
+namespace Codes
 {
     /// <summary>
     /// The kind of bill whose next number SqlCeDatabaseManager.BuildBackupName gives. The sale screen asks

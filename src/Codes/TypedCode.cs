@@ -12,14 +12,14 @@ namespace Codes
         /// <summary>
         /// The field type must also be serializable, or serializing this record fails.
         /// </summary>
-        private x6qedqOz21abIquummj.NumberFormat codeType;
+        private Codes.NumberFormat codeType;
         private String code;
         public String 编号
         {
             get { return this.code; }
             set { this.code = value; }
         }
-        public x6qedqOz21abIquummj.NumberFormat 类型
+        public Codes.NumberFormat 类型
         {
             get { return this.codeType; }
             set { this.codeType = value; }

@@ -33,7 +33,7 @@ namespace Importing {
                     catch (System.Exception e) {
                         // Logging comes before Rollback so the original exception is recorded even
                         // if Rollback itself throws.
-                        iaYNSgr2COkDghkBP4.ErrorLogger.CG0cq3TnGW(e);
+                        Logging.ErrorLogger.CG0cq3TnGW(e);
                         // 发生异常，回滚事务
                         事务对象.Rollback();
                     }
@@ -42,7 +42,7 @@ namespace Importing {
             return o;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal bool SaveSalesPayment(Data.MemberRepository 会员对象, Loyalty.Points.PointsRepository 积分对象, Membership.MemberRecord 会员, JsLlQMBFiLfDVTSho9.PaymentEntry 积分记录) {
+        internal bool SaveSalesPayment(Data.MemberRepository 会员对象, Loyalty.Points.PointsRepository 积分对象, Membership.MemberRecord 会员, Loyalty.Points.PaymentEntry 积分记录) {
             bool o = false;
             using (SqlCeConnection p = new SqlCeConnection(new Data.Connections.SqlCeDatabaseManager().GetConnectionString())) {
                 p.Open();
@@ -58,7 +58,7 @@ namespace Importing {
                         o = true;
                     }
                     catch (System.Exception e) {
-                        iaYNSgr2COkDghkBP4.ErrorLogger.CG0cq3TnGW(e);
+                        Logging.ErrorLogger.CG0cq3TnGW(e);
                         // 发生异常，回滚事务
                         事务对象.Rollback();
                     }
@@ -83,7 +83,7 @@ namespace Importing {
                         o = true;
                     }
                     catch (System.Exception e) {
-                        iaYNSgr2COkDghkBP4.ErrorLogger.CG0cq3TnGW(e);
+                        Logging.ErrorLogger.CG0cq3TnGW(e);
                         // 发生异常，回滚事务
                         事务对象.Rollback();
                     }
@@ -109,7 +109,7 @@ namespace Importing {
                         o = true;
                     }
                     catch (System.Exception e) {
-                        iaYNSgr2COkDghkBP4.ErrorLogger.CG0cq3TnGW(e);
+                        Logging.ErrorLogger.CG0cq3TnGW(e);
                         // 发生异常，回滚事务
                         事务对象.Rollback();
                     }
@@ -161,7 +161,7 @@ namespace Importing {
                         o = true;
                     }
                     catch (System.Exception e) {
-                        iaYNSgr2COkDghkBP4.ErrorLogger.CG0cq3TnGW(e);
+                        Logging.ErrorLogger.CG0cq3TnGW(e);
                         // 发生异常，回滚事务
                         事务对象.Rollback();
                     }
@@ -185,7 +185,7 @@ namespace Importing {
                         o = true;
                     }
                     catch (System.Exception e) {
-                        iaYNSgr2COkDghkBP4.ErrorLogger.CG0cq3TnGW(e);
+                        Logging.ErrorLogger.CG0cq3TnGW(e);
                         // 发生异常，回滚事务
                         事务对象.Rollback();
                     }
@@ -246,7 +246,7 @@ namespace Importing {
                         o = true;
                     }
                     catch (System.Exception e) {
-                        iaYNSgr2COkDghkBP4.ErrorLogger.CG0cq3TnGW(e);
+                        Logging.ErrorLogger.CG0cq3TnGW(e);
                         // 发生异常，回滚事务
                         事务对象.Rollback();
                     }
@@ -275,7 +275,7 @@ namespace Importing {
                         o = true;
                     }
                     catch (System.Exception e) {
-                        iaYNSgr2COkDghkBP4.ErrorLogger.CG0cq3TnGW(e);
+                        Logging.ErrorLogger.CG0cq3TnGW(e);
                         // 发生异常，回滚事务
                         事务对象.Rollback();
                     }
@@ -302,7 +302,7 @@ namespace Importing {
                         o = true;
                     }
                     catch (System.Exception e) {
-                        iaYNSgr2COkDghkBP4.ErrorLogger.CG0cq3TnGW(e);
+                        Logging.ErrorLogger.CG0cq3TnGW(e);
                         // 发生异常，回滚事务
                         事务对象.Rollback();
                     }

@@ -1,7 +1,7 @@
 namespace Pages
 {
     using ComponentFactory.Krypton.Toolkit;
-    using MGrBS86q6AKLULkKkl;
+    using Pages;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
 

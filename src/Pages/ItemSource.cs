@@ -1,4 +1,4 @@
-namespace MGrBS86q6AKLULkKkl
+namespace Pages
 {
     using TelbeVio;
 

@@ -1,6 +1,6 @@
 using System;
 
-namespace ugprdOiXOXK3EG8phbn
+namespace PosSystem
 {
     /// <summary>
     /// A user who can log in, with one permission flag for each screen or right of that name.

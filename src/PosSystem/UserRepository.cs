@@ -6,7 +6,7 @@ namespace PosSystem
     using Data.Access;
     using Data.Connections;
     using Localization;
-    using ugprdOiXOXK3EG8phbn;
+    using PosSystem;
 
     internal class UserRepository
     {

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Data;
 using Inventory2;
 using ImportConfig;
-using to8ZFB0VtbQcgwsgfys;
+using SalesReceipts;
 using SaleModels;
 using System.Windows.Forms;
 using System.Drawing.Printing;

@@ -1,4 +1,4 @@
-namespace GeXr2Z0bxgMPGfac8RC
+namespace Startup
 {
     using System;
     using System.Drawing;
@@ -10,7 +10,7 @@ namespace GeXr2Z0bxgMPGfac8RC
     using App.ProductSelection;
     using ComponentFactory.Krypton.Toolkit;
     using TelbeVio;
-    using ugprdOiXOXK3EG8phbn;
+    using PosSystem;
 
     /// <summary>
     /// The main window. When shown it asks for a login and keeps the user; its side bar opens each screen

@@ -36,7 +36,7 @@ namespace Startup
 			ApplyVisualStyles() ;
 			SetTextRenderingCompatibility(false) ;
 			RunStartupChecks() ;
-			RunMainForm(new GeXr2Z0bxgMPGfac8RC.MainForm()) ;
+			RunMainForm(new Startup.MainForm()) ;
 			// Keeps the mutex reachable until the message loop ends, so it is not collected and
 			// released while the main window is still open.
 			GC.KeepAlive(mutex) ;

@@ -11,7 +11,6 @@ using Inventory2;
 using SalesReceipts;
 using SkenuoBlocs;
 using SaleModels;
-using to8ZFB0VtbQcgwsgfys;
 namespace TelbeVio
 {
     public partial class Frm基本设置 : KryptonForm

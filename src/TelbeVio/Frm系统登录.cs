@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using PosSystem;
-using ugprdOiXOXK3EG8phbn;
 
 namespace TelbeVio
 {

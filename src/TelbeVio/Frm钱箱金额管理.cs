@@ -473,7 +473,7 @@ namespace TelbeVio
 
         private void OpenEntryForm(string mode)
         {
-            new p9FwWfOJHFJuRR5hIXt.EntryFormHost(mode).ShowDialog(this);
+            new CashBox.EntryFormHost(mode).ShowDialog(this);
             // The dialog is modal, so the figures and ledger reload only after it closes and show
             // any changes it made.
             this.RefreshSummary();

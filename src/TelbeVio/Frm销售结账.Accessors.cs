@@ -19,7 +19,7 @@ namespace TelbeVio
         internal delegate void FinishAction();
         internal delegate void ChangeHandler(float 差价);
         internal delegate void ResetAction();
-        internal delegate ugprdOiXOXK3EG8phbn.CheckoutRecord CheckoutState();
+        internal delegate PosSystem.CheckoutRecord CheckoutState();
         internal delegate List<object> PaymentLoader(bool 挂单);
 
         private struct CheckoutRecord

@@ -7,7 +7,6 @@ using FastReport;
 using FastReport.Utils;
 using Inventory2;
 using ComponentFactory.Krypton.Toolkit;
-using to8ZFB0VtbQcgwsgfys;
 using SalesReceipts;
 using SaleModels;
 using Data;

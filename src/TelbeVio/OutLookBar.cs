@@ -5,7 +5,6 @@ namespace TelbeVio
 	using System.Windows.Forms;
 	using System.Drawing.Drawing2D;
 	using ComponentFactory.Krypton.Toolkit;
-	using MGrBS86q6AKLULkKkl;
 	using Pages;
 
 	public class OutLookBar : ComponentFactory.Krypton.Toolkit.KryptonPanel

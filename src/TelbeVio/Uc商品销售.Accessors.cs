@@ -7,12 +7,12 @@ using ComponentFactory.Krypton.Toolkit;
 using Customers;
 using Data.Connections;
 using Discounts;
-using x6qedqOz21abIquummj;
+using Codes;
 using Inventory2;
 using Inventory6;
 using Membership;
 using Sales;
-using ugprdOiXOXK3EG8phbn;
+using PosSystem;
 using Product = Inventory2.Product;
 
 namespace TelbeVio

@@ -9,7 +9,7 @@ using Data.Connections;
 using ImportConfig;
 using Membership;
 using Inventory6;
-using x6qedqOz21abIquummj;
+using Codes;
 
 namespace TelbeVio
 {

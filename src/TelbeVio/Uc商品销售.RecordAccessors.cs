@@ -12,7 +12,7 @@ using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Xml;
-using ugprdOiXOXK3EG8phbn;
+using PosSystem;
 
 namespace TelbeVio
 {

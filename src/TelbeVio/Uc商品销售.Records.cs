@@ -101,7 +101,7 @@ namespace TelbeVio
         {
             // A new bill number is taken before the rest of the form is reset, so the next sale
             // starts with a fresh number.
-            billNoLabel.Text = salesModel.BuildBackupName(x6qedqOz21abIquummj.NumberFormat.Read);
+            billNoLabel.Text = salesModel.BuildBackupName(Codes.NumberFormat.Read);
             keywordTextBox.Text = string.Empty;
             ProductNameLabel.Text = string.Empty;
             changeLabel.Text = string.Empty;

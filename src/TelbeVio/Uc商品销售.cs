@@ -10,7 +10,7 @@ using Importing;
 using Localization;
 using Retail.Sales;
 using SaleModels;
-using ugprdOiXOXK3EG8phbn;
+using PosSystem;
 
 namespace TelbeVio
 {

@@ -157,7 +157,7 @@ namespace TelbeVio
 
         internal static object GetInnerText(object node) => ((XmlNode)node).InnerText;
 
-        internal static void SetReceiptTitle(object receipt, object title) => ((to8ZFB0VtbQcgwsgfys.ReceiptData)receipt).标题 = (string)title;
+        internal static void SetReceiptTitle(object receipt, object title) => ((SalesReceipts.ReceiptData)receipt).标题 = (string)title;
 
         /// <summary>
         /// Sale amounts are float while the receipt fields take strings, so each value is converted
@@ -165,19 +165,19 @@ namespace TelbeVio
         /// </summary>
         internal static float GetSalePrice(object sale) => ((SaleModels.SaleRecord)sale).售价;
 
-        internal static void SetReceivable(object receipt, object amount) => ((to8ZFB0VtbQcgwsgfys.ReceiptData)receipt).应收款 = (string)amount;
+        internal static void SetReceivable(object receipt, object amount) => ((SalesReceipts.ReceiptData)receipt).应收款 = (string)amount;
 
         internal static float GetPaidAmount(object sale) => ((SaleModels.SaleRecord)sale).实收款;
 
-        internal static void SetPaidAmountText(object receipt, object amount) => ((to8ZFB0VtbQcgwsgfys.ReceiptData)receipt).实收款 = (string)amount;
+        internal static void SetPaidAmountText(object receipt, object amount) => ((SalesReceipts.ReceiptData)receipt).实收款 = (string)amount;
 
         internal static float GetChange(object sale) => ((SaleModels.SaleRecord)sale).找零;
 
-        internal static void SetChangeText(object receipt, object change) => ((to8ZFB0VtbQcgwsgfys.ReceiptData)receipt).找零 = (string)change;
+        internal static void SetChangeText(object receipt, object change) => ((SalesReceipts.ReceiptData)receipt).找零 = (string)change;
 
-        internal static void SetFooterLineOne(object receipt, object text) => ((to8ZFB0VtbQcgwsgfys.ReceiptData)receipt).票尾一 = (string)text;
+        internal static void SetFooterLineOne(object receipt, object text) => ((SalesReceipts.ReceiptData)receipt).票尾一 = (string)text;
 
-        internal static void SetFooterLineTwo(object receipt, object text) => ((to8ZFB0VtbQcgwsgfys.ReceiptData)receipt).票尾二 = (string)text;
+        internal static void SetFooterLineTwo(object receipt, object text) => ((SalesReceipts.ReceiptData)receipt).票尾二 = (string)text;
 
         internal static object GetOrderNumber(object sale) => ((SaleModels.SaleRecord)sale).单号;
 

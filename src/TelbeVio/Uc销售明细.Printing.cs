@@ -8,7 +8,6 @@ using Inventory3;
 using Retail.Sales;
 using SalesReceipts;
 using SaleModels;
-using to8ZFB0VtbQcgwsgfys;
 
 namespace TelbeVio
 {

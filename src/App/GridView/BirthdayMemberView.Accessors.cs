@@ -227,10 +227,10 @@ namespace App.GridView
         [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsMembershipUpgraded(object e)
         {
-            return ((global::ugprdOiXOXK3EG8phbn.CheckoutRecord)e).会员升级;
+            return ((global::PosSystem.CheckoutRecord)e).会员升级;
         }
 
-        internal delegate global::ugprdOiXOXK3EG8phbn.CheckoutRecord RowPaintHandler();
+        internal delegate global::PosSystem.CheckoutRecord RowPaintHandler();
         [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
         internal static global::System.Windows.Forms.DialogResult ShowMessageBox(object e, object o, global::System.Windows.Forms.MessageBoxButtons p, global::System.Windows.Forms.MessageBoxIcon ad)
         {
@@ -703,7 +703,7 @@ namespace App.GridView
         [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool IsMembershipLevelManaged(object e)
         {
-            return ((global::ugprdOiXOXK3EG8phbn.CheckoutRecord)e).会员等级管理;
+            return ((global::PosSystem.CheckoutRecord)e).会员等级管理;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]

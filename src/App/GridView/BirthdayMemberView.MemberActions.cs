@@ -11,7 +11,7 @@ using Localization;
 using MemberLevelUi;
 using Membership;
 using SkenuoBlocs;
-using ugprdOiXOXK3EG8phbn;
+using PosSystem;
 
 namespace App.GridView
 {

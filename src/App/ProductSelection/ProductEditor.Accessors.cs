@@ -131,7 +131,7 @@ namespace App.ProductSelection
 						}
 			
 			internal static object SearchItems(object e, 
-						x6qedqOz21abIquummj.NumberFormat o)
+						Codes.NumberFormat o)
 						{
 							return ((Data.Connections.SqlCeDatabaseManager)e).BuildBackupName(o);
 						}

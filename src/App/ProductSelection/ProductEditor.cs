@@ -185,7 +185,7 @@ namespace App.ProductSelection
         /// </summary>
         private void ClearInputs()
         {
-            pa507FSUCkpu51CrL9u(Ruxel0aQTW, SearchItems(sourceTable, x6qedqOz21abIquummj.NumberFormat.Default));
+            pa507FSUCkpu51CrL9u(Ruxel0aQTW, SearchItems(sourceTable, Codes.NumberFormat.Default));
             FocusTextBox(keyword);
             pa507FSUCkpu51CrL9u(ToeenQh6Z4, Localization.StringTable.P04V6YILE29(54396));
             RebindItemGrid();

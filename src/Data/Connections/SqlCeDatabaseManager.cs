@@ -11,7 +11,7 @@ using System.Data;
 using Data.Access;
 using AppStartup;
 using Localization;
-using x6qedqOz21abIquummj;
+using Codes;
 
 namespace Data.Connections
 {

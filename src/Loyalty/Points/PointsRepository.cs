@@ -3,7 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.SqlServerCe;
-using JsLlQMBFiLfDVTSho9;
+using Loyalty.Points;
 
 #endregion
 

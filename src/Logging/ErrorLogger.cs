@@ -1,7 +1,7 @@
 using System;
 using System.Diagnostics;
 
-namespace iaYNSgr2COkDghkBP4
+namespace Logging
 {
     /// <summary>Records an exception that a transaction caught before rolling back.</summary>
     internal static class ErrorLogger

@@ -1,6 +1,6 @@
 using System;
 
-namespace to8ZFB0VtbQcgwsgfys
+namespace SalesReceipts
 {
     /// <summary>The printed receipt's title, amounts and footer lines, as ReceiptBuilder.AppendSale reads them.</summary>
     internal class ReceiptData

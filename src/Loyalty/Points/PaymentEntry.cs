@@ -1,6 +1,6 @@
 using System;
 
-namespace JsLlQMBFiLfDVTSho9
+namespace Loyalty.Points
 {
     /// <summary>One change of a member's points, as Loyalty.Points.PointsRepository reads and writes it.</summary>
     internal class PaymentEntry

@@ -5,7 +5,7 @@ using Accounting;
 using App.Ledger;
 using ComponentFactory.Krypton.Toolkit;
 
-namespace p9FwWfOJHFJuRR5hIXt
+namespace CashBox
 {
     /// <summary>
     /// The cash box's deposit and withdraw dialog, opened by Frm钱箱金额管理: mode "取钱管理" takes money out, any other
