@@ -33,7 +33,7 @@ namespace Importing {
                     catch (System.Exception e) {
                         // Logging comes before Rollback so the original exception is recorded even
                         // if Rollback itself throws.
-                        Logging.ErrorLogger.CG0cq3TnGW(e);
+                        Logging.ErrorLogger.Log(e);
                         // 发生异常，回滚事务
                         事务对象.Rollback();
                     }
@@ -58,7 +58,7 @@ namespace Importing {
                         o = true;
                     }
                     catch (System.Exception e) {
-                        Logging.ErrorLogger.CG0cq3TnGW(e);
+                        Logging.ErrorLogger.Log(e);
                         // 发生异常，回滚事务
                         事务对象.Rollback();
                     }
@@ -83,7 +83,7 @@ namespace Importing {
                         o = true;
                     }
                     catch (System.Exception e) {
-                        Logging.ErrorLogger.CG0cq3TnGW(e);
+                        Logging.ErrorLogger.Log(e);
                         // 发生异常，回滚事务
                         事务对象.Rollback();
                     }
@@ -109,7 +109,7 @@ namespace Importing {
                         o = true;
                     }
                     catch (System.Exception e) {
-                        Logging.ErrorLogger.CG0cq3TnGW(e);
+                        Logging.ErrorLogger.Log(e);
                         // 发生异常，回滚事务
                         事务对象.Rollback();
                     }
@@ -161,7 +161,7 @@ namespace Importing {
                         o = true;
                     }
                     catch (System.Exception e) {
-                        Logging.ErrorLogger.CG0cq3TnGW(e);
+                        Logging.ErrorLogger.Log(e);
                         // 发生异常，回滚事务
                         事务对象.Rollback();
                     }
@@ -185,7 +185,7 @@ namespace Importing {
                         o = true;
                     }
                     catch (System.Exception e) {
-                        Logging.ErrorLogger.CG0cq3TnGW(e);
+                        Logging.ErrorLogger.Log(e);
                         // 发生异常，回滚事务
                         事务对象.Rollback();
                     }
@@ -246,7 +246,7 @@ namespace Importing {
                         o = true;
                     }
                     catch (System.Exception e) {
-                        Logging.ErrorLogger.CG0cq3TnGW(e);
+                        Logging.ErrorLogger.Log(e);
                         // 发生异常，回滚事务
                         事务对象.Rollback();
                     }
@@ -275,7 +275,7 @@ namespace Importing {
                         o = true;
                     }
                     catch (System.Exception e) {
-                        Logging.ErrorLogger.CG0cq3TnGW(e);
+                        Logging.ErrorLogger.Log(e);
                         // 发生异常，回滚事务
                         事务对象.Rollback();
                     }
@@ -302,7 +302,7 @@ namespace Importing {
                         o = true;
                     }
                     catch (System.Exception e) {
-                        Logging.ErrorLogger.CG0cq3TnGW(e);
+                        Logging.ErrorLogger.Log(e);
                         // 发生异常，回滚事务
                         事务对象.Rollback();
                     }

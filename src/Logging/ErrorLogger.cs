@@ -6,7 +6,7 @@ namespace Logging
     /// <summary>Records an exception that a transaction caught before rolling back.</summary>
     internal static class ErrorLogger
     {
-        internal static void CG0cq3TnGW(Exception e)
+        internal static void Log(Exception e)
         {
             Trace.WriteLine(e);
         }

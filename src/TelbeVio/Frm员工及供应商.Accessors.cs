@@ -251,7 +251,7 @@ namespace TelbeVio
 		/// <summary>A failed save or delete is logged and shown; the list is left as it was.</summary>
 		private void ReleaseHandle(Exception exception)
 		{
-			Logging.ErrorLogger.CG0cq3TnGW(exception);
+			Logging.ErrorLogger.Log(exception);
 			ShowMessage(exception.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
 		}
 

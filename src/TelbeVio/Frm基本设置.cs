@@ -70,7 +70,7 @@ namespace TelbeVio
                 Frm报表编辑器 p = new Frm报表编辑器();
                 // The editor calls back into LoadReportForEditor to get the report it should open.
                 // That way it always works on the template currently picked in comboBoxReport.
-                p.K18l3gaeDO += new Frm报表编辑器.oPb6SDHFsQKdexIl5r(this.LoadReportForEditor);
+                p.ReportRequested += new Frm报表编辑器.ReportProvider(this.LoadReportForEditor);
                 ShowDialog2(p);
                 return;
             }

@@ -8,14 +8,14 @@ using FastReport.Design.StandardDesigner;
 namespace TelbeVio
 {
 	/// <summary>
-	/// The receipt template editor that Frm基本设置's link opens: as it loads it asks K18l3gaeDO for the report (the
+	/// The receipt template editor that Frm基本设置's link opens: as it loads it asks ReportRequested for the report (the
 	/// chosen template with the receipt's data sources enabled) and shows it in the report designer.
 	/// </summary>
 	internal class Frm报表编辑器 : KryptonForm
 	{
-		internal delegate Report oPb6SDHFsQKdexIl5r();
+		internal delegate Report ReportProvider();
 
-		internal event oPb6SDHFsQKdexIl5r K18l3gaeDO;
+		internal event ReportProvider ReportRequested;
 
 		private readonly DesignerControl designerControl = new DesignerControl();
 
@@ -26,7 +26,7 @@ namespace TelbeVio
 			ClientSize = new Size(800, 600);
 			ShowInTaskbar = false;
 			StartPosition = FormStartPosition.CenterParent;
-			Load += delegate { designerControl.Report = K18l3gaeDO(); };
+			Load += delegate { designerControl.Report = ReportRequested(); };
 		}
 	}
 }

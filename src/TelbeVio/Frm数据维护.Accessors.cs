@@ -12,7 +12,7 @@ namespace TelbeVio
 		/// When repair mode is on, switching to the page at index 1 is cancelled. Other pages stay
 		/// reachable, and outside repair mode nothing is blocked.
 		/// </summary>
-		private void TabControl1Selecting(object sender, System.Windows.Forms.TabControlCancelEventArgs e)
+		private void OnMainTabsSelecting(object sender, System.Windows.Forms.TabControlCancelEventArgs e)
 		{
 			// Returning early leaves e.Cancel unchanged, so a cancel that another Selecting
 			// handler has already set still holds.

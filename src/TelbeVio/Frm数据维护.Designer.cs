@@ -108,7 +108,7 @@ namespace TelbeVio
             this.mainTabs.SelectedIndex = 0;
             this.mainTabs.Size = new System.Drawing.Size(571, 395);
             this.mainTabs.TabIndex = 1;
-            this.mainTabs.Selecting += new System.Windows.Forms.TabControlCancelEventHandler(this.TabControl1Selecting);
+            this.mainTabs.Selecting += new System.Windows.Forms.TabControlCancelEventHandler(this.OnMainTabsSelecting);
             // 
             // exportTab
             // 

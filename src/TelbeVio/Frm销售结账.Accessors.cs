@@ -175,47 +175,47 @@ namespace TelbeVio
             ((ChangeHandler)handler).Invoke(差价);
         }
 
-        internal static float Xd08em5TWxfTFAjkmYQ(object record)
+        internal static float GetSalePrice(object record)
         {
             return ((SaleRecord)record).售价;
         }
 
-        internal static int O7Y6Xn5fXIPGr2TZnvw(object record)
+        internal static int GetQuantity(object record)
         {
             return ((SaleRecord)record).数量;
         }
 
-        internal static float tEaZ415PUGGySUgZCqe(object record)
+        internal static float GetDiscountAmount(object record)
         {
             return ((SaleRecord)record).折扣额;
         }
 
-        internal static string S1XmRZ5MlpVRLd1wo5h(object record)
+        internal static string GetMemberCardNo(object record)
         {
             return ((SaleRecord)record).会员卡号;
         }
 
-        internal static object xBbGTC52BCM8506oWHV(object repository, object cardNo)
+        internal static object FindMemberByCardNo(object repository, object cardNo)
         {
             return ((Data.MemberRepository)repository).GetMemberByCardNo((string)cardNo);
         }
 
-        internal static object cDn2B65SvZklZIHRDgU(object member)
+        internal static object GetMemberLevel(object member)
         {
             return ((MemberRecord)member).等级;
         }
 
-        internal static object xNNL5C5p3PgqNp9JD2D(object repository, object name)
+        internal static object GetCustomerByName(object repository, object name)
         {
             return ((Customers.CustomerRepository)repository).GetCustomer((string)name);
         }
 
-        internal static object T7VeEX5mTvvudBITE5A(object converter, object amount)
+        internal static object AmountToSpeechText(object converter, object amount)
         {
             return ((SkConvert)converter).金额转语音文本((string)amount);
         }
 
-        internal static ICollection xk40BQ5yC1bTjDxTBVM(object media, object text)
+        internal static ICollection TextToSpeechList(object media, object text)
         {
             return ((SkMedia)media).文本转语音列表((string)text);
         }

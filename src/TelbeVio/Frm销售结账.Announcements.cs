@@ -26,20 +26,20 @@ namespace TelbeVio
             // Assumes the first entry of the returned list is a non-empty list of sale records;
             // its first record fills the form.
             SaleRecord row = (paymentData[0] as System.Collections.Generic.List<SaleRecord>)[0];
-            receivableBox.Text = Xd08em5TWxfTFAjkmYQ(row).ToString(StringTable.P04V6YILE29(88822));
+            receivableBox.Text = GetSalePrice(row).ToString(StringTable.P04V6YILE29(88822));
             // Paid starts equal to receivable, so change starts at zero.
             paidBox.Text = receivableBox.Text;
-            quantityLabel.Text = O7Y6Xn5fXIPGr2TZnvw(row).ToString(StringTable.P04V6YILE29(88834));
-            amountLabel.Text = tEaZ415PUGGySUgZCqe(row).ToString(StringTable.P04V6YILE29(88846));
+            quantityLabel.Text = GetQuantity(row).ToString(StringTable.P04V6YILE29(88834));
+            amountLabel.Text = GetDiscountAmount(row).ToString(StringTable.P04V6YILE29(88846));
             // With no member value on the sale, the member and customer lookups are skipped and
             // the header stays unchanged.
-            if (S1XmRZ5MlpVRLd1wo5h(row) == string.Empty)
+            if (GetMemberCardNo(row) == string.Empty)
                 return;
-            itemNameLabel.Text = S1XmRZ5MlpVRLd1wo5h(row);
+            itemNameLabel.Text = GetMemberCardNo(row);
             MemberRepository members = new MemberRepository();
-            MemberRecord member = (MemberRecord)xBbGTC52BCM8506oWHV(members, S1XmRZ5MlpVRLd1wo5h(row));
+            MemberRecord member = (MemberRecord)FindMemberByCardNo(members, GetMemberCardNo(row));
             CustomerRepository customers = new CustomerRepository();
-            xNNL5C5p3PgqNp9JD2D(customers, cDn2B65SvZklZIHRDgU(member));
+            GetCustomerByName(customers, GetMemberLevel(member));
             headerLabel.Text = StringTable.P04V6YILE29(88858);
         }
 
@@ -165,7 +165,7 @@ namespace TelbeVio
             thepaylist.Add(SkenuoBlocs.语音文本.请付);
             // The receivable text is converted before it is turned into voice clips, so the box
             // must hold an amount the converter accepts.
-            thepaylist.AddRange(xk40BQ5yC1bTjDxTBVM(mediaService, T7VeEX5mTvvudBITE5A(converter, receivableBox.Text)));
+            thepaylist.AddRange(TextToSpeechList(mediaService, AmountToSpeechText(converter, receivableBox.Text)));
             mediaService.Speechdw(thepaylist);
         }
 
@@ -173,7 +173,7 @@ namespace TelbeVio
         {
             System.Collections.ArrayList thepaylist = new System.Collections.ArrayList();
             thepaylist.Add(SkenuoBlocs.语音文本.请付);
-            thepaylist.AddRange(xk40BQ5yC1bTjDxTBVM(mediaService, T7VeEX5mTvvudBITE5A(converter, receivableBox.Text)));
+            thepaylist.AddRange(TextToSpeechList(mediaService, AmountToSpeechText(converter, receivableBox.Text)));
             mediaService.Speechdw(thepaylist);
         }
 
@@ -191,7 +191,7 @@ namespace TelbeVio
             }
             System.Collections.ArrayList thepaylist = new System.Collections.ArrayList();
             thepaylist.Add(SkenuoBlocs.语音文本.收款);
-            thepaylist.AddRange(xk40BQ5yC1bTjDxTBVM(mediaService, T7VeEX5mTvvudBITE5A(converter, paidBox.Text)));
+            thepaylist.AddRange(TextToSpeechList(mediaService, AmountToSpeechText(converter, paidBox.Text)));
             mediaService.Speechdw(thepaylist);
             // Change announcement has its own configuration switch, read from the document that
             // AnnounceCheckout loads, so that load has to happen first.
@@ -203,7 +203,7 @@ namespace TelbeVio
                 {
                     System.Collections.ArrayList thepaylist2 = new System.Collections.ArrayList();
                     thepaylist2.Add(SkenuoBlocs.语音文本.找零);
-                    thepaylist2.AddRange(xk40BQ5yC1bTjDxTBVM(mediaService, T7VeEX5mTvvudBITE5A(converter, changeBox.Text)));
+                    thepaylist2.AddRange(TextToSpeechList(mediaService, AmountToSpeechText(converter, changeBox.Text)));
                     mediaService.Speechdw(thepaylist2);
                 }
             }
@@ -213,7 +213,7 @@ namespace TelbeVio
         {
             System.Collections.ArrayList thepaylist = new System.Collections.ArrayList();
             thepaylist.Add(SkenuoBlocs.语音文本.找零);
-            thepaylist.AddRange(xk40BQ5yC1bTjDxTBVM(mediaService, T7VeEX5mTvvudBITE5A(converter, changeBox.Text)));
+            thepaylist.AddRange(TextToSpeechList(mediaService, AmountToSpeechText(converter, changeBox.Text)));
             mediaService.Speechdw(thepaylist);
         }
 
