@@ -153,7 +153,7 @@ namespace Tests
                 {
                     Listed = new List<MemberRecord> { Member("C1"), Member("C2") };
                     ProductTests.StopsAtTheDatabase(ProductTests.Error(ProductTests.Tool(panel, "全部").PerformClick), "GetTotalAmount");
-                    Assert.Equal("2", Ui.Field<ToolStripStatusLabel>(panel, "CVAopaLST9").Text);
+                    Assert.Equal("2", Ui.Field<ToolStripStatusLabel>(panel, "recordCountLabel").Text);
                 });
                 // The panel's column widths are saved as the main window closes, in the settings file beside the program.
                 Ui.Field<DataGridViewColumn>(panel, "exportFormat").Width = 123;

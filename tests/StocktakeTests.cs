@@ -65,7 +65,7 @@ namespace Tests
                 Assert.Equal(11, grid.Columns.Count);
 
                 // A scanned code, and a code with a typed count, are looked up; scanning needs the box checked.
-                TextBox code = Ui.Field<KryptonTextBox>(page, "PGRO7ELT9F");
+                TextBox code = Ui.Field<KryptonTextBox>(page, "productCodeBox");
                 code.Text = " P7 ";
                 ProductTests.StopsAtTheDatabase(ProductTests.Error(() => Press(code)), "GetProductByCode");
                 Ui.Field<KryptonCheckBox>(page, "editorControl").Checked = false;
@@ -129,12 +129,12 @@ namespace Tests
                 // read for the status); the status.
                 DataGridView grid = Grid(page, 109716, 109738, 109728, 109758, 109768, 109748, 109786, 109778, 109650, 109658);
                 Set(grid.Rows[grid.Rows.Add()], 109716, "P7", 109738, "4", 109758, "5", 109768, "3", 109786, "2");
-                Ui.Field<KryptonTextBox>(page, "PGRO7ELT9F").Text = " P7 ";
+                Ui.Field<KryptonTextBox>(page, "productCodeBox").Text = " P7 ";
                 Ui.Call(page, "RenumberRows", new Product { 编码 = "P7" });
                 DataGridViewCellCollection cells = grid.Rows[0].Cells;
                 Assert.Equal(new object[] { 5, 2, "盘盈" }, new[] { cells["#109728"].Value, cells["#109748"].Value, cells["#109778"].Value });
 
-                Ui.Field<KryptonTextBox>(page, "PGRO7ELT9F").Text = "P8";
+                Ui.Field<KryptonTextBox>(page, "productCodeBox").Text = "P8";
                 Assert.Contains("#108394", ProductTests.Error(() => Ui.Call(page, "RenumberRows", new Product { 编码 = "P8", 数量 = 3 })));
                 Assert.Equal(new object[] { "P8", "#108388", "-2" }, new[] { grid[1, 1].Value, grid[7, 1].Value, grid[8, 1].Value });
             }

@@ -74,7 +74,7 @@ namespace App.GridView
             // members' total spending.
             List<MemberRecord> appList = new List<MemberRecord>(dataSource.GetAllMembers());
             this.memberBindingSource.DataSource = new SkenuoBlocs.BindingCollection<MemberRecord>(appList);
-            this.CVAopaLST9.Text = appList.Count.ToString();
+            this.recordCountLabel.Text = appList.Count.ToString();
             this.dateLabel.Text = this.dataSource.GetTotalAmount().ToString();
         }
 
@@ -103,7 +103,7 @@ namespace App.GridView
             this.endDateBox.Width = Convert.ToInt32(xmlNode.SelectSingleNode("gxttoiioiBF").InnerText);
             this.cardNoBox.Width = Convert.ToInt32(xmlNode.SelectSingleNode("pCIB50Bvj0").InnerText);
             this.dragState.Width = Convert.ToInt32(xmlNode.SelectSingleNode("YTlU0jPPT2").InnerText);
-            this.pibokFbjo8.Width = Convert.ToInt32(xmlNode.SelectSingleNode("E4ZV0dPoRu").InnerText);
+            this.lastPurchaseDateColumn.Width = Convert.ToInt32(xmlNode.SelectSingleNode("E4ZV0dPoRu").InnerText);
             this.birthdayBox.Width = Convert.ToInt32(xmlNode.SelectSingleNode("UrJvoekx8r").InnerText);
         }
 
@@ -125,7 +125,7 @@ namespace App.GridView
             xmlNode.SelectSingleNode("gxttoiioiBF").InnerText = this.endDateBox.Width.ToString();
             xmlNode.SelectSingleNode("pCIB50Bvj0").InnerText = this.cardNoBox.Width.ToString();
             xmlNode.SelectSingleNode("YTlU0jPPT2").InnerText = this.dragState.Width.ToString();
-            xmlNode.SelectSingleNode("E4ZV0dPoRu").InnerText = this.pibokFbjo8.Width.ToString();
+            xmlNode.SelectSingleNode("E4ZV0dPoRu").InnerText = this.lastPurchaseDateColumn.Width.ToString();
             xmlNode.SelectSingleNode("UrJvoekx8r").InnerText = this.birthdayBox.Width.ToString();
             document.Save(Application.StartupPath + "\\配置.xml");
         }

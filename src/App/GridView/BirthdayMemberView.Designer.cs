@@ -13,9 +13,9 @@ namespace App.GridView
 	/// </summary>
 	internal partial class BirthdayMemberView : UserControl
 	{
-		private ToolStripStatusLabel CVAopaLST9;
-		private ToolStripTextBox zinoucltrG;
-		private DataGridViewTextBoxColumn pibokFbjo8;
+		private ToolStripStatusLabel recordCountLabel;
+		private ToolStripTextBox searchBox;
+		private DataGridViewTextBoxColumn lastPurchaseDateColumn;
 
 		private void InitializeComponent()
 		{
@@ -26,9 +26,9 @@ namespace App.GridView
 			ToolStrip toolStrip = new ToolStrip();
 			ToolStripSplitButton addButton = new ToolStripSplitButton("添加");
 			ToolStripSplitButton birthdayButton = new ToolStripSplitButton("生日");
-			zinoucltrG = new ToolStripTextBox();
+			searchBox = new ToolStripTextBox();
 			StatusStrip statusStrip = new StatusStrip();
-			CVAopaLST9 = new ToolStripStatusLabel();
+			recordCountLabel = new ToolStripStatusLabel();
 			dateLabel = new ToolStripStatusLabel();
 			filePathTextBox = new SaveFileDialog();
 
@@ -37,8 +37,8 @@ namespace App.GridView
 			birthdayButton.ButtonClick += delegate { LoadBirthdayMembers(); };
 			birthdayButton.DropDownItems.Add("今天", null, delegate { FilterBirthdayMembers(); });
 			birthdayButton.DropDownItems.Add("日期查询", null, delegate { ShowBirthdayRangeDialog(); });
-			zinoucltrG.TextBox.MinimumSize = new Size(120, 0);
-			zinoucltrG.KeyPress += delegate (object sender, KeyPressEventArgs e) { HandleEnterKeyPress(e); };
+			searchBox.TextBox.MinimumSize = new Size(120, 0);
+			searchBox.KeyPress += delegate (object sender, KeyPressEventArgs e) { HandleEnterKeyPress(e); };
 			toolStrip.Items.AddRange(new ToolStripItem[] {
 				addButton,
 				new ToolStripButton("修改", null, delegate { ValidateStartup(); }),
@@ -47,7 +47,7 @@ namespace App.GridView
 				new ToolStripButton("会员升级", null, delegate { ConfirmDeleteSelected(); }),
 				birthdayButton,
 				new ToolStripSeparator(),
-				zinoucltrG,
+				searchBox,
 				new ToolStripButton("查询", null, delegate { BindMemberList(); }),
 				new ToolStripButton("全部", null, delegate { RefreshBindings(); })});
 
@@ -69,7 +69,7 @@ namespace App.GridView
 			endDateBox = columns[6];
 			cardNoBox = columns[7];
 			dragState = columns[8];
-			pibokFbjo8 = columns[9];
+			lastPurchaseDateColumn = columns[9];
 			birthdayBox = columns[10];
 			actionButton.AutoGenerateColumns = false;
 			actionButton.Columns.AddRange(columns);
@@ -82,7 +82,7 @@ namespace App.GridView
 			actionButton.CellDoubleClick += delegate { ValidateStartup(); };
 			actionButton.RowPostPaint += OnGridRowPostPaint;
 
-			statusStrip.Items.AddRange(new ToolStripItem[] { new ToolStripStatusLabel("记录总数"), CVAopaLST9, new ToolStripStatusLabel("合计金额："), dateLabel });
+			statusStrip.Items.AddRange(new ToolStripItem[] { new ToolStripStatusLabel("记录总数"), recordCountLabel, new ToolStripStatusLabel("合计金额："), dateLabel });
 
 			Controls.Add(actionButton);
 			Controls.Add(toolStrip);

@@ -161,8 +161,8 @@ namespace App.GridView
     private void BindMemberList()
     {
       actionButton.AutoGenerateColumns = false;
-      memberBindingSource.DataSource = new BindingCollection<MemberRecord>(dataSource.SearchMembers(zinoucltrG.Text.Trim()));
-      zinoucltrG.Focus();
+      memberBindingSource.DataSource = new BindingCollection<MemberRecord>(dataSource.SearchMembers(searchBox.Text.Trim()));
+      searchBox.Focus();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]

@@ -29,12 +29,12 @@ namespace App.ProductSelection
         private SkDataGridView rowNumbers;
         private ProductAction listField;
 
-        private KryptonTextBox Ruxel0aQTW;
+        private KryptonTextBox orderNumberField;
         private KryptonDateTimePicker dateField;
         private KryptonComboBox remarkField;
         private KryptonComboBox keyField;
         private KryptonTextBox nodeField;
-        private KryptonLabel ToeenQh6Z4;
+        private KryptonLabel auditStatusLabel;
         private KryptonTextBox keyword;
         private KryptonDataGridView itemsSource;
         private ToolStripStatusLabel nameField;
@@ -43,11 +43,11 @@ namespace App.ProductSelection
         private DataGridViewColumn nameInput;
         private DataGridViewColumn sizeInput;
         private DataGridViewColumn ownerInput;
-        private DataGridViewColumn XAteaa9OcU;
+        private DataGridViewColumn colorColumn;
         private DataGridViewColumn widthInput;
         private DataGridViewColumn sourceInput;
-        private DataGridViewColumn E7Ge20SSEX;
-        private DataGridViewColumn ArueKTuJxY;
+        private DataGridViewColumn quantityColumn;
+        private DataGridViewColumn amountColumn;
         private DataGridViewColumn dateInput;
 
         private ToolStripItem saveEnabled;
@@ -56,7 +56,7 @@ namespace App.ProductSelection
         private ToolStripItem printEnabled;
         private ToolStripItem editEnabled;
         private ToolStripItem exportEnabled;
-        private ToolStripItem RRnedhdKMy;
+        private ToolStripItem deleteRowsMenuItem;
 
         /// <summary>Raised once a receipt has been saved and audited: its stock is booked.</summary>
         internal event ProductAction ReceiptSaved
@@ -94,12 +94,12 @@ namespace App.ProductSelection
             TableLayoutPanel header = new TableLayoutPanel();
             ContextMenuStrip gridMenu = new ContextMenuStrip(components);
             StatusStrip statusStrip = new StatusStrip();
-            Ruxel0aQTW = new KryptonTextBox();
+            orderNumberField = new KryptonTextBox();
             dateField = new KryptonDateTimePicker();
             remarkField = new KryptonComboBox();
             keyField = new KryptonComboBox();
             nodeField = new KryptonTextBox();
-            ToeenQh6Z4 = new KryptonLabel();
+            auditStatusLabel = new KryptonLabel();
             keyword = new KryptonTextBox();
             itemsSource = new KryptonDataGridView();
             nameField = new ToolStripStatusLabel();
@@ -111,7 +111,7 @@ namespace App.ProductSelection
             printEnabled = new ToolStripButton("选择", null, OnConfirmClicked);
             editEnabled = new ToolStripButton("添加", null, OnEditClicked);
             exportEnabled = new ToolStripButton("删除", null, OnCloseClicked);
-            RRnedhdKMy = new ToolStripMenuItem("删除", null, OnCancelClicked);
+            deleteRowsMenuItem = new ToolStripMenuItem("删除", null, OnCancelClicked);
             toolStrip.Items.AddRange(new ToolStripItem[] {
                 new ToolStripButton("新增", null, OnPrintClicked),
                 new ToolStripButton("打开", null, OnSearchClicked),
@@ -124,9 +124,9 @@ namespace App.ProductSelection
                 exportEnabled,
                 new ToolStripSeparator(),
                 new ToolStripButton("进货统计", null, OnResetClicked)});
-            gridMenu.Items.Add(RRnedhdKMy);
+            gridMenu.Items.Add(deleteRowsMenuItem);
 
-            Ruxel0aQTW.ReadOnly = true;
+            orderNumberField.ReadOnly = true;
             remarkField.DropDownStyle = ComboBoxStyle.DropDownList;
             keyField.DropDownStyle = ComboBoxStyle.DropDownList;
             keyword.KeyPress += OnKeyPressed;
@@ -134,8 +134,8 @@ namespace App.ProductSelection
             header.AutoSize = true;
             header.Dock = DockStyle.Top;
             Control[] cells = {
-                new KryptonLabel { Text = "单号" }, Ruxel0aQTW, new KryptonLabel { Text = "日期" }, dateField, new KryptonLabel { Text = "供应商" }, remarkField,
-                new KryptonLabel { Text = "操作员" }, keyField, new KryptonLabel { Text = "备注" }, nodeField, ToeenQh6Z4, new Control(),
+                new KryptonLabel { Text = "单号" }, orderNumberField, new KryptonLabel { Text = "日期" }, dateField, new KryptonLabel { Text = "供应商" }, remarkField,
+                new KryptonLabel { Text = "操作员" }, keyField, new KryptonLabel { Text = "备注" }, nodeField, auditStatusLabel, new Control(),
                 new KryptonLabel { Text = "商品编码" }, keyword };
             foreach (Control cell in cells)
             {
@@ -155,14 +155,14 @@ namespace App.ProductSelection
             nameInput = columns[1];
             sizeInput = columns[2];
             ownerInput = columns[3];
-            XAteaa9OcU = columns[4];
+            colorColumn = columns[4];
             widthInput = columns[5];
             sourceInput = columns[6];
-            E7Ge20SSEX = columns[7];
-            ArueKTuJxY = columns[8];
+            quantityColumn = columns[7];
+            amountColumn = columns[8];
             dateInput = columns[9];
             sourceInput.ReadOnly = false;
-            E7Ge20SSEX.ReadOnly = false;
+            quantityColumn.ReadOnly = false;
             itemsSource.Columns.AddRange(columns);
             itemsSource.Dock = DockStyle.Fill;
             itemsSource.AllowUserToAddRows = false;

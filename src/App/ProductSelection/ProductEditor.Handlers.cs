@@ -190,7 +190,7 @@ namespace App.ProductSelection
                 return;
             }
             PurchaseRecord record = new PurchaseRecord();
-            SetOrderNumber(record, GetText(Ruxel0aQTW));
+            SetOrderNumber(record, GetText(orderNumberField));
             SetRemark(record, GetText(nodeField));
             SetOrderAmount(record, ConvertToFloat(GetItemText(countField)));
             SetOperator(record, GetText(keyField));
@@ -215,7 +215,7 @@ namespace App.ProductSelection
                     ProductItem item = new ProductItem();
                     // Every item takes the same receipt number as the header record, so the items
                     // stay linked to this receipt.
-                    SetProductOrderNumber(item, GetText(Ruxel0aQTW));
+                    SetProductOrderNumber(item, GetText(orderNumberField));
                     SetProductCode(item, ObjectToText(GetCellValue(GetCellByName(GetCells(row), StringTable.Get(55266)))));
                     SetProductName(item, ObjectToText(GetCellValue(GetCellByName(GetCells(row), StringTable.Get(55274)))));
                     SetProductSpec(item, ObjectToText(GetCellValue(GetCellByName(GetCells(row), StringTable.Get(55282)))));
@@ -245,7 +245,7 @@ namespace App.ProductSelection
             // If a receipt with this number is already stored, it is removed before booking.
             // Saving again therefore replaces the earlier receipt instead of adding its quantities
             // to stock a second time.
-            if (LookupRecord(dataSource, GetText(Ruxel0aQTW)) != null)
+            if (LookupRecord(dataSource, GetText(orderNumberField)) != null)
             {
                 ValidateOrder(gridControl, dataSource, record, filterEngine);
             }

@@ -28,15 +28,15 @@ namespace App.ProductSelection
         /// Throws if e is not a ProductAction, and NullReferenceException if e is null.
         /// </summary>
         internal static void InvokeCallback(object e) => ((ProductAction)e)();
-        internal static void Md6ZybpRZwRk0G7ix5q(object e, object o) => ((ComboBox)e).DataSource = o;
-        internal static void xD0OF8pe9wfXdTgd0MC(object e, object o) => ((ComboBox)e).DisplayMember = (string)o;
-        internal static void ctcAIupT24irlHxvipN(object e, object o) => ((ComboBox)e).ValueMember = (string)o;
+        internal static void SetComboDataSource(object e, object o) => ((ComboBox)e).DataSource = o;
+        internal static void SetComboDisplayMember(object e, object o) => ((ComboBox)e).DisplayMember = (string)o;
+        internal static void SetComboValueMember(object e, object o) => ((ComboBox)e).ValueMember = (string)o;
         internal static void SetEntryKind(object e, QueryModes.ItemKind o) => ((Catalog.CatalogEntry)e).类型 = o;
         internal static DialogResult ShowForm(object e) => ((Form)e).ShowDialog();
-        internal static object KsxiOFpPlVPUOCmH8BA(object e) => ((DataGridView)e).SelectedRows;
-        internal static int duiAdupMuAZ4a1mi6tT(object e) => ((DataGridViewSelectedRowCollection)e).Count;
-        internal static void lRMJnFSsRaEmrRCSU17(object e, object o) => ((ToolStripItem)e).Text = (string)o;
-        internal static void pa507FSUCkpu51CrL9u(object e, object o) => ((Control)e).Text = (string)o;
-        internal static void pajKXsSEHjYY6BGlOAL(object e, bool o) => ((DataGridViewColumn)e).ReadOnly = o;
+        internal static object GetSelectedRows(object e) => ((DataGridView)e).SelectedRows;
+        internal static int GetSelectedRowCount(object e) => ((DataGridViewSelectedRowCollection)e).Count;
+        internal static void SetItemText(object e, object o) => ((ToolStripItem)e).Text = (string)o;
+        internal static void SetControlText(object e, object o) => ((Control)e).Text = (string)o;
+        internal static void SetColumnReadOnly(object e, bool o) => ((DataGridViewColumn)e).ReadOnly = o;
     }
 }

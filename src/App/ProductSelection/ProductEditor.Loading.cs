@@ -45,15 +45,15 @@ namespace App.ProductSelection
 
             ownerInput.FillWeight = ParseFloat(node.SelectSingleNode(StringTable.P04V6YILE29(54602)).InnerText.Trim());
 
-            XAteaa9OcU.FillWeight = ParseFloat(node.SelectSingleNode(StringTable.P04V6YILE29(54614)).InnerText.Trim());
+            colorColumn.FillWeight = ParseFloat(node.SelectSingleNode(StringTable.P04V6YILE29(54614)).InnerText.Trim());
 
             widthInput.FillWeight = ParseFloat(node.SelectSingleNode(StringTable.P04V6YILE29(54628)).InnerText.Trim());
 
             sourceInput.FillWeight = ParseFloat(node.SelectSingleNode(StringTable.P04V6YILE29(54640)).InnerText.Trim());
 
-            E7Ge20SSEX.FillWeight = ParseFloat(node.SelectSingleNode(StringTable.P04V6YILE29(54652)).InnerText.Trim());
+            quantityColumn.FillWeight = ParseFloat(node.SelectSingleNode(StringTable.P04V6YILE29(54652)).InnerText.Trim());
 
-            ArueKTuJxY.FillWeight = ParseFloat(node.SelectSingleNode(StringTable.P04V6YILE29(54668)).InnerText.Trim());
+            amountColumn.FillWeight = ParseFloat(node.SelectSingleNode(StringTable.P04V6YILE29(54668)).InnerText.Trim());
 
             dateInput.FillWeight = ParseFloat(node.SelectSingleNode(StringTable.P04V6YILE29(54688)).InnerText.Trim());
         }
@@ -73,11 +73,11 @@ namespace App.ProductSelection
             node.SelectSingleNode(StringTable.P04V6YILE29(54864)).InnerText = nameInput.FillWeight.ToString();
             node.SelectSingleNode(StringTable.P04V6YILE29(54896)).InnerText = sizeInput.FillWeight.ToString();
             node.SelectSingleNode(StringTable.P04V6YILE29(54914)).InnerText = ownerInput.FillWeight.ToString();
-            node.SelectSingleNode(StringTable.P04V6YILE29(54926)).InnerText = XAteaa9OcU.FillWeight.ToString();
+            node.SelectSingleNode(StringTable.P04V6YILE29(54926)).InnerText = colorColumn.FillWeight.ToString();
             node.SelectSingleNode(StringTable.P04V6YILE29(54940)).InnerText = widthInput.FillWeight.ToString();
             node.SelectSingleNode(StringTable.P04V6YILE29(54952)).InnerText = sourceInput.FillWeight.ToString();
-            node.SelectSingleNode(StringTable.P04V6YILE29(54964)).InnerText = E7Ge20SSEX.FillWeight.ToString();
-            node.SelectSingleNode(StringTable.P04V6YILE29(54980)).InnerText = ArueKTuJxY.FillWeight.ToString();
+            node.SelectSingleNode(StringTable.P04V6YILE29(54964)).InnerText = quantityColumn.FillWeight.ToString();
+            node.SelectSingleNode(StringTable.P04V6YILE29(54980)).InnerText = amountColumn.FillWeight.ToString();
             node.SelectSingleNode(StringTable.P04V6YILE29(55000)).InnerText = dateInput.FillWeight.ToString();
 
             //保存xml文件
@@ -97,14 +97,14 @@ namespace App.ProductSelection
             if (editable)
             {
                 SetControlsEnabled(true);
-                ToeenQh6Z4.Text = StringTable.P04V6YILE29(55084);
+                auditStatusLabel.Text = StringTable.P04V6YILE29(55084);
             }
             else
             {
                 SetControlsEnabled(false);
-                ToeenQh6Z4.Text = StringTable.P04V6YILE29(55074);
+                auditStatusLabel.Text = StringTable.P04V6YILE29(55074);
             }
-            Ruxel0aQTW.Text = record.单号;
+            orderNumberField.Text = record.单号;
             nodeField.Text = record.备注;
             nameField.Text = record.数量.ToString();
             countField.Text = record.本单金额.ToString();

@@ -12,9 +12,9 @@ namespace App.ProductSelection
             List<SupplierModels.Supplier> suppliers = new List<SupplierModels.Supplier>();
             suppliers = productSource.GetAll();
 
-            Md6ZybpRZwRk0G7ix5q(remarkField, suppliers);
-            xD0OF8pe9wfXdTgd0MC(remarkField, Localization.StringTable.P04V6YILE29(54118));
-            ctcAIupT24irlHxvipN(remarkField, Localization.StringTable.P04V6YILE29(54126));
+            SetComboDataSource(remarkField, suppliers);
+            SetComboDisplayMember(remarkField, Localization.StringTable.P04V6YILE29(54118));
+            SetComboValueMember(remarkField, Localization.StringTable.P04V6YILE29(54126));
         }
 
         internal void ReloadPageData()
@@ -22,9 +22,9 @@ namespace App.ProductSelection
             List<Contacts.ContactRecord> contacts = new List<Contacts.ContactRecord>();
             contacts = pageSource.LoadContacts();
 
-            Md6ZybpRZwRk0G7ix5q(keyField, contacts);
-            xD0OF8pe9wfXdTgd0MC(keyField, Localization.StringTable.P04V6YILE29(54134));
-            ctcAIupT24irlHxvipN(keyField, Localization.StringTable.P04V6YILE29(54142));
+            SetComboDataSource(keyField, contacts);
+            SetComboDisplayMember(keyField, Localization.StringTable.P04V6YILE29(54134));
+            SetComboValueMember(keyField, Localization.StringTable.P04V6YILE29(54142));
         }
 
         private void OpenProductEditor()
@@ -50,7 +50,7 @@ namespace App.ProductSelection
         internal void DeleteSelectedRows()
         {
             // With no rows selected the user is warned and the confirmation is never shown.
-            if (duiAdupMuAZ4a1mi6tT(KsxiOFpPlVPUOCmH8BA(itemsSource)) == 0)
+            if (GetSelectedRowCount(GetSelectedRows(itemsSource)) == 0)
             {
                 ShowMessage(Localization.StringTable.P04V6YILE29(54150), Localization.StringTable.P04V6YILE29(54182), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
@@ -61,7 +61,7 @@ namespace App.ProductSelection
 
             // This enumerates the selected rows and removes each from the grid's rows, disposing
             // the enumerator afterwards even if a removal throws.
-            IEnumerator enumerator = (IEnumerator)OpenEnumerator(KsxiOFpPlVPUOCmH8BA(itemsSource));
+            IEnumerator enumerator = (IEnumerator)OpenEnumerator(GetSelectedRows(itemsSource));
             try
             {
                 while (AdvanceEnumerator(enumerator))
@@ -93,7 +93,7 @@ namespace App.ProductSelection
             if (ShowMessage(Localization.StringTable.P04V6YILE29(54266), Localization.StringTable.P04V6YILE29(54300), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) != DialogResult.Yes)
                 return;
 
-            DocumentModel.PurchaseRecord record = (DocumentModel.PurchaseRecord)LookupRecord(dataSource, GetText(Ruxel0aQTW));
+            DocumentModel.PurchaseRecord record = (DocumentModel.PurchaseRecord)LookupRecord(dataSource, GetText(orderNumberField));
 
             // A missing or already audited record clears the inputs silently, with no validation
             // and no message.
@@ -133,8 +133,8 @@ namespace App.ProductSelection
                 数量 += ConvertToInt(GetCellValue(GetCellByName(GetCells(GetRowAt(GetRows(itemsSource), i)), Localization.StringTable.P04V6YILE29(54376))));
             }
             // The quantity total goes to nameField and the formatted amount to countField.
-            lRMJnFSsRaEmrRCSU17(nameField, 数量.ToString());
-            lRMJnFSsRaEmrRCSU17(countField, 金额.ToString(Localization.StringTable.P04V6YILE29(54384)));
+            SetItemText(nameField, 数量.ToString());
+            SetItemText(countField, 金额.ToString(Localization.StringTable.P04V6YILE29(54384)));
         }
 
         /// <summary>
@@ -155,11 +155,11 @@ namespace App.ProductSelection
                 SetItemEnabled(editEnabled, true);
                 SetItemEnabled(exportEnabled, true);
                 SetItemEnabled(saveEnabled, true);
-                SetItemEnabled(RRnedhdKMy, true);
+                SetItemEnabled(deleteRowsMenuItem, true);
                 SetItemEnabled(refreshEnabled, true);
                 // These two take the inverse of the other controls' state.
-                pajKXsSEHjYY6BGlOAL(sourceInput, false);
-                pajKXsSEHjYY6BGlOAL(E7Ge20SSEX, false);
+                SetColumnReadOnly(sourceInput, false);
+                SetColumnReadOnly(quantityColumn, false);
             }
             else
             {
@@ -173,10 +173,10 @@ namespace App.ProductSelection
                 SetItemEnabled(editEnabled, false);
                 SetItemEnabled(exportEnabled, false);
                 SetItemEnabled(saveEnabled, false);
-                SetItemEnabled(RRnedhdKMy, false);
+                SetItemEnabled(deleteRowsMenuItem, false);
                 SetItemEnabled(refreshEnabled, false);
-                pajKXsSEHjYY6BGlOAL(sourceInput, true);
-                pajKXsSEHjYY6BGlOAL(E7Ge20SSEX, true);
+                SetColumnReadOnly(sourceInput, true);
+                SetColumnReadOnly(quantityColumn, true);
             }
         }
 
@@ -185,16 +185,16 @@ namespace App.ProductSelection
         /// </summary>
         private void ClearInputs()
         {
-            pa507FSUCkpu51CrL9u(Ruxel0aQTW, SearchItems(sourceTable, Codes.NumberFormat.Default));
+            SetControlText(orderNumberField, SearchItems(sourceTable, Codes.NumberFormat.Default));
             FocusTextBox(keyword);
-            pa507FSUCkpu51CrL9u(ToeenQh6Z4, Localization.StringTable.P04V6YILE29(54396));
+            SetControlText(auditStatusLabel, Localization.StringTable.P04V6YILE29(54396));
             RebindItemGrid();
             ReloadPageData();
             // The indexes are reset after both lists are rebound, so the fresh lists start with
             // nothing selected.
             SetComboIndex(keyField, -1);
             SetComboIndex(remarkField, -1);
-            pa507FSUCkpu51CrL9u(nodeField, "");
+            SetControlText(nodeField, "");
             ClearRows(GetRows(itemsSource));
             // Only the date part of the current time is used, so the picker shows today at
             // midnight.
@@ -214,7 +214,7 @@ namespace App.ProductSelection
 
             ExportRows(商品, false);
             // The keyword is cleared only after a successful add.
-            pa507FSUCkpu51CrL9u(keyword, "");
+            SetControlText(keyword, "");
         }
 
         private void InitializeBindings()

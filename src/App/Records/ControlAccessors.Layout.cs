@@ -14,7 +14,7 @@ namespace App.Records
     /// </summary>
     internal partial class ControlAccessors : UserControl
     {
-        private KryptonTextBox PGRO7ELT9F;
+        private KryptonTextBox productCodeBox;
 
         /// <summary>The page's parts: the tool bar, the entry bar, the tooltips and the save dialog, wired to the bodies
         /// that do each job (many handlers are named for another job than the one they do).</summary>
@@ -45,11 +45,11 @@ namespace App.Records
 
             KryptonCheckBox scan = new KryptonCheckBox { Text = "商品编码", Checked = true, Location = new Point(8, 9) };
             page.editorControl = scan;
-            page.PGRO7ELT9F = new KryptonTextBox { Location = new Point(96, 6), Width = 200 };
+            page.productCodeBox = new KryptonTextBox { Location = new Point(96, 6), Width = 200 };
             ButtonSpecAny enter = new ButtonSpecAny();
             enter.Click += page.HandleCommitRequested;
-            page.PGRO7ELT9F.ButtonSpecs.AddRange(new[] { enter });
-            page.PGRO7ELT9F.KeyPress += page.ValidateKeyPressInput;
+            page.productCodeBox.ButtonSpecs.AddRange(new[] { enter });
+            page.productCodeBox.KeyPress += page.ValidateKeyPressInput;
             KryptonLabel countLabel = new KryptonLabel { Text = "数量", Location = new Point(312, 9) };
             KryptonNumericUpDown count = new KryptonNumericUpDown { Location = new Point(352, 6), Width = 80, Maximum = 1000000 };
             count.Enter += page.UpdateSummaryText;
@@ -58,7 +58,7 @@ namespace App.Records
             KryptonButton apply = new KryptonButton { Text = "确定(&O)", Location = new Point(444, 5), Width = 80 };
             apply.Click += page.HandleApplyRequested;
             KryptonPanel entry = new KryptonPanel { Dock = DockStyle.Top, Height = 36 };
-            entry.Controls.AddRange(new Control[] { scan, page.PGRO7ELT9F, countLabel, count, apply });
+            entry.Controls.AddRange(new Control[] { scan, page.productCodeBox, countLabel, count, apply });
 
             page.Controls.Add(entry);
             page.Controls.Add(tools);

@@ -32,7 +32,7 @@ namespace App.Records
                 global::System.Windows.Forms.DataGridViewRow p = (global::System.Windows.Forms.DataGridViewRow)GetCurrentItem(o);
                 // The entry text is trimmed but the cell value is not, so stray spaces stored in a
                 // cell will stop it from matching.
-                if (StringEquals(ToStringValue(GetCellValue(GetCellByName(GetRowCells(p), global::Localization.StringTable.P04V6YILE29(109716)))), TrimText(GetControlText(PGRO7ELT9F))))
+                if (StringEquals(ToStringValue(GetCellValue(GetCellByName(GetRowCells(p), global::Localization.StringTable.P04V6YILE29(109716)))), TrimText(GetControlText(productCodeBox))))
                 {
                     // Each of these three lines reads the row's cells as they stand after the
                     // lines above have written to them. Reordering the lines can change the
@@ -175,7 +175,7 @@ namespace App.Records
             LoadXmlLabels();
             // Tooltips are attached through the shared ToolTip component, headerCache. They need
             // the hosted TextBox and NumericUpDown controls, not the Krypton wrappers.
-            SetControlToolTip(headerCache, GetTextBoxControl(PGRO7ELT9F), global::Localization.StringTable.P04V6YILE29(109882));
+            SetControlToolTip(headerCache, GetTextBoxControl(productCodeBox), global::Localization.StringTable.P04V6YILE29(109882));
             SetControlToolTip(headerCache, GetNumericUpDownControl(dirtyFlag), global::Localization.StringTable.P04V6YILE29(109930));
         }
 

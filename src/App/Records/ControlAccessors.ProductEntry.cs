@@ -127,11 +127,11 @@ namespace App.Records
         {
             Inventory6.Product product;
             product = new Inventory6.Product();
-            product = (Inventory6.Product)LookupProduct(productRepository, TrimText(GetControlText(PGRO7ELT9F)));
+            product = (Inventory6.Product)LookupProduct(productRepository, TrimText(GetControlText(productCodeBox)));
             if (product != null)
             {
                 RenumberRows(product);
-                SetControlText(PGRO7ELT9F, "");
+                SetControlText(productCodeBox, "");
                 return;
             }
             ShowMessageBox(Localization.StringTable.P04V6YILE29(108430), Localization.StringTable.P04V6YILE29(108452), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -187,7 +187,7 @@ namespace App.Records
             Inventory6.Product product;
             IEnumerator rows;
             DataGridViewRow row;
-            if (AreStringsEqual(TrimText(GetControlText(PGRO7ELT9F)), string.Empty))
+            if (AreStringsEqual(TrimText(GetControlText(productCodeBox)), string.Empty))
             {
                 return;
             }
@@ -197,14 +197,14 @@ namespace App.Records
                 row = (DataGridViewRow)GetCurrentItem(rows);
                 // The comparison uses the trimmed text, matching how the code is passed to the
                 // lookup below.
-                if (StringEquals(ToStringValue(GetCellValue(GetCellByName(GetRowCells(row), Localization.StringTable.P04V6YILE29(108482)))), TrimText(GetControlText(PGRO7ELT9F))))
+                if (StringEquals(ToStringValue(GetCellValue(GetCellByName(GetRowCells(row), Localization.StringTable.P04V6YILE29(108482)))), TrimText(GetControlText(productCodeBox))))
                 {
                     ShowMessageBox(Localization.StringTable.P04V6YILE29(108494), Localization.StringTable.P04V6YILE29(108550), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }
             }
             product = new Inventory6.Product();
-            product = (Inventory6.Product)LookupProduct(productRepository, TrimText(GetControlText(PGRO7ELT9F)));
+            product = (Inventory6.Product)LookupProduct(productRepository, TrimText(GetControlText(productCodeBox)));
             if (product != null)
             {
                 // The count comes from the numeric control, so the row records the count entered
