@@ -76,16 +76,16 @@ namespace ProductManagement
 		}
 
 		/// <summary>Reads back the column widths that ExportProductsToXml writes when the form closes.</summary>
-		private void rmcoAHb3Fy()
+		private void LoadColumnWidths()
 		{
 			XmlDocument document = new XmlDocument();
-			dfaVVAcBWVaYvgnp0CX(document, aLdYSwcAfQwbdFbMhZC(JfE8Ficycmb9bcW5FRL(), StringTable.P04V6YILE29(78926)));
-			XmlNode node = (XmlNode)JRfBRGcOUlTm40f78Dh(document, StringTable.P04V6YILE29(78970));
+			LoadXmlDocument(document, ConcatStrings(GetStartupPath(), StringTable.P04V6YILE29(78926)));
+			XmlNode node = (XmlNode)SelectXmlNode(document, StringTable.P04V6YILE29(78970));
 			DataGridViewColumn[] columns = { codeValue, typeValue, nameValue, remarkValue, priceValue, unitValue, statusValue, categoryValue, sortValue };
 			int[] names = { 79076, 79096, 79114, 79126, 79158, 79172, 79184, 79214, 79226 };
 			for (int i = 0; i < columns.Length; i++)
 			{
-				columns[i].Width = vRi8dxcrUYE99eouF7i(((XmlNode)JRfBRGcOUlTm40f78Dh(node, StringTable.P04V6YILE29(names[i]))).InnerText);
+				columns[i].Width = vRi8dxcrUYE99eouF7i(((XmlNode)SelectXmlNode(node, StringTable.P04V6YILE29(names[i]))).InnerText);
 			}
 		}
 
@@ -94,60 +94,60 @@ namespace ProductManagement
 			((SkDataGridView)helper).绘制行号((DataGridView)grid, (DataGridViewRowPostPaintEventArgs)args);
 		}
 
-		internal static void uZVl3lcpSOjJsF363PJ(object list) => ((List<CategoryItem>)list).Clear();
-		internal static int BXToRPcWctn34PIsXW5(object items, object item) => ((DataGridViewComboBoxCell.ObjectCollection)items).Add(item);
-		internal static object QxnFg7cdjObq0n1bZZL(object column) => ((DataGridViewComboBoxColumn)column).Items;
-		internal static object Ve2WsWci5i4vdQuEqZm(object columns, object name) => ((DataGridViewColumnCollection)columns)[(string)name];
-		internal static object SOVyp59xRZotJOkbo0G(object grid) => ((DataGridView)grid).Columns;
-		internal static object adjkyAcXsWp424uTXrZ(object item) => ((CategoryItem)item).类别名;
-		internal static void Xy7aOxcmeeJeBFiPXHr(object form, Size size) => ((Form)form).Size = size;
-		internal static void dfaVVAcBWVaYvgnp0CX(object document, object path)
+		internal static void ClearCategoryList(object list) => ((List<CategoryItem>)list).Clear();
+		internal static int AddComboBoxItem(object items, object item) => ((DataGridViewComboBoxCell.ObjectCollection)items).Add(item);
+		internal static object GetComboBoxColumnItems(object column) => ((DataGridViewComboBoxColumn)column).Items;
+		internal static object GetColumnByName(object columns, object name) => ((DataGridViewColumnCollection)columns)[(string)name];
+		internal static object GetGridColumns(object grid) => ((DataGridView)grid).Columns;
+		internal static object GetCategoryName(object item) => ((CategoryItem)item).类别名;
+		internal static void SetFormSize(object form, Size size) => ((Form)form).Size = size;
+		internal static void LoadXmlDocument(object document, object path)
 		{
 			((XmlDocument)document).XmlResolver = null;
 			((XmlDocument)document).Load((string)path);
 		}
-		internal static object aLdYSwcAfQwbdFbMhZC(object first, object second) => (string)first + (string)second;
-		internal static object JfE8Ficycmb9bcW5FRL() => Application.StartupPath;
-		internal static object JRfBRGcOUlTm40f78Dh(object node, object xpath) => ((XmlNode)node).SelectSingleNode((string)xpath);
-		internal static void qwalLpcZxFfK648mT6N(object node, object text) => ((XmlNode)node).InnerText = (string)text;
-		internal static int AbJoPbcHx7XVWInFBkC(object column) => ((DataGridViewColumn)column).Width;
-		internal static void VafDb9ct8GOkAPhwqmH(object document, object path) => ((XmlDocument)document).Save((string)path);
+		internal static object ConcatStrings(object first, object second) => (string)first + (string)second;
+		internal static object GetStartupPath() => Application.StartupPath;
+		internal static object SelectXmlNode(object node, object xpath) => ((XmlNode)node).SelectSingleNode((string)xpath);
+		internal static void SetNodeText(object node, object text) => ((XmlNode)node).InnerText = (string)text;
+		internal static int GetColumnWidth(object column) => ((DataGridViewColumn)column).Width;
+		internal static void SaveXmlDocument(object document, object path) => ((XmlDocument)document).Save((string)path);
 		internal static int NKRL0KcvIq4CjhbRuP4(object list) => ((List<Inventory6.Product>)list).Count;
 		internal static int vRi8dxcrUYE99eouF7i(object text) => Convert.ToInt32((string)text);
 		internal static string pMgt8QckNx6OataCgYC(object security, object text) => ((SkSecurity)security).DES解密字符串((string)text);
-		internal static bool uDAe3OccUtj5gxfWOOK(object grid) => ((DataGridView)grid).EndEdit();
-		internal static int SJXBqvc79YS8XbDRGIT(object rows) => ((DataGridViewRowCollection)rows).Count;
-		internal static object QT9Qm5c6MUHJHqTMSXS(object grid) => ((DataGridView)grid).Rows;
-		internal static int VgArjbcxI6k8iZTZb4u(object columns) => ((DataGridViewColumnCollection)columns).Count;
-		internal static object Mv3byVcJccBBoHGixmn(object rows, int index) => ((DataGridViewRowCollection)rows)[index];
-		internal static object fZ1C4tcbVDJ6VeamIlW(object row) => ((DataGridViewRow)row).Cells;
-		internal static object VJKRT8cq4Olsr64n7ej(object cells, int index) => ((DataGridViewCellCollection)cells)[index];
-		internal static object WYM9eOcEFfHXjTgpdlM(object cells, object name) => ((DataGridViewCellCollection)cells)[(string)name];
-		internal static object yjGtGDc1jTBkoZISWqZ(object cell) => ((DataGridViewCell)cell).FormattedValue;
-		internal static bool LLFVv0c5wTDnSPOQmpF(object left, object right) => (string)left == (string)right;
-		internal static object Q4VhsPcgT68nlQnr4ac(object cell) => ((DataGridViewCell)cell).Value;
-		internal static void k0EYt06sD9NxT9eTj7v(object cell, object value) => ((DataGridViewCell)cell).Value = value;
-		internal static object khc6X06uT1ypGd0dTqb(object value) => value.ToString();
-		internal static object UfUZQuczEUcKmUpDwPh(object text) => ((string)text).Trim();
-		internal static float hIxruT6nSM1KHDMZiUg(object value) => Convert.ToSingle(value);
-		internal static object WwlncN6wUWnFgvFvwDv(object repository, object code) => ((ProductRepository)repository).GetProductByCode((string)code);
-		internal static void fk1kcM639qb72p4vAdk(object repository, object product) => ((ProductRepository)repository).InsertProduct((Inventory6.Product)product);
-		internal static void gJwCmO6hGH7mc4lNKVt(object thread) => ((Thread)thread).Start();
-		internal static object awPR416Lpe9AKMZpGWi(object control, object method) => ((Control)control).Invoke((Delegate)method);
-		internal static object LZ3nPd6aqDqLMSkCQ1T(object control, object method, object args) => ((Control)control).Invoke((Delegate)method, (object[])args);
-		internal static object V7SX1J6DZK31C2hBdF3(object rows) => ((IEnumerable)rows).GetEnumerator();
-		internal static bool pGCFUQ6Q9Plf3ejxFpC(object enumerator) => ((IEnumerator)enumerator).MoveNext();
-		internal static object WcULlp6UWXhdV10pS5d(object enumerator) => ((IEnumerator)enumerator).Current;
-		internal static bool m6p1qu64vVpG7PpKLQn(object row) => ((DataGridViewRow)row).IsNewRow;
-		internal static void WMVi4o9UJeZi9T14kdD(object disposable) => ((IDisposable)disposable).Dispose();
-		internal static void Ngwj9c6lgt8CtEwfiSh(object product, object value) => ((Inventory6.Product)product).编码 = (string)value;
-		internal static void LCet2g6IUnIvtkL6YGF(object product, object value) => ((Inventory6.Product)product).名称 = (string)value;
-		internal static void atGVES68bvbQJlrZhHO(object product, object value) => ((Inventory6.Product)product).类别 = (string)value;
-		internal static void DH8K9v6C0VdOlxpC35e(object product, object value) => ((Inventory6.Product)product).规格型号 = (string)value;
-		internal static void gMFgI56YonSEQkXlsiY(object product, object value) => ((Inventory6.Product)product).颜色 = (string)value;
-		internal static void xkE1jH6oE0hiXaqHD6b(object product, float value) => ((Inventory6.Product)product).进货价 = value;
-		internal static void zruR6s6VaQYgngVpXTr(object product, float value) => ((Inventory6.Product)product).零售价 = value;
-		internal static void ASDqJ26Fv0lZZ2SIOre(object product, object value) => ((Inventory6.Product)product).单位 = (string)value;
-		internal static void Ru0mqf6KVSsxHF4JdPM(object product, object value) => ((Inventory6.Product)product).品牌 = (string)value;
+		internal static bool EndGridEdit(object grid) => ((DataGridView)grid).EndEdit();
+		internal static int GetRowCount(object rows) => ((DataGridViewRowCollection)rows).Count;
+		internal static object GetGridRows(object grid) => ((DataGridView)grid).Rows;
+		internal static int GetColumnCount(object columns) => ((DataGridViewColumnCollection)columns).Count;
+		internal static object GetRowAt(object rows, int index) => ((DataGridViewRowCollection)rows)[index];
+		internal static object GetRowCells(object row) => ((DataGridViewRow)row).Cells;
+		internal static object GetCellAt(object cells, int index) => ((DataGridViewCellCollection)cells)[index];
+		internal static object GetCellByName(object cells, object name) => ((DataGridViewCellCollection)cells)[(string)name];
+		internal static object GetCellFormattedValue(object cell) => ((DataGridViewCell)cell).FormattedValue;
+		internal static bool AreStringsEqual(object left, object right) => (string)left == (string)right;
+		internal static object GetCellValue(object cell) => ((DataGridViewCell)cell).Value;
+		internal static void SetCellValue(object cell, object value) => ((DataGridViewCell)cell).Value = value;
+		internal static object ValueToString(object value) => value.ToString();
+		internal static object TrimText(object text) => ((string)text).Trim();
+		internal static float ToFloat(object value) => Convert.ToSingle(value);
+		internal static object GetProductByCode(object repository, object code) => ((ProductRepository)repository).GetProductByCode((string)code);
+		internal static void InsertProduct(object repository, object product) => ((ProductRepository)repository).InsertProduct((Inventory6.Product)product);
+		internal static void StartThread(object thread) => ((Thread)thread).Start();
+		internal static object InvokeOnControl(object control, object method) => ((Control)control).Invoke((Delegate)method);
+		internal static object InvokeOnControlWithArgs(object control, object method, object args) => ((Control)control).Invoke((Delegate)method, (object[])args);
+		internal static object GetRowEnumerator(object rows) => ((IEnumerable)rows).GetEnumerator();
+		internal static bool MoveToNext(object enumerator) => ((IEnumerator)enumerator).MoveNext();
+		internal static object GetCurrent(object enumerator) => ((IEnumerator)enumerator).Current;
+		internal static bool IsNewRow(object row) => ((DataGridViewRow)row).IsNewRow;
+		internal static void DisposeObject(object disposable) => ((IDisposable)disposable).Dispose();
+		internal static void SetProductCode(object product, object value) => ((Inventory6.Product)product).编码 = (string)value;
+		internal static void SetProductName(object product, object value) => ((Inventory6.Product)product).名称 = (string)value;
+		internal static void SetProductCategory(object product, object value) => ((Inventory6.Product)product).类别 = (string)value;
+		internal static void SetProductSpecification(object product, object value) => ((Inventory6.Product)product).规格型号 = (string)value;
+		internal static void SetProductColor(object product, object value) => ((Inventory6.Product)product).颜色 = (string)value;
+		internal static void SetProductPurchasePrice(object product, float value) => ((Inventory6.Product)product).进货价 = value;
+		internal static void SetProductRetailPrice(object product, float value) => ((Inventory6.Product)product).零售价 = value;
+		internal static void SetProductUnit(object product, object value) => ((Inventory6.Product)product).单位 = (string)value;
+		internal static void SetProductBrand(object product, object value) => ((Inventory6.Product)product).品牌 = (string)value;
 	}
 }

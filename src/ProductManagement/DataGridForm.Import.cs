@@ -18,7 +18,7 @@ namespace ProductManagement
         private void InitializeGrid()
         {
             BuildProductGrid();
-            rmcoAHb3Fy();
+            LoadColumnWidths();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -26,36 +26,36 @@ namespace ProductManagement
         {
             // The old item list is passed to this call before the field is replaced by the freshly
             // loaded catalog.
-            uZVl3lcpSOjJsF363PJ(this.items);
+            ClearCategoryList(this.items);
             this.items = ((CategoryData.CategoryCatalog)this.dataSource).GetAll();
             // Each catalog item is added to the combo box column that the string key selects from
             // the grid's columns.
             foreach (CategoryItem item in this.items)
             {
-                BXToRPcWctn34PIsXW5(QxnFg7cdjObq0n1bZZL(Ve2WsWci5i4vdQuEqZm(SOVyp59xRZotJOkbo0G(this.grid), Localization.StringTable.P04V6YILE29(78918)) as KryptonDataGridViewComboBoxColumn), adjkyAcXsWp424uTXrZ(item));
+                AddComboBoxItem(GetComboBoxColumnItems(GetColumnByName(GetGridColumns(this.grid), Localization.StringTable.P04V6YILE29(78918)) as KryptonDataGridViewComboBoxColumn), GetCategoryName(item));
             }
             // The size is set after the combo box has been filled, to 900 by 600.
-            Xy7aOxcmeeJeBFiPXHr(this, new Size(900, 600));
+            SetFormSize(this, new Size(900, 600));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ExportProductsToXml()
         {
             XmlDocument document = new XmlDocument();
-            dfaVVAcBWVaYvgnp0CX(document, aLdYSwcAfQwbdFbMhZC(JfE8Ficycmb9bcW5FRL(), Localization.StringTable.P04V6YILE29(78926)));
+            LoadXmlDocument(document, ConcatStrings(GetStartupPath(), Localization.StringTable.P04V6YILE29(78926)));
             // One child node is added under this node for each setting below, in the fixed order
             // shown. Each one holds the ToString text of its value.
-            XmlNode node = (XmlNode)JRfBRGcOUlTm40f78Dh(document, Localization.StringTable.P04V6YILE29(78970));
-            qwalLpcZxFfK648mT6N(JRfBRGcOUlTm40f78Dh(node, Localization.StringTable.P04V6YILE29(79076)), AbJoPbcHx7XVWInFBkC(this.codeValue).ToString());
-            qwalLpcZxFfK648mT6N(JRfBRGcOUlTm40f78Dh(node, Localization.StringTable.P04V6YILE29(79096)), AbJoPbcHx7XVWInFBkC(this.typeValue).ToString());
-            qwalLpcZxFfK648mT6N(JRfBRGcOUlTm40f78Dh(node, Localization.StringTable.P04V6YILE29(79114)), AbJoPbcHx7XVWInFBkC(this.nameValue).ToString());
-            qwalLpcZxFfK648mT6N(JRfBRGcOUlTm40f78Dh(node, Localization.StringTable.P04V6YILE29(79126)), AbJoPbcHx7XVWInFBkC(this.remarkValue).ToString());
-            qwalLpcZxFfK648mT6N(JRfBRGcOUlTm40f78Dh(node, Localization.StringTable.P04V6YILE29(79158)), AbJoPbcHx7XVWInFBkC(this.priceValue).ToString());
-            qwalLpcZxFfK648mT6N(JRfBRGcOUlTm40f78Dh(node, Localization.StringTable.P04V6YILE29(79172)), AbJoPbcHx7XVWInFBkC(this.unitValue).ToString());
-            qwalLpcZxFfK648mT6N(JRfBRGcOUlTm40f78Dh(node, Localization.StringTable.P04V6YILE29(79184)), AbJoPbcHx7XVWInFBkC(this.statusValue).ToString());
-            qwalLpcZxFfK648mT6N(JRfBRGcOUlTm40f78Dh(node, Localization.StringTable.P04V6YILE29(79214)), AbJoPbcHx7XVWInFBkC(this.categoryValue).ToString());
-            qwalLpcZxFfK648mT6N(JRfBRGcOUlTm40f78Dh(node, Localization.StringTable.P04V6YILE29(79226)), AbJoPbcHx7XVWInFBkC(this.sortValue).ToString());
-            VafDb9ct8GOkAPhwqmH(document, aLdYSwcAfQwbdFbMhZC(JfE8Ficycmb9bcW5FRL(), Localization.StringTable.P04V6YILE29(79240)));
+            XmlNode node = (XmlNode)SelectXmlNode(document, Localization.StringTable.P04V6YILE29(78970));
+            SetNodeText(SelectXmlNode(node, Localization.StringTable.P04V6YILE29(79076)), GetColumnWidth(this.codeValue).ToString());
+            SetNodeText(SelectXmlNode(node, Localization.StringTable.P04V6YILE29(79096)), GetColumnWidth(this.typeValue).ToString());
+            SetNodeText(SelectXmlNode(node, Localization.StringTable.P04V6YILE29(79114)), GetColumnWidth(this.nameValue).ToString());
+            SetNodeText(SelectXmlNode(node, Localization.StringTable.P04V6YILE29(79126)), GetColumnWidth(this.remarkValue).ToString());
+            SetNodeText(SelectXmlNode(node, Localization.StringTable.P04V6YILE29(79158)), GetColumnWidth(this.priceValue).ToString());
+            SetNodeText(SelectXmlNode(node, Localization.StringTable.P04V6YILE29(79172)), GetColumnWidth(this.unitValue).ToString());
+            SetNodeText(SelectXmlNode(node, Localization.StringTable.P04V6YILE29(79184)), GetColumnWidth(this.statusValue).ToString());
+            SetNodeText(SelectXmlNode(node, Localization.StringTable.P04V6YILE29(79214)), GetColumnWidth(this.categoryValue).ToString());
+            SetNodeText(SelectXmlNode(node, Localization.StringTable.P04V6YILE29(79226)), GetColumnWidth(this.sortValue).ToString());
+            SaveXmlDocument(document, ConcatStrings(GetStartupPath(), Localization.StringTable.P04V6YILE29(79240)));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -69,10 +69,10 @@ namespace ProductManagement
                 return;
             }
 
-            uDAe3OccUtj5gxfWOOK(this.grid);
+            EndGridEdit(this.grid);
             // A count of one is treated as an empty grid. Every loop below stops one short of this
             // same count, so the last row is never checked or counted.
-            if (SJXBqvc79YS8XbDRGIT(QT9Qm5c6MUHJHqTMSXS(this.grid)) - 1 == 0)
+            if (GetRowCount(GetGridRows(this.grid)) - 1 == 0)
             {
                 MessageBox.Show(Localization.StringTable.P04V6YILE29(79596), Localization.StringTable.P04V6YILE29(79628), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -81,11 +81,11 @@ namespace ProductManagement
             // Stays false once any cell in any row matches the empty string. The loop does not
             // break early, so a single empty cell anywhere is enough to stop the import.
             bool allFilled = true;
-            for (int row = 0; row < SJXBqvc79YS8XbDRGIT(QT9Qm5c6MUHJHqTMSXS(this.grid)) - 1; row++)
+            for (int row = 0; row < GetRowCount(GetGridRows(this.grid)) - 1; row++)
             {
-                for (int column = 0; column < VgArjbcxI6k8iZTZb4u(SOVyp59xRZotJOkbo0G(this.grid)); column++)
+                for (int column = 0; column < GetColumnCount(GetGridColumns(this.grid)); column++)
                 {
-                    if (LLFVv0c5wTDnSPOQmpF(yjGtGDc1jTBkoZISWqZ(VJKRT8cq4Olsr64n7ej(fZ1C4tcbVDJ6VeamIlW(Mv3byVcJccBBoHGixmn(QT9Qm5c6MUHJHqTMSXS(this.grid), row)), column)), ""))
+                    if (AreStringsEqual(GetCellFormattedValue(GetCellAt(GetRowCells(GetRowAt(GetGridRows(this.grid), row)), column)), ""))
                     {
                         allFilled = false;
                     }
@@ -101,22 +101,22 @@ namespace ProductManagement
             // For each row whose lookup through the value reader returns an existing product, a
             // value is written into a cell of that row. The rows are still kept, so the import is
             // not blocked at this step.
-            for (int row = 0; row < SJXBqvc79YS8XbDRGIT(QT9Qm5c6MUHJHqTMSXS(this.grid)) - 1; row++)
+            for (int row = 0; row < GetRowCount(GetGridRows(this.grid)) - 1; row++)
             {
-                if (WwlncN6wUWnFgvFvwDv(this.valueReader, UfUZQuczEUcKmUpDwPh(Q4VhsPcgT68nlQnr4ac(WYM9eOcEFfHXjTgpdlM(fZ1C4tcbVDJ6VeamIlW(Mv3byVcJccBBoHGixmn(QT9Qm5c6MUHJHqTMSXS(this.grid), row)), Localization.StringTable.P04V6YILE29(79700))).ToString())) != null)
+                if (GetProductByCode(this.valueReader, TrimText(GetCellValue(GetCellByName(GetRowCells(GetRowAt(GetGridRows(this.grid), row)), Localization.StringTable.P04V6YILE29(79700))).ToString())) != null)
                 {
-                    k0EYt06sD9NxT9eTj7v(WYM9eOcEFfHXjTgpdlM(fZ1C4tcbVDJ6VeamIlW(Mv3byVcJccBBoHGixmn(QT9Qm5c6MUHJHqTMSXS(this.grid), row)), Localization.StringTable.P04V6YILE29(79708)), Localization.StringTable.P04V6YILE29(79716));
+                    SetCellValue(GetCellByName(GetRowCells(GetRowAt(GetGridRows(this.grid), row)), Localization.StringTable.P04V6YILE29(79708)), Localization.StringTable.P04V6YILE29(79716));
                 }
             }
 
             // Cells can change in the loop above, so they are checked again. allFilled is still
             // true on entry, because the first check returns otherwise. This second pass shows its
             // own message.
-            for (int row = 0; row < SJXBqvc79YS8XbDRGIT(QT9Qm5c6MUHJHqTMSXS(this.grid)) - 1; row++)
+            for (int row = 0; row < GetRowCount(GetGridRows(this.grid)) - 1; row++)
             {
-                for (int column = 0; column < VgArjbcxI6k8iZTZb4u(SOVyp59xRZotJOkbo0G(this.grid)); column++)
+                for (int column = 0; column < GetColumnCount(GetGridColumns(this.grid)); column++)
                 {
-                    if (LLFVv0c5wTDnSPOQmpF(yjGtGDc1jTBkoZISWqZ(VJKRT8cq4Olsr64n7ej(fZ1C4tcbVDJ6VeamIlW(Mv3byVcJccBBoHGixmn(QT9Qm5c6MUHJHqTMSXS(this.grid), row)), column)), ""))
+                    if (AreStringsEqual(GetCellFormattedValue(GetCellAt(GetRowCells(GetRowAt(GetGridRows(this.grid), row)), column)), ""))
                     {
                         allFilled = false;
                     }
@@ -133,7 +133,7 @@ namespace ProductManagement
             // return leaves the product store untouched.
             if (MessageBox.Show(Localization.StringTable.P04V6YILE29(79792), Localization.StringTable.P04V6YILE29(79826), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
             {
-                gJwCmO6hGH7mc4lNKVt(new Thread(new ThreadStart(ImportRowsInBackground)));
+                StartThread(new Thread(new ThreadStart(ImportRowsInBackground)));
             }
         }
 
@@ -143,17 +143,17 @@ namespace ProductManagement
             // The progress dialog is shown before any row is read, so it exists before the first
             // product is saved.
             MethodInvoker invoker = new MethodInvoker(ShowProgressForm);
-            awPR416Lpe9AKMZpGWi(this, invoker);
+            InvokeOnControl(this, invoker);
             ProductRepository repository = new ProductRepository();
             // The grid is read on the UI thread; only the saving runs here.
             List<Inventory6.Product> products = (List<Inventory6.Product>)Invoke(new Func<List<Inventory6.Product>>(ReadRowProducts));
             foreach (Inventory6.Product product in products)
             {
-                fk1kcM639qb72p4vAdk(repository, product);
+                InsertProduct(repository, product);
 
                 // Each saved row reports a step of 1 against the number of rows read. A false
                 // result only shows a message, and the loop goes on with the next row.
-                bool progressed = (bool)LZ3nPd6aqDqLMSkCQ1T(this, this.invokeTarget, new object[] { 1, products.Count, Localization.StringTable.P04V6YILE29(79916) });
+                bool progressed = (bool)InvokeOnControlWithArgs(this, this.invokeTarget, new object[] { 1, products.Count, Localization.StringTable.P04V6YILE29(79916) });
                 if (!progressed)
                 {
                     BeginInvoke(new MethodInvoker(delegate { MessageBox.Show(Localization.StringTable.P04V6YILE29(79946), Localization.StringTable.P04V6YILE29(79964), MessageBoxButtons.OK, MessageBoxIcon.Asterisk); }));
@@ -165,15 +165,15 @@ namespace ProductManagement
         private List<Inventory6.Product> ReadRowProducts()
         {
             List<Inventory6.Product> products = new List<Inventory6.Product>();
-            IEnumerator rows = (IEnumerator)V7SX1J6DZK31C2hBdF3(QT9Qm5c6MUHJHqTMSXS(this.grid));
+            IEnumerator rows = (IEnumerator)GetRowEnumerator(GetGridRows(this.grid));
             try
             {
-                while (pGCFUQ6Q9Plf3ejxFpC(rows))
+                while (MoveToNext(rows))
                 {
-                    DataGridViewRow row = (DataGridViewRow)WcULlp6UWXhdV10pS5d(rows);
+                    DataGridViewRow row = (DataGridViewRow)GetCurrent(rows);
                     // Rows that match this test are skipped before a product is built, so they add
                     // nothing to the store and report no progress.
-                    if (m6p1qu64vVpG7PpKLQn(row))
+                    if (IsNewRow(row))
                     {
                         continue;
                     }
@@ -181,15 +181,15 @@ namespace ProductManagement
                     Inventory6.Product product = new Inventory6.Product();
                     // Each field is read by column key from the same row. Fields are set one after
                     // another and the product is saved once, after all of them are set.
-                    Ngwj9c6lgt8CtEwfiSh(product, UfUZQuczEUcKmUpDwPh(khc6X06uT1ypGd0dTqb(Q4VhsPcgT68nlQnr4ac(WYM9eOcEFfHXjTgpdlM(fZ1C4tcbVDJ6VeamIlW(row), Localization.StringTable.P04V6YILE29(79836))))));
-                    LCet2g6IUnIvtkL6YGF(product, UfUZQuczEUcKmUpDwPh(khc6X06uT1ypGd0dTqb(Q4VhsPcgT68nlQnr4ac(WYM9eOcEFfHXjTgpdlM(fZ1C4tcbVDJ6VeamIlW(row), Localization.StringTable.P04V6YILE29(79844))))));
-                    atGVES68bvbQJlrZhHO(product, UfUZQuczEUcKmUpDwPh(khc6X06uT1ypGd0dTqb(Q4VhsPcgT68nlQnr4ac(WYM9eOcEFfHXjTgpdlM(fZ1C4tcbVDJ6VeamIlW(row), Localization.StringTable.P04V6YILE29(79852))))));
-                    DH8K9v6C0VdOlxpC35e(product, UfUZQuczEUcKmUpDwPh(khc6X06uT1ypGd0dTqb(Q4VhsPcgT68nlQnr4ac(WYM9eOcEFfHXjTgpdlM(fZ1C4tcbVDJ6VeamIlW(row), Localization.StringTable.P04V6YILE29(79860))))));
-                    gMFgI56YonSEQkXlsiY(product, UfUZQuczEUcKmUpDwPh(khc6X06uT1ypGd0dTqb(Q4VhsPcgT68nlQnr4ac(WYM9eOcEFfHXjTgpdlM(fZ1C4tcbVDJ6VeamIlW(row), Localization.StringTable.P04V6YILE29(79872))))));
-                    xkE1jH6oE0hiXaqHD6b(product, hIxruT6nSM1KHDMZiUg(Q4VhsPcgT68nlQnr4ac(WYM9eOcEFfHXjTgpdlM(fZ1C4tcbVDJ6VeamIlW(row), Localization.StringTable.P04V6YILE29(79880)))));
-                    zruR6s6VaQYgngVpXTr(product, hIxruT6nSM1KHDMZiUg(Q4VhsPcgT68nlQnr4ac(WYM9eOcEFfHXjTgpdlM(fZ1C4tcbVDJ6VeamIlW(row), Localization.StringTable.P04V6YILE29(79890)))));
-                    ASDqJ26Fv0lZZ2SIOre(product, UfUZQuczEUcKmUpDwPh(khc6X06uT1ypGd0dTqb(Q4VhsPcgT68nlQnr4ac(WYM9eOcEFfHXjTgpdlM(fZ1C4tcbVDJ6VeamIlW(row), Localization.StringTable.P04V6YILE29(79900))))));
-                    Ru0mqf6KVSsxHF4JdPM(product, UfUZQuczEUcKmUpDwPh(khc6X06uT1ypGd0dTqb(Q4VhsPcgT68nlQnr4ac(WYM9eOcEFfHXjTgpdlM(fZ1C4tcbVDJ6VeamIlW(row), Localization.StringTable.P04V6YILE29(79908))))));
+                    SetProductCode(product, TrimText(ValueToString(GetCellValue(GetCellByName(GetRowCells(row), Localization.StringTable.P04V6YILE29(79836))))));
+                    SetProductName(product, TrimText(ValueToString(GetCellValue(GetCellByName(GetRowCells(row), Localization.StringTable.P04V6YILE29(79844))))));
+                    SetProductCategory(product, TrimText(ValueToString(GetCellValue(GetCellByName(GetRowCells(row), Localization.StringTable.P04V6YILE29(79852))))));
+                    SetProductSpecification(product, TrimText(ValueToString(GetCellValue(GetCellByName(GetRowCells(row), Localization.StringTable.P04V6YILE29(79860))))));
+                    SetProductColor(product, TrimText(ValueToString(GetCellValue(GetCellByName(GetRowCells(row), Localization.StringTable.P04V6YILE29(79872))))));
+                    SetProductPurchasePrice(product, ToFloat(GetCellValue(GetCellByName(GetRowCells(row), Localization.StringTable.P04V6YILE29(79880)))));
+                    SetProductRetailPrice(product, ToFloat(GetCellValue(GetCellByName(GetRowCells(row), Localization.StringTable.P04V6YILE29(79890)))));
+                    SetProductUnit(product, TrimText(ValueToString(GetCellValue(GetCellByName(GetRowCells(row), Localization.StringTable.P04V6YILE29(79900))))));
+                    SetProductBrand(product, TrimText(ValueToString(GetCellValue(GetCellByName(GetRowCells(row), Localization.StringTable.P04V6YILE29(79908))))));
                     products.Add(product);
                 }
             }
@@ -200,7 +200,7 @@ namespace ProductManagement
                 IDisposable disposable = rows as IDisposable;
                 if (disposable != null)
                 {
-                    WMVi4o9UJeZi9T14kdD(disposable);
+                    DisposeObject(disposable);
                 }
             }
             return products;
