@@ -21,8 +21,8 @@ namespace MemberLevelUi
     /// </summary>
     internal partial class MemberLevelForm : KryptonForm
     {
-        private DataGridViewColumn avmNexsPIH;
-        private DataGridViewColumn ap2NggbuSj;
+        private DataGridViewColumn levelColumn;
+        private DataGridViewColumn pointsColumn;
 
         private delegate bool RowEventHandler(int 递增值, int 最大值, string 提示信息);
 
@@ -46,13 +46,13 @@ namespace MemberLevelUi
             // text the selection handler compares.
             scrollOffset = new DataGridViewTextBoxColumn { HeaderText = "卡号", Name = StringTable.P04V6YILE29(118864) };
             menuItems = new DataGridViewTextBoxColumn { HeaderText = "姓名" };
-            avmNexsPIH = new KryptonDataGridViewComboBoxColumn { HeaderText = "等级", Name = StringTable.P04V6YILE29(118386) };
+            levelColumn = new KryptonDataGridViewComboBoxColumn { HeaderText = "等级", Name = StringTable.P04V6YILE29(118386) };
             gridTheme = new DataGridViewTextBoxColumn { HeaderText = "消费金额" };
-            ap2NggbuSj = new DataGridViewTextBoxColumn { HeaderText = "积分" };
+            pointsColumn = new DataGridViewTextBoxColumn { HeaderText = "积分" };
             dateValue = new DataGridViewTextBoxColumn { HeaderText = "电话" };
             fileValue = new DataGridViewTextBoxColumn { HeaderText = "生日" };
             keyBuffer = new DataGridViewTextBoxColumn { HeaderText = "备注" };
-            dataSource.Columns.AddRange(new DataGridViewColumn[] { scrollOffset, menuItems, avmNexsPIH, gridTheme, ap2NggbuSj, dateValue, fileValue, keyBuffer });
+            dataSource.Columns.AddRange(new DataGridViewColumn[] { scrollOffset, menuItems, levelColumn, gridTheme, pointsColumn, dateValue, fileValue, keyBuffer });
             dataSource.Dock = DockStyle.Fill;
             dataSource.CellValueChanged += HandleCellContentClick;
             dataSource.SelectionChanged += HandleSelectionChanged;
@@ -84,10 +84,10 @@ namespace MemberLevelUi
                 }
                 Filled(row.Cells[menuItems.Index]);
 
-                DataGridViewCell level = row.Cells[avmNexsPIH.Index];
+                DataGridViewCell level = row.Cells[levelColumn.Index];
                 Mark(level, level.Value != null && ContainsLevelName(level.Value.ToString().Trim(), itemList));
 
-                foreach (DataGridViewColumn number in new[] { gridTheme, ap2NggbuSj })
+                foreach (DataGridViewColumn number in new[] { gridTheme, pointsColumn })
                 {
                     DataGridViewCell cell = row.Cells[number.Index];
                     Mark(cell, cell.Value == null || validator.Contains(cell.Value.ToString().Trim()));
@@ -146,9 +146,9 @@ namespace MemberLevelUi
                 {
                     卡号 = CellText(row, scrollOffset),
                     姓名 = CellText(row, menuItems),
-                    等级 = CellText(row, avmNexsPIH),
+                    等级 = CellText(row, levelColumn),
                     消费金额 = Convert.ToSingle(row.Cells[gridTheme.Index].Value),
-                    积分 = Convert.ToInt32(row.Cells[ap2NggbuSj.Index].Value),
+                    积分 = Convert.ToInt32(row.Cells[pointsColumn.Index].Value),
                     电话 = CellText(row, dateValue),
                     生日 = CellText(row, fileValue),
                     备注 = CellText(row, keyBuffer)
@@ -163,62 +163,62 @@ namespace MemberLevelUi
         }
 
         /// <summary>Reads back the column widths that ExportXml writes when the form closes.</summary>
-        private void sVVIJkZawf()
+        private void LoadColumnWidths()
         {
             XmlDocument doc = new XmlDocument();
-            odHV6usQh6KCJ6iQ8ity(doc, GpRBrrsQsF2ag5bnFOEt(TXoCk5sQwFLh9NQvWLLe(), StringTable.P04V6YILE29(118394)));
-            XmlNode node = (XmlNode)xPRgN0sQLnSYNuSDYjZj(doc, StringTable.P04V6YILE29(118438));
-            DataGridViewColumn[] columns = { scrollOffset, menuItems, avmNexsPIH, gridTheme, ap2NggbuSj, dateValue, fileValue, keyBuffer };
+            LoadXml(doc, ConcatText(GetStartupPath(), StringTable.P04V6YILE29(118394)));
+            XmlNode node = (XmlNode)SelectXmlNode(doc, StringTable.P04V6YILE29(118438));
+            DataGridViewColumn[] columns = { scrollOffset, menuItems, levelColumn, gridTheme, pointsColumn, dateValue, fileValue, keyBuffer };
             int[] names = { 118546, 118570, 118582, 118596, 118626, 118666, 118680, 118700 };
             for (int i = 0; i < columns.Length; i++)
             {
-                columns[i].Width = Convert.ToInt32(((XmlNode)xPRgN0sQLnSYNuSDYjZj(node, StringTable.P04V6YILE29(names[i]))).InnerText);
+                columns[i].Width = Convert.ToInt32(((XmlNode)SelectXmlNode(node, StringTable.P04V6YILE29(names[i]))).InnerText);
             }
         }
 
         internal static void DrawRowNumber(object helper, object grid, object args) => ((SkDataGridView)helper).绘制行号((DataGridView)grid, (DataGridViewRowPostPaintEventArgs)args);
-        internal static object Lp3oSFs3niVRvCHAPZcS(object grid) => ((DataGridView)grid).SelectedCells;
-        internal static int q84qUEsachkXy3jESqZn(object collection) => ((ICollection)collection).Count;
-        internal static object gPgadjsa6YnAXPTs5r1G(object cells, int index) => ((DataGridViewSelectedCellCollection)cells)[index];
-        internal static int XETdkysa74a7mxDJCt1G(object cell) => ((DataGridViewCell)cell).ColumnIndex;
-        internal static object BylrnusaCL5VaWwDL2D1(object grid) => ((DataGridView)grid).Columns;
-        internal static object Egh2yksaJSCmZDVnyItp(object columns, int index) => ((DataGridViewColumnCollection)columns)[index];
-        internal static object CPE1QXsabxr9nXaYNbaa(object column) => ((DataGridViewColumn)column).Name;
-        internal static bool TvAJTrsaqJKaGTgd7PNK(object left, object right) => (string)left == (string)right;
-        internal static void kHcjnvs3Ox67OYMl5OI7(object item, bool value) => ((ToolStripItem)item).Enabled = value;
-        internal static object FA2mTdsa12douMJTTso8(object combo) => ((ToolStripComboBox)combo).Items;
-        internal static void s26vk4sa5rBplHo3XXX4(object items) => ((ComboBox.ObjectCollection)items).Clear();
-        internal static int rls0E2saEqTRFFlkxr6B(object items, object item) => ((ComboBox.ObjectCollection)items).Add(item);
-        internal static object ovm52ysaxg0QdnxcXt9c(object level) => ((DiscountRecord)level).名称;
-        internal static int PZ5MrGsagy0nQt8OXPTB(object list) => ((List<DiscountRecord>)list).Count;
-        internal static void kqTiYosazmBs4EIdVvWe(object combo, int index) => ((ToolStripComboBox)combo).SelectedIndex = index;
-        internal static bool X7PGLAsQu3T361gEsat1(object grid) => ((DataGridView)grid).EndEdit();
-        internal static object IaWdkbsQlcLEJfqKvBuW(object grid) => ((DataGridView)grid).Rows;
-        internal static int k7gv6WsQIUH04XYYFx08(object rows) => ((DataGridViewRowCollection)rows).Count;
-        internal static object a19OmcsQCfj1Mf9CTTQ9(object rows, int index) => ((DataGridViewRowCollection)rows)[index];
-        internal static object faWDmDsQYl4vMkZqtR2v(object row) => ((DataGridViewRow)row).Cells;
-        internal static object TAa9PcsQn4frv0RwhRby(object cells, int index) => ((DataGridViewCellCollection)cells)[index];
-        internal static object nGVsmFsQoylUZY6oNTSh(object cell) => ((DataGridViewCell)cell).ErrorText;
-        internal static bool mfw64LsQVb8edHBN1c7O(object left, object right) => (string)left != (string)right;
-        internal static DialogResult dM3ttlsQ8celNyk3hQHY(object text, object caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show((string)text, (string)caption, buttons, icon);
-        internal static object v72o6osQFR7Ked9kup9t(object cells, object name) => ((DataGridViewCellCollection)cells)[(string)name];
-        internal static object pFvj52sQKvhJgsNUNOR2(object cell) => ((DataGridViewCell)cell).Value;
-        internal static object qmaEjBsQ3W9STPjKuxKZ(object value) => Convert.ToString(value).Trim();
-        internal static object OKUbbQsQaLvM6eDc8WFP(object repository, object cardNo) => ((MemberRepository)repository).GetMemberByCardNo((string)cardNo);
-        internal static void oLZ68lsQQjA26ZMEfZvc(object cell, object text) => ((DataGridViewCell)cell).ErrorText = (string)text;
-        internal static void c81PPwsQ0JwihpPTQELa(object thread) => ((Thread)thread).Start();
-        internal static void odHV6usQh6KCJ6iQ8ity(object document, object path) => ((XmlDocument)document).Load((string)path);
-        internal static object GpRBrrsQsF2ag5bnFOEt(object first, object second) => (string)first + (string)second;
-        internal static object TXoCk5sQwFLh9NQvWLLe() => Application.StartupPath;
-        internal static object xPRgN0sQLnSYNuSDYjZj(object node, object xpath) => ((XmlNode)node).SelectSingleNode((string)xpath);
-        internal static void kyf3g0sQUg9aCfPmkLUe(object node, object text) => ((XmlNode)node).InnerText = (string)text;
-        internal static int Ik0coXsQDtfOS1RC1obd(object column) => ((DataGridViewColumn)column).Width;
-        internal static void SA3x0asQ48yZCmZkxI90(object document, object path) => ((XmlDocument)document).Save((string)path);
-        internal static void NcXMo2sQfI9usHdjb3YY(object form, object owner) => ((Form)form).Show((IWin32Window)owner);
-        internal static void KAxG5WsQGcbxlIdcsn9m(object list) => ((List<DiscountRecord>)list).Clear();
-        internal static object Husf7DsQR4JM1dXsQ1HI(object columns, object name) => ((DataGridViewColumnCollection)columns)[(string)name];
-        internal static object CJHktNsQeb24hLlsIThr(object column) => ((DataGridViewComboBoxColumn)column).Items;
-        internal static int vk4BmPsQT2EAfCwCf4va(object items, object item) => ((DataGridViewComboBoxCell.ObjectCollection)items).Add(item);
-        internal static void sfs7ZGsQjvMpHXN4lP6t(object form, Size size) => ((Form)form).Size = size;
+        internal static object GetSelectedCells(object grid) => ((DataGridView)grid).SelectedCells;
+        internal static int GetCount(object collection) => ((ICollection)collection).Count;
+        internal static object GetSelectedCellAt(object cells, int index) => ((DataGridViewSelectedCellCollection)cells)[index];
+        internal static int GetColumnIndex(object cell) => ((DataGridViewCell)cell).ColumnIndex;
+        internal static object GetColumns(object grid) => ((DataGridView)grid).Columns;
+        internal static object GetColumnAt(object columns, int index) => ((DataGridViewColumnCollection)columns)[index];
+        internal static object GetColumnName(object column) => ((DataGridViewColumn)column).Name;
+        internal static bool TextEquals(object left, object right) => (string)left == (string)right;
+        internal static void SetItemEnabled(object item, bool value) => ((ToolStripItem)item).Enabled = value;
+        internal static object GetComboItems(object combo) => ((ToolStripComboBox)combo).Items;
+        internal static void ClearComboItems(object items) => ((ComboBox.ObjectCollection)items).Clear();
+        internal static int AddComboItem(object items, object item) => ((ComboBox.ObjectCollection)items).Add(item);
+        internal static object GetLevelName(object level) => ((DiscountRecord)level).名称;
+        internal static int GetLevelCount(object list) => ((List<DiscountRecord>)list).Count;
+        internal static void SetComboSelectedIndex(object combo, int index) => ((ToolStripComboBox)combo).SelectedIndex = index;
+        internal static bool EndGridEdit(object grid) => ((DataGridView)grid).EndEdit();
+        internal static object GetRows(object grid) => ((DataGridView)grid).Rows;
+        internal static int GetRowCount(object rows) => ((DataGridViewRowCollection)rows).Count;
+        internal static object GetRowAt(object rows, int index) => ((DataGridViewRowCollection)rows)[index];
+        internal static object GetRowCells(object row) => ((DataGridViewRow)row).Cells;
+        internal static object GetCellAt(object cells, int index) => ((DataGridViewCellCollection)cells)[index];
+        internal static object GetErrorText(object cell) => ((DataGridViewCell)cell).ErrorText;
+        internal static bool TextDiffers(object left, object right) => (string)left != (string)right;
+        internal static DialogResult ShowMessage(object text, object caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show((string)text, (string)caption, buttons, icon);
+        internal static object GetCellByName(object cells, object name) => ((DataGridViewCellCollection)cells)[(string)name];
+        internal static object GetCellValue(object cell) => ((DataGridViewCell)cell).Value;
+        internal static object ToTrimmedString(object value) => Convert.ToString(value).Trim();
+        internal static object FindMemberByCardNo(object repository, object cardNo) => ((MemberRepository)repository).GetMemberByCardNo((string)cardNo);
+        internal static void SetErrorText(object cell, object text) => ((DataGridViewCell)cell).ErrorText = (string)text;
+        internal static void StartThread(object thread) => ((Thread)thread).Start();
+        internal static void LoadXml(object document, object path) => ((XmlDocument)document).Load((string)path);
+        internal static object ConcatText(object first, object second) => (string)first + (string)second;
+        internal static object GetStartupPath() => Application.StartupPath;
+        internal static object SelectXmlNode(object node, object xpath) => ((XmlNode)node).SelectSingleNode((string)xpath);
+        internal static void SetInnerText(object node, object text) => ((XmlNode)node).InnerText = (string)text;
+        internal static int GetColumnWidth(object column) => ((DataGridViewColumn)column).Width;
+        internal static void SaveXml(object document, object path) => ((XmlDocument)document).Save((string)path);
+        internal static void ShowForm(object form, object owner) => ((Form)form).Show((IWin32Window)owner);
+        internal static void ClearLevels(object list) => ((List<DiscountRecord>)list).Clear();
+        internal static object GetColumnByName(object columns, object name) => ((DataGridViewColumnCollection)columns)[(string)name];
+        internal static object GetComboColumnItems(object column) => ((DataGridViewComboBoxColumn)column).Items;
+        internal static int AddComboColumnItem(object items, object item) => ((DataGridViewComboBoxCell.ObjectCollection)items).Add(item);
+        internal static void SetFormSize(object form, Size size) => ((Form)form).Size = size;
     }
 }

@@ -14,7 +14,7 @@ namespace MemberLevelUi
         private void LoadLayout()
         {
             BuildGrid();
-            sVVIJkZawf();
+            LoadColumnWidths();
         }
 
         /// <summary>
@@ -25,30 +25,30 @@ namespace MemberLevelUi
 if(!Localization.StringTable.EKBV6bsmKGk(928))
 return;
 
-if(q84qUEsachkXy3jESqZn(Lp3oSFs3niVRvCHAPZcS(dataSource))==0)
+if(GetCount(GetSelectedCells(dataSource))==0)
 return;
 
-if(TvAJTrsaqJKaGTgd7PNK(CPE1QXsabxr9nXaYNbaa(Egh2yksaJSCmZDVnyItp(BylrnusaCL5VaWwDL2D1(dataSource), XETdkysa74a7mxDJCt1G(gPgadjsa6YnAXPTs5r1G(Lp3oSFs3niVRvCHAPZcS(dataSource), 0)))), Localization.StringTable.P04V6YILE29(118386)))
+if(TextEquals(GetColumnName(GetColumnAt(GetColumns(dataSource), GetColumnIndex(GetSelectedCellAt(GetSelectedCells(dataSource), 0)))), Localization.StringTable.P04V6YILE29(118386)))
 {
-kHcjnvs3Ox67OYMl5OI7(lastError, true);
+SetItemEnabled(lastError, true);
 
 // Clearing first keeps items from an earlier call from piling up with the new ones.
-s26vk4sa5rBplHo3XXX4(FA2mTdsa12douMJTTso8(cellSource));
+ClearComboItems(GetComboItems(cellSource));
 
 foreach(var onenode in itemList)
 {
-rls0E2saEqTRFFlkxr6B(FA2mTdsa12douMJTTso8(cellSource), ovm52ysaxg0QdnxcXt9c(onenode));
+AddComboItem(GetComboItems(cellSource), GetLevelName(onenode));
 }
 
 // Index 0 is selected only when itemList has entries, since otherwise there is no item to select.
-if(PZ5MrGsagy0nQt8OXPTB(itemList) != 0)
+if(GetLevelCount(itemList) != 0)
 {
-kqTiYosazmBs4EIdVvWe(cellSource, 0);
+SetComboSelectedIndex(cellSource, 0);
 }
 }
 else
 {
-kHcjnvs3Ox67OYMl5OI7(lastError, false);
+SetItemEnabled(lastError, false);
 }
 }
 
@@ -62,11 +62,11 @@ kHcjnvs3Ox67OYMl5OI7(lastError, false);
             if (!Localization.StringTable.EKBV6bsmKGk(936))
                 return;
 
-            X7PGLAsQu3T361gEsat1(dataSource);
+            EndGridEdit(dataSource);
 
-            if (k7gv6WsQIUH04XYYFx08(IaWdkbsQlcLEJfqKvBuW(dataSource)) - 1 == 0)
+            if (GetRowCount(GetRows(dataSource)) - 1 == 0)
             {
-                dM3ttlsQ8celNyk3hQHY(Localization.StringTable.P04V6YILE29(118760), Localization.StringTable.P04V6YILE29(118792),
+                ShowMessage(Localization.StringTable.P04V6YILE29(118760), Localization.StringTable.P04V6YILE29(118792),
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 return;
@@ -74,11 +74,11 @@ kHcjnvs3Ox67OYMl5OI7(lastError, false);
 
             bool success = true;
 
-            for (int j = 0; j < k7gv6WsQIUH04XYYFx08(IaWdkbsQlcLEJfqKvBuW(dataSource)) - 1; j++)
+            for (int j = 0; j < GetRowCount(GetRows(dataSource)) - 1; j++)
             {
-                for (int i = 0; i < q84qUEsachkXy3jESqZn(BylrnusaCL5VaWwDL2D1(dataSource)); i++)
+                for (int i = 0; i < GetCount(GetColumns(dataSource)); i++)
                 {
-                    if (mfw64LsQVb8edHBN1c7O(nGVsmFsQoylUZY6oNTSh(TAa9PcsQn4frv0RwhRby(faWDmDsQYl4vMkZqtR2v(a19OmcsQCfj1Mf9CTTQ9(IaWdkbsQlcLEJfqKvBuW(dataSource), j)), i)), ""))
+                    if (TextDiffers(GetErrorText(GetCellAt(GetRowCells(GetRowAt(GetRows(dataSource), j)), i)), ""))
                     {
                         success = false;
                     }
@@ -87,7 +87,7 @@ kHcjnvs3Ox67OYMl5OI7(lastError, false);
 
             if (!success)
             {
-                dM3ttlsQ8celNyk3hQHY(Localization.StringTable.P04V6YILE29(118802),
+                ShowMessage(Localization.StringTable.P04V6YILE29(118802),
                                 Localization.StringTable.P04V6YILE29(118854),
                                 MessageBoxButtons.OK, MessageBoxIcon.Hand);
 
@@ -98,21 +98,21 @@ kHcjnvs3Ox67OYMl5OI7(lastError, false);
 
             // Each row whose key the repository finds gets a marker written into one of its cells.
             // Rows that are not found are left as they are.
-            for (int j = 0; j < k7gv6WsQIUH04XYYFx08(IaWdkbsQlcLEJfqKvBuW(dataSource)) - 1; j++)
+            for (int j = 0; j < GetRowCount(GetRows(dataSource)) - 1; j++)
             {
-                if (OKUbbQsQaLvM6eDc8WFP(repository, qmaEjBsQ3W9STPjKuxKZ(pFvj52sQKvhJgsNUNOR2(v72o6osQFR7Ked9kup9t(faWDmDsQYl4vMkZqtR2v(a19OmcsQCfj1Mf9CTTQ9(IaWdkbsQlcLEJfqKvBuW(dataSource), j)), Localization.StringTable.P04V6YILE29(118864))).ToString())) != null)
+                if (FindMemberByCardNo(repository, ToTrimmedString(GetCellValue(GetCellByName(GetRowCells(GetRowAt(GetRows(dataSource), j)), Localization.StringTable.P04V6YILE29(118864))).ToString())) != null)
                 {
-                    oLZ68lsQQjA26ZMEfZvc(v72o6osQFR7Ked9kup9t(faWDmDsQYl4vMkZqtR2v(a19OmcsQCfj1Mf9CTTQ9(IaWdkbsQlcLEJfqKvBuW(dataSource), j)), Localization.StringTable.P04V6YILE29(118872)), Localization.StringTable.P04V6YILE29(118880));
+                    SetErrorText(GetCellByName(GetRowCells(GetRowAt(GetRows(dataSource), j)), Localization.StringTable.P04V6YILE29(118872)), Localization.StringTable.P04V6YILE29(118880));
                 }
             }
 
             // The mark check runs again after the marking, so a stop here reflects the cells
             // as they stand once the marks are written.
-            for (int j = 0; j < k7gv6WsQIUH04XYYFx08(IaWdkbsQlcLEJfqKvBuW(dataSource)) - 1; j++)
+            for (int j = 0; j < GetRowCount(GetRows(dataSource)) - 1; j++)
             {
-                for (int i = 0; i < q84qUEsachkXy3jESqZn(BylrnusaCL5VaWwDL2D1(dataSource)); i++)
+                for (int i = 0; i < GetCount(GetColumns(dataSource)); i++)
                 {
-                    if (mfw64LsQVb8edHBN1c7O(nGVsmFsQoylUZY6oNTSh(TAa9PcsQn4frv0RwhRby(faWDmDsQYl4vMkZqtR2v(a19OmcsQCfj1Mf9CTTQ9(IaWdkbsQlcLEJfqKvBuW(dataSource), j)), i)), ""))
+                    if (TextDiffers(GetErrorText(GetCellAt(GetRowCells(GetRowAt(GetRows(dataSource), j)), i)), ""))
                     {
                         success = false;
                     }
@@ -121,7 +121,7 @@ kHcjnvs3Ox67OYMl5OI7(lastError, false);
 
             if (!success)
             {
-                dM3ttlsQ8celNyk3hQHY(Localization.StringTable.P04V6YILE29(118908),
+                ShowMessage(Localization.StringTable.P04V6YILE29(118908),
                                  Localization.StringTable.P04V6YILE29(118946),
                                  MessageBoxButtons.OK, MessageBoxIcon.Error);
 
@@ -130,12 +130,12 @@ kHcjnvs3Ox67OYMl5OI7(lastError, false);
 
             // The load starts on a new thread only after the user answers Yes. Any other answer
             // starts nothing.
-            if (dM3ttlsQ8celNyk3hQHY(Localization.StringTable.P04V6YILE29(118956), Localization.StringTable.P04V6YILE29(118990),
+            if (ShowMessage(Localization.StringTable.P04V6YILE29(118956), Localization.StringTable.P04V6YILE29(118990),
                 MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
             {
                 Thread tempthread = new Thread(new ThreadStart(LoadMemberLevels));
 
-                c81PPwsQ0JwihpPTQELa(tempthread);
+                StartThread(tempthread);
             }
         }
 
@@ -149,34 +149,34 @@ kHcjnvs3Ox67OYMl5OI7(lastError, false);
                 return;
 
             XmlDocument doc = new XmlDocument();
-            odHV6usQh6KCJ6iQ8ity(doc, GpRBrrsQsF2ag5bnFOEt(TXoCk5sQwFLh9NQvWLLe(), Localization.StringTable.P04V6YILE29(118394)));
+            LoadXml(doc, ConcatText(GetStartupPath(), Localization.StringTable.P04V6YILE29(118394)));
 
-            XmlNode TmNode = (XmlNode)xPRgN0sQLnSYNuSDYjZj(doc, Localization.StringTable.P04V6YILE29(118438));
+            XmlNode TmNode = (XmlNode)SelectXmlNode(doc, Localization.StringTable.P04V6YILE29(118438));
 
-            kyf3g0sQUg9aCfPmkLUe(xPRgN0sQLnSYNuSDYjZj(TmNode, Localization.StringTable.P04V6YILE29(118546)), Ik0coXsQDtfOS1RC1obd(scrollOffset).ToString());
+            SetInnerText(SelectXmlNode(TmNode, Localization.StringTable.P04V6YILE29(118546)), GetColumnWidth(scrollOffset).ToString());
 
-            kyf3g0sQUg9aCfPmkLUe(xPRgN0sQLnSYNuSDYjZj(TmNode, Localization.StringTable.P04V6YILE29(118570)), Ik0coXsQDtfOS1RC1obd(menuItems).ToString());
+            SetInnerText(SelectXmlNode(TmNode, Localization.StringTable.P04V6YILE29(118570)), GetColumnWidth(menuItems).ToString());
 
-            kyf3g0sQUg9aCfPmkLUe(xPRgN0sQLnSYNuSDYjZj(TmNode, Localization.StringTable.P04V6YILE29(118582)), Ik0coXsQDtfOS1RC1obd(avmNexsPIH).ToString());
+            SetInnerText(SelectXmlNode(TmNode, Localization.StringTable.P04V6YILE29(118582)), GetColumnWidth(levelColumn).ToString());
 
-            kyf3g0sQUg9aCfPmkLUe(xPRgN0sQLnSYNuSDYjZj(TmNode, Localization.StringTable.P04V6YILE29(118596)), Ik0coXsQDtfOS1RC1obd(gridTheme).ToString());
+            SetInnerText(SelectXmlNode(TmNode, Localization.StringTable.P04V6YILE29(118596)), GetColumnWidth(gridTheme).ToString());
 
-            kyf3g0sQUg9aCfPmkLUe(xPRgN0sQLnSYNuSDYjZj(TmNode, Localization.StringTable.P04V6YILE29(118626)), Ik0coXsQDtfOS1RC1obd(ap2NggbuSj).ToString());
+            SetInnerText(SelectXmlNode(TmNode, Localization.StringTable.P04V6YILE29(118626)), GetColumnWidth(pointsColumn).ToString());
 
-            kyf3g0sQUg9aCfPmkLUe(xPRgN0sQLnSYNuSDYjZj(TmNode, Localization.StringTable.P04V6YILE29(118666)), Ik0coXsQDtfOS1RC1obd(dateValue).ToString());
+            SetInnerText(SelectXmlNode(TmNode, Localization.StringTable.P04V6YILE29(118666)), GetColumnWidth(dateValue).ToString());
 
-            kyf3g0sQUg9aCfPmkLUe(xPRgN0sQLnSYNuSDYjZj(TmNode, Localization.StringTable.P04V6YILE29(118680)), Ik0coXsQDtfOS1RC1obd(fileValue).ToString());
+            SetInnerText(SelectXmlNode(TmNode, Localization.StringTable.P04V6YILE29(118680)), GetColumnWidth(fileValue).ToString());
 
-            kyf3g0sQUg9aCfPmkLUe(xPRgN0sQLnSYNuSDYjZj(TmNode, Localization.StringTable.P04V6YILE29(118700)), Ik0coXsQDtfOS1RC1obd(keyBuffer).ToString());
+            SetInnerText(SelectXmlNode(TmNode, Localization.StringTable.P04V6YILE29(118700)), GetColumnWidth(keyBuffer).ToString());
 
-            SA3x0asQ48yZCmZkxI90(doc, GpRBrrsQsF2ag5bnFOEt(TXoCk5sQwFLh9NQvWLLe(), Localization.StringTable.P04V6YILE29(118716)));
+            SaveXml(doc, ConcatText(GetStartupPath(), Localization.StringTable.P04V6YILE29(118716)));
         }
 
         private void OpenHelp()
         {
             ProgressDialogs.ProgressForm chooser = new ProgressDialogs.ProgressForm();
             gridHandler = new RowEventHandler(chooser.AdvanceProgress);
-            NcXMo2sQfI9usHdjb3YY(chooser, this);
+            ShowForm(chooser, this);
         }
 
         /// <summary>
@@ -190,16 +190,16 @@ kHcjnvs3Ox67OYMl5OI7(lastError, false);
                 return;
             }
 
-KAxG5WsQGcbxlIdcsn9m(itemList);
+ClearLevels(itemList);
 
 itemList = dataSource2.GetCustomers(false);
 
 foreach(var onenode in itemList)
 {
-vk4BmPsQT2EAfCwCf4va(CJHktNsQeb24hLlsIThr(Husf7DsQR4JM1dXsQ1HI(BylrnusaCL5VaWwDL2D1(dataSource), Localization.StringTable.P04V6YILE29(119000)) as KryptonDataGridViewComboBoxColumn), ovm52ysaxg0QdnxcXt9c(onenode));
+AddComboColumnItem(GetComboColumnItems(GetColumnByName(GetColumns(dataSource), Localization.StringTable.P04V6YILE29(119000)) as KryptonDataGridViewComboBoxColumn), GetLevelName(onenode));
 }
 
-            sfs7ZGsQjvMpHXN4lP6t(this, new Size(900, 600));
+            SetFormSize(this, new Size(900, 600));
         }
 
 
