@@ -43,11 +43,10 @@ namespace TelbeVio
 			// The current staff record is set before the duplicate check, because both the check
 			// and the setters below read it through GetCurrentStaff.
 			SetCurrentStaff(list[0]);
-			// A null result means no other record already uses this name under a different id, so
+			// A null result means no other record already uses this code under a different id, so
 			// saving is allowed. The current record's id is passed in, so keeping its own
-			// unchanged name does not count as a duplicate.
-			bool flag = FindByName(this.dataSourceProvider, GetEntityId(GetCurrentStaff()), NormalizeText(GetControlText(this.staffCodeTextBox))) == null;
-			if (flag)
+			// unchanged code does not count as a duplicate.
+			if (FindOtherWithCode(this.dataSourceProvider, GetEntityId(GetCurrentStaff()), NormalizeText(GetControlText(this.staffCodeTextBox))) == null)
 			{
 				// Each field is normalized in the same way as in the checks above, so the stored
 				// values match what was validated.
@@ -236,7 +235,7 @@ namespace TelbeVio
 		internal static bool TextEquals(object object_0, object object_1) => (string)object_0 == (string)object_1;
 		internal static object NormalizeText(object object_0) => Convert.ToString(object_0).Trim();
 		internal static object GetControlText(object object_0) => ((Control)object_0).Text;
-		internal static object FindByName(object object_0, int int_1, object object_2) => ((ContactDataAccess.ContactRepository)object_0).FindByIdAndNumber(int_1, (string)object_2);
+		internal static object FindOtherWithCode(object object_0, int int_1, object object_2) => ((ContactDataAccess.ContactRepository)object_0).FindByIdAndNumber(int_1, (string)object_2);
 		internal static void SetStaffCode(object object_0, object object_1) => ((ContactRecord)object_0).编号 = (string)object_1;
 		internal static void SetStaffName(object object_0, object object_1) => ((ContactRecord)object_0).姓名 = (string)object_1;
 		internal static void SetStaffPhone(object object_0, object object_1) => ((ContactRecord)object_0).电话 = (string)object_1;
