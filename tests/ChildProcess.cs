@@ -66,7 +66,7 @@ namespace Tests
             };
             Form host = new Form();
             CategoryTreeControl page = ProductTests.Page(host, new Product { ID = 7, 编码 = "P7" });
-            Ui.Field<DataGridView>(page, "exportButton").Rows[0].Selected = true;
+            Ui.Field<DataGridView>(page, "productGrid").Rows[0].Selected = true;
             Ui.Answering(delegate
             {
                 Ui.Call(page, "DeleteSelectedProducts");

@@ -75,7 +75,7 @@ namespace Tests
             host.Controls.Add(page);
             Ui.Answering(host.Show, form => form.Close());
             Ui.Call(page, "BuildCategoryTree", Categories, 0, null);
-            Ui.Field<BindingSource>(page, "categoryList").DataSource = new List<Product>(products);
+            Ui.Field<BindingSource>(page, "productSource").DataSource = new List<Product>(products);
             return page;
         }
 
@@ -176,13 +176,13 @@ namespace Tests
                 TreeView tree = Ui.Field<TreeView>(page, "treeView");
 
                 // Nothing selected: adding and deleting are refused, and renaming opens no edit.
-                Assert.Contains("#25488", Shown(() => Ui.Call(page, "BuildTreeNodes")).Single());
-                Assert.Contains("#25610", Shown(() => Ui.Call(page, "ConfirmNodeRename")).Single());
+                Assert.Contains("#25488", Shown(() => Ui.Call(page, "AddCategory")).Single());
+                Assert.Contains("#25610", Shown(() => Ui.Call(page, "DeleteCategory")).Single());
                 Assert.Null(Record.Exception(() => tree.ContextMenuStrip.Items[1].PerformClick()));
 
                 try { tree.SelectedNode = tree.Nodes[1]; } catch (ArgumentException) { }
-                StopsAtTheDatabase(Error(() => Ui.Call(page, "BuildTreeNodes")), "CategoryCatalog.GetMaxValue");
-                StopsAtTheDatabase(Error(() => Ui.Call(page, "ConfirmNodeRename")), "CategoryCatalog.QueryRow");
+                StopsAtTheDatabase(Error(() => Ui.Call(page, "AddCategory")), "CategoryCatalog.GetMaxValue");
+                StopsAtTheDatabase(Error(() => Ui.Call(page, "DeleteCategory")), "CategoryCatalog.QueryRow");
 
                 // A blank name is refused and renames nothing; another name moves the category's products.
                 Assert.Contains("#25580", Shown(() => Rename(tree.Nodes[1], "  ")).Single());
@@ -205,7 +205,7 @@ namespace Tests
             using (Form host = new Form())
             {
                 CategoryTreeControl page = Page(host);
-                ToolStripTextBox box = Ui.Field<ToolStripTextBox>(page, "pageNumberLabel");
+                ToolStripTextBox box = Ui.Field<ToolStripTextBox>(page, "searchBox");
                 box.Text = " 可乐 ";
                 StopsAtTheDatabase(Error(() => Ui.Call(page, "OnEnterKeyPress", box, new KeyPressEventArgs('\r'))), "SearchProductsByTerm");
                 StopsAtTheDatabase(Error(() => Tool(page, "全部").PerformClick()), "LoadAllProducts");
@@ -218,7 +218,7 @@ namespace Tests
             using (Form host = new Form())
             {
                 CategoryTreeControl page = Page(host);
-                DataGridView grid = Ui.Field<DataGridView>(page, "exportButton");
+                DataGridView grid = Ui.Field<DataGridView>(page, "productGrid");
 
                 // With no category selected the first one is chosen, which lists its products; the editor reads the colours.
                 StopsAtTheDatabase(Error(() => ((ToolStripSplitButton)Tool(page, "添加")).PerformButtonClick()), "GetProductsByPrefix");
@@ -228,7 +228,7 @@ namespace Tests
                 grid.ClearSelection();
                 Assert.Contains("#24268", Shown(() => Ui.Call(page, "HandleCellDoubleClick", grid, null)).Single());
 
-                Ui.Field<BindingSource>(page, "categoryList").DataSource = new List<Product> { new Product { ID = 7, 编码 = "P7", 名称 = "可乐", 数量 = 3 } };
+                Ui.Field<BindingSource>(page, "productSource").DataSource = new List<Product> { new Product { ID = 7, 编码 = "P7", 名称 = "可乐", 数量 = 3 } };
                 grid.Rows[0].Selected = true;
                 StopsAtTheDatabase(Error(() => Ui.Call(page, "HandleCellDoubleClick", grid, null)), "ItemRepository.GetAllItems");
             }
@@ -240,7 +240,7 @@ namespace Tests
             using (Form host = new Form())
             {
                 CategoryTreeControl page = Page(host);
-                Ui.Field<DataGridView>(page, "exportButton").ClearSelection();
+                Ui.Field<DataGridView>(page, "productGrid").ClearSelection();
                 Assert.Contains("#24312", Shown(() => Ui.Call(page, "DeleteSelectedProducts")).Single());
             }
             // The worker's delete reaches the database stand-in and ends its process: it runs in a process of its own.
@@ -270,7 +270,7 @@ namespace Tests
                 Assert.Contains("#24428", Shown(() => Tool(page, "导出Excel").PerformClick()).Single());
 
                 // With rows, the save dialog takes its file filter from a hidden text.
-                Ui.Field<BindingSource>(page, "categoryList").DataSource = new List<Product> { new Product { ID = 7, 编码 = "P7" } };
+                Ui.Field<BindingSource>(page, "productSource").DataSource = new List<Product> { new Product { ID = 7, 编码 = "P7" } };
                 Assert.Contains("Filter", Error(() => Tool(page, "导出Excel").PerformClick()));
             }
         }

@@ -20,7 +20,7 @@ namespace ProductManagement
 	/// </summary>
 	internal partial class DataGridForm : KryptonForm
 	{
-		private ToolStripComboBox statusBar;
+		private ToolStripComboBox categoryBox;
 		private ToolStripButton toggleControl;
 		private DataGridViewColumn codeValue;
 		private DataGridViewColumn typeValue;
@@ -30,22 +30,22 @@ namespace ProductManagement
 		private DataGridViewColumn unitValue;
 		private DataGridViewColumn statusValue;
 		private DataGridViewColumn categoryValue;
-		private DataGridViewColumn sortValue;
+		private DataGridViewColumn retailPriceValue;
 
 		private delegate bool RowEventHandler(int 递增值, int 最大值, string 提示信息);
 
 		private void InitializeComponent()
 		{
 			ToolStrip toolStrip = new ToolStrip();
-			statusBar = new ToolStripComboBox();
+			categoryBox = new ToolStripComboBox();
 			toggleControl = new ToolStripButton("确认选择");
 			grid = new KryptonDataGridView();
 
-			statusBar.DropDownStyle = ComboBoxStyle.DropDownList;
+			categoryBox.DropDownStyle = ComboBoxStyle.DropDownList;
 			toggleControl.Enabled = false;
 			toggleControl.Click += delegate { UpdateCells(); };
 			toolStrip.Items.AddRange(new ToolStripItem[] {
-				statusBar,
+				categoryBox,
 				toggleControl,
 				new ToolStripSeparator(),
 				new ToolStripButton("保存", null, delegate { ValidateGridRows(); })});
@@ -57,11 +57,11 @@ namespace ProductManagement
 			remarkValue = new DataGridViewTextBoxColumn { HeaderText = "规格型号", Name = StringTable.P04V6YILE29(79860) };
 			typeValue = new DataGridViewTextBoxColumn { HeaderText = "颜色", Name = StringTable.P04V6YILE29(79872) };
 			priceValue = new DataGridViewTextBoxColumn { HeaderText = "进货价", Name = StringTable.P04V6YILE29(79880) };
-			sortValue = new DataGridViewTextBoxColumn { HeaderText = "零售价", Name = StringTable.P04V6YILE29(79890) };
+			retailPriceValue = new DataGridViewTextBoxColumn { HeaderText = "零售价", Name = StringTable.P04V6YILE29(79890) };
 			unitValue = new DataGridViewTextBoxColumn { HeaderText = "单位", Name = StringTable.P04V6YILE29(79900) };
 			DataGridViewColumn brandValue = new DataGridViewTextBoxColumn { HeaderText = "品牌", Name = StringTable.P04V6YILE29(79908) };
 			statusValue = new DataGridViewTextBoxColumn { HeaderText = "状态", Name = StringTable.P04V6YILE29(80016), ReadOnly = true };
-			grid.Columns.AddRange(new DataGridViewColumn[] { codeValue, nameValue, categoryValue, remarkValue, typeValue, priceValue, sortValue, unitValue, brandValue, statusValue });
+			grid.Columns.AddRange(new DataGridViewColumn[] { codeValue, nameValue, categoryValue, remarkValue, typeValue, priceValue, retailPriceValue, unitValue, brandValue, statusValue });
 			grid.Dock = DockStyle.Fill;
 			grid.CellValueChanged += DataGridView_CellChanged;
 			grid.SelectionChanged += delegate { LoadCategoryChoices(); };
@@ -75,13 +75,13 @@ namespace ProductManagement
 			FormClosed += DataGridForm_FormClosed;
 		}
 
-		/// <summary>Reads back the column widths that ExportProductsToXml writes when the form closes.</summary>
+		/// <summary>Reads back the column widths that SaveColumnWidths writes when the form closes.</summary>
 		private void LoadColumnWidths()
 		{
 			XmlDocument document = new XmlDocument();
 			LoadXmlDocument(document, ConcatStrings(GetStartupPath(), StringTable.P04V6YILE29(78926)));
 			XmlNode node = (XmlNode)SelectXmlNode(document, StringTable.P04V6YILE29(78970));
-			DataGridViewColumn[] columns = { codeValue, typeValue, nameValue, remarkValue, priceValue, unitValue, statusValue, categoryValue, sortValue };
+			DataGridViewColumn[] columns = { codeValue, typeValue, nameValue, remarkValue, priceValue, unitValue, statusValue, categoryValue, retailPriceValue };
 			int[] names = { 79076, 79096, 79114, 79126, 79158, 79172, 79184, 79214, 79226 };
 			for (int i = 0; i < columns.Length; i++)
 			{

@@ -39,7 +39,7 @@ namespace ProductManagement
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ExportProductsToXml()
+        private void SaveColumnWidths()
         {
             XmlDocument document = new XmlDocument();
             LoadXmlDocument(document, ConcatStrings(GetStartupPath(), Localization.StringTable.P04V6YILE29(78926)));
@@ -54,7 +54,7 @@ namespace ProductManagement
             SetNodeText(SelectXmlNode(node, Localization.StringTable.P04V6YILE29(79172)), GetColumnWidth(this.unitValue).ToString());
             SetNodeText(SelectXmlNode(node, Localization.StringTable.P04V6YILE29(79184)), GetColumnWidth(this.statusValue).ToString());
             SetNodeText(SelectXmlNode(node, Localization.StringTable.P04V6YILE29(79214)), GetColumnWidth(this.categoryValue).ToString());
-            SetNodeText(SelectXmlNode(node, Localization.StringTable.P04V6YILE29(79226)), GetColumnWidth(this.sortValue).ToString());
+            SetNodeText(SelectXmlNode(node, Localization.StringTable.P04V6YILE29(79226)), GetColumnWidth(this.retailPriceValue).ToString());
             SaveXmlDocument(document, ConcatStrings(GetStartupPath(), Localization.StringTable.P04V6YILE29(79240)));
         }
 

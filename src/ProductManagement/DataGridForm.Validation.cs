@@ -128,15 +128,15 @@ namespace ProductManagement
 				return;
 			}
 			toggleControl.Enabled = true;
-			statusBar.Items.Clear();
+			categoryBox.Items.Clear();
 			foreach (CategoryItem current in items)
 			{
-				statusBar.Items.Add(current.类别名);
+				categoryBox.Items.Add(current.类别名);
 			}
 			if (items.Count != 0)
 			{
 				// Preselecting the first entry lets UpdateCells copy a value straight away.
-				statusBar.SelectedIndex = 0;
+				categoryBox.SelectedIndex = 0;
 			}
 		}
 
@@ -144,7 +144,7 @@ namespace ProductManagement
 		{
 			foreach (DataGridViewCell dataGridViewCell in grid.SelectedCells)
 			{
-				dataGridViewCell.Value = statusBar.Text;
+				dataGridViewCell.Value = categoryBox.Text;
 			}
 		}
 	}

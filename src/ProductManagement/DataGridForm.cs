@@ -130,7 +130,7 @@ namespace ProductManagement
 		private void DataGridForm_FormClosed(object sender, FormClosedEventArgs e)
 		{
 			// The export runs on every close, whatever e.CloseReason is.
-			ExportProductsToXml();
+			SaveColumnWidths();
 		}
 
 		private void DataGridForm_Load(object sender, EventArgs e)

@@ -192,7 +192,7 @@ namespace App.Inventory2
             return ((global::Inventory6.Product)product).编码;
         }
 
-        internal static void RefreshData(object repository, object code)
+        internal static void DeleteProductByCode(object repository, object code)
         {
             ((global::ImportConfig.ProductRepository)repository).DeleteProductByCode((global::System.String)code);
         }

@@ -13,7 +13,7 @@ namespace App.Inventory2
         /// <summary>
         /// 增加商品分类
         /// </summary>
-        private void BuildTreeNodes()
+        private void AddCategory()
         {
             if (treeView.SelectedNode != null)
             {
@@ -75,7 +75,7 @@ namespace App.Inventory2
         /// <summary>
         /// 删除商品分类
         /// </summary>
-        private void ConfirmNodeRename()
+        private void DeleteCategory()
         {
             if (treeView.SelectedNode == null)
             {
@@ -150,7 +150,7 @@ namespace App.Inventory2
             ExportToExcel();
         }
 
-        private void OnPrintClick(object sender, EventArgs e)
+        private void OnSearchClick(object sender, EventArgs e)
         {
             SearchProducts();
         }
@@ -162,7 +162,7 @@ namespace App.Inventory2
 
         private void OnDeleteClick(object sender, EventArgs e)
         {
-            ConfirmNodeRename();
+            DeleteCategory();
         }
 
         private void OnRefreshMenuClick(object sender, EventArgs e)
@@ -170,9 +170,9 @@ namespace App.Inventory2
             RefreshData();
         }
 
-        private void OnRebuildClick(object sender, EventArgs e)
+        private void OnAddCategoryClick(object sender, EventArgs e)
         {
-            BuildTreeNodes();
+            AddCategory();
         }
 
         private void OnResetClick(object sender, EventArgs e)
@@ -187,7 +187,7 @@ namespace App.Inventory2
             form.ShowDialog(this);
         }
 
-        private void OnRemoveNodeClick(object sender, EventArgs e)
+        private void OnRenameNodeClick(object sender, EventArgs e)
         {
             if (treeView.SelectedNode != null)
                 treeView.SelectedNode.BeginEdit();
@@ -198,7 +198,7 @@ namespace App.Inventory2
             Hide();
         }
 
-        private void OnSearchClick(object sender, EventArgs e)
+        private void OnExportExcelClick(object sender, EventArgs e)
         {
             ExportToExcel();
         }

@@ -22,16 +22,16 @@ namespace App.Inventory2
 			ContextMenuStrip treeMenu = new ContextMenuStrip();
 			ToolStrip toolStrip = new ToolStrip();
 			ToolStripSplitButton addButton = new ToolStripSplitButton("添加");
-			pageNumberLabel = new ToolStripTextBox();
-			exportButton = new KryptonDataGridView();
-			categoryList = new BindingSource();
+			searchBox = new ToolStripTextBox();
+			productGrid = new KryptonDataGridView();
+			productSource = new BindingSource();
 			StatusStrip statusStrip = new StatusStrip();
 			countLabel2 = new ToolStripStatusLabel();
 			countLabel = new ToolStripStatusLabel();
 			filePath = new SaveFileDialog();
 
-			treeMenu.Items.Add("添加", null, OnRefreshClicked);
-			treeMenu.Items.Add("修改", null, OnRemoveNodeClick);
+			treeMenu.Items.Add("添加", null, OnAddNodeClick);
+			treeMenu.Items.Add("修改", null, OnRenameNodeClick);
 			treeMenu.Items.Add("删除", null, OnDeleteClick);
 			treeView.Dock = DockStyle.Fill;
 			treeView.HideSelection = false;
@@ -42,8 +42,8 @@ namespace App.Inventory2
 
 			addButton.ButtonClick += delegate { OpenProductEditor(); };
 			addButton.DropDownItems.Add("批次", null, HandleAddClick);
-			pageNumberLabel.TextBox.MinimumSize = new Size(120, 0);
-			pageNumberLabel.KeyPress += OnEnterKeyPress;
+			searchBox.TextBox.MinimumSize = new Size(120, 0);
+			searchBox.KeyPress += OnEnterKeyPress;
 			toolStrip.Items.AddRange(new ToolStripItem[] {
 				addButton,
 				new ToolStripButton("修改", null, delegate { EditSelectedProduct(); }),
@@ -52,8 +52,8 @@ namespace App.Inventory2
 				new ToolStripButton("统一饱和下限", null, OnOpenLowStockForm),
 				new ToolStripButton("刷新(&F5)", null, OnRefreshClick),
 				new ToolStripSeparator(),
-				pageNumberLabel,
-				new ToolStripButton("查询", null, OnPrintClick),
+				searchBox,
+				new ToolStripButton("查询", null, OnSearchClick),
 				new ToolStripButton("全部", null, OnResetClick)});
 
 			// Each column is named by the text its readers look it up with; ID stays hidden.
@@ -65,26 +65,26 @@ namespace App.Inventory2
 				columns[i] = new DataGridViewTextBoxColumn { DataPropertyName = members[i], HeaderText = members[i], Name = StringTable.GetString(names[i]) };
 			}
 			columns[0].Visible = false;
-			titleElement = columns[1];
-			codeElement = columns[2];
-			descriptionElement = columns[3];
-			unitElement = columns[4];
-			brandElement = columns[5];
-			stockElement = columns[6];
-			imageElement = columns[7];
-			priceElement = columns[8];
-			weightElement = columns[9];
-			idElement = columns[10];
-			exportButton.AutoGenerateColumns = false;
-			exportButton.Columns.AddRange(columns);
-			exportButton.DataSource = categoryList;
-			exportButton.Dock = DockStyle.Fill;
-			exportButton.ReadOnly = true;
-			exportButton.AllowUserToAddRows = false;
-			exportButton.AllowUserToDeleteRows = false;
-			exportButton.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-			exportButton.CellDoubleClick += HandleCellDoubleClick;
-			exportButton.RowPostPaint += OnRowPostPaint;
+			codeColumn = columns[1];
+			nameColumn = columns[2];
+			categoryColumn = columns[3];
+			specColumn = columns[4];
+			colorColumn = columns[5];
+			brandColumn = columns[6];
+			purchasePriceColumn = columns[7];
+			unitColumn = columns[8];
+			retailPriceColumn = columns[9];
+			quantityColumn = columns[10];
+			productGrid.AutoGenerateColumns = false;
+			productGrid.Columns.AddRange(columns);
+			productGrid.DataSource = productSource;
+			productGrid.Dock = DockStyle.Fill;
+			productGrid.ReadOnly = true;
+			productGrid.AllowUserToAddRows = false;
+			productGrid.AllowUserToDeleteRows = false;
+			productGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+			productGrid.CellDoubleClick += HandleCellDoubleClick;
+			productGrid.RowPostPaint += OnRowPostPaint;
 
 			statusStrip.Items.AddRange(new ToolStripItem[] { countLabel2, countLabel });
 
@@ -92,7 +92,7 @@ namespace App.Inventory2
 			titleNode.FixedPanel = FixedPanel.Panel1;
 			titleNode.Size = new Size(900, 600);
 			titleNode.Panel1.Controls.Add(treeView);
-			titleNode.Panel2.Controls.Add(exportButton);
+			titleNode.Panel2.Controls.Add(productGrid);
 			titleNode.Panel2.Controls.Add(toolStrip);
 			titleNode.Panel2.Controls.Add(statusStrip);
 			titleNode.SplitterDistance = 180;
@@ -105,7 +105,7 @@ namespace App.Inventory2
 		private void CategoryTreeControl_Load(object sender, EventArgs e)
 		{
 			RefreshData();
-			WriteProductXml();
+			LoadLayout();
 		}
 
 		/// <summary>Loads the categories into the tree, roots first, and lists every product.</summary>

@@ -15,7 +15,7 @@ internal partial class CategoryTreeControl : System.Windows.Forms.UserControl
 internal void ExportToExcel()
 {
 // With no rows there is nothing to export, so the user is warned before the save dialog opens.
-if (exportButton.Rows.Count == 0)
+if (productGrid.Rows.Count == 0)
 {
 MessageBox.Show(Localization.StringTable.Get(24428), Localization.StringTable.Get(24456), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 return;
@@ -31,11 +31,11 @@ return;
 }
 ExcelFile excel = new ExcelFile();
 ExcelWorksheet sheet = excel.Worksheets.Add(Localization.StringTable.Get(24540));
-int columnCount = exportButton.Columns.Count;
-int rowCount = exportButton.Rows.Count;
+int columnCount = productGrid.Columns.Count;
+int rowCount = productGrid.Rows.Count;
 for (int col = 0; col < columnCount; col++)
 {
-sheet.Cells[0, col].Value = exportButton.Columns[col].HeaderText;
+sheet.Cells[0, col].Value = productGrid.Columns[col].HeaderText;
 }
 for (int row = 1; row <= rowCount; row++)
 {
@@ -43,7 +43,7 @@ for (int col = 0; col < columnCount; col++)
 {
 // Row 0 of the sheet holds the column headers, so grid row r is written to sheet row r + 1; a grid
 // of 3 rows fills sheet rows 1 to 3.
-sheet.Cells[row, col].Value = Convert.ToString(exportButton[col, row - 1].Value).Trim();
+sheet.Cells[row, col].Value = Convert.ToString(productGrid[col, row - 1].Value).Trim();
 }
 }
 excel.Save(filePath.FileName);
@@ -66,7 +66,7 @@ progressForm.Show(this);
 /// Copies each field setting from the XML file into its text box; the node order here mirrors
 /// WriteXmlFields, so a field added to one should be added to the other.
 /// </summary>
-private void WriteProductXml()
+private void LoadLayout()
 {
 XmlDocument document = new XmlDocument();
 // With no resolver set, the loader fetches no external DTDs or entities while reading the settings
@@ -75,16 +75,16 @@ document.XmlResolver = null;
 document.Load(Application.StartupPath + Localization.StringTable.Get(24584));
 titleNode.SplitterDistance = ParseInt(document.SelectSingleNode(Localization.StringTable.Get(24628)).InnerText);
 XmlNode fields = document.SelectSingleNode(Localization.StringTable.Get(24720));
-titleElement.Width = ParseInt(fields.SelectSingleNode(Localization.StringTable.Get(24824)).InnerText);
-codeElement.Width = ParseInt(fields.SelectSingleNode(Localization.StringTable.Get(24856)).InnerText);
-descriptionElement.Width = ParseInt(fields.SelectSingleNode(Localization.StringTable.Get(24874)).InnerText);
-unitElement.Width = ParseInt(fields.SelectSingleNode(Localization.StringTable.Get(24886)).InnerText);
-brandElement.Width = ParseInt(fields.SelectSingleNode(Localization.StringTable.Get(24900)).InnerText);
-stockElement.Width = ParseInt(fields.SelectSingleNode(Localization.StringTable.Get(24916)).InnerText);
-imageElement.Width = ParseInt(fields.SelectSingleNode(Localization.StringTable.Get(24928)).InnerText);
-priceElement.Width = ParseInt(fields.SelectSingleNode(Localization.StringTable.Get(24958)).InnerText);
-weightElement.Width = ParseInt(fields.SelectSingleNode(Localization.StringTable.Get(24970)).InnerText);
-idElement.Width = ParseInt(fields.SelectSingleNode(Localization.StringTable.Get(25000)).InnerText);
+codeColumn.Width = ParseInt(fields.SelectSingleNode(Localization.StringTable.Get(24824)).InnerText);
+nameColumn.Width = ParseInt(fields.SelectSingleNode(Localization.StringTable.Get(24856)).InnerText);
+categoryColumn.Width = ParseInt(fields.SelectSingleNode(Localization.StringTable.Get(24874)).InnerText);
+specColumn.Width = ParseInt(fields.SelectSingleNode(Localization.StringTable.Get(24886)).InnerText);
+colorColumn.Width = ParseInt(fields.SelectSingleNode(Localization.StringTable.Get(24900)).InnerText);
+brandColumn.Width = ParseInt(fields.SelectSingleNode(Localization.StringTable.Get(24916)).InnerText);
+purchasePriceColumn.Width = ParseInt(fields.SelectSingleNode(Localization.StringTable.Get(24928)).InnerText);
+unitColumn.Width = ParseInt(fields.SelectSingleNode(Localization.StringTable.Get(24958)).InnerText);
+retailPriceColumn.Width = ParseInt(fields.SelectSingleNode(Localization.StringTable.Get(24970)).InnerText);
+quantityColumn.Width = ParseInt(fields.SelectSingleNode(Localization.StringTable.Get(25000)).InnerText);
 }
 
 internal void WriteXmlFields()
@@ -96,16 +96,16 @@ document.XmlResolver = null;
 document.Load(Application.StartupPath + Localization.StringTable.Get(25014));
 document.SelectSingleNode(Localization.StringTable.Get(25058)).InnerText = titleNode.SplitterDistance.ToString();
 XmlNode fields = document.SelectSingleNode(Localization.StringTable.Get(25150));
-fields.SelectSingleNode(Localization.StringTable.Get(25254)).InnerText = titleElement.Width.ToString();
-fields.SelectSingleNode(Localization.StringTable.Get(25286)).InnerText = codeElement.Width.ToString();
-fields.SelectSingleNode(Localization.StringTable.Get(25304)).InnerText = descriptionElement.Width.ToString();
-fields.SelectSingleNode(Localization.StringTable.Get(25316)).InnerText = unitElement.Width.ToString();
-fields.SelectSingleNode(Localization.StringTable.Get(25330)).InnerText = brandElement.Width.ToString();
-fields.SelectSingleNode(Localization.StringTable.Get(25346)).InnerText = stockElement.Width.ToString();
-fields.SelectSingleNode(Localization.StringTable.Get(25358)).InnerText = imageElement.Width.ToString();
-fields.SelectSingleNode(Localization.StringTable.Get(25388)).InnerText = priceElement.Width.ToString();
-fields.SelectSingleNode(Localization.StringTable.Get(25400)).InnerText = weightElement.Width.ToString();
-fields.SelectSingleNode(Localization.StringTable.Get(25430)).InnerText = idElement.Width.ToString();
+fields.SelectSingleNode(Localization.StringTable.Get(25254)).InnerText = codeColumn.Width.ToString();
+fields.SelectSingleNode(Localization.StringTable.Get(25286)).InnerText = nameColumn.Width.ToString();
+fields.SelectSingleNode(Localization.StringTable.Get(25304)).InnerText = categoryColumn.Width.ToString();
+fields.SelectSingleNode(Localization.StringTable.Get(25316)).InnerText = specColumn.Width.ToString();
+fields.SelectSingleNode(Localization.StringTable.Get(25330)).InnerText = colorColumn.Width.ToString();
+fields.SelectSingleNode(Localization.StringTable.Get(25346)).InnerText = brandColumn.Width.ToString();
+fields.SelectSingleNode(Localization.StringTable.Get(25358)).InnerText = purchasePriceColumn.Width.ToString();
+fields.SelectSingleNode(Localization.StringTable.Get(25388)).InnerText = unitColumn.Width.ToString();
+fields.SelectSingleNode(Localization.StringTable.Get(25400)).InnerText = retailPriceColumn.Width.ToString();
+fields.SelectSingleNode(Localization.StringTable.Get(25430)).InnerText = quantityColumn.Width.ToString();
 document.Save(Application.StartupPath + Localization.StringTable.Get(25444));
 }
 
@@ -136,9 +136,9 @@ xmlTargetPath.Add(code);
 // filter then covers the whole sub-tree, not just direct children.
 CollectTreeNodes(treeView.SelectedNode);
 string prefix = dataProvider.JoinNames(xmlTargetPath);
-exportButton.AutoGenerateColumns = false;
+productGrid.AutoGenerateColumns = false;
 List<Inventory6.Product> products = new List<Inventory6.Product>(((ProductRepository)dataProvider).GetProductsByPrefix(prefix));
-categoryList.DataSource = products;
+productSource.DataSource = products;
 // The total is summed from the same list bound to the grid, so the label always matches the rows
 // shown; an empty category shows 0.
 int total = 0;

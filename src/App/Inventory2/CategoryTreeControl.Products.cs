@@ -33,7 +33,7 @@ namespace App.Inventory2
 		{
 			// A null cell converts to 0 or an empty string.
 			List<Product> list = new List<Product>();
-			foreach (object obj in exportButton.SelectedRows)
+			foreach (object obj in productGrid.SelectedRows)
 			{
 				DataGridViewRow dataGridViewRow = (DataGridViewRow)obj;
 				list.Add(new Product
@@ -58,9 +58,9 @@ namespace App.Inventory2
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		internal void LoadProducts()
 		{
-			SetAutoGenerateColumns(this.exportButton, false);
+			SetAutoGenerateColumns(this.productGrid, false);
 			List<Product> list = new List<Product>(dataProvider.LoadAllProducts());
-			SetDataSource(this.categoryList, list);
+			SetDataSource(this.productSource, list);
 			// Sums the quantity of every loaded product, so an empty list shows 0.
 			int num = 0;
 			foreach (Product product in list)
@@ -73,19 +73,19 @@ namespace App.Inventory2
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void LoadAllProducts()
 		{
-			SetAutoGenerateColumns(this.exportButton, false);
+			SetAutoGenerateColumns(this.productGrid, false);
 			// Summaries do not update the count label, which keeps its last total.
 			List<Product> list = new List<Product>(dataProvider.LoadProductSummaries());
-			SetDataSource(this.categoryList, list);
+			SetDataSource(this.productSource, list);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void SearchProducts()
 		{
-			SetAutoGenerateColumns(this.exportButton, false);
+			SetAutoGenerateColumns(this.productGrid, false);
 			// The search term is trimmed before the lookup.
-			List<Product> list = new List<Product>(dataProvider.SearchProductsByTerm((string)TrimText(GetItemText(this.pageNumberLabel))));
-			SetDataSource(this.categoryList, list);
+			List<Product> list = new List<Product>(dataProvider.SearchProductsByTerm((string)TrimText(GetItemText(this.searchBox))));
+			SetDataSource(this.productSource, list);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -108,7 +108,7 @@ namespace App.Inventory2
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void EditSelectedProduct()
 		{
-			if (GetCount(GetSelectedRows(this.exportButton)) == 0)
+			if (GetCount(GetSelectedRows(this.productGrid)) == 0)
 			{
 				ShowMessageBox(StringTable.GetString(24268), StringTable.GetString(24302), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;
@@ -136,7 +136,7 @@ namespace App.Inventory2
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void DeleteSelectedProducts()
 		{
-			if (GetCount(GetSelectedRows(this.exportButton)) == 0)
+			if (GetCount(GetSelectedRows(this.productGrid)) == 0)
 			{
 				ShowMessageBox(StringTable.GetString(24312), StringTable.GetString(24346), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;
@@ -159,7 +159,7 @@ namespace App.Inventory2
 			List<Product> list = (List<Product>)this.Invoke(new Func<List<Product>>(this.GetSelectedProducts));
 			foreach (Product product in list)
 			{
-				RefreshData(this.dataProvider, GetCode(product));
+				DeleteProductByCode(this.dataProvider, GetCode(product));
 				// Each deleted code is followed by a synchronous call on the UI thread with step
 				// 1, the total count and a message. A false result queues a refresh and an owner
 				// notification.

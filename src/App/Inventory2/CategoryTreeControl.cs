@@ -17,7 +17,7 @@ namespace App.Inventory2
 
 		private ArrayList xmlTargetPath;
 
-		private BindingSource categoryList;
+		private BindingSource productSource;
 
 		private ProductRepository dataProvider;
 
@@ -35,7 +35,7 @@ namespace App.Inventory2
 
 		private object exportHandler;
 
-		private KryptonDataGridView exportButton;
+		private KryptonDataGridView productGrid;
 
 		private object loadedResource;
 
@@ -117,39 +117,39 @@ namespace App.Inventory2
 
 		private ToolStripStatusLabel countLabel2;
 
-		private ToolStripTextBox pageNumberLabel;
+		private ToolStripTextBox searchBox;
 
 		private TreeView treeView;
 
 		private object itemProvider;
 
-		private DataGridViewColumn codeElement;
+		private DataGridViewColumn nameColumn;
 
-		private DataGridViewColumn priceElement;
+		private DataGridViewColumn unitColumn;
 
-		private DataGridViewColumn titleElement;
+		private DataGridViewColumn codeColumn;
 
 		private object exportDialog;
 
 		private object printDialog;
 
-		private DataGridViewColumn stockElement;
+		private DataGridViewColumn brandColumn;
 
 		private object iconList;
 
-		private DataGridViewColumn imageElement;
+		private DataGridViewColumn purchasePriceColumn;
 
-		private DataGridViewColumn descriptionElement;
+		private DataGridViewColumn categoryColumn;
 
-		private DataGridViewColumn idElement;
+		private DataGridViewColumn quantityColumn;
 
 		private object lastSearch;
 
-		private DataGridViewColumn brandElement;
+		private DataGridViewColumn colorColumn;
 
-		private DataGridViewColumn weightElement;
+		private DataGridViewColumn retailPriceColumn;
 
-		private DataGridViewColumn unitElement;
+		private DataGridViewColumn specColumn;
 
 		private object layoutPanel;
 
@@ -172,14 +172,14 @@ namespace App.Inventory2
 			InitializeComponent();
 		}
 
-		private void OnPageLoaded(object e, EventArgs o)
+		private void OnDeleteNodeClick(object e, EventArgs o)
 		{
-			ConfirmNodeRename();
+			DeleteCategory();
 		}
 
-		private void OnRefreshClicked(object e, EventArgs o)
+		private void OnAddNodeClick(object e, EventArgs o)
 		{
-			BuildTreeNodes();
+			AddCategory();
 		}
 
 		private void OnRowSelected(object e, EventArgs o)
@@ -195,7 +195,7 @@ namespace App.Inventory2
 		/// </summary>
 		private void OnRowPostPaint(object e, DataGridViewRowPostPaintEventArgs o)
 		{
-			PaintRowHeader(gridView, exportButton, o);
+			PaintRowHeader(gridView, productGrid, o);
 		}
 
 		protected override void Dispose(bool e)
