@@ -58,7 +58,7 @@ namespace Tests
             patches.Patch(AccessTools.Method(typeof(MemberRepository), "GetAllMembers"), new HarmonyMethod(typeof(MemberPanelTests), nameof(ListMembers)));
             patches.Patch(AccessTools.Method(typeof(CustomerRepository), "GetCustomers"), new HarmonyMethod(typeof(MemberPanelTests), nameof(ListLevels)));
             patches.Patch(AccessTools.Method(typeof(MemberRepository), "UpdateMember"), new HarmonyMethod(typeof(MemberPanelTests), nameof(Update)));
-            patches.Patch(AccessTools.Method(typeof(BirthdayMemberView), "LoadMembersInBackground"), finalizer: new HarmonyMethod(typeof(MemberPanelTests), nameof(Worker)));
+            patches.Patch(AccessTools.Method(typeof(BirthdayMemberView), "UpgradeLevelsInBackground"), finalizer: new HarmonyMethod(typeof(MemberPanelTests), nameof(Worker)));
             Seen.Clear();
             try { action(); }
             finally
@@ -94,7 +94,7 @@ namespace Tests
 
         static DataGridView Grid(BirthdayMemberView panel)
         {
-            return Ui.Field<DataGridView>(panel, "actionButton");
+            return Ui.Field<DataGridView>(panel, "memberGrid");
         }
 
         static List<string> Cards(BirthdayMemberView panel)
@@ -142,7 +142,7 @@ namespace Tests
                 Ui.Field<BindingSource>(panel, "memberBindingSource").DataSource = new List<MemberRecord> { Member("C7") };
                 Grid(panel).Rows[0].Selected = true;
                 ProductTests.StopsAtTheDatabase(Thrown(() => Ui.Answering(ProductTests.Tool(panel, "修改").PerformClick,
-                    form => SavesCard(form, "C7", "UpdateMember"))), "ValidateStartup");
+                    form => SavesCard(form, "C7", "UpdateMember"))), "EditSelectedMember");
                 Assert.Equal(2, Saved);
                 ProductTests.StopsAtTheDatabase(Thrown(() => Ui.Answering(ProductTests.Tool(panel, "删除").PerformClick, form => form.AcceptButton.PerformClick())), "GetMemberByCardNo");
                 // With rows, the save dialog takes its file filter from a hidden text.
@@ -156,7 +156,7 @@ namespace Tests
                     Assert.Equal("2", Ui.Field<ToolStripStatusLabel>(panel, "recordCountLabel").Text);
                 });
                 // The panel's column widths are saved as the main window closes, in the settings file beside the program.
-                Ui.Field<DataGridViewColumn>(panel, "exportFormat").Width = 123;
+                Ui.Field<DataGridViewColumn>(panel, "cardNoColumn").Width = 123;
                 Assert.Null(ProductTests.Error(main.Close));
                 Assert.Contains("<wvHIRhrMNR>123</wvHIRhrMNR>", System.IO.File.ReadAllText(Application.StartupPath + "/配置.xml"));
             }

@@ -63,7 +63,7 @@ namespace Tests
 
         static string[] Totals(Uc商品销售 page)
         {
-            return new[] { "TotalCountLabel", "TotalPriceLabel", "countLabel", "TotalAmountLabel" }.Select(label => Ui.Field<KryptonLabel>(page, label).Text).ToArray();
+            return new[] { "TotalCountLabel", "TotalPriceLabel", "discountAmountLabel", "TotalAmountLabel" }.Select(label => Ui.Field<KryptonLabel>(page, label).Text).ToArray();
         }
 
         static Inventory6.Product Product(string code, float 折扣, bool 赠品 = false, bool 会员折扣 = false)
@@ -228,7 +228,7 @@ namespace Tests
                     form.Close();
                 });
                 ProductTests.StopsAtTheDatabase(listed, "GetAllMembers");
-                Assert.Equal(new[] { "A1", "王", "金卡", "12" }, new[] { "keywordTextBox", "changeLabel", "ProductNameLabel", "memberPointsLabel" }.Select(c => Ui.Field<Control>(page, c).Text));
+                Assert.Equal(new[] { "A1", "王", "金卡", "12" }, new[] { "memberCardTextBox", "memberNameLabel", "MemberLevelLabel", "memberPointsLabel" }.Select(c => Ui.Field<Control>(page, c).Text));
 
                 // F4: a card read in the card box is looked up.
                 Exception swiped = Record.Exception(() => Ui.Answering(() => Press(page, Keys.F4), delegate (Form form)
@@ -240,7 +240,7 @@ namespace Tests
                 ProductTests.StopsAtTheDatabase(swiped.Message + swiped.StackTrace, "GetMemberByCardNo");
 
                 // The level's discount goes on a member-discount product and on the selected line.
-                ProductTests.StopsAtTheDatabase(ProductTests.Error(() => Ui.Call(page, "CalculateLineAmount", Product("6901", 1f, 会员折扣: true))), "GetCustomer");
+                ProductTests.StopsAtTheDatabase(ProductTests.Error(() => Ui.Call(page, "GetLineDiscount", Product("6901", 1f, 会员折扣: true))), "GetCustomer");
                 Line(page, "6901", 5f, 1f, 1);
                 ProductTests.StopsAtTheDatabase(ProductTests.Error(Ui.Field<ToolStripMenuItem>(page, "fileMenu").PerformClick), "GetMemberByCardNo");
             }
@@ -255,8 +255,8 @@ namespace Tests
             Uc商品销售 page;
             using (MainForm main = Shown(out page))
             {
-                KryptonButton checkout = Ui.Field<KryptonButton>(page, "searchButton");
-                KryptonComboBox salesperson = Ui.Field<KryptonComboBox>(page, "categoryComboBox");
+                KryptonButton checkout = Ui.Field<KryptonButton>(page, "checkoutButton");
+                KryptonComboBox salesperson = Ui.Field<KryptonComboBox>(page, "salespersonComboBox");
                 // Refused without a salesperson: a notice, then the salesperson box takes the focus and reloads them.
                 List<string> shown = new List<string>();
                 Exception refused = Record.Exception(() => Ui.Answering(checkout.PerformClick, form => { shown.Add(Ui.AllText(form)); form.Close(); }));
@@ -267,7 +267,7 @@ namespace Tests
                 ProductTests.StopsAtTheDatabase(ProductTests.Error(checkout.PerformClick), "GetAllRecords");
 
                 // Held: the sale as BuildSaleRecords makes it (its hidden-named cost cells added; a decimal quantity counts), with its lines.
-                Ui.Field<List<Contacts.ContactRecord>>(page, "saleItems").AddRange((List<Contacts.ContactRecord>)salesperson.DataSource);
+                Ui.Field<List<Contacts.ContactRecord>>(page, "salespeople").AddRange((List<Contacts.ContactRecord>)salesperson.DataSource);
                 Ui.Field<KryptonLabel>(page, "billNoLabel").Text = "S001";
                 DataGridViewRow row = Line(page, "6901", 5f, 0.8f, 2);
                 Hidden(row, 114398, 2, 114406, 2f, 114416, 2.5m, 114426, 2f);
@@ -300,7 +300,7 @@ namespace Tests
                 ProductTests.StopsAtTheDatabase(taken.Message + taken.StackTrace, "GetRecordByOrderNo");
                 Ui.Call(page, "FillHeldOrder", new SaleRecord { 单号 = "S002", 营业员 = "李", 会员卡号 = "A1", 数量 = 3, 原价 = 9f, 售价 = 6f },
                     new List<Inventory2.Product> { new Inventory2.Product { 商品编码 = "6902", 数量 = 3, 原价 = 3f, 折扣 = 0.5f, 售价 = 1.5f, 金额 = 4.5f } });
-                Assert.Equal(new[] { "S002", "李", "A1" }, new[] { "billNoLabel", "categoryComboBox", "keywordTextBox" }.Select(c => Ui.Field<Control>(page, c).Text));
+                Assert.Equal(new[] { "S002", "李", "A1" }, new[] { "billNoLabel", "salespersonComboBox", "memberCardTextBox" }.Select(c => Ui.Field<Control>(page, c).Text));
                 Assert.Equal(new object[] { "6902", 3, 3f, 0.5f, 1.5f, 4.5f }, new[] { 0, 4, 6, 7, 8, 9 }.Select(c => Grid(page).Rows[0].Cells[c].Value));
                 Assert.Equal(new[] { "3", "9.00", "3.00", "6.00" }, Totals(page));
             }
@@ -328,8 +328,8 @@ namespace Tests
             Uc商品销售 page;
             using (MainForm main = Shown(out page))
             {
-                Assert.Equal(0f, Ui.Call(page, "CalculateLineAmount", Product("6901", 0.8f, 赠品: true)));
-                Assert.Equal(0.8f, Ui.Call(page, "CalculateLineAmount", Product("6901", 0.8f, 会员折扣: true)));
+                Assert.Equal(0f, Ui.Call(page, "GetLineDiscount", Product("6901", 0.8f, 赠品: true)));
+                Assert.Equal(0.8f, Ui.Call(page, "GetLineDiscount", Product("6901", 0.8f, 会员折扣: true)));
             }
         }
     }

@@ -229,7 +229,7 @@ namespace Tests
             MemberLevelForm batch = new MemberLevelForm();
             ProductTests.StopsAtTheDatabase(ProductTests.Error(batch.Show), "CustomerRepository.GetCustomers");
             Ui.Field<List<DiscountRecord>>(batch, "itemList").AddRange(Levels);
-            DataGridView grid = Ui.Field<DataGridView>(batch, "dataSource");
+            DataGridView grid = Ui.Field<DataGridView>(batch, "memberGrid");
             ((DataGridViewComboBoxColumn)grid.Columns[2]).Items.AddRange("金卡", "银卡");
             foreach (string[] row in rows)
             {
@@ -240,7 +240,7 @@ namespace Tests
 
         static string[] Marked(MemberLevelForm batch, int row)
         {
-            return Ui.Field<DataGridView>(batch, "dataSource").Rows[row].Cells.Cast<DataGridViewCell>().Where(cell => cell.ErrorText != "").Select(cell => cell.OwningColumn.HeaderText).ToArray();
+            return Ui.Field<DataGridView>(batch, "memberGrid").Rows[row].Cells.Cast<DataGridViewCell>().Where(cell => cell.ErrorText != "").Select(cell => cell.OwningColumn.HeaderText).ToArray();
         }
 
         [Fact]
@@ -248,8 +248,8 @@ namespace Tests
         {
             using (MemberLevelForm batch = Batch(new[] { "C1", "王五", "金卡", "0", "0" }, new[] { "C2", "赵六", "金卡", "10", "5" }))
             {
-                DataGridView grid = Ui.Field<DataGridView>(batch, "dataSource");
-                ToolStripComboBox levels = Ui.Field<ToolStripComboBox>(batch, "cellSource");
+                DataGridView grid = Ui.Field<DataGridView>(batch, "memberGrid");
+                ToolStripComboBox levels = Ui.Field<ToolStripComboBox>(batch, "levelComboBox");
                 grid.CurrentCell = grid.Rows[0].Cells[2];
                 grid.Rows[1].Cells[2].Selected = true;
                 Assert.Equal(new[] { "金卡", "银卡" }, levels.Items.Cast<string>());
@@ -261,7 +261,7 @@ namespace Tests
 
                 // Saving looks each card up; the rows are then added on a worker, here run in place.
                 ProductTests.StopsAtTheDatabase(ProductTests.Error(() => ProductTests.Tool(batch, "保存").PerformClick()), "GetMemberByCardNo");
-                ProductTests.StopsAtTheDatabase(ProductTests.Error(() => Ui.Call(batch, "LoadMemberLevels")), "AddMember");
+                ProductTests.StopsAtTheDatabase(ProductTests.Error(() => Ui.Call(batch, "SaveRowsInBackground")), "AddMember");
                 ProgressForm progress = Application.OpenForms.OfType<ProgressForm>().Single();
                 Assert.Same(batch, progress.Owner);
                 progress.Close();

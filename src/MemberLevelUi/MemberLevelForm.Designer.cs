@@ -24,41 +24,41 @@ namespace MemberLevelUi
         private DataGridViewColumn levelColumn;
         private DataGridViewColumn pointsColumn;
 
-        private delegate bool RowEventHandler(int 递增值, int 最大值, string 提示信息);
+        private delegate bool ProgressHandler(int 递增值, int 最大值, string 提示信息);
 
         private void InitializeComponent()
         {
             ToolStrip toolStrip = new ToolStrip();
-            cellSource = new ToolStripComboBox();
-            lastError = new ToolStripButton("确认选择");
-            dataSource = new KryptonDataGridView();
+            levelComboBox = new ToolStripComboBox();
+            applyLevelButton = new ToolStripButton("确认选择");
+            memberGrid = new KryptonDataGridView();
 
-            cellSource.DropDownStyle = ComboBoxStyle.DropDownList;
-            lastError.Enabled = false;
-            lastError.Click += delegate { RefreshCells(); };
+            levelComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
+            applyLevelButton.Enabled = false;
+            applyLevelButton.Click += delegate { FillSelectedCells(); };
             toolStrip.Items.AddRange(new ToolStripItem[] {
-                cellSource,
-                lastError,
+                levelComboBox,
+                applyLevelButton,
                 new ToolStripSeparator(),
                 new ToolStripButton("保存", null, delegate { ValidateEntries(); })});
 
             // The card column is named by the text the save checks read it with, the level column by the
             // text the selection handler compares.
-            scrollOffset = new DataGridViewTextBoxColumn { HeaderText = "卡号", Name = StringTable.P04V6YILE29(118864) };
-            menuItems = new DataGridViewTextBoxColumn { HeaderText = "姓名" };
+            cardNoColumn = new DataGridViewTextBoxColumn { HeaderText = "卡号", Name = StringTable.P04V6YILE29(118864) };
+            nameColumn = new DataGridViewTextBoxColumn { HeaderText = "姓名" };
             levelColumn = new KryptonDataGridViewComboBoxColumn { HeaderText = "等级", Name = StringTable.P04V6YILE29(118386) };
-            gridTheme = new DataGridViewTextBoxColumn { HeaderText = "消费金额" };
+            spendingColumn = new DataGridViewTextBoxColumn { HeaderText = "消费金额" };
             pointsColumn = new DataGridViewTextBoxColumn { HeaderText = "积分" };
-            dateValue = new DataGridViewTextBoxColumn { HeaderText = "电话" };
-            fileValue = new DataGridViewTextBoxColumn { HeaderText = "生日" };
-            keyBuffer = new DataGridViewTextBoxColumn { HeaderText = "备注" };
-            dataSource.Columns.AddRange(new DataGridViewColumn[] { scrollOffset, menuItems, levelColumn, gridTheme, pointsColumn, dateValue, fileValue, keyBuffer });
-            dataSource.Dock = DockStyle.Fill;
-            dataSource.CellValueChanged += HandleCellContentClick;
-            dataSource.SelectionChanged += HandleSelectionChanged;
-            dataSource.RowPostPaint += HandleRowPostPaint;
+            phoneColumn = new DataGridViewTextBoxColumn { HeaderText = "电话" };
+            birthdayColumn = new DataGridViewTextBoxColumn { HeaderText = "生日" };
+            remarkColumn = new DataGridViewTextBoxColumn { HeaderText = "备注" };
+            memberGrid.Columns.AddRange(new DataGridViewColumn[] { cardNoColumn, nameColumn, levelColumn, spendingColumn, pointsColumn, phoneColumn, birthdayColumn, remarkColumn });
+            memberGrid.Dock = DockStyle.Fill;
+            memberGrid.CellValueChanged += HandleCellValueChanged;
+            memberGrid.SelectionChanged += HandleSelectionChanged;
+            memberGrid.RowPostPaint += HandleRowPostPaint;
 
-            Controls.Add(dataSource);
+            Controls.Add(memberGrid);
             Controls.Add(toolStrip);
             ClientSize = new Size(900, 560);
             StartPosition = FormStartPosition.CenterParent;
@@ -71,23 +71,23 @@ namespace MemberLevelUi
         /// the loaded levels, spending and points must be numbers when given; a card number that two rows
         /// share is marked in both.
         /// </summary>
-        private void ProcessCellClick()
+        private void MarkInvalidCells()
         {
             ArrayList validRows = new ArrayList();
             // The last grid row is the new-row placeholder and is never checked.
-            for (int rowIndex = 0; rowIndex < dataSource.Rows.Count - 1; rowIndex++)
+            for (int rowIndex = 0; rowIndex < memberGrid.Rows.Count - 1; rowIndex++)
             {
-                DataGridViewRow row = dataSource.Rows[rowIndex];
-                if (Filled(row.Cells[scrollOffset.Index]))
+                DataGridViewRow row = memberGrid.Rows[rowIndex];
+                if (Filled(row.Cells[cardNoColumn.Index]))
                 {
                     validRows.Add(rowIndex);
                 }
-                Filled(row.Cells[menuItems.Index]);
+                Filled(row.Cells[nameColumn.Index]);
 
                 DataGridViewCell level = row.Cells[levelColumn.Index];
                 Mark(level, level.Value != null && ContainsLevelName(level.Value.ToString().Trim(), itemList));
 
-                foreach (DataGridViewColumn number in new[] { gridTheme, pointsColumn })
+                foreach (DataGridViewColumn number in new[] { spendingColumn, pointsColumn })
                 {
                     DataGridViewCell cell = row.Cells[number.Index];
                     Mark(cell, cell.Value == null || validator.Contains(cell.Value.ToString().Trim()));
@@ -98,9 +98,9 @@ namespace MemberLevelUi
             {
                 foreach (int otherIndex in validRows)
                 {
-                    if (rowIndex != otherIndex && dataSource.Rows[rowIndex].Cells[scrollOffset.Index].Value.ToString().Trim() == dataSource.Rows[otherIndex].Cells[scrollOffset.Index].Value.ToString().Trim())
+                    if (rowIndex != otherIndex && memberGrid.Rows[rowIndex].Cells[cardNoColumn.Index].Value.ToString().Trim() == memberGrid.Rows[otherIndex].Cells[cardNoColumn.Index].Value.ToString().Trim())
                     {
-                        Mark(dataSource.Rows[rowIndex].Cells[scrollOffset.Index], false);
+                        Mark(memberGrid.Rows[rowIndex].Cells[cardNoColumn.Index], false);
                     }
                 }
             }
@@ -120,23 +120,23 @@ namespace MemberLevelUi
         }
 
         /// <summary>Adds the checked rows as members, the progress dialog advancing by one for each.</summary>
-        private void LoadMemberLevels()
+        private void SaveRowsInBackground()
         {
-            Invoke(new MethodInvoker(OpenHelp));
+            Invoke(new MethodInvoker(ShowProgressForm));
             MemberRepository repository = new MemberRepository();
             // The grid is read on the UI thread; only the adding runs here.
             List<MemberRecord> members = (List<MemberRecord>)Invoke(new Func<List<MemberRecord>>(ReadRowMembers));
             foreach (MemberRecord member in members)
             {
                 repository.AddMember(member);
-                Invoke((Delegate)gridHandler, 1, members.Count, member.卡号);
+                Invoke((Delegate)progressHandler, 1, members.Count, member.卡号);
             }
         }
 
         private List<MemberRecord> ReadRowMembers()
         {
             List<MemberRecord> members = new List<MemberRecord>();
-            foreach (DataGridViewRow row in dataSource.Rows)
+            foreach (DataGridViewRow row in memberGrid.Rows)
             {
                 if (row.IsNewRow)
                 {
@@ -144,14 +144,14 @@ namespace MemberLevelUi
                 }
                 members.Add(new MemberRecord
                 {
-                    卡号 = CellText(row, scrollOffset),
-                    姓名 = CellText(row, menuItems),
+                    卡号 = CellText(row, cardNoColumn),
+                    姓名 = CellText(row, nameColumn),
                     等级 = CellText(row, levelColumn),
-                    消费金额 = Convert.ToSingle(row.Cells[gridTheme.Index].Value),
+                    消费金额 = Convert.ToSingle(row.Cells[spendingColumn.Index].Value),
                     积分 = Convert.ToInt32(row.Cells[pointsColumn.Index].Value),
-                    电话 = CellText(row, dateValue),
-                    生日 = CellText(row, fileValue),
-                    备注 = CellText(row, keyBuffer)
+                    电话 = CellText(row, phoneColumn),
+                    生日 = CellText(row, birthdayColumn),
+                    备注 = CellText(row, remarkColumn)
                 });
             }
             return members;
@@ -168,7 +168,7 @@ namespace MemberLevelUi
             XmlDocument doc = new XmlDocument();
             LoadXml(doc, ConcatText(GetStartupPath(), StringTable.P04V6YILE29(118394)));
             XmlNode node = (XmlNode)SelectXmlNode(doc, StringTable.P04V6YILE29(118438));
-            DataGridViewColumn[] columns = { scrollOffset, menuItems, levelColumn, gridTheme, pointsColumn, dateValue, fileValue, keyBuffer };
+            DataGridViewColumn[] columns = { cardNoColumn, nameColumn, levelColumn, spendingColumn, pointsColumn, phoneColumn, birthdayColumn, remarkColumn };
             int[] names = { 118546, 118570, 118582, 118596, 118626, 118666, 118680, 118700 };
             for (int i = 0; i < columns.Length; i++)
             {

@@ -13,42 +13,42 @@ namespace MemberLevelUi
     {
         private void LoadLayout()
         {
-            BuildGrid();
+            LoadLevels();
             LoadColumnWidths();
         }
 
         /// <summary>
-        /// Sets lastError from whether a value in the first row matches a fixed text, and on a
+        /// Sets applyLevelButton from whether a value in the first row matches a fixed text, and on a
         /// match rebuilds a list from itemList. An empty source returns before row 0 is read.
         /// </summary>
-        private void SaveItems() {
+        private void OfferLevelNames() {
 if(!Localization.StringTable.EKBV6bsmKGk(928))
 return;
 
-if(GetCount(GetSelectedCells(dataSource))==0)
+if(GetCount(GetSelectedCells(memberGrid))==0)
 return;
 
-if(TextEquals(GetColumnName(GetColumnAt(GetColumns(dataSource), GetColumnIndex(GetSelectedCellAt(GetSelectedCells(dataSource), 0)))), Localization.StringTable.P04V6YILE29(118386)))
+if(TextEquals(GetColumnName(GetColumnAt(GetColumns(memberGrid), GetColumnIndex(GetSelectedCellAt(GetSelectedCells(memberGrid), 0)))), Localization.StringTable.P04V6YILE29(118386)))
 {
-SetItemEnabled(lastError, true);
+SetItemEnabled(applyLevelButton, true);
 
 // Clearing first keeps items from an earlier call from piling up with the new ones.
-ClearComboItems(GetComboItems(cellSource));
+ClearComboItems(GetComboItems(levelComboBox));
 
 foreach(var onenode in itemList)
 {
-AddComboItem(GetComboItems(cellSource), GetLevelName(onenode));
+AddComboItem(GetComboItems(levelComboBox), GetLevelName(onenode));
 }
 
 // Index 0 is selected only when itemList has entries, since otherwise there is no item to select.
 if(GetLevelCount(itemList) != 0)
 {
-SetComboSelectedIndex(cellSource, 0);
+SetComboSelectedIndex(levelComboBox, 0);
 }
 }
 else
 {
-SetItemEnabled(lastError, false);
+SetItemEnabled(applyLevelButton, false);
 }
 }
 
@@ -62,9 +62,9 @@ SetItemEnabled(lastError, false);
             if (!Localization.StringTable.EKBV6bsmKGk(936))
                 return;
 
-            EndGridEdit(dataSource);
+            EndGridEdit(memberGrid);
 
-            if (GetRowCount(GetRows(dataSource)) - 1 == 0)
+            if (GetRowCount(GetRows(memberGrid)) - 1 == 0)
             {
                 ShowMessage(Localization.StringTable.P04V6YILE29(118760), Localization.StringTable.P04V6YILE29(118792),
                     MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -74,11 +74,11 @@ SetItemEnabled(lastError, false);
 
             bool success = true;
 
-            for (int j = 0; j < GetRowCount(GetRows(dataSource)) - 1; j++)
+            for (int j = 0; j < GetRowCount(GetRows(memberGrid)) - 1; j++)
             {
-                for (int i = 0; i < GetCount(GetColumns(dataSource)); i++)
+                for (int i = 0; i < GetCount(GetColumns(memberGrid)); i++)
                 {
-                    if (TextDiffers(GetErrorText(GetCellAt(GetRowCells(GetRowAt(GetRows(dataSource), j)), i)), ""))
+                    if (TextDiffers(GetErrorText(GetCellAt(GetRowCells(GetRowAt(GetRows(memberGrid), j)), i)), ""))
                     {
                         success = false;
                     }
@@ -98,21 +98,21 @@ SetItemEnabled(lastError, false);
 
             // Each row whose key the repository finds gets a marker written into one of its cells.
             // Rows that are not found are left as they are.
-            for (int j = 0; j < GetRowCount(GetRows(dataSource)) - 1; j++)
+            for (int j = 0; j < GetRowCount(GetRows(memberGrid)) - 1; j++)
             {
-                if (FindMemberByCardNo(repository, ToTrimmedString(GetCellValue(GetCellByName(GetRowCells(GetRowAt(GetRows(dataSource), j)), Localization.StringTable.P04V6YILE29(118864))).ToString())) != null)
+                if (FindMemberByCardNo(repository, ToTrimmedString(GetCellValue(GetCellByName(GetRowCells(GetRowAt(GetRows(memberGrid), j)), Localization.StringTable.P04V6YILE29(118864))).ToString())) != null)
                 {
-                    SetErrorText(GetCellByName(GetRowCells(GetRowAt(GetRows(dataSource), j)), Localization.StringTable.P04V6YILE29(118872)), Localization.StringTable.P04V6YILE29(118880));
+                    SetErrorText(GetCellByName(GetRowCells(GetRowAt(GetRows(memberGrid), j)), Localization.StringTable.P04V6YILE29(118872)), Localization.StringTable.P04V6YILE29(118880));
                 }
             }
 
             // The mark check runs again after the marking, so a stop here reflects the cells
             // as they stand once the marks are written.
-            for (int j = 0; j < GetRowCount(GetRows(dataSource)) - 1; j++)
+            for (int j = 0; j < GetRowCount(GetRows(memberGrid)) - 1; j++)
             {
-                for (int i = 0; i < GetCount(GetColumns(dataSource)); i++)
+                for (int i = 0; i < GetCount(GetColumns(memberGrid)); i++)
                 {
-                    if (TextDiffers(GetErrorText(GetCellAt(GetRowCells(GetRowAt(GetRows(dataSource), j)), i)), ""))
+                    if (TextDiffers(GetErrorText(GetCellAt(GetRowCells(GetRowAt(GetRows(memberGrid), j)), i)), ""))
                     {
                         success = false;
                     }
@@ -133,7 +133,7 @@ SetItemEnabled(lastError, false);
             if (ShowMessage(Localization.StringTable.P04V6YILE29(118956), Localization.StringTable.P04V6YILE29(118990),
                 MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
             {
-                Thread tempthread = new Thread(new ThreadStart(LoadMemberLevels));
+                Thread tempthread = new Thread(new ThreadStart(SaveRowsInBackground));
 
                 StartThread(tempthread);
             }
@@ -153,29 +153,29 @@ SetItemEnabled(lastError, false);
 
             XmlNode TmNode = (XmlNode)SelectXmlNode(doc, Localization.StringTable.P04V6YILE29(118438));
 
-            SetInnerText(SelectXmlNode(TmNode, Localization.StringTable.P04V6YILE29(118546)), GetColumnWidth(scrollOffset).ToString());
+            SetInnerText(SelectXmlNode(TmNode, Localization.StringTable.P04V6YILE29(118546)), GetColumnWidth(cardNoColumn).ToString());
 
-            SetInnerText(SelectXmlNode(TmNode, Localization.StringTable.P04V6YILE29(118570)), GetColumnWidth(menuItems).ToString());
+            SetInnerText(SelectXmlNode(TmNode, Localization.StringTable.P04V6YILE29(118570)), GetColumnWidth(nameColumn).ToString());
 
             SetInnerText(SelectXmlNode(TmNode, Localization.StringTable.P04V6YILE29(118582)), GetColumnWidth(levelColumn).ToString());
 
-            SetInnerText(SelectXmlNode(TmNode, Localization.StringTable.P04V6YILE29(118596)), GetColumnWidth(gridTheme).ToString());
+            SetInnerText(SelectXmlNode(TmNode, Localization.StringTable.P04V6YILE29(118596)), GetColumnWidth(spendingColumn).ToString());
 
             SetInnerText(SelectXmlNode(TmNode, Localization.StringTable.P04V6YILE29(118626)), GetColumnWidth(pointsColumn).ToString());
 
-            SetInnerText(SelectXmlNode(TmNode, Localization.StringTable.P04V6YILE29(118666)), GetColumnWidth(dateValue).ToString());
+            SetInnerText(SelectXmlNode(TmNode, Localization.StringTable.P04V6YILE29(118666)), GetColumnWidth(phoneColumn).ToString());
 
-            SetInnerText(SelectXmlNode(TmNode, Localization.StringTable.P04V6YILE29(118680)), GetColumnWidth(fileValue).ToString());
+            SetInnerText(SelectXmlNode(TmNode, Localization.StringTable.P04V6YILE29(118680)), GetColumnWidth(birthdayColumn).ToString());
 
-            SetInnerText(SelectXmlNode(TmNode, Localization.StringTable.P04V6YILE29(118700)), GetColumnWidth(keyBuffer).ToString());
+            SetInnerText(SelectXmlNode(TmNode, Localization.StringTable.P04V6YILE29(118700)), GetColumnWidth(remarkColumn).ToString());
 
             SaveXml(doc, ConcatText(GetStartupPath(), Localization.StringTable.P04V6YILE29(118716)));
         }
 
-        private void OpenHelp()
+        private void ShowProgressForm()
         {
             ProgressDialogs.ProgressForm chooser = new ProgressDialogs.ProgressForm();
-            gridHandler = new RowEventHandler(chooser.AdvanceProgress);
+            progressHandler = new ProgressHandler(chooser.AdvanceProgress);
             ShowForm(chooser, this);
         }
 
@@ -183,7 +183,7 @@ SetItemEnabled(lastError, false);
         /// Refills the grid's combo column with one item per customer returned by
         /// GetCustomers(false), then sizes the form to 900 by 600.
         /// </summary>
-        private void BuildGrid()
+        private void LoadLevels()
         {
             if(Localization.StringTable.EKBV6bsmKGk(940))
             {
@@ -196,7 +196,7 @@ itemList = dataSource2.GetCustomers(false);
 
 foreach(var onenode in itemList)
 {
-AddComboColumnItem(GetComboColumnItems(GetColumnByName(GetColumns(dataSource), Localization.StringTable.P04V6YILE29(119000)) as KryptonDataGridViewComboBoxColumn), GetLevelName(onenode));
+AddComboColumnItem(GetComboColumnItems(GetColumnByName(GetColumns(memberGrid), Localization.StringTable.P04V6YILE29(119000)) as KryptonDataGridViewComboBoxColumn), GetLevelName(onenode));
 }
 
             SetFormSize(this, new Size(900, 600));

@@ -13,13 +13,13 @@ namespace MemberLevelUi
         private object cachedTheme;
         private CustomerRepository dataSource2 = new CustomerRepository();
         private object saveQueue;
-        private KryptonDataGridView dataSource;
+        private KryptonDataGridView memberGrid;
         private IContainer sharedResource = null;
         private object gridLayout;
         private object sortOrder;
         private object filterText;
         private List<DiscountRecord> itemList = new List<DiscountRecord>();
-        private object gridHandler = null;
+        private object progressHandler = null;
         private SkDataGridView dataGrid = new SkDataGridView();
         private SkValidate validator = new SkValidate();
         private object headerCache;
@@ -27,7 +27,7 @@ namespace MemberLevelUi
         private object displayState;
         private object printMargin;
         private object exportPath;
-        private ToolStripButton lastError;
+        private ToolStripButton applyLevelButton;
         private object retryCount;
         private object pageNumber;
         private object pageSize;
@@ -49,15 +49,15 @@ namespace MemberLevelUi
         private object loadCount;
         private object saveCount;
         private object cellCache;
-        private ToolStripComboBox cellSource;
-        private DataGridViewColumn keyBuffer;
+        private ToolStripComboBox levelComboBox;
+        private DataGridViewColumn remarkColumn;
         private object viewState;
-        private DataGridViewColumn dateValue;
+        private DataGridViewColumn phoneColumn;
         private object pendingValue;
-        private DataGridViewColumn scrollOffset;
-        private DataGridViewColumn fileValue;
-        private DataGridViewColumn gridTheme;
-        private DataGridViewColumn menuItems;
+        private DataGridViewColumn cardNoColumn;
+        private DataGridViewColumn birthdayColumn;
+        private DataGridViewColumn spendingColumn;
+        private DataGridViewColumn nameColumn;
 
         internal MemberLevelForm()
         {
@@ -67,11 +67,11 @@ namespace MemberLevelUi
         /// <summary>
         /// A new cell selection offers the level names when it starts in the level column.
         /// </summary>
-        private void HandleSelectionChanged(object e, System.EventArgs o) => SaveItems();
+        private void HandleSelectionChanged(object e, System.EventArgs o) => OfferLevelNames();
 
-        private void HandleCellContentClick(object e, DataGridViewCellEventArgs o) => ProcessCellClick();
+        private void HandleCellValueChanged(object e, DataGridViewCellEventArgs o) => MarkInvalidCells();
 
-        private void HandleRowPostPaint(object e, DataGridViewRowPostPaintEventArgs o) => DrawRowNumber(dataGrid, dataSource, o);
+        private void HandleRowPostPaint(object e, DataGridViewRowPostPaintEventArgs o) => DrawRowNumber(dataGrid, memberGrid, o);
 
         /// <summary>
         /// The container is released only when e is true, meaning disposal was requested
@@ -94,14 +94,14 @@ namespace MemberLevelUi
         private void HandleFormLoad(object e, System.EventArgs o) => LoadLayout();
 
         /// <summary>
-        /// Copies the level chosen in cellSource into every selected cell. With no selection
+        /// Copies the level chosen in levelComboBox into every selected cell. With no selection
         /// nothing changes.
         /// </summary>
-        private void RefreshCells()
+        private void FillSelectedCells()
         {
-            foreach (DataGridViewCell cell in dataSource.SelectedCells)
+            foreach (DataGridViewCell cell in memberGrid.SelectedCells)
             {
-                cell.Value = cellSource.Text;
+                cell.Value = levelComboBox.Text;
             }
         }
     }

@@ -297,7 +297,7 @@ namespace Startup
             if (this.会员管理页 == null)
             {
                 this.会员管理页 = new BirthdayMemberView();
-                this.会员管理页.RowPaint += () => this.用户;
+                this.会员管理页.CurrentUserRequested += () => this.用户;
             }
             this.显示页面(this.会员管理页);
         }

@@ -12,16 +12,16 @@ namespace TelbeVio
 {
     public partial class Uc商品销售 : UserControl
     {
-        private KryptonButton searchButton;
+        private KryptonButton checkoutButton;
         private ButtonSpecAny searchButtonSpec;
         private ButtonSpecAny editButtonSpec;
         private ButtonSpecAny deleteButtonSpec;
         private SqlCeDatabaseManager salesModel;
-        private KryptonComboBox categoryComboBox;
+        private KryptonComboBox salespersonComboBox;
         private ContextMenuStrip gridContextMenu;
         private KryptonDataGridView salesGrid;
         internal KryptonDateTimePicker DatePicker;
-        private KryptonTextBox keywordTextBox;
+        private KryptonTextBox memberCardTextBox;
         private System.ComponentModel.IContainer components;
         private KryptonLabel statusLabel2;
         private KryptonLabel dateLabel;
@@ -32,20 +32,20 @@ namespace TelbeVio
         private KryptonLabel totalLabel;
         private KryptonLabel customerLabel;
         private KryptonLabel statusLabel;
-        private KryptonLabel countLabel;
+        private KryptonLabel discountAmountLabel;
         private KryptonLabel amountLabel;
         private KryptonLabel remarkLabel;
         private KryptonPanel headerPanel;
         private KryptonPanel filterPanel;
         private KryptonPanel footerPanel;
         private KryptonLabel billNoLabel;
-        private KryptonLabel ProductNameLabel;
+        private KryptonLabel MemberLevelLabel;
         private KryptonLabel memberPointsLabel;
-        private KryptonLabel changeLabel;
+        private KryptonLabel memberNameLabel;
         private KryptonLabel TotalAmountLabel;
         private KryptonLabel TotalCountLabel;
         private KryptonLabel TotalPriceLabel;
-        private List<ContactRecord> saleItems;
+        private List<ContactRecord> salespeople;
         private DataGridViewTextBoxColumn columnNo;
         private SkenuoBlocs.SkConvert converter;
         private SkenuoBlocs.SkDataGridView gridHelper;
@@ -78,7 +78,7 @@ namespace TelbeVio
         private DataGridViewTextBoxColumn columnSpec;
         private DataGridViewTextBoxColumn columnUnit;
         private DataGridViewTextBoxColumn columnPrice;
-        private DataGridViewTextBoxColumn columnQuantity;
+        private DataGridViewTextBoxColumn columnOriginalPrice;
         private DataGridViewTextBoxColumn columnAmount;
         private DataGridViewTextBoxColumn amountColumn;
         private KryptonDataGridViewNumericUpDownColumn quantityColumn;
@@ -207,7 +207,7 @@ namespace TelbeVio
         {
             salesModel = new SqlCeDatabaseManager();
 
-            saleItems = new List<ContactRecord>();
+            salespeople = new List<ContactRecord>();
 
             gridHelper = new SkenuoBlocs.SkDataGridView();
             converter = new SkenuoBlocs.SkConvert();
@@ -240,15 +240,15 @@ namespace TelbeVio
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OnFormLoad(object e, EventArgs o)
         {
-            LoadSaleItems();
+            LoadColumnWidths();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OnAddClick(object e, EventArgs o)
+        private void OnSelectMemberClick(object e, EventArgs o)
         {
             ShowMemberSelectForm();
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OnEditClick(object e, EventArgs o)
+        private void OnAddItemClick(object e, EventArgs o)
         {
             ShowItemSelector();
         }

@@ -25,7 +25,7 @@ namespace TelbeVio
             LoadXmlDocument(xmldoc, ConcatStrings(GetStartupPath(), StringTable.GetString(115590)));
             xmlnode = (XmlNode)SelectXmlNode(xmldoc, StringTable.GetString(115634));
             WriteInnerText(SelectXmlNode(xmlnode, StringTable.GetString(115728)), ReadFillWeight(amountColumn).ToString());
-            WriteInnerText(SelectXmlNode(xmlnode, StringTable.GetString(115746)), ReadFillWeight(columnQuantity).ToString());
+            WriteInnerText(SelectXmlNode(xmlnode, StringTable.GetString(115746)), ReadFillWeight(columnOriginalPrice).ToString());
             WriteInnerText(SelectXmlNode(xmlnode, StringTable.GetString(115758)), ReadFillWeight(columnSpec).ToString());
             WriteInnerText(SelectXmlNode(xmlnode, StringTable.GetString(115790)), ReadFillWeight(columnBatch).ToString());
             WriteInnerText(SelectXmlNode(xmlnode, StringTable.GetString(115804)), ReadFillWeight(discountColumn).ToString());
@@ -57,11 +57,11 @@ namespace TelbeVio
             float _数量;
             foreach (Inventory6.Product 选中商品 in 选中商品集)
             {
-                _数量 = CalculateLineAmount(选中商品);
-                BuildSaleRecordXml(选中商品, _数量);
+                _数量 = GetLineDiscount(选中商品);
+                AddProductLine(选中商品, _数量);
             }
         }
-        private void RefreshTotalLabel()
+        private void RefreshClockLabel()
         {
             SetControlText(statusLabel2, ConcatThree(GetCurrentTime().ToString(), StringTable.GetString(115988), GetWeekday(converter, GetCurrentTime())));
         }
@@ -114,7 +114,7 @@ namespace TelbeVio
                     ShowItemSelector();
                     break;
                 case Keys.F5:
-                    ClickButton(searchButton);
+                    ClickButton(checkoutButton);
                     break;
                 case Keys.F10:
                     ConfirmClearGrid();
@@ -127,7 +127,7 @@ namespace TelbeVio
         }
         private void OnRefreshRequested(object e, EventArgs o)
         {
-            RefreshTotalLabel();
+            RefreshClockLabel();
         }
         private void OnSubmitClick(object e, EventArgs o)
         {
@@ -137,15 +137,15 @@ namespace TelbeVio
         {
             ConfirmClearGrid();
         }
-        private void OnPrintClick(object e, EventArgs o)
+        private void OnDeleteLineClick(object e, EventArgs o)
         {
-            ConfirmSale();
+            ConfirmDeleteLine();
         }
-        private void OnDiscountClick(object e, EventArgs o)
+        private void OnEditItemClick(object e, EventArgs o)
         {
             OpenSaleEditor();
         }
-        private void ValidateQuantityInput(object e, EventArgs o)
+        private void OnCopyCellClick(object e, EventArgs o)
         {
             if (GetCount(GetSelectedRows(salesGrid)) != 0)
             {
@@ -158,18 +158,18 @@ namespace TelbeVio
         }
         private void OnPrintButtonClick(object e, EventArgs o)
         {
-            ConfirmSale();
+            ConfirmDeleteLine();
         }
-        private void OnSettleCheckout(object e, EventArgs o)
+        private void OnMemberDiscountClick(object e, EventArgs o)
         {
             MemberRepository 会员库;
             CustomerRepository 客户库;
             DiscountRecord 折扣;
             会员库 = new MemberRepository();
-            if (ResolveLookupValue(会员库, TrimString(GetControlText(keywordTextBox))) != null)
+            if (ResolveLookupValue(会员库, TrimString(GetControlText(memberCardTextBox))) != null)
             {
                 客户库 = new CustomerRepository();
-                折扣 = (DiscountRecord)FindProduct(客户库, GetControlText(ProductNameLabel));
+                折扣 = (DiscountRecord)FindProduct(客户库, GetControlText(MemberLevelLabel));
                 if (折扣 != null && GetCount(GetSelectedRows(salesGrid)) != 0)
                 {
                     SetCellValue(GetCellByName(GetRowCells(GetSelectedRowAt(GetSelectedRows(salesGrid), 0)), StringTable.GetString(116054)), GetEnjoyedDiscount(折扣));

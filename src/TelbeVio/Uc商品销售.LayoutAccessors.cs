@@ -19,7 +19,7 @@ namespace TelbeVio
 		/// totals so the saved sale reflects the change.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void ValidateSelectionBeforeSave(object e, EventArgs o)
+		private void OnZeroDiscountClick(object e, EventArgs o)
 		{
 			// With no row selected there is nothing to mark, so the method returns without
 			// touching any item or the totals.
@@ -79,7 +79,7 @@ namespace TelbeVio
 		}
 
 		/// <summary>
-		/// Save click handler; ValidateSelectionBeforeSave is a separate handler, and nothing here
+		/// Save click handler; OnZeroDiscountClick is a separate handler, and nothing here
 		/// calls it.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -57,16 +57,16 @@ namespace TelbeVio
             billNoLabel.Text = salesModel.BuildBackupName(NumberFormat.Sale);
             // The date can be chosen only by a user allowed to (选择销售日期 of the user record the host gives).
             SetControlEnabled(DatePicker, IsSalesDateSelected(InvokeHandler(productSelected)));
-            keywordTextBox.Text = string.Empty;
-            changeLabel.Text = string.Empty;
-            ProductNameLabel.Text = string.Empty;
+            memberCardTextBox.Text = string.Empty;
+            memberNameLabel.Text = string.Empty;
+            MemberLevelLabel.Text = string.Empty;
             memberPointsLabel.Text = string.Empty;
             TotalPriceLabel.Text = string.Empty;
             TotalAmountLabel.Text = string.Empty;
             TotalCountLabel.Text = string.Empty;
             barcodeTextBox.Focus();
             InitializeSalespeople();
-            categoryComboBox.SelectedIndex = -1;
+            salespersonComboBox.SelectedIndex = -1;
             RefreshSaleList();
         }
 
@@ -74,7 +74,7 @@ namespace TelbeVio
         /// Puts the product on the sale: a line of one at its retail price times the line discount (seconds), in the
         /// columns' order; a product already on the sale gets one more instead.
         /// </summary>
-        private void BuildSaleRecordXml(Inventory6.Product ccm, float seconds)
+        private void AddProductLine(Inventory6.Product ccm, float seconds)
         {
             foreach (DataGridViewRow line in salesGrid.Rows)
             {
@@ -121,8 +121,8 @@ namespace TelbeVio
                 {
                     return;
                 }
-                float seconds = CalculateLineAmount(ccm);
-                BuildSaleRecordXml(ccm, seconds);
+                float seconds = GetLineDiscount(ccm);
+                AddProductLine(ccm, seconds);
                 barcodeTextBox.Text = "";
             }
         }
@@ -185,16 +185,16 @@ namespace TelbeVio
             bool flag = member != null;
             if (flag)
             {
-                keywordTextBox.Text = (string)GetCardNumber(member);
-                changeLabel.Text = (string)GetMemberName(member);
-                ProductNameLabel.Text = (string)GetMemberLevel(member);
+                memberCardTextBox.Text = (string)GetCardNumber(member);
+                memberNameLabel.Text = (string)GetMemberName(member);
+                MemberLevelLabel.Text = (string)GetMemberLevel(member);
                 memberPointsLabel.Text = GetPoints(member).ToString();
             }
             else
             {
-                keywordTextBox.Text = string.Empty;
-                changeLabel.Text = string.Empty;
-                ProductNameLabel.Text = string.Empty;
+                memberCardTextBox.Text = string.Empty;
+                memberNameLabel.Text = string.Empty;
+                MemberLevelLabel.Text = string.Empty;
                 memberPointsLabel.Text = string.Empty;
             }
         }

@@ -14,14 +14,14 @@ namespace TelbeVio
             SaleModels.SaleRecord record = new SaleModels.SaleRecord
             {
                 单号 = billNoLabel.Text,
-                营业员 = categoryComboBox.Text
+                营业员 = salespersonComboBox.Text
             };
             Data.MemberRepository memberRepository = new Data.MemberRepository();
             // The card number is stored only when a member with that card exists; otherwise the
             // header gets an empty string rather than the typed text.
-            if (memberRepository.GetMemberByCardNo(keywordTextBox.Text) != null)
+            if (memberRepository.GetMemberByCardNo(memberCardTextBox.Text) != null)
             {
-                record.会员卡号 = keywordTextBox.Text;
+                record.会员卡号 = memberCardTextBox.Text;
             }
             else
             {
@@ -37,9 +37,9 @@ namespace TelbeVio
             record.挂单 = isPending;
             record.付款方式 = string.Empty;
             record.成本 = CalculateTotalCost();
-            // Relies on saleItems being the combo box data source in the same order, so
+            // Relies on salespeople being the combo box data source in the same order, so
             // SelectedIndex maps to the same entry; with no salesperson chosen (-1) it stays empty.
-            record.营业员编号 = categoryComboBox.SelectedIndex == -1 ? string.Empty : saleItems[categoryComboBox.SelectedIndex].编号;
+            record.营业员编号 = salespersonComboBox.SelectedIndex == -1 ? string.Empty : salespeople[salespersonComboBox.SelectedIndex].编号;
             records.Add(record);
             List<Inventory2.Product> items = new List<Inventory2.Product>();
             foreach (DataGridViewRow row in salesGrid.Rows)
@@ -88,12 +88,12 @@ namespace TelbeVio
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeSalespeople()
         {
-            saleItems = new ContactDataAccess.ContactRepository().LoadContacts();
-            categoryComboBox.DataSource = saleItems;
+            salespeople = new ContactDataAccess.ContactRepository().LoadContacts();
+            salespersonComboBox.DataSource = salespeople;
             // DisplayMember and ValueMember are set after DataSource; both names must match
             // members of the loaded contact objects.
-            categoryComboBox.DisplayMember = Localization.StringTable.P04V6YILE29(114434);
-            categoryComboBox.ValueMember = Localization.StringTable.P04V6YILE29(114442);
+            salespersonComboBox.DisplayMember = Localization.StringTable.P04V6YILE29(114434);
+            salespersonComboBox.ValueMember = Localization.StringTable.P04V6YILE29(114442);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -102,9 +102,9 @@ namespace TelbeVio
             // A new bill number is taken before the rest of the form is reset, so the next sale
             // starts with a fresh number.
             billNoLabel.Text = salesModel.BuildBackupName(Codes.NumberFormat.Read);
-            keywordTextBox.Text = string.Empty;
-            ProductNameLabel.Text = string.Empty;
-            changeLabel.Text = string.Empty;
+            memberCardTextBox.Text = string.Empty;
+            MemberLevelLabel.Text = string.Empty;
+            memberNameLabel.Text = string.Empty;
             memberPointsLabel.Text = string.Empty;
             salesGrid.Rows.Clear();
             TotalAmountLabel.Text = string.Empty;
@@ -142,7 +142,7 @@ namespace TelbeVio
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void ConfirmSale()
+        private void ConfirmDeleteLine()
         {
             // Without a selected row, SelectedRows[0] below would throw, so the user is warned and
             // nothing is removed.

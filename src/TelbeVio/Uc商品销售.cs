@@ -29,19 +29,19 @@ namespace TelbeVio
             headerPanel = new KryptonPanel();
             filterPanel = new KryptonPanel();
             footerPanel = new KryptonPanel();
-            countLabel = new KryptonLabel();
+            discountAmountLabel = new KryptonLabel();
             billNoLabel = new KryptonLabel();
             dateLabel = new KryptonLabel();
             DatePicker = new KryptonDateTimePicker();
             categoryLabel = new KryptonLabel();
-            categoryComboBox = new KryptonComboBox();
+            salespersonComboBox = new KryptonComboBox();
             keywordLabel = new KryptonLabel();
-            keywordTextBox = new KryptonTextBox();
+            memberCardTextBox = new KryptonTextBox();
             searchButtonSpec = new ButtonSpecAny();
             customerLabel = new KryptonLabel();
-            changeLabel = new KryptonLabel();
+            memberNameLabel = new KryptonLabel();
             remarkLabel = new KryptonLabel();
-            ProductNameLabel = new KryptonLabel();
+            MemberLevelLabel = new KryptonLabel();
             memberPointsLabel = new KryptonLabel();
             statusLabel2 = new KryptonLabel();
             barcodeTextBox = new KryptonTextBox();
@@ -70,7 +70,7 @@ namespace TelbeVio
             amountLabel = new KryptonLabel();
             TotalAmountLabel = new KryptonLabel();
             statusLabel = new KryptonLabel();
-            searchButton = new KryptonButton();
+            checkoutButton = new KryptonButton();
             refreshTimer = new Timer(components);
 
             // Bill, date, salesperson, then the member: card box (its button opens the member picker), name, level, points.
@@ -78,22 +78,22 @@ namespace TelbeVio
             Place(headerPanel, dateLabel, "日期", 220, 10);
             DatePicker.Format = DateTimePickerFormat.Short;
             DatePicker.Bounds = new Rectangle(256, 6, 120, 21);
-            categoryComboBox.Bounds = new Rectangle(456, 6, 120, 21);
-            SetDropDownStyle(categoryComboBox, ComboBoxStyle.DropDownList);
-            AddEnterHandler(categoryComboBox, new EventHandler(OnRefreshClick));
+            salespersonComboBox.Bounds = new Rectangle(456, 6, 120, 21);
+            SetDropDownStyle(salespersonComboBox, ComboBoxStyle.DropDownList);
+            AddEnterHandler(salespersonComboBox, new EventHandler(OnRefreshClick));
             Place(headerPanel, categoryLabel, "营业员", 404, 10);
             Place(headerPanel, keywordLabel, "会员卡号", 8, 42);
-            keywordTextBox.Bounds = new Rectangle(68, 38, 150, 21);
+            memberCardTextBox.Bounds = new Rectangle(68, 38, 150, 21);
             searchButtonSpec.Type = PaletteButtonSpecStyle.Generic;
-            AddButtonClick(searchButtonSpec, new EventHandler(OnAddClick));
-            AddButtonSpecs(GetButtonSpecs(keywordTextBox), new ButtonSpecAny[] { searchButtonSpec });
+            AddButtonClick(searchButtonSpec, new EventHandler(OnSelectMemberClick));
+            AddButtonSpecs(GetButtonSpecs(memberCardTextBox), new ButtonSpecAny[] { searchButtonSpec });
             Place(headerPanel, customerLabel, "姓名", 230, 42);
-            Place(headerPanel, changeLabel, string.Empty, 266, 42);
+            Place(headerPanel, memberNameLabel, string.Empty, 266, 42);
             Place(headerPanel, remarkLabel, "会员等级", 380, 42);
-            Place(headerPanel, ProductNameLabel, string.Empty, 440, 42);
+            Place(headerPanel, MemberLevelLabel, string.Empty, 440, 42);
             Place(headerPanel, memberPointsLabel, string.Empty, 540, 42);
             Place(headerPanel, statusLabel2, string.Empty, 620, 10);
-            headerPanel.Controls.AddRange(new Control[] { DatePicker, categoryComboBox, keywordTextBox });
+            headerPanel.Controls.AddRange(new Control[] { DatePicker, salespersonComboBox, memberCardTextBox });
             headerPanel.Dock = DockStyle.Top;
             headerPanel.Height = 68;
 
@@ -102,8 +102,8 @@ namespace TelbeVio
             barcodeTextBox.Bounds = new Rectangle(8, 6, 260, 30);
             barcodeTextBox.TabIndex = 0;
             AddKeyPress(barcodeTextBox, new KeyPressEventHandler(HandleKeyPress));
-            Tool(editToolButton, "添加 F6", new EventHandler(OnEditClick));
-            Tool(discountButton, "修改 F7", new EventHandler(OnDiscountClick));
+            Tool(editToolButton, "添加 F6", new EventHandler(OnAddItemClick));
+            Tool(discountButton, "修改 F7", new EventHandler(OnEditItemClick));
             Tool(deleteItemButton, "删除 Del", new EventHandler(OnDeleteClick));
             Tool(addToolButton, "挂单 F8", new EventHandler(HandleSaveClick));
             Tool(exportToolButton, "F9", new EventHandler(OnRecallClick));
@@ -120,7 +120,7 @@ namespace TelbeVio
             Column(columnBatch = new DataGridViewTextBoxColumn(), 114308, "颜色");
             Column(quantityColumn = new KryptonDataGridViewNumericUpDownColumn(), 114316, "数量");
             Column(columnUnit = new DataGridViewTextBoxColumn(), 114324, "单位");
-            Column(columnQuantity = new DataGridViewTextBoxColumn(), 114332, "原价");
+            Column(columnOriginalPrice = new DataGridViewTextBoxColumn(), 114332, "原价");
             Column(discountColumn = new KryptonDataGridViewNumericUpDownColumn(), 114340, "折扣");
             Column(priceColumn = new KryptonDataGridViewNumericUpDownColumn(), 114348, "售价");
             Column(amountColumn = new DataGridViewTextBoxColumn(), 114356, "金额");
@@ -142,7 +142,7 @@ namespace TelbeVio
             {
                 SetBandVisible(列, false);
             }
-            foreach (DataGridViewColumn 列 in new DataGridViewColumn[] { columnQuantity, priceColumn, amountColumn })
+            foreach (DataGridViewColumn 列 in new DataGridViewColumn[] { columnOriginalPrice, priceColumn, amountColumn })
             {
                 SetStyleFormat(列.DefaultCellStyle, "0.00");
             }
@@ -162,11 +162,11 @@ namespace TelbeVio
             // The selected line's menu: edit, remove, the member level's or the product's own discount, zero it,
             // copy a cell, clear the sale.
             Menu(editMenu, "修改", new EventHandler(OpenEditorClick));
-            Menu(printMenu, "删除", new EventHandler(OnPrintClick));
-            Menu(fileMenu, "会员等级", new EventHandler(OnSettleCheckout));
+            Menu(printMenu, "删除", new EventHandler(OnDeleteLineClick));
+            Menu(fileMenu, "会员等级", new EventHandler(OnMemberDiscountClick));
             Menu(viewMenu, "折扣", new EventHandler(UpdateCartRow));
-            Menu(toolsMenu, "0", new EventHandler(ValidateSelectionBeforeSave));
-            Menu(helpMenu, "Ctrl+C", new EventHandler(ValidateQuantityInput));
+            Menu(toolsMenu, "0", new EventHandler(OnZeroDiscountClick));
+            Menu(helpMenu, "Ctrl+C", new EventHandler(OnCopyCellClick));
             Menu(exportMenu, "F10", new EventHandler(OnResetClick));
             SetContextMenuStrip(salesGrid, gridContextMenu);
 
@@ -176,16 +176,16 @@ namespace TelbeVio
             Place(footerPanel, priceLabel, "原价", 110, 14);
             Place(footerPanel, TotalPriceLabel, string.Empty, 146, 14);
             Place(footerPanel, totalLabel, "折扣", 230, 14);
-            Place(footerPanel, countLabel, string.Empty, 266, 14);
+            Place(footerPanel, discountAmountLabel, string.Empty, 266, 14);
             Place(footerPanel, amountLabel, "合计金额：", 350, 14);
             Place(footerPanel, TotalAmountLabel, string.Empty, 430, 8);
             TotalAmountLabel.Font = new Font(FontFamily.GenericSansSerif, 16F);
             Place(footerPanel, statusLabel, string.Empty, 560, 14);
-            searchButton.Text = "F5";
-            searchButton.Width = 120;
-            searchButton.Dock = DockStyle.Right;
-            searchButton.Click += new EventHandler(OnSubmitClick);
-            footerPanel.Controls.Add(searchButton);
+            checkoutButton.Text = "F5";
+            checkoutButton.Width = 120;
+            checkoutButton.Dock = DockStyle.Right;
+            checkoutButton.Click += new EventHandler(OnSubmitClick);
+            footerPanel.Controls.Add(checkoutButton);
             footerPanel.Dock = DockStyle.Bottom;
             footerPanel.Height = 46;
 
@@ -235,12 +235,12 @@ namespace TelbeVio
         /// <summary>
         /// The column widths SaveSaleToXml writes, read back from the same settings nodes.
         /// </summary>
-        private void LoadSaleItems()
+        private void LoadColumnWidths()
         {
             XmlDocument xmldoc = new XmlDocument();
             LoadXmlDocument(xmldoc, ConcatStrings(GetStartupPath(), StringTable.GetString(115590)));
             object xmlnode = SelectXmlNode(xmldoc, StringTable.GetString(115634));
-            DataGridViewColumn[] 列集 = { amountColumn, columnQuantity, columnSpec, columnBatch, discountColumn, columnName, columnExpiry, priceColumn, quantityColumn, columnUnit, codeColumn };
+            DataGridViewColumn[] 列集 = { amountColumn, columnOriginalPrice, columnSpec, columnBatch, discountColumn, columnName, columnExpiry, priceColumn, quantityColumn, columnUnit, codeColumn };
             int[] 节点集 = { 115728, 115746, 115758, 115790, 115804, 115820, 115832, 115862, 115882, 115908, 115928 };
             for (int i = 0; i < 列集.Length; i++)
             {
@@ -266,13 +266,13 @@ namespace TelbeVio
             {
                 int 行数量 = ToInt(row.Cells[quantityColumn.Index].Value);
                 数量 += 行数量;
-                原价 += ToFloat(row.Cells[columnQuantity.Index].Value) * 行数量;
+                原价 += ToFloat(row.Cells[columnOriginalPrice.Index].Value) * 行数量;
                 金额 += ToFloat(row.Cells[amountColumn.Index].Value);
             }
             TotalCountLabel.Text = 数量.ToString();
             TotalPriceLabel.Text = RoundValue(原价, 2).ToString("0.00");
             TotalAmountLabel.Text = RoundValue(金额, 2).ToString("0.00");
-            countLabel.Text = RoundValue(原价 - 金额, 2).ToString("0.00");
+            discountAmountLabel.Text = RoundValue(原价 - 金额, 2).ToString("0.00");
         }
 
         /// <summary>
@@ -289,7 +289,7 @@ namespace TelbeVio
             DataGridViewRow row = salesGrid.Rows[GetEventRowIndex(e)];
             if (列 == quantityColumn.Index || 列 == discountColumn.Index)
             {
-                row.Cells[priceColumn.Index].Value = ToFloatFromDouble(RoundValue(ToFloat(row.Cells[columnQuantity.Index].Value) * ToFloat(row.Cells[discountColumn.Index].Value), 2));
+                row.Cells[priceColumn.Index].Value = ToFloatFromDouble(RoundValue(ToFloat(row.Cells[columnOriginalPrice.Index].Value) * ToFloat(row.Cells[discountColumn.Index].Value), 2));
             }
             if (列 == quantityColumn.Index || 列 == discountColumn.Index || 列 == priceColumn.Index)
             {
@@ -302,15 +302,15 @@ namespace TelbeVio
         /// A line's discount: none is paid for a gift; a product with member discount sold to a member gets the member's
         /// level discount (the level table by the level's name); else the product's own.
         /// </summary>
-        private float CalculateLineAmount(Inventory6.Product 商品)
+        private float GetLineDiscount(Inventory6.Product 商品)
         {
             if (IsGift(商品))
             {
                 return 0f;
             }
-            if (GetMemberDiscount(商品) && !AreStringsEqual(TrimString(GetControlText(keywordTextBox)), string.Empty))
+            if (GetMemberDiscount(商品) && !AreStringsEqual(TrimString(GetControlText(memberCardTextBox)), string.Empty))
             {
-                DiscountRecord 折扣 = (DiscountRecord)FindProduct(new CustomerRepository(), GetControlText(ProductNameLabel));
+                DiscountRecord 折扣 = (DiscountRecord)FindProduct(new CustomerRepository(), GetControlText(MemberLevelLabel));
                 if (折扣 != null)
                 {
                     return GetEnjoyedDiscount(折扣);
@@ -326,7 +326,7 @@ namespace TelbeVio
 
         private void DeleteSelectedItem()
         {
-            ConfirmSale();
+            ConfirmDeleteLine();
         }
 
         /// <summary>A double-clicked line opens the line editor; the header row does nothing.</summary>
@@ -344,10 +344,10 @@ namespace TelbeVio
         /// </summary>
         private void SubmitSale()
         {
-            if (GetComboSelectedIndex(categoryComboBox) == -1)
+            if (GetComboSelectedIndex(salespersonComboBox) == -1)
             {
                 ShowMessage("营业员", string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                FocusComboBox(categoryComboBox);
+                FocusComboBox(salespersonComboBox);
                 return;
             }
             if (CountSaleItems(new SalesRecordRepository().GetAllRecords()) > ParseInt(DecryptDes(security, StringTable.GetString(41254))))
@@ -424,8 +424,8 @@ namespace TelbeVio
         private void FillHeldOrder(SaleRecord 销售单, List<Inventory2.Product> 物品集)
         {
             billNoLabel.Text = (string)ReadOrderNumber(销售单);
-            categoryComboBox.Text = (string)ReadSalesClerk(销售单);
-            keywordTextBox.Text = (string)ReadMemberCard(销售单);
+            salespersonComboBox.Text = (string)ReadSalesClerk(销售单);
+            memberCardTextBox.Text = (string)ReadMemberCard(销售单);
             ClearRows(GetGridRows(salesGrid));
             foreach (Inventory2.Product 物品 in 物品集)
             {
@@ -434,7 +434,7 @@ namespace TelbeVio
             TotalCountLabel.Text = ReadQuantity(销售单).ToString();
             TotalPriceLabel.Text = ReadSaleOriginalPrice(销售单).ToString("0.00");
             TotalAmountLabel.Text = ReadSaleItemPrice(销售单).ToString("0.00");
-            countLabel.Text = RoundValue(ReadSaleOriginalPrice(销售单) - ReadSaleItemPrice(销售单), 2).ToString("0.00");
+            discountAmountLabel.Text = RoundValue(ReadSaleOriginalPrice(销售单) - ReadSaleItemPrice(销售单), 2).ToString("0.00");
         }
     }
 }

@@ -84,14 +84,14 @@ namespace TelbeVio
                 links.Controls.Add(linkLabels[i]);
             }
             LinkLabelOne.LinkClicked += OnTodayRangeSelected;
-            LinkLabelTwo.LinkClicked += OnYearRangeSelected;
-            LinkLabelThree.LinkClicked += OnWeekRangeSelected;
-            LinkLabelFour.LinkClicked += OnMonthRangeSelected;
-            LinkLabelFive.LinkClicked += OnDateRangeChecked;
-            LinkLabelSix.LinkClicked += OnStartDateSelected;
-            LinkLabelSeven.LinkClicked += OnDateRangeApplied;
-            LinkLabelEight.LinkClicked += OnFilterSettingsChanged;
-            LinkLabelNine.LinkClicked += OnDateRangeReset;
+            LinkLabelTwo.LinkClicked += OnYesterdayRangeSelected;
+            LinkLabelThree.LinkClicked += OnDayBeforeYesterdayRangeSelected;
+            LinkLabelFour.LinkClicked += OnLastWeekRangeSelected;
+            LinkLabelFive.LinkClicked += OnThisWeekRangeSelected;
+            LinkLabelSix.LinkClicked += OnLastMonthRangeSelected;
+            LinkLabelSeven.LinkClicked += OnThisMonthRangeSelected;
+            LinkLabelEight.LinkClicked += OnThisQuarterRangeSelected;
+            LinkLabelNine.LinkClicked += OnThisYearRangeSelected;
 
             FilterGroupBox.Dock = DockStyle.Top;
             FilterGroupBox.Height = 80;
@@ -145,8 +145,8 @@ namespace TelbeVio
             // and the option kept in MenuItem9.
             MenuItem1.Text = "销售单票据打印";
             MenuItem1.Click += OnPrintClick;
-            MenuItem7.Click += OnResetClick;
-            MenuItem8.Click += OnReloadRequested;
+            MenuItem7.Click += OnHideColumnsClick;
+            MenuItem8.Click += OnShowColumnsClick;
             MenuItem9.Click += OnApplySettings;
             GridContextMenu.Items.AddRange(new ToolStripItem[] { MenuItem1, Separator1, MenuItem7, MenuItem8, Separator2, MenuItem9 });
 

@@ -11,7 +11,7 @@ namespace TelbeVio
     /// </summary>
     public partial class Uc销售明细 : UserControl
     {
-        private void OnReloadRequested(object sender, EventArgs e)
+        private void OnShowColumnsClick(object sender, EventArgs e)
         {
             // A reload request only restores the column layout. It does not fetch data again.
             RestoreColumnLayout();

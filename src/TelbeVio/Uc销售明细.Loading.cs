@@ -8,7 +8,7 @@ namespace TelbeVio
     public partial class Uc销售明细 : UserControl
     {
         //默认刷新
-        private void OnFilterSettingsChanged(object e, EventArgs o)
+        private void OnThisQuarterRangeSelected(object e, EventArgs o)
         {
             StartDatePicker.Value = GetQuarterStart(DateHelper);
             EndDatePicker.Value = GetQuarterEnd(DateHelper);
@@ -22,7 +22,7 @@ namespace TelbeVio
             LoadSalesDetails();
         }
 
-        private void OnDateRangeReset(object e, EventArgs o)
+        private void OnThisYearRangeSelected(object e, EventArgs o)
         {
             StartDatePicker.Value = GetYearStart(DateHelper);
             EndDatePicker.Value = GetYearEnd(DateHelper);
@@ -30,7 +30,7 @@ namespace TelbeVio
             FilterByBillNo(SearchTextBox.Text);
         }
 
-        private void OnDateRangeApplied(object e, EventArgs o)
+        private void OnThisMonthRangeSelected(object e, EventArgs o)
         {
             StartDatePicker.Value = GetMonthStart(DateHelper);
             EndDatePicker.Value = GetMonthEnd(DateHelper);
@@ -38,7 +38,7 @@ namespace TelbeVio
             FilterByBillNo(SearchTextBox.Text);
         }
 
-        private void OnDateRangeChecked(object e, EventArgs o)
+        private void OnThisWeekRangeSelected(object e, EventArgs o)
         {
             StartDatePicker.Value = GetWeekStart(DateHelper);
             EndDatePicker.Value = GetWeekEnd(DateHelper);
@@ -66,7 +66,7 @@ namespace TelbeVio
             }
         }
 
-        private void OnWeekRangeSelected(object e, EventArgs o)
+        private void OnDayBeforeYesterdayRangeSelected(object e, EventArgs o)
         {
             StartDatePicker.Value = GetDayBeforeYesterday(DateHelper);
             EndDatePicker.Value = GetDayBeforeYesterday(DateHelper);
@@ -80,7 +80,7 @@ namespace TelbeVio
             }
         }
 
-        private void OnStartDateSelected(object e, EventArgs o)
+        private void OnLastMonthRangeSelected(object e, EventArgs o)
         {
             StartDatePicker.Value = GetPreviousMonthStart(DateHelper);
             EndDatePicker.Value = GetPreviousMonthEnd(DateHelper);
@@ -92,7 +92,7 @@ namespace TelbeVio
             FilterByBillNo(SearchTextBox.Text);
         }
 
-        private void OnMonthRangeSelected(object e, EventArgs o)
+        private void OnLastWeekRangeSelected(object e, EventArgs o)
         {
             StartDatePicker.Value = GetPreviousWeekStart(DateHelper);
             EndDatePicker.Value = GetPreviousWeekEnd(DateHelper);
@@ -104,7 +104,7 @@ namespace TelbeVio
             FilterByBillNo(SearchTextBox.Text);
         }
 
-        private void OnYearRangeSelected(object e, EventArgs o)
+        private void OnYesterdayRangeSelected(object e, EventArgs o)
         {
             StartDatePicker.Value = GetYesterday(DateHelper);
             EndDatePicker.Value = GetYesterday(DateHelper);

@@ -193,6 +193,6 @@ namespace TelbeVio
             private void OnPrintClick(object sender, EventArgs e)  
             { PrintSalesReport(); }
 
-        private void OnResetClick(object sender, EventArgs e)  { ApplyColumnVisibility(); }
+        private void OnHideColumnsClick(object sender, EventArgs e)  { ApplyColumnVisibility(); }
     }
 }

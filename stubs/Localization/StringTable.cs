@@ -13,11 +13,11 @@ namespace Localization
         // which App.Records.ControlAccessors.RenumberRows takes a scan (true ignores it); for TelbeVio.Frm销售结账:
         // 608 (PrintReceipt fills the amounts), 616 (BuildPaymentInfo reads the chosen payment mode rather than
         // putting all on card) and 628 (AnnounceTransaction announces the amount paid); 932 and 940, for which
-        // MemberLevelUi.MemberLevelForm saves its column widths (ExportXml) and loads the levels (BuildGrid); and 72, 76
+        // MemberLevelUi.MemberLevelForm saves its column widths (ExportXml) and loads the levels (LoadLevels); and 72, 76
         // and 80, for which TelbeVio.Frm员工及供应商 picks a supplier row (OnSupplierGridCellMouseDown), picks a staff row
         // (OnPersonGridCellMouseDown) and deletes staff (DeleteSelectedRecords); and 496, 500 and 508, for which
-        // App.GridView.BirthdayMemberView upgrades the selected members' levels (ConfirmDeleteSelected,
-        // LoadMembersInBackground) and lists today's birthdays (FilterBirthdayMembers).
+        // App.GridView.BirthdayMemberView upgrades the selected members' levels (ConfirmLevelUpgrade,
+        // UpgradeLevelsInBackground) and lists today's birthdays (FilterBirthdayMembers).
         static readonly HashSet<int> Enabled = new HashSet<int>
         {
             108,  // TelbeVio.Frm员工及供应商.SaveRecord saves the edited staff record only when true
@@ -28,7 +28,7 @@ namespace Localization
             612,  // TelbeVio.Frm销售结账.ApplyPaymentMode moves the payment panel and resets its boxes only when true
             620,  // TelbeVio.Frm销售结账.PrintReport prints the receipt only when true
             624,  // TelbeVio.Frm销售结账.AnnounceCheckout announces the amount due only when true
-            928,  // MemberLevelUi.MemberLevelForm.SaveItems offers the level names for the selected cells only when true
+            928,  // MemberLevelUi.MemberLevelForm.OfferLevelNames offers the level names for the selected cells only when true
             936,  // MemberLevelUi.MemberLevelForm.ValidateEntries checks and saves the batch rows only when true
             1120, // ItemData.ItemRepository.UpdateItem writes only when true
             1204, // SqlCeDatabaseManager.ArchiveOldRecords runs only when true

@@ -51,10 +51,10 @@ namespace App.GridView
             this.memberBindingSource.DataSource = new SkenuoBlocs.BindingCollection<MemberRecord>(birthdayMembers);
         }
 
-        private void ShowMemberSelector()
+        private void ShowProgressForm()
         {
             ProgressForm progressForm = new ProgressForm();
-            this.cachedView = new SelectionHandler(progressForm.AdvanceProgress);
+            this.progressHandler = new ProgressHandler(progressForm.AdvanceProgress);
             progressForm.Show(this);
         }
 
@@ -69,13 +69,13 @@ namespace App.GridView
 
         internal void RefreshBindings()
         {
-            this.actionButton.AutoGenerateColumns = false;
+            this.memberGrid.AutoGenerateColumns = false;
             // Copies the repository list into a new list before binding, then shows its count and the
             // members' total spending.
             List<MemberRecord> appList = new List<MemberRecord>(dataSource.GetAllMembers());
             this.memberBindingSource.DataSource = new SkenuoBlocs.BindingCollection<MemberRecord>(appList);
             this.recordCountLabel.Text = appList.Count.ToString();
-            this.dateLabel.Text = this.dataSource.GetTotalAmount().ToString();
+            this.totalAmountLabel.Text = this.dataSource.GetTotalAmount().ToString();
         }
 
         private void BindBirthdayMembers(List<MemberRecord> 生日会员列表)
@@ -95,16 +95,16 @@ namespace App.GridView
             // The settings node and every child read below must exist in the file; a missing one
             // makes SelectSingleNode return null and the following InnerText access throws.
             XmlNode xmlNode = document.SelectSingleNode("/UOAoV80uFCRhdSQGmWg/enumBorrowType");
-            this.exportFormat.Width = Convert.ToInt32(xmlNode.SelectSingleNode("wvHIRhrMNR").InnerText);
-            this.emailBox.Width = Convert.ToInt32(xmlNode.SelectSingleNode("agaWWBNSrX").InnerText);
-            this.scrollBarState.Width = Convert.ToInt32(xmlNode.SelectSingleNode("GZMr4KhiSB").InnerText);
-            this.branchBox.Width = Convert.ToInt32(xmlNode.SelectSingleNode("HyMJO8Q7JC").InnerText);
-            this.gridPen.Width = Convert.ToInt32(xmlNode.SelectSingleNode("snyS76QrPI").InnerText);
-            this.endDateBox.Width = Convert.ToInt32(xmlNode.SelectSingleNode("gxttoiioiBF").InnerText);
-            this.cardNoBox.Width = Convert.ToInt32(xmlNode.SelectSingleNode("pCIB50Bvj0").InnerText);
-            this.dragState.Width = Convert.ToInt32(xmlNode.SelectSingleNode("YTlU0jPPT2").InnerText);
+            this.cardNoColumn.Width = Convert.ToInt32(xmlNode.SelectSingleNode("wvHIRhrMNR").InnerText);
+            this.nameColumn.Width = Convert.ToInt32(xmlNode.SelectSingleNode("agaWWBNSrX").InnerText);
+            this.levelColumn.Width = Convert.ToInt32(xmlNode.SelectSingleNode("GZMr4KhiSB").InnerText);
+            this.spendingColumn.Width = Convert.ToInt32(xmlNode.SelectSingleNode("HyMJO8Q7JC").InnerText);
+            this.pointsColumn.Width = Convert.ToInt32(xmlNode.SelectSingleNode("snyS76QrPI").InnerText);
+            this.phoneColumn.Width = Convert.ToInt32(xmlNode.SelectSingleNode("gxttoiioiBF").InnerText);
+            this.birthdayColumn.Width = Convert.ToInt32(xmlNode.SelectSingleNode("pCIB50Bvj0").InnerText);
+            this.cardIssueDateColumn.Width = Convert.ToInt32(xmlNode.SelectSingleNode("YTlU0jPPT2").InnerText);
             this.lastPurchaseDateColumn.Width = Convert.ToInt32(xmlNode.SelectSingleNode("E4ZV0dPoRu").InnerText);
-            this.birthdayBox.Width = Convert.ToInt32(xmlNode.SelectSingleNode("UrJvoekx8r").InnerText);
+            this.remarkColumn.Width = Convert.ToInt32(xmlNode.SelectSingleNode("UrJvoekx8r").InnerText);
         }
 
         /// <summary>
@@ -117,16 +117,16 @@ namespace App.GridView
             document.XmlResolver = null;
             document.Load(Application.StartupPath + "\\配置.xml");
             XmlNode xmlNode = document.SelectSingleNode("/UOAoV80uFCRhdSQGmWg/enumBorrowType");
-            xmlNode.SelectSingleNode("wvHIRhrMNR").InnerText = this.exportFormat.Width.ToString();
-            xmlNode.SelectSingleNode("agaWWBNSrX").InnerText = this.emailBox.Width.ToString();
-            xmlNode.SelectSingleNode("GZMr4KhiSB").InnerText = this.scrollBarState.Width.ToString();
-            xmlNode.SelectSingleNode("HyMJO8Q7JC").InnerText = this.branchBox.Width.ToString();
-            xmlNode.SelectSingleNode("snyS76QrPI").InnerText = this.gridPen.Width.ToString();
-            xmlNode.SelectSingleNode("gxttoiioiBF").InnerText = this.endDateBox.Width.ToString();
-            xmlNode.SelectSingleNode("pCIB50Bvj0").InnerText = this.cardNoBox.Width.ToString();
-            xmlNode.SelectSingleNode("YTlU0jPPT2").InnerText = this.dragState.Width.ToString();
+            xmlNode.SelectSingleNode("wvHIRhrMNR").InnerText = this.cardNoColumn.Width.ToString();
+            xmlNode.SelectSingleNode("agaWWBNSrX").InnerText = this.nameColumn.Width.ToString();
+            xmlNode.SelectSingleNode("GZMr4KhiSB").InnerText = this.levelColumn.Width.ToString();
+            xmlNode.SelectSingleNode("HyMJO8Q7JC").InnerText = this.spendingColumn.Width.ToString();
+            xmlNode.SelectSingleNode("snyS76QrPI").InnerText = this.pointsColumn.Width.ToString();
+            xmlNode.SelectSingleNode("gxttoiioiBF").InnerText = this.phoneColumn.Width.ToString();
+            xmlNode.SelectSingleNode("pCIB50Bvj0").InnerText = this.birthdayColumn.Width.ToString();
+            xmlNode.SelectSingleNode("YTlU0jPPT2").InnerText = this.cardIssueDateColumn.Width.ToString();
             xmlNode.SelectSingleNode("E4ZV0dPoRu").InnerText = this.lastPurchaseDateColumn.Width.ToString();
-            xmlNode.SelectSingleNode("UrJvoekx8r").InnerText = this.birthdayBox.Width.ToString();
+            xmlNode.SelectSingleNode("UrJvoekx8r").InnerText = this.remarkColumn.Width.ToString();
             document.Save(Application.StartupPath + "\\配置.xml");
         }
 
@@ -138,9 +138,9 @@ namespace App.GridView
             this.RefreshBindings();
         }
 
-        private void ValidateStartup()
+        private void EditSelectedMember()
         {
-            if (this.actionButton.SelectedRows.Count != 0)
+            if (this.memberGrid.SelectedRows.Count != 0)
             {
                 // Opens the card form for the first selected member only, even when several rows
                 // are selected.
@@ -151,15 +151,15 @@ namespace App.GridView
             MessageBox.Show("请先选择会员", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
 
-        private void ConfirmAndStartSync()
+        private void ConfirmAndStartUpgrade()
         {
-            if (this.actionButton.SelectedRows.Count != 0)
+            if (this.memberGrid.SelectedRows.Count != 0)
             {
                 if (MessageBox.Show("是否确定重新生成", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) != DialogResult.Yes)
                     return;
                 // The regeneration runs on a new thread so the panel stays responsive; it starts
                 // only after the user answers Yes.
-                new Thread(new ThreadStart(this.LoadMembersInBackground)).Start();
+                new Thread(new ThreadStart(this.UpgradeLevelsInBackground)).Start();
                 return;
             }
             MessageBox.Show("请先选择会员", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

@@ -215,22 +215,22 @@ namespace App.GridView
             global::GemBox.Spreadsheet.SpreadsheetInfo.SetLicense((string)e);
         }
 
-        private delegate bool SelectionHandler(int 递增值, int 最大值, string 提示信息);
+        private delegate bool ProgressHandler(int 递增值, int 最大值, string 提示信息);
         [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object InvokeMemberProvider(object e)
+        internal static object InvokeUserProvider(object e)
         {
             // The delegate runs synchronously on the calling thread, and a null delegate throws
             // NullReferenceException.
-            return ((App.GridView.BirthdayMemberView.RowPaintHandler)e).Invoke();
+            return ((App.GridView.BirthdayMemberView.CurrentUserHandler)e).Invoke();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool IsMembershipUpgraded(object e)
+        internal static bool HasUpgradeRight(object e)
         {
             return ((global::PosSystem.CheckoutRecord)e).会员升级;
         }
 
-        internal delegate global::PosSystem.CheckoutRecord RowPaintHandler();
+        internal delegate global::PosSystem.CheckoutRecord CurrentUserHandler();
         [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
         internal static global::System.Windows.Forms.DialogResult ShowMessageBox(object e, object o, global::System.Windows.Forms.MessageBoxButtons p, global::System.Windows.Forms.MessageBoxIcon ad)
         {
@@ -278,14 +278,14 @@ namespace App.GridView
         }
 
         [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
-        internal static float GetBuyerSpending(object e)
+        internal static float GetLevelThreshold(object e)
         {
             // This value has the same float precision limit as GetMemberSpending.
             return ((global::Discounts.DiscountRecord)e).消费金额;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetBuyerName(object e)
+        internal static object GetLevelName(object e)
         {
             return ((global::Discounts.DiscountRecord)e).名称;
         }
@@ -306,7 +306,7 @@ namespace App.GridView
         /// This calls UpdateMember with the int and the record.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void InsertMemberRecord(object e, int o, object p)
+        internal static void UpdateMemberRecord(object e, int o, object p)
         {
             ((global::Data.MemberRepository)e).UpdateMember(o, (global::Membership.MemberRecord)p);
         }
@@ -669,7 +669,7 @@ namespace App.GridView
         /// The int goes straight to DeleteMember, with no confirmation or lookup in this method.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ProcessRecordAt(object e, int o)
+        internal static void DeleteMemberById(object e, int o)
         {
             ((global::Data.MemberRepository)e).DeleteMember(o);
         }

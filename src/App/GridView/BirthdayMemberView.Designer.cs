@@ -22,18 +22,18 @@ namespace App.GridView
 			resourceHandle = new System.ComponentModel.Container();
 			memberBindingSource = new BindingSource(resourceHandle);
 			memberBindingSource.DataSource = typeof(Membership.MemberRecord);
-			actionButton = new KryptonDataGridView();
+			memberGrid = new KryptonDataGridView();
 			ToolStrip toolStrip = new ToolStrip();
 			ToolStripSplitButton addButton = new ToolStripSplitButton("添加");
 			ToolStripSplitButton birthdayButton = new ToolStripSplitButton("生日");
 			searchBox = new ToolStripTextBox();
 			StatusStrip statusStrip = new StatusStrip();
 			recordCountLabel = new ToolStripStatusLabel();
-			dateLabel = new ToolStripStatusLabel();
-			filePathTextBox = new SaveFileDialog();
+			totalAmountLabel = new ToolStripStatusLabel();
+			saveFileDialog = new SaveFileDialog();
 
 			addButton.ButtonClick += delegate { OpenMembershipDialog(); };
-			addButton.DropDownItems.Add("批次", null, delegate { OpenEditDialog(); });
+			addButton.DropDownItems.Add("批次", null, delegate { OpenBatchEntryDialog(); });
 			birthdayButton.ButtonClick += delegate { LoadBirthdayMembers(); };
 			birthdayButton.DropDownItems.Add("今天", null, delegate { FilterBirthdayMembers(); });
 			birthdayButton.DropDownItems.Add("日期查询", null, delegate { ShowBirthdayRangeDialog(); });
@@ -41,10 +41,10 @@ namespace App.GridView
 			searchBox.KeyPress += delegate (object sender, KeyPressEventArgs e) { HandleEnterKeyPress(e); };
 			toolStrip.Items.AddRange(new ToolStripItem[] {
 				addButton,
-				new ToolStripButton("修改", null, delegate { ValidateStartup(); }),
+				new ToolStripButton("修改", null, delegate { EditSelectedMember(); }),
 				new ToolStripButton("删除", null, delegate { DeleteSelectedMembers(); }),
 				new ToolStripButton("导出Excel", null, delegate { ExportToExcel(); }),
-				new ToolStripButton("会员升级", null, delegate { ConfirmDeleteSelected(); }),
+				new ToolStripButton("会员升级", null, delegate { ConfirmLevelUpgrade(); }),
 				birthdayButton,
 				new ToolStripSeparator(),
 				searchBox,
@@ -61,30 +61,30 @@ namespace App.GridView
 				columns[i] = new DataGridViewTextBoxColumn { DataPropertyName = members[i], HeaderText = members[i], Name = StringTable.P04V6YILE29(names[i]) };
 			}
 			columns[0].Visible = false;
-			exportFormat = columns[1];
-			emailBox = columns[2];
-			scrollBarState = columns[3];
-			branchBox = columns[4];
-			gridPen = columns[5];
-			endDateBox = columns[6];
-			cardNoBox = columns[7];
-			dragState = columns[8];
+			cardNoColumn = columns[1];
+			nameColumn = columns[2];
+			levelColumn = columns[3];
+			spendingColumn = columns[4];
+			pointsColumn = columns[5];
+			phoneColumn = columns[6];
+			birthdayColumn = columns[7];
+			cardIssueDateColumn = columns[8];
 			lastPurchaseDateColumn = columns[9];
-			birthdayBox = columns[10];
-			actionButton.AutoGenerateColumns = false;
-			actionButton.Columns.AddRange(columns);
-			actionButton.DataSource = memberBindingSource;
-			actionButton.Dock = DockStyle.Fill;
-			actionButton.ReadOnly = true;
-			actionButton.AllowUserToAddRows = false;
-			actionButton.AllowUserToDeleteRows = false;
-			actionButton.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-			actionButton.CellDoubleClick += delegate { ValidateStartup(); };
-			actionButton.RowPostPaint += OnGridRowPostPaint;
+			remarkColumn = columns[10];
+			memberGrid.AutoGenerateColumns = false;
+			memberGrid.Columns.AddRange(columns);
+			memberGrid.DataSource = memberBindingSource;
+			memberGrid.Dock = DockStyle.Fill;
+			memberGrid.ReadOnly = true;
+			memberGrid.AllowUserToAddRows = false;
+			memberGrid.AllowUserToDeleteRows = false;
+			memberGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+			memberGrid.CellDoubleClick += delegate { EditSelectedMember(); };
+			memberGrid.RowPostPaint += OnGridRowPostPaint;
 
-			statusStrip.Items.AddRange(new ToolStripItem[] { new ToolStripStatusLabel("记录总数"), recordCountLabel, new ToolStripStatusLabel("合计金额："), dateLabel });
+			statusStrip.Items.AddRange(new ToolStripItem[] { new ToolStripStatusLabel("记录总数"), recordCountLabel, new ToolStripStatusLabel("合计金额："), totalAmountLabel });
 
-			Controls.Add(actionButton);
+			Controls.Add(memberGrid);
 			Controls.Add(toolStrip);
 			Controls.Add(statusStrip);
 			Size = new Size(900, 600);
@@ -94,7 +94,7 @@ namespace App.GridView
 		/// <summary>Deletes each selected member, found by the card number in its row, then lists all again.</summary>
 		private void DeleteSelectedMembers()
 		{
-			object rows = GetSelectedRows(actionButton);
+			object rows = GetSelectedRows(memberGrid);
 			if (GetCollectionCount(rows) == 0)
 			{
 				MessageBox.Show("请先选择会员", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -105,7 +105,7 @@ namespace App.GridView
 			for (int i = 0; i < GetCollectionCount(rows); i++)
 			{
 				object cardNo = ConvertToText(GetCellValue(GetCellByName(GetRowCells(GetSelectedRowAt(rows, i)), StringTable.P04V6YILE29(75176))));
-				ProcessRecordAt(dataSource, GetMemberId(FindRecordByKey(dataSource, cardNo)));
+				DeleteMemberById(dataSource, GetMemberId(FindRecordByKey(dataSource, cardNo)));
 			}
 			RefreshBindings();
 		}

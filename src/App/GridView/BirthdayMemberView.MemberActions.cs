@@ -29,7 +29,7 @@ namespace App.GridView
     private List<MemberRecord> GetSelectedMembers()
     {
       List<MemberRecord> memberList = new List<MemberRecord>();
-      foreach (DataGridViewRow selectedRow in actionButton.SelectedRows)
+      foreach (DataGridViewRow selectedRow in memberGrid.SelectedRows)
       {
         MemberRecord member = new MemberRecord();
         // Each cell is looked up by column name, so a renamed grid column breaks this lookup;
@@ -51,20 +51,20 @@ namespace App.GridView
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void ConfirmDeleteSelected()
+    private void ConfirmLevelUpgrade()
     {
       // The shown logic runs only when this check returns false; the export method below uses the
       // opposite sense.
       if (StringTable.EKBV6bsmKGk(496))
         return;
-      CheckoutRecord checkoutRecord = this.RowPaint();
+      CheckoutRecord checkoutRecord = this.CurrentUserRequested();
       // Reassignment needs the logged-in user's 会员升级 right before any selection or confirmation check.
-      if (!IsMembershipUpgraded(checkoutRecord))
+      if (!HasUpgradeRight(checkoutRecord))
       {
         MessageBox.Show(StringTable.P04V6YILE29(75272), StringTable.P04V6YILE29(75304), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         return;
       }
-      if (actionButton.SelectedRows.Count == 0)
+      if (memberGrid.SelectedRows.Count == 0)
       {
         MessageBox.Show(StringTable.P04V6YILE29(75314), StringTable.P04V6YILE29(75352), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         return;
@@ -73,15 +73,15 @@ namespace App.GridView
         return;
       // Level reassignment runs on its own thread so the form stays responsive; every UI change
       // inside it goes through Invoke.
-      new Thread(new ThreadStart(this.LoadMembersInBackground)).Start();
+      new Thread(new ThreadStart(this.UpgradeLevelsInBackground)).Start();
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void LoadMembersInBackground()
+    private void UpgradeLevelsInBackground()
     {
       if (StringTable.EKBV6bsmKGk(500))
         return;
-      this.Invoke(new MethodInvoker(this.ShowMemberSelector));
+      this.Invoke(new MethodInvoker(this.ShowProgressForm));
       List<DiscountRecord> discountList = new CustomerRepository().GetCustomers(true);
       // Rows are read from the grid on this background thread, after the selector is shown, so the
       // selection must not change while the thread is running.
@@ -102,7 +102,7 @@ namespace App.GridView
         }
         // The progress callback runs once per member, even when no threshold matched and the level
         // stayed unchanged; a false result makes the grid refresh on the UI thread.
-        bool handled = (bool) this.Invoke(cachedView, new object[] { 1, selectedMembers.Count, StringTable.P04V6YILE29(75416) });
+        bool handled = (bool) this.Invoke(progressHandler, new object[] { 1, selectedMembers.Count, StringTable.P04V6YILE29(75416) });
         if (!handled)
           this.Invoke(new MethodInvoker(this.RefreshBindings));
       }
@@ -113,13 +113,13 @@ namespace App.GridView
     {
       if (!StringTable.EKBV6bsmKGk(504))
         return;
-      DataGridView grid = actionButton;
+      DataGridView grid = memberGrid;
       if (grid.Rows.Count == 0)
       {
         MessageBox.Show(StringTable.P04V6YILE29(75452), StringTable.P04V6YILE29(75480), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         return;
       }
-      SaveFileDialog saveDialog = filePathTextBox;
+      SaveFileDialog saveDialog = saveFileDialog;
       saveDialog.Filter = StringTable.P04V6YILE29(75490);
       saveDialog.Title = StringTable.P04V6YILE29(75520);
       if (saveDialog.ShowDialog() != DialogResult.OK || saveDialog.FileName == "")
@@ -150,7 +150,7 @@ namespace App.GridView
     }
 
     [MethodImpl(MethodImplOptions.NoInlining)]
-    private void OpenEditDialog()
+    private void OpenBatchEntryDialog()
     {
       new MemberLevelForm().ShowDialog(this);
       // Level settings may have changed in the dialog, so the list is rebound afterwards.
@@ -160,7 +160,7 @@ namespace App.GridView
     [MethodImpl(MethodImplOptions.NoInlining)]
     private void BindMemberList()
     {
-      actionButton.AutoGenerateColumns = false;
+      memberGrid.AutoGenerateColumns = false;
       memberBindingSource.DataSource = new BindingCollection<MemberRecord>(dataSource.SearchMembers(searchBox.Text.Trim()));
       searchBox.Focus();
     }

@@ -15,14 +15,14 @@ namespace App.GridView
 		/// </summary>
 		private MemberRepository dataSource = new MemberRepository();
 		private object sortOrder = null;
-		private SelectionHandler cachedView = null;
-		private KryptonDataGridView actionButton = null;
+		private ProgressHandler progressHandler = null;
+		private KryptonDataGridView memberGrid = null;
 		private System.ComponentModel.IContainer resourceHandle = null;
 		private object searchText = null;
 		private object pageIndex = null;
 		private object pageSize = null;
 		private object filterExpression = null;
-		private SaveFileDialog filePathTextBox = null;
+		private SaveFileDialog saveFileDialog = null;
 		/// <summary>
 		/// Also created at field initialization, so the grid instance is available to
 		/// InitializeComponent and to row painting from the start.
@@ -65,23 +65,23 @@ namespace App.GridView
 		private object tooltipProvider = null;
 		private object animationTimer = null;
 		private object nameBox = null;
-		private ToolStripStatusLabel dateLabel = null;
+		private ToolStripStatusLabel totalAmountLabel = null;
 		private object phoneBox = null;
-		private DataGridViewTextBoxColumn dragState = null;
-		private DataGridViewTextBoxColumn birthdayBox = null;
-		private DataGridViewTextBoxColumn scrollBarState = null;
-		private DataGridViewTextBoxColumn endDateBox = null;
-		private DataGridViewTextBoxColumn gridPen = null;
-		private DataGridViewTextBoxColumn exportFormat = null;
-		private DataGridViewTextBoxColumn cardNoBox = null;
-		private DataGridViewTextBoxColumn branchBox = null;
-		private DataGridViewTextBoxColumn emailBox = null;
+		private DataGridViewTextBoxColumn cardIssueDateColumn = null;
+		private DataGridViewTextBoxColumn remarkColumn = null;
+		private DataGridViewTextBoxColumn levelColumn = null;
+		private DataGridViewTextBoxColumn phoneColumn = null;
+		private DataGridViewTextBoxColumn pointsColumn = null;
+		private DataGridViewTextBoxColumn cardNoColumn = null;
+		private DataGridViewTextBoxColumn birthdayColumn = null;
+		private DataGridViewTextBoxColumn spendingColumn = null;
+		private DataGridViewTextBoxColumn nameColumn = null;
 		private object birthdayPicker = null;
 		private object dateFilterControl = null;
 		/// <summary>
 		/// Subscribers return the logged-in user, whose 会员升级 right the level upgrade checks.
 		/// </summary>
-		internal event RowPaintHandler RowPaint;
+		internal event CurrentUserHandler CurrentUserRequested;
 
 		internal BirthdayMemberView()
 		{
@@ -94,7 +94,7 @@ namespace App.GridView
 		/// </summary>
 		private void OnGridRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
 		{
-			PaintGridRow(dataGrid, actionButton, e);
+			PaintGridRow(dataGrid, memberGrid, e);
 		}
 
 		protected override void Dispose(bool disposing)
