@@ -25,7 +25,7 @@ namespace TelbeVio
             this.editMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip = new System.Windows.Forms.StatusStrip();
             this.userStatusLabel = new System.Windows.Forms.ToolStripStatusLabel();
-            this.operatorStatusLabel = new System.Windows.Forms.ToolStripStatusLabel();
+            this.purchaseTotalLabel = new System.Windows.Forms.ToolStripStatusLabel();
             this.thirdSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.dateStatusLabel = new System.Windows.Forms.ToolStripStatusLabel();
             this.TransferTotalLabel = new System.Windows.Forms.ToolStripStatusLabel();
@@ -38,15 +38,15 @@ namespace TelbeVio
             this.SearchBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
             this.queryButtonSpec = new ComponentFactory.Krypton.Toolkit.ButtonSpecAny();
             this.totalAmountLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
-            this.helpLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
-            this.addLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
-            this.editLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
-            this.closeLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
-            this.exportLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
-            this.printLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
-            this.refreshLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
-            this.deleteLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
-            this.clearLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+            this.yesterdayLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+            this.dayBeforeYesterdayLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+            this.lastWeekLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+            this.weekLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+            this.yearLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+            this.quarterLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+            this.monthLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+            this.lastMonthLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+            this.todayLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
             this.totalQuantityLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.queryButton = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             this.EndDatePicker = new ComponentFactory.Krypton.Toolkit.KryptonDateTimePicker();
@@ -162,7 +162,7 @@ namespace TelbeVio
             this.statusStrip.Font = new System.Drawing.Font("宋体", 9F);
             this.statusStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.userStatusLabel,
-            this.operatorStatusLabel,
+            this.purchaseTotalLabel,
             this.thirdSeparator,
             this.dateStatusLabel,
             this.TransferTotalLabel,
@@ -182,11 +182,11 @@ namespace TelbeVio
             this.userStatusLabel.Size = new System.Drawing.Size(67, 18);
             this.userStatusLabel.Text = "";
             // 
-            // operatorStatusLabel
+            // purchaseTotalLabel
             // 
-            this.operatorStatusLabel.Name = "operatorStatusLabel";
-            this.operatorStatusLabel.Size = new System.Drawing.Size(28, 18);
-            this.operatorStatusLabel.Text = "";
+            this.purchaseTotalLabel.Name = "operatorStatusLabel";
+            this.purchaseTotalLabel.Size = new System.Drawing.Size(28, 18);
+            this.purchaseTotalLabel.Text = "";
             // 
             // thirdSeparator
             // 
@@ -238,15 +238,15 @@ namespace TelbeVio
             this.mainSplitContainer.Panel1.Controls.Add(this.stockLabel);
             this.mainSplitContainer.Panel1.Controls.Add(this.SearchBox);
             this.mainSplitContainer.Panel1.Controls.Add(this.totalAmountLabel);
-            this.mainSplitContainer.Panel1.Controls.Add(this.helpLink);
-            this.mainSplitContainer.Panel1.Controls.Add(this.addLink);
-            this.mainSplitContainer.Panel1.Controls.Add(this.editLink);
-            this.mainSplitContainer.Panel1.Controls.Add(this.closeLink);
-            this.mainSplitContainer.Panel1.Controls.Add(this.exportLink);
-            this.mainSplitContainer.Panel1.Controls.Add(this.printLink);
-            this.mainSplitContainer.Panel1.Controls.Add(this.refreshLink);
-            this.mainSplitContainer.Panel1.Controls.Add(this.deleteLink);
-            this.mainSplitContainer.Panel1.Controls.Add(this.clearLink);
+            this.mainSplitContainer.Panel1.Controls.Add(this.yesterdayLink);
+            this.mainSplitContainer.Panel1.Controls.Add(this.dayBeforeYesterdayLink);
+            this.mainSplitContainer.Panel1.Controls.Add(this.lastWeekLink);
+            this.mainSplitContainer.Panel1.Controls.Add(this.weekLink);
+            this.mainSplitContainer.Panel1.Controls.Add(this.yearLink);
+            this.mainSplitContainer.Panel1.Controls.Add(this.quarterLink);
+            this.mainSplitContainer.Panel1.Controls.Add(this.monthLink);
+            this.mainSplitContainer.Panel1.Controls.Add(this.lastMonthLink);
+            this.mainSplitContainer.Panel1.Controls.Add(this.todayLink);
             this.mainSplitContainer.Panel1.Controls.Add(this.totalQuantityLabel);
             this.mainSplitContainer.Panel1.Controls.Add(this.queryButton);
             this.mainSplitContainer.Panel1.Controls.Add(this.EndDatePicker);
@@ -303,95 +303,95 @@ namespace TelbeVio
             this.totalAmountLabel.TabIndex = 33;
             this.totalAmountLabel.Values.Text = "商 品 条 码";
             // 
-            // helpLink
+            // yesterdayLink
             // 
-            this.helpLink.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
-            this.helpLink.Location = new System.Drawing.Point(146, 36);
-            this.helpLink.Name = "helpLink";
-            this.helpLink.Size = new System.Drawing.Size(38, 18);
-            this.helpLink.TabIndex = 5;
-            this.helpLink.Values.Text = "条件";
-            this.helpLink.Click += new System.EventHandler(this.OnPeriodPresetNine);
+            this.yesterdayLink.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
+            this.yesterdayLink.Location = new System.Drawing.Point(146, 36);
+            this.yesterdayLink.Name = "helpLink";
+            this.yesterdayLink.Size = new System.Drawing.Size(38, 18);
+            this.yesterdayLink.TabIndex = 5;
+            this.yesterdayLink.Values.Text = "条件";
+            this.yesterdayLink.Click += new System.EventHandler(this.OnPeriodPresetNine);
             // 
-            // addLink
+            // dayBeforeYesterdayLink
             // 
-            this.addLink.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
-            this.addLink.Location = new System.Drawing.Point(187, 36);
-            this.addLink.Name = "addLink";
-            this.addLink.Size = new System.Drawing.Size(38, 18);
-            this.addLink.TabIndex = 6;
-            this.addLink.Values.Text = "条件";
-            this.addLink.Click += new System.EventHandler(this.OnPeriodPresetSix);
+            this.dayBeforeYesterdayLink.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
+            this.dayBeforeYesterdayLink.Location = new System.Drawing.Point(187, 36);
+            this.dayBeforeYesterdayLink.Name = "addLink";
+            this.dayBeforeYesterdayLink.Size = new System.Drawing.Size(38, 18);
+            this.dayBeforeYesterdayLink.TabIndex = 6;
+            this.dayBeforeYesterdayLink.Values.Text = "条件";
+            this.dayBeforeYesterdayLink.Click += new System.EventHandler(this.OnPeriodPresetSix);
             // 
-            // editLink
+            // lastWeekLink
             // 
-            this.editLink.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
-            this.editLink.Location = new System.Drawing.Point(228, 36);
-            this.editLink.Name = "editLink";
-            this.editLink.Size = new System.Drawing.Size(38, 18);
-            this.editLink.TabIndex = 7;
-            this.editLink.Values.Text = "导出Excel";
-            this.editLink.Click += new System.EventHandler(this.OnPeriodPresetEight);
+            this.lastWeekLink.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
+            this.lastWeekLink.Location = new System.Drawing.Point(228, 36);
+            this.lastWeekLink.Name = "editLink";
+            this.lastWeekLink.Size = new System.Drawing.Size(38, 18);
+            this.lastWeekLink.TabIndex = 7;
+            this.lastWeekLink.Values.Text = "导出Excel";
+            this.lastWeekLink.Click += new System.EventHandler(this.OnPeriodPresetEight);
             // 
-            // closeLink
+            // weekLink
             // 
-            this.closeLink.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
-            this.closeLink.Location = new System.Drawing.Point(269, 36);
-            this.closeLink.Name = "closeLink";
-            this.closeLink.Size = new System.Drawing.Size(38, 18);
-            this.closeLink.TabIndex = 8;
-            this.closeLink.Values.Text = "货位";
-            this.closeLink.Click += new System.EventHandler(this.OnPeriodPresetFour);
+            this.weekLink.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
+            this.weekLink.Location = new System.Drawing.Point(269, 36);
+            this.weekLink.Name = "closeLink";
+            this.weekLink.Size = new System.Drawing.Size(38, 18);
+            this.weekLink.TabIndex = 8;
+            this.weekLink.Values.Text = "货位";
+            this.weekLink.Click += new System.EventHandler(this.OnPeriodPresetFour);
             // 
-            // exportLink
+            // yearLink
             // 
-            this.exportLink.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
-            this.exportLink.Location = new System.Drawing.Point(446, 36);
-            this.exportLink.Name = "exportLink";
-            this.exportLink.Size = new System.Drawing.Size(38, 18);
-            this.exportLink.TabIndex = 12;
-            this.exportLink.Values.Text = "供应商";
-            this.exportLink.Click += new System.EventHandler(this.OnPeriodPresetTwo);
+            this.yearLink.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
+            this.yearLink.Location = new System.Drawing.Point(446, 36);
+            this.yearLink.Name = "exportLink";
+            this.yearLink.Size = new System.Drawing.Size(38, 18);
+            this.yearLink.TabIndex = 12;
+            this.yearLink.Values.Text = "供应商";
+            this.yearLink.Click += new System.EventHandler(this.OnPeriodPresetTwo);
             // 
-            // printLink
+            // quarterLink
             // 
-            this.printLink.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
-            this.printLink.Location = new System.Drawing.Point(392, 36);
-            this.printLink.Name = "printLink";
-            this.printLink.Size = new System.Drawing.Size(51, 18);
-            this.printLink.TabIndex = 11;
-            this.printLink.Values.Text = "批次";
-            this.printLink.Click += new System.EventHandler(this.OnPeriodPresetOne);
+            this.quarterLink.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
+            this.quarterLink.Location = new System.Drawing.Point(392, 36);
+            this.quarterLink.Name = "printLink";
+            this.quarterLink.Size = new System.Drawing.Size(51, 18);
+            this.quarterLink.TabIndex = 11;
+            this.quarterLink.Values.Text = "批次";
+            this.quarterLink.Click += new System.EventHandler(this.OnPeriodPresetOne);
             // 
-            // refreshLink
+            // monthLink
             // 
-            this.refreshLink.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
-            this.refreshLink.Location = new System.Drawing.Point(351, 36);
-            this.refreshLink.Name = "refreshLink";
-            this.refreshLink.Size = new System.Drawing.Size(38, 18);
-            this.refreshLink.TabIndex = 10;
-            this.refreshLink.Values.Text = "查询";
-            this.refreshLink.Click += new System.EventHandler(this.OnPeriodPresetThree);
+            this.monthLink.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
+            this.monthLink.Location = new System.Drawing.Point(351, 36);
+            this.monthLink.Name = "refreshLink";
+            this.monthLink.Size = new System.Drawing.Size(38, 18);
+            this.monthLink.TabIndex = 10;
+            this.monthLink.Values.Text = "查询";
+            this.monthLink.Click += new System.EventHandler(this.OnPeriodPresetThree);
             // 
-            // deleteLink
+            // lastMonthLink
             // 
-            this.deleteLink.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
-            this.deleteLink.Location = new System.Drawing.Point(310, 36);
-            this.deleteLink.Name = "deleteLink";
-            this.deleteLink.Size = new System.Drawing.Size(38, 18);
-            this.deleteLink.TabIndex = 9;
-            this.deleteLink.Values.Text = "仓库汇总";
-            this.deleteLink.Click += new System.EventHandler(this.OnPeriodPresetSeven);
+            this.lastMonthLink.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
+            this.lastMonthLink.Location = new System.Drawing.Point(310, 36);
+            this.lastMonthLink.Name = "deleteLink";
+            this.lastMonthLink.Size = new System.Drawing.Size(38, 18);
+            this.lastMonthLink.TabIndex = 9;
+            this.lastMonthLink.Values.Text = "仓库汇总";
+            this.lastMonthLink.Click += new System.EventHandler(this.OnPeriodPresetSeven);
             // 
-            // clearLink
+            // todayLink
             // 
-            this.clearLink.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
-            this.clearLink.Location = new System.Drawing.Point(105, 36);
-            this.clearLink.Name = "clearLink";
-            this.clearLink.Size = new System.Drawing.Size(38, 18);
-            this.clearLink.TabIndex = 4;
-            this.clearLink.Values.Text = "品牌";
-            this.clearLink.Click += new System.EventHandler(this.OnPeriodPresetFive);
+            this.todayLink.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
+            this.todayLink.Location = new System.Drawing.Point(105, 36);
+            this.todayLink.Name = "clearLink";
+            this.todayLink.Size = new System.Drawing.Size(38, 18);
+            this.todayLink.TabIndex = 4;
+            this.todayLink.Values.Text = "品牌";
+            this.todayLink.Click += new System.EventHandler(this.OnPeriodPresetFive);
             // 
             // totalQuantityLabel
             // 
@@ -941,7 +941,7 @@ namespace TelbeVio
         internal System.Windows.Forms.ToolStripMenuItem editMenuItem;
         private System.Windows.Forms.StatusStrip statusStrip;
         internal System.Windows.Forms.ToolStripStatusLabel userStatusLabel;
-        internal System.Windows.Forms.ToolStripStatusLabel operatorStatusLabel;
+        internal System.Windows.Forms.ToolStripStatusLabel purchaseTotalLabel;
         internal System.Windows.Forms.ToolStripSeparator thirdSeparator;
         internal System.Windows.Forms.ToolStripStatusLabel dateStatusLabel;
         internal System.Windows.Forms.ToolStripStatusLabel TransferTotalLabel;
@@ -954,15 +954,15 @@ namespace TelbeVio
         internal ComponentFactory.Krypton.Toolkit.KryptonTextBox SearchBox;
         private ComponentFactory.Krypton.Toolkit.ButtonSpecAny queryButtonSpec;
         internal ComponentFactory.Krypton.Toolkit.KryptonLabel totalAmountLabel;
-        internal ComponentFactory.Krypton.Toolkit.KryptonLinkLabel helpLink;
-        private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel addLink;
-        internal ComponentFactory.Krypton.Toolkit.KryptonLinkLabel editLink;
-        internal ComponentFactory.Krypton.Toolkit.KryptonLinkLabel closeLink;
-        internal ComponentFactory.Krypton.Toolkit.KryptonLinkLabel exportLink;
-        internal ComponentFactory.Krypton.Toolkit.KryptonLinkLabel printLink;
-        internal ComponentFactory.Krypton.Toolkit.KryptonLinkLabel refreshLink;
-        internal ComponentFactory.Krypton.Toolkit.KryptonLinkLabel deleteLink;
-        internal ComponentFactory.Krypton.Toolkit.KryptonLinkLabel clearLink;
+        internal ComponentFactory.Krypton.Toolkit.KryptonLinkLabel yesterdayLink;
+        private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel dayBeforeYesterdayLink;
+        internal ComponentFactory.Krypton.Toolkit.KryptonLinkLabel lastWeekLink;
+        internal ComponentFactory.Krypton.Toolkit.KryptonLinkLabel weekLink;
+        internal ComponentFactory.Krypton.Toolkit.KryptonLinkLabel yearLink;
+        internal ComponentFactory.Krypton.Toolkit.KryptonLinkLabel quarterLink;
+        internal ComponentFactory.Krypton.Toolkit.KryptonLinkLabel monthLink;
+        internal ComponentFactory.Krypton.Toolkit.KryptonLinkLabel lastMonthLink;
+        internal ComponentFactory.Krypton.Toolkit.KryptonLinkLabel todayLink;
         internal ComponentFactory.Krypton.Toolkit.KryptonLabel totalQuantityLabel;
         internal ComponentFactory.Krypton.Toolkit.KryptonButton queryButton;
         internal ComponentFactory.Krypton.Toolkit.KryptonDateTimePicker EndDatePicker;

@@ -86,7 +86,7 @@ namespace TelbeVio
             {
                 purchaseTotal += purchase.数量;
             }
-            this.operatorStatusLabel.Text = purchaseTotal.ToString();
+            this.purchaseTotalLabel.Text = purchaseTotal.ToString();
             this.GoodsBindingSource.DataSource = matchedPurchases;
 
             List<SaleModels.SaleRecord> saleRecords = new SalesRecordRepository().GetRecordsByDateRange(startTime, endTime);

@@ -7,7 +7,7 @@ using System.Xml;
 
 namespace TelbeVio {
     public partial class Uc商品进出明细 : UserControl {
-        private SkDataGridView productGrid = new SkDataGridView();
+        private SkDataGridView rowPainter = new SkDataGridView();
 
         private SkDateTime dateHelper = new SkDateTime();
 
@@ -32,19 +32,19 @@ namespace TelbeVio {
         }
 
         /// <summary>
-        /// All three grids share the one productGrid helper for row painting, so a change in
+        /// All three grids share the one rowPainter helper for row painting, so a change in
         /// DrawRowNumbers affects the detail, goods and transfer grids alike.
         /// </summary>
         private void OnPrimaryGridRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e) {
-            DrawRowNumbers(productGrid, DetailGrid, e);
+            DrawRowNumbers(rowPainter, DetailGrid, e);
         }
 
         private void OnSecondaryGridRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e) {
-            DrawRowNumbers(productGrid, GoodsGrid, e);
+            DrawRowNumbers(rowPainter, GoodsGrid, e);
         }
 
         private void OnTertiaryGridRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e) {
-            DrawRowNumbers(productGrid, TransferGrid, e);
+            DrawRowNumbers(rowPainter, TransferGrid, e);
         }
 
         /// <summary>

@@ -35,7 +35,7 @@ namespace TelbeVio
             this.countLabel = new System.Windows.Forms.ToolStripStatusLabel();
             this.firstStatusSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.statusTextLabel = new System.Windows.Forms.ToolStripStatusLabel();
-            this.averageLabel = new System.Windows.Forms.ToolStripStatusLabel();
+            this.salesAmountLabel = new System.Windows.Forms.ToolStripStatusLabel();
             this.secondStatusSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.statusTimeLabel = new System.Windows.Forms.ToolStripStatusLabel();
             this.profitLabel = new System.Windows.Forms.ToolStripStatusLabel();
@@ -43,9 +43,9 @@ namespace TelbeVio
             this.statusCountLabel = new System.Windows.Forms.ToolStripStatusLabel();
             this.costLabel = new System.Windows.Forms.ToolStripStatusLabel();
             this.mainSplitContainer = new ComponentFactory.Krypton.Toolkit.KryptonSplitContainer();
-            this.exportLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+            this.yesterdayLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
             this.lastMonthLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
-            this.clearLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+            this.lastWeekLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
             this.quarterLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
             this.weekLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
             this.todayLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
@@ -137,7 +137,7 @@ namespace TelbeVio
                 this.countLabel,
                 this.firstStatusSeparator,
                 this.statusTextLabel,
-                this.averageLabel,
+                this.salesAmountLabel,
                 this.secondStatusSeparator,
                 this.statusTimeLabel,
                 this.profitLabel,
@@ -175,11 +175,11 @@ namespace TelbeVio
             this.statusTextLabel.Size = new System.Drawing.Size(79, 18);
             this.statusTextLabel.Text = Localization.StringTable.Get(155502);
             // 
-            // averageLabel
+            // salesAmountLabel
             // 
-            this.averageLabel.Name = Localization.StringTable.Get(155518);
-            this.averageLabel.Size = new System.Drawing.Size(28, 18);
-            this.averageLabel.Text = Localization.StringTable.Get(155544);
+            this.salesAmountLabel.Name = Localization.StringTable.Get(155518);
+            this.salesAmountLabel.Size = new System.Drawing.Size(28, 18);
+            this.salesAmountLabel.Text = Localization.StringTable.Get(155544);
             // 
             // secondStatusSeparator
             // 
@@ -227,9 +227,9 @@ namespace TelbeVio
             // 
             // mainSplitContainer.Panel1
             // 
-            this.mainSplitContainer.Panel1.Controls.Add(this.exportLink);
+            this.mainSplitContainer.Panel1.Controls.Add(this.yesterdayLink);
             this.mainSplitContainer.Panel1.Controls.Add(this.lastMonthLink);
-            this.mainSplitContainer.Panel1.Controls.Add(this.clearLink);
+            this.mainSplitContainer.Panel1.Controls.Add(this.lastWeekLink);
             this.mainSplitContainer.Panel1.Controls.Add(this.quarterLink);
             this.mainSplitContainer.Panel1.Controls.Add(this.weekLink);
             this.mainSplitContainer.Panel1.Controls.Add(this.todayLink);
@@ -251,15 +251,15 @@ namespace TelbeVio
             this.mainSplitContainer.SplitterWidth = 3;
             this.mainSplitContainer.TabIndex = 201;
             // 
-            // exportLink
+            // yesterdayLink
             // 
-            this.exportLink.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
-            this.exportLink.Location = new System.Drawing.Point(143, 37);
-            this.exportLink.Name = Localization.StringTable.Get(155866);
-            this.exportLink.Size = new System.Drawing.Size(38, 18);
-            this.exportLink.TabIndex = 4;
-            this.exportLink.Values.Text = Localization.StringTable.Get(155880);
-            this.exportLink.LinkClicked += new System.EventHandler(this.ApplyCustomRange);
+            this.yesterdayLink.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
+            this.yesterdayLink.Location = new System.Drawing.Point(143, 37);
+            this.yesterdayLink.Name = Localization.StringTable.Get(155866);
+            this.yesterdayLink.Size = new System.Drawing.Size(38, 18);
+            this.yesterdayLink.TabIndex = 4;
+            this.yesterdayLink.Values.Text = Localization.StringTable.Get(155880);
+            this.yesterdayLink.LinkClicked += new System.EventHandler(this.ApplyYesterdayRange);
             // 
             // lastMonthLink
             // 
@@ -269,17 +269,17 @@ namespace TelbeVio
             this.lastMonthLink.Size = new System.Drawing.Size(38, 18);
             this.lastMonthLink.TabIndex = 5;
             this.lastMonthLink.Values.Text = Localization.StringTable.Get(155902);
-            this.lastMonthLink.LinkClicked += new System.EventHandler(this.SyncDatePickers);
+            this.lastMonthLink.LinkClicked += new System.EventHandler(this.ApplyDayBeforeYesterdayRange);
             // 
-            // clearLink
+            // lastWeekLink
             // 
-            this.clearLink.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
-            this.clearLink.Location = new System.Drawing.Point(225, 37);
-            this.clearLink.Name = Localization.StringTable.Get(155910);
-            this.clearLink.Size = new System.Drawing.Size(38, 18);
-            this.clearLink.TabIndex = 6;
-            this.clearLink.Values.Text = Localization.StringTable.Get(155924);
-            this.clearLink.LinkClicked += new System.EventHandler(this.ApplyLastYearRange);
+            this.lastWeekLink.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
+            this.lastWeekLink.Location = new System.Drawing.Point(225, 37);
+            this.lastWeekLink.Name = Localization.StringTable.Get(155910);
+            this.lastWeekLink.Size = new System.Drawing.Size(38, 18);
+            this.lastWeekLink.TabIndex = 6;
+            this.lastWeekLink.Values.Text = Localization.StringTable.Get(155924);
+            this.lastWeekLink.LinkClicked += new System.EventHandler(this.ApplyLastWeekRange);
             // 
             // quarterLink
             // 
@@ -289,7 +289,7 @@ namespace TelbeVio
             this.quarterLink.Size = new System.Drawing.Size(38, 18);
             this.quarterLink.TabIndex = 7;
             this.quarterLink.Values.Text = Localization.StringTable.Get(155946);
-            this.quarterLink.LinkClicked += new System.EventHandler(this.ApplyQuarterRange);
+            this.quarterLink.LinkClicked += new System.EventHandler(this.ApplyWeekRange);
             // 
             // weekLink
             // 
@@ -299,7 +299,7 @@ namespace TelbeVio
             this.weekLink.Size = new System.Drawing.Size(38, 18);
             this.weekLink.TabIndex = 12;
             this.weekLink.Values.Text = Localization.StringTable.Get(155968);
-            this.weekLink.LinkClicked += new System.EventHandler(this.ApplyMonthRange);
+            this.weekLink.LinkClicked += new System.EventHandler(this.ApplyYearRange);
             // 
             // todayLink
             // 
@@ -319,7 +319,7 @@ namespace TelbeVio
             this.monthLink.Size = new System.Drawing.Size(38, 18);
             this.monthLink.TabIndex = 10;
             this.monthLink.Values.Text = Localization.StringTable.Get(156016);
-            this.monthLink.LinkClicked += new System.EventHandler(this.ApplyYearRange);
+            this.monthLink.LinkClicked += new System.EventHandler(this.ApplyMonthRange);
             // 
             // lastYearLink
             // 
@@ -339,7 +339,7 @@ namespace TelbeVio
             this.yearLink.Size = new System.Drawing.Size(38, 18);
             this.yearLink.TabIndex = 3;
             this.yearLink.Values.Text = Localization.StringTable.Get(156060);
-            this.yearLink.LinkClicked += new System.EventHandler(this.ApplyLastWeekRange);
+            this.yearLink.LinkClicked += new System.EventHandler(this.ApplyTodayRange);
             // 
             // titleLabel
             // 

@@ -13,7 +13,7 @@ namespace TelbeVio
     public partial class Uc经营利润统计 : System.Windows.Forms.UserControl
     {
         #region 控件事件
-        private void SyncDatePickers(object e, System.EventArgs o)
+        private void ApplyDayBeforeYesterdayRange(object e, System.EventArgs o)
         {
             // Both pickers get the same day, so the range covers a single full day.
             DateTime day = GetDayBeforeYesterday(baseDate);
@@ -34,8 +34,8 @@ namespace TelbeVio
             // The radio is checked before the range is loaded, so any handler tied to the radio
             // runs first. The headers are filled after the grid has been bound.
             dailyRadio.Checked = true;
-            ApplyYearRange(null, null);
-            FillColumnHeaders();
+            ApplyMonthRange(null, null);
+            LoadColumnWidths();
         }
 
         private void ApplyPresetRange(object e, System.EventArgs o)
@@ -47,7 +47,7 @@ namespace TelbeVio
             LoadSummaryData(dt1, dt2.AddSeconds(-1));
         }
 
-        private void ApplyMonthRange(object e, System.EventArgs o)
+        private void ApplyYearRange(object e, System.EventArgs o)
         {
             startDatePicker.Value = GetYearStart(baseDate);
             endDatePicker.Value = GetYearEnd(baseDate);
@@ -56,7 +56,7 @@ namespace TelbeVio
             LoadSummaryData(dt1, dt2.AddSeconds(-1));
         }
 
-        private void ApplyYearRange(object e, System.EventArgs o)
+        private void ApplyMonthRange(object e, System.EventArgs o)
         {
             startDatePicker.Value = GetMonthStart(baseDate);
             endDatePicker.Value = GetMonthEnd(baseDate);
@@ -65,7 +65,7 @@ namespace TelbeVio
             LoadSummaryData(dt1, dt2.AddSeconds(-1));
         }
 
-        private void ApplyQuarterRange(object e, System.EventArgs o)
+        private void ApplyWeekRange(object e, System.EventArgs o)
         {
             startDatePicker.Value = GetWeekStart(baseDate);
             endDatePicker.Value = GetWeekEnd(baseDate);
@@ -74,7 +74,7 @@ namespace TelbeVio
             LoadSummaryData(dt1, dt2.AddSeconds(-1));
         }
 
-        private void ApplyLastWeekRange(object e, System.EventArgs o)
+        private void ApplyTodayRange(object e, System.EventArgs o)
         {
             DateTime day = GetToday(baseDate);
             endDatePicker.Value = day;
@@ -93,7 +93,7 @@ namespace TelbeVio
             LoadSummaryData(dt1, dt2.AddSeconds(-1));
         }
 
-        private void ApplyLastYearRange(object e, System.EventArgs o)
+        private void ApplyLastWeekRange(object e, System.EventArgs o)
         {
             startDatePicker.Value = GetPreviousWeekStart(baseDate);
             endDatePicker.Value = GetPreviousWeekEnd(baseDate);
@@ -102,7 +102,7 @@ namespace TelbeVio
             LoadSummaryData(dt1, dt2.AddSeconds(-1));
         }
 
-        private void ApplyCustomRange(object e, System.EventArgs o)
+        private void ApplyYesterdayRange(object e, System.EventArgs o)
         {
             DateTime day = GetYesterday(baseDate);
             endDatePicker.Value = day;
@@ -148,7 +148,7 @@ namespace TelbeVio
             countLabel.Text = quantity.ToString();
             // The format strings come from the string table, so the number of decimals shown is
             // set there.
-            averageLabel.Text = salesAmount.ToString(Localization.StringTable.GetString(157662));
+            salesAmountLabel.Text = salesAmount.ToString(Localization.StringTable.GetString(157662));
             profitLabel.Text = profitTotal.ToString(Localization.StringTable.GetString(157674));
             costLabel.Text = costTotal.ToString(Localization.StringTable.GetString(157686));
         }
@@ -165,7 +165,7 @@ namespace TelbeVio
             detailBindingSource.DataSource = new BindingCollection<Sales.Daily.SalesRecord>(lzb);
         }
 
-        private void FillColumnHeaders()
+        private void LoadColumnWidths()
         {
             // Column widths come from the settings file only when this flag is on. Otherwise the
             // designer widths stay.

@@ -40,8 +40,8 @@ namespace TelbeVio
         private KryptonLinkLabel yearLink;
         private KryptonLinkLabel lastMonthLink;
         private KryptonLinkLabel lastYearLink;
-        private KryptonLinkLabel clearLink;
-        private KryptonLinkLabel exportLink;
+        private KryptonLinkLabel lastWeekLink;
+        private KryptonLinkLabel yesterdayLink;
         private KryptonRadioButton dailyRadio;
         private KryptonRadioButton monthlyRadio;
         private KryptonRadioButton yearlyRadio;
@@ -58,7 +58,7 @@ namespace TelbeVio
         private ToolStripStatusLabel profitLabel;
         private ToolStripStatusLabel costLabel;
         private ToolStripStatusLabel countLabel;
-        private ToolStripStatusLabel averageLabel;
+        private ToolStripStatusLabel salesAmountLabel;
         private ToolStripStatusLabel statusHintLabel;
         private DataGridViewTextBoxColumn DetailColumn01;
         private DataGridViewTextBoxColumn DetailColumn02;

@@ -15,10 +15,10 @@ namespace TelbeVio
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             this.StatusBar = new System.Windows.Forms.StatusStrip();
             this.RecordCountLabel = new System.Windows.Forms.ToolStripStatusLabel();
-            this.UserLabel = new System.Windows.Forms.ToolStripStatusLabel();
+            this.TotalQuantityLabel = new System.Windows.Forms.ToolStripStatusLabel();
             this.StatusSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.StatusMessage = new System.Windows.Forms.ToolStripStatusLabel();
-            this.TimeLabel = new System.Windows.Forms.ToolStripStatusLabel();
+            this.TotalAmountLabel = new System.Windows.Forms.ToolStripStatusLabel();
             this.MainSplitter = new ComponentFactory.Krypton.Toolkit.KryptonSplitContainer();
             this.QuickLink9 = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
             this.QuickLink6 = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
@@ -94,10 +94,10 @@ namespace TelbeVio
             this.StatusBar.Font = new System.Drawing.Font("微软雅黑", 9F);
             this.StatusBar.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.RecordCountLabel,
-            this.UserLabel,
+            this.TotalQuantityLabel,
             this.StatusSeparator,
             this.StatusMessage,
-            this.TimeLabel});
+            this.TotalAmountLabel});
             this.StatusBar.Location = new System.Drawing.Point(0, 440);
             this.StatusBar.Name = "StatusBar";
             this.StatusBar.RenderMode = System.Windows.Forms.ToolStripRenderMode.ManagerRenderMode;
@@ -112,11 +112,11 @@ namespace TelbeVio
             this.RecordCountLabel.Size = new System.Drawing.Size(55, 18);
             this.RecordCountLabel.Text = "记录总数";
             // 
-            // UserLabel
+            // TotalQuantityLabel
             // 
-            this.UserLabel.Name = "UserLabel";
-            this.UserLabel.Size = new System.Drawing.Size(28, 18);
-            this.UserLabel.Text = "总数";
+            this.TotalQuantityLabel.Name = "UserLabel";
+            this.TotalQuantityLabel.Size = new System.Drawing.Size(28, 18);
+            this.TotalQuantityLabel.Text = "总数";
             // 
             // StatusSeparator
             // 
@@ -129,11 +129,11 @@ namespace TelbeVio
             this.StatusMessage.Size = new System.Drawing.Size(55, 18);
             this.StatusMessage.Text = "记录总数";
             // 
-            // TimeLabel
+            // TotalAmountLabel
             // 
-            this.TimeLabel.Name = "TimeLabel";
-            this.TimeLabel.Size = new System.Drawing.Size(28, 18);
-            this.TimeLabel.Text = "总数";
+            this.TotalAmountLabel.Name = "TimeLabel";
+            this.TotalAmountLabel.Size = new System.Drawing.Size(28, 18);
+            this.TotalAmountLabel.Text = "总数";
             // 
             // MainSplitter
             // 
@@ -179,7 +179,7 @@ namespace TelbeVio
             this.QuickLink9.Size = new System.Drawing.Size(38, 18);
             this.QuickLink9.TabIndex = 4;
             this.QuickLink9.Values.Text = "本月";
-            this.QuickLink9.Click += new System.EventHandler(this.ApplyYearRangeToPickers);
+            this.QuickLink9.Click += new System.EventHandler(this.ApplyYesterdayToPickers);
             // 
             // QuickLink6
             // 
@@ -189,7 +189,7 @@ namespace TelbeVio
             this.QuickLink6.Size = new System.Drawing.Size(38, 18);
             this.QuickLink6.TabIndex = 5;
             this.QuickLink6.Values.Text = "一周";
-            this.QuickLink6.Click += new System.EventHandler(this.ApplyMonthRangeToPickers);
+            this.QuickLink6.Click += new System.EventHandler(this.ApplyDayBeforeYesterdayToPickers);
             // 
             // QuickLink8
             // 
@@ -209,7 +209,7 @@ namespace TelbeVio
             this.QuickLink4.Size = new System.Drawing.Size(38, 18);
             this.QuickLink4.TabIndex = 7;
             this.QuickLink4.Values.Text = "月度";
-            this.QuickLink4.Click += new System.EventHandler(this.OnCustomRangeChanged);
+            this.QuickLink4.Click += new System.EventHandler(this.OnWeekRangeChanged);
             // 
             // QuickLink2
             // 
@@ -219,7 +219,7 @@ namespace TelbeVio
             this.QuickLink2.Size = new System.Drawing.Size(38, 18);
             this.QuickLink2.TabIndex = 11;
             this.QuickLink2.Values.Text = "全部";
-            this.QuickLink2.Click += new System.EventHandler(this.OnMonthRangeChanged);
+            this.QuickLink2.Click += new System.EventHandler(this.OnYearRangeChanged);
             // 
             // QuickLink1
             // 
@@ -239,7 +239,7 @@ namespace TelbeVio
             this.QuickLink3.Size = new System.Drawing.Size(38, 18);
             this.QuickLink3.TabIndex = 9;
             this.QuickLink3.Values.Text = "今年";
-            this.QuickLink3.Click += new System.EventHandler(this.OnYearRangeChanged);
+            this.QuickLink3.Click += new System.EventHandler(this.OnMonthRangeChanged);
             // 
             // QuickLink7
             // 
@@ -259,7 +259,7 @@ namespace TelbeVio
             this.QuickLink5.Size = new System.Drawing.Size(38, 18);
             this.QuickLink5.TabIndex = 3;
             this.QuickLink5.Values.Text = "今天";
-            this.QuickLink5.Click += new System.EventHandler(this.ApplyWeekRangeToPickers);
+            this.QuickLink5.Click += new System.EventHandler(this.ApplyTodayToPickers);
             // 
             // StatusLabel
             // 

@@ -26,28 +26,28 @@ namespace TelbeVio
             RefreshPurchaseStatistics();
         }
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OnMonthRangeChanged(object e, EventArgs o)
+        private void OnYearRangeChanged(object e, EventArgs o)
         {
             StartDatePicker.Value = DateSelector.取本年第一天();
             EndDatePicker.Value = DateSelector.取本年最后一天();
             RefreshPurchaseStatistics();
         }
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OnYearRangeChanged(object e, EventArgs o)
+        private void OnMonthRangeChanged(object e, EventArgs o)
         {
             StartDatePicker.Value = DateSelector.取本月第一天();
             EndDatePicker.Value = DateSelector.取本月最后一天();
             RefreshPurchaseStatistics();
         }
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OnCustomRangeChanged(object e, EventArgs o)
+        private void OnWeekRangeChanged(object e, EventArgs o)
         {
             StartDatePicker.Value = DateSelector.取本周第一天();
             EndDatePicker.Value = DateSelector.取本周最后一天();
             RefreshPurchaseStatistics();
         }
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void ApplyWeekRangeToPickers(object e, EventArgs o)
+        private void ApplyTodayToPickers(object e, EventArgs o)
         {
             // The same single date goes into both pickers, so start and end are equal after this
             // handler runs.
@@ -57,9 +57,9 @@ namespace TelbeVio
             RefreshPurchaseStatistics();
         }
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void ApplyMonthRangeToPickers(object e, EventArgs o)
+        private void ApplyDayBeforeYesterdayToPickers(object e, EventArgs o)
         {
-            // As with the week handler, both pickers receive one shared value rather than a start
+            // As with the today handler, both pickers receive one shared value rather than a start
             // and an end.
             DateTime date = DateSelector.取前天();
             EndDatePicker.Value = date;
@@ -81,7 +81,7 @@ namespace TelbeVio
             RefreshPurchaseStatistics();
         }
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void ApplyYearRangeToPickers(object e, EventArgs o)
+        private void ApplyYesterdayToPickers(object e, EventArgs o)
         {
             // Both pickers receive the one day, giving an equal start and end.
             DateTime date = DateSelector.取昨天();
@@ -143,11 +143,11 @@ namespace TelbeVio
                 totalAmount += summary.成本合计;
             }
 
-            UserLabel.Text = totalQuantity.ToString();
-            TimeLabel.Text = totalAmount.ToString(StringTable.GetString(71724));
+            TotalQuantityLabel.Text = totalQuantity.ToString();
+            TotalAmountLabel.Text = totalAmount.ToString(StringTable.GetString(71724));
         }
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void LoadPurchaseGridFromXml()
+        private void LoadDetailColumnWidths()
         {
             System.Xml.XmlDocument xmlDocument = new System.Xml.XmlDocument();
             // With no resolver, the document does not fetch any external resources the settings

@@ -46,14 +46,14 @@ namespace TelbeVio
 		private KryptonRadioButton RadioOption2;
 		private KryptonRadioButton RadioOption3;
 		private KryptonRadioButton RadioOption4;
-		private SkDataGridView SummaryGrid;
+		private SkDataGridView RowPainter;
 		private SkDateTime DateSelector;
 		private StatusStrip StatusBar;
 		private ToolStripSeparator StatusSeparator;
 		private ToolStripStatusLabel StatusMessage;
 		private ToolStripStatusLabel RecordCountLabel;
-		private ToolStripStatusLabel TimeLabel;
-		private ToolStripStatusLabel UserLabel;
+		private ToolStripStatusLabel TotalAmountLabel;
+		private ToolStripStatusLabel TotalQuantityLabel;
 		private DataGridViewTextBoxColumn DataColumn1;
 		private DataGridViewTextBoxColumn DataColumn2;
 		private DataGridViewTextBoxColumn DataColumn3;
@@ -75,7 +75,7 @@ namespace TelbeVio
 			this.components = null;
 			// These two grids are created before InitializeComponent, which wires them into the
 			// layout and events.
-			this.SummaryGrid = new SkDataGridView();
+			this.RowPainter = new SkDataGridView();
 			this.DateSelector = new SkDateTime();
 			this.InitializeComponent();
 		}
@@ -118,7 +118,7 @@ namespace TelbeVio
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void Uc进货统计_Load(object sender, EventArgs e)
 		{
-			this.LoadPurchaseGridFromXml();
+			this.LoadDetailColumnWidths();
 		}
 
 		// Each radio picks the column the totals are grouped by, in the order the radios stand.
@@ -161,20 +161,20 @@ namespace TelbeVio
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnSummaryRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
 		{
-			this.SyncRowPostPaint(this.SummaryGrid, this.PurchaseGrid, e);
+			this.SyncRowPostPaint(this.RowPainter, this.PurchaseGrid, e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnDetailCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
 		{
 			// Column 0 of the summary grid drives how the detail grid's cells are painted.
-			this.SyncCellPainting(this.SummaryGrid, 0, this.DetailGrid, e);
+			this.SyncCellPainting(this.RowPainter, 0, this.DetailGrid, e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnDetailRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
 		{
-			this.SyncRowPostPaint(this.SummaryGrid, this.DetailGrid, e);
+			this.SyncRowPostPaint(this.RowPainter, this.DetailGrid, e);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

@@ -31,12 +31,12 @@ namespace TelbeVio
             this.statusMessageLabel = new System.Windows.Forms.ToolStripStatusLabel();
             this.totalAmountLabel = new System.Windows.Forms.ToolStripStatusLabel();
             this.contentSplitContainer = new ComponentFactory.Krypton.Toolkit.KryptonSplitContainer();
-            this.exportLinkLabel = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+            this.yesterdayLinkLabel = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
             this.lastMonthLinkLabel = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
-            this.clearLinkLabel = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+            this.lastWeekLinkLabel = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
             this.monthLinkLabel = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
             this.todayLinkLabel = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
-            this.helpLinkLabel = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+            this.quarterLinkLabel = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
             this.weekLinkLabel = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
             this.lastYearLinkLabel = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
             this.yearLinkLabel = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
@@ -160,12 +160,12 @@ namespace TelbeVio
             // 
             // contentSplitContainer.Panel1
             // 
-            this.contentSplitContainer.Panel1.Controls.Add(this.exportLinkLabel);
+            this.contentSplitContainer.Panel1.Controls.Add(this.yesterdayLinkLabel);
             this.contentSplitContainer.Panel1.Controls.Add(this.lastMonthLinkLabel);
-            this.contentSplitContainer.Panel1.Controls.Add(this.clearLinkLabel);
+            this.contentSplitContainer.Panel1.Controls.Add(this.lastWeekLinkLabel);
             this.contentSplitContainer.Panel1.Controls.Add(this.monthLinkLabel);
             this.contentSplitContainer.Panel1.Controls.Add(this.todayLinkLabel);
-            this.contentSplitContainer.Panel1.Controls.Add(this.helpLinkLabel);
+            this.contentSplitContainer.Panel1.Controls.Add(this.quarterLinkLabel);
             this.contentSplitContainer.Panel1.Controls.Add(this.weekLinkLabel);
             this.contentSplitContainer.Panel1.Controls.Add(this.lastYearLinkLabel);
             this.contentSplitContainer.Panel1.Controls.Add(this.yearLinkLabel);
@@ -184,15 +184,15 @@ namespace TelbeVio
             this.contentSplitContainer.SplitterWidth = 3;
             this.contentSplitContainer.TabIndex = 0;
             // 
-            // exportLinkLabel
+            // yesterdayLinkLabel
             // 
-            this.exportLinkLabel.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
-            this.exportLinkLabel.Location = new System.Drawing.Point(143, 37);
-            this.exportLinkLabel.Name = "exportLinkLabel";
-            this.exportLinkLabel.Size = new System.Drawing.Size(38, 18);
-            this.exportLinkLabel.TabIndex = 4;
-            this.exportLinkLabel.Values.Text = "商品";
-            this.exportLinkLabel.Click += new System.EventHandler(this.OnLastYearPeriodSelected);
+            this.yesterdayLinkLabel.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
+            this.yesterdayLinkLabel.Location = new System.Drawing.Point(143, 37);
+            this.yesterdayLinkLabel.Name = "exportLinkLabel";
+            this.yesterdayLinkLabel.Size = new System.Drawing.Size(38, 18);
+            this.yesterdayLinkLabel.TabIndex = 4;
+            this.yesterdayLinkLabel.Values.Text = "商品";
+            this.yesterdayLinkLabel.Click += new System.EventHandler(this.OnYesterdayPeriodSelected);
             // 
             // lastMonthLinkLabel
             // 
@@ -202,17 +202,17 @@ namespace TelbeVio
             this.lastMonthLinkLabel.Size = new System.Drawing.Size(38, 18);
             this.lastMonthLinkLabel.TabIndex = 5;
             this.lastMonthLinkLabel.Values.Text = "提成";
-            this.lastMonthLinkLabel.Click += new System.EventHandler(this.OnLastMonthPeriodSelected);
+            this.lastMonthLinkLabel.Click += new System.EventHandler(this.OnDayBeforeYesterdayPeriodSelected);
             // 
-            // clearLinkLabel
+            // lastWeekLinkLabel
             // 
-            this.clearLinkLabel.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
-            this.clearLinkLabel.Location = new System.Drawing.Point(225, 37);
-            this.clearLinkLabel.Name = "clearLinkLabel";
-            this.clearLinkLabel.Size = new System.Drawing.Size(38, 18);
-            this.clearLinkLabel.TabIndex = 6;
-            this.clearLinkLabel.Values.Text = "销售";
-            this.clearLinkLabel.Click += new System.EventHandler(this.OnCustomPeriodSelected);
+            this.lastWeekLinkLabel.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
+            this.lastWeekLinkLabel.Location = new System.Drawing.Point(225, 37);
+            this.lastWeekLinkLabel.Name = "clearLinkLabel";
+            this.lastWeekLinkLabel.Size = new System.Drawing.Size(38, 18);
+            this.lastWeekLinkLabel.TabIndex = 6;
+            this.lastWeekLinkLabel.Values.Text = "销售";
+            this.lastWeekLinkLabel.Click += new System.EventHandler(this.OnLastWeekPeriodSelected);
             // 
             // monthLinkLabel
             // 
@@ -222,7 +222,7 @@ namespace TelbeVio
             this.monthLinkLabel.Size = new System.Drawing.Size(38, 18);
             this.monthLinkLabel.TabIndex = 7;
             this.monthLinkLabel.Values.Text = "分析";
-            this.monthLinkLabel.Click += new System.EventHandler(this.OnQuarterPeriodSelected);
+            this.monthLinkLabel.Click += new System.EventHandler(this.OnWeekPeriodSelected);
             // 
             // todayLinkLabel
             // 
@@ -232,17 +232,17 @@ namespace TelbeVio
             this.todayLinkLabel.Size = new System.Drawing.Size(38, 18);
             this.todayLinkLabel.TabIndex = 11;
             this.todayLinkLabel.Values.Text = "统计";
-            this.todayLinkLabel.Click += new System.EventHandler(this.OnWeekPeriodSelected);
+            this.todayLinkLabel.Click += new System.EventHandler(this.OnYearPeriodSelected);
             // 
-            // helpLinkLabel
+            // quarterLinkLabel
             // 
-            this.helpLinkLabel.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
-            this.helpLinkLabel.Location = new System.Drawing.Point(389, 37);
-            this.helpLinkLabel.Name = "helpLinkLabel";
-            this.helpLinkLabel.Size = new System.Drawing.Size(51, 18);
-            this.helpLinkLabel.TabIndex = 10;
-            this.helpLinkLabel.Values.Text = "销售明细";
-            this.helpLinkLabel.Click += new System.EventHandler(this.OnHelpLinkClicked);
+            this.quarterLinkLabel.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
+            this.quarterLinkLabel.Location = new System.Drawing.Point(389, 37);
+            this.quarterLinkLabel.Name = "helpLinkLabel";
+            this.quarterLinkLabel.Size = new System.Drawing.Size(51, 18);
+            this.quarterLinkLabel.TabIndex = 10;
+            this.quarterLinkLabel.Values.Text = "销售明细";
+            this.quarterLinkLabel.Click += new System.EventHandler(this.OnQuarterPeriodSelected);
             // 
             // weekLinkLabel
             // 
@@ -262,7 +262,7 @@ namespace TelbeVio
             this.lastYearLinkLabel.Size = new System.Drawing.Size(38, 18);
             this.lastYearLinkLabel.TabIndex = 8;
             this.lastYearLinkLabel.Values.Text = "员工";
-            this.lastYearLinkLabel.Click += new System.EventHandler(this.OnYearPeriodSelected);
+            this.lastYearLinkLabel.Click += new System.EventHandler(this.OnLastMonthPeriodSelected);
             // 
             // yearLinkLabel
             // 
@@ -290,7 +290,7 @@ namespace TelbeVio
             this.searchButton.TabIndex = 2;
             this.searchButton.Values.Image = ((System.Drawing.Image)(resources.GetObject(Localization.StringTable.P04V6YILE29(18792))));
             this.searchButton.Values.Text = "有效显示记录：";
-            this.searchButton.Click += new System.EventHandler(this.WarnNoDataSelected);
+            this.searchButton.Click += new System.EventHandler(this.WarnCommissionReportUnfinished);
             // 
             // endDatePicker
             // 
@@ -733,12 +733,12 @@ namespace TelbeVio
         private ComponentFactory.Krypton.Toolkit.KryptonLabel startDateLabel;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel titleLabel;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel endDateLabel;
-        private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel helpLinkLabel;
+        private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel quarterLinkLabel;
         private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel yearLinkLabel;
-        private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel exportLinkLabel;
+        private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel yesterdayLinkLabel;
         private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel lastYearLinkLabel;
         private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel lastMonthLinkLabel;
-        private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel clearLinkLabel;
+        private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel lastWeekLinkLabel;
         private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel todayLinkLabel;
         private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel monthLinkLabel;
         private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel weekLinkLabel;

@@ -13,7 +13,7 @@ namespace TelbeVio
     public partial class Uc销售统计: UserControl
     {
         //---------------------------方法细节（以下）--------
-        private void OnWeekPeriodSelected(Object e,EventArgs o)
+        private void OnYearPeriodSelected(Object e,EventArgs o)
         {
             this.startPicker.Value =this.dateHelper.取本年第一天();
             this.endDatePicker.Value =this.dateHelper.取本年最后一天();
@@ -33,7 +33,7 @@ namespace TelbeVio
             this.startPicker.Value =today;
             LoadSalesReport();
         }
-        private void OnLastMonthPeriodSelected(Object e,EventArgs o)
+        private void OnDayBeforeYesterdayPeriodSelected(Object e,EventArgs o)
         {
             // Both pickers get the day before yesterday.
             DateTime lastMonth =this.dateHelper.取前天();
@@ -41,7 +41,7 @@ namespace TelbeVio
             this.startPicker.Value =lastMonth;
             LoadSalesReport();
         }
-        private void OnLastYearPeriodSelected(Object e,EventArgs o)
+        private void OnYesterdayPeriodSelected(Object e,EventArgs o)
         {
             // Both pickers get yesterday.
             DateTime lastYear =this.dateHelper.取昨天();
@@ -49,25 +49,25 @@ namespace TelbeVio
             this.startPicker.Value =lastYear;
             LoadSalesReport();
         }
-        private void OnCustomPeriodSelected(Object e,EventArgs o)
+        private void OnLastWeekPeriodSelected(Object e,EventArgs o)
         {
             this.startPicker.Value =this.dateHelper.取上周第一天();
             this.endDatePicker.Value =this.dateHelper.取上周最后一天();
             LoadSalesReport();
         }
-        private void OnQuarterPeriodSelected(Object e,EventArgs o)
+        private void OnWeekPeriodSelected(Object e,EventArgs o)
         {
             this.startPicker.Value =this.dateHelper.取本周第一天();
             this.endDatePicker.Value =this.dateHelper.取本周最后一天();
             LoadSalesReport();
         }
-        private void OnYearPeriodSelected(Object e,EventArgs o)
+        private void OnLastMonthPeriodSelected(Object e,EventArgs o)
         {
             this.startPicker.Value =this.dateHelper.取上月第一天();
             this.endDatePicker.Value =this.dateHelper.取上月最后一天();
             LoadSalesReport();
         }
-        private void OnHelpLinkClicked(Object e,EventArgs o)
+        private void OnQuarterPeriodSelected(Object e,EventArgs o)
         {
             this.startPicker.Value =this.dateHelper.取本季度第一天();
             this.endDatePicker.Value =this.dateHelper.取本季度最后一天();

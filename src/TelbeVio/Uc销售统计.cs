@@ -39,7 +39,7 @@ namespace TelbeVio
 		/// <summary>
 		/// Shown when the commission summary report is chosen.
 		/// </summary>
-		private void WarnNoDataSelected(object sender, EventArgs e)
+		private void WarnCommissionReportUnfinished(object sender, EventArgs e)
 		{
 			// The commission summary report is not finished; the user is told so and the ordinary
 			// sales report is loaded instead.

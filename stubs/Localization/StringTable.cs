@@ -32,7 +32,7 @@ namespace Localization
             936,  // MemberLevelUi.MemberLevelForm.ValidateEntries checks and saves the batch rows only when true
             1120, // ItemData.ItemRepository.UpdateItem writes only when true
             1204, // SqlCeDatabaseManager.ArchiveOldRecords runs only when true
-            1216, // TelbeVio.Uc经营利润统计.FillColumnHeaders reads the column widths only when true
+            1216, // TelbeVio.Uc经营利润统计.LoadColumnWidths reads the column widths only when true
         };
 
         public static string P04V6YILE29(int id) { return "#" + id; }
