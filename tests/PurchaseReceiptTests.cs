@@ -53,7 +53,7 @@ namespace Tests
         // does; in the program these name the same columns. Here (by Lib.Harmony) each reader's number answers as the save's.
         static readonly Dictionary<int, int> SameColumn = new Dictionary<int, int>
         {
-            { 55130, 55266 },                                   // ExportRows: the code
+            { 55130, 55266 },                                   // AddProductRow: the code
             { 55138, 55328 }, { 55146, 55302 }, { 55156, 55320 }, // OnGridCellClick: amount, price, quantity
             { 54358, 55302 }, { 54368, 55320 }, { 54376, 55320 }, // ComputeTotals: price, quantity, quantity
         };
@@ -150,7 +150,7 @@ namespace Tests
                 {
                     foreach (Product product in new[] { Product("A", 2.5f), Product("B", 3), Product("A", 7) })
                     {
-                        Ui.Call(page, "ExportRows", product, false);
+                        Ui.Call(page, "AddProductRow", product, false);
                     }
                     Assert.Equal(new object[] { "5", "A", "名A", "规", "红", "个" }, grid.Rows[0].Cells.Cast<DataGridViewCell>().Take(6).Select(c => c.Value));
                     Assert.Equal(new object[] { "1", 2.5f.ToString(StringTable.Get(55106)), 9f.ToString(StringTable.Get(55118)), "类", "牌" },
@@ -165,8 +165,8 @@ namespace Tests
                         Ui.Call(grid, "OnCellEndEdit", new DataGridViewCellEventArgs(7, row));
                     }
                     Assert.Equal(new[] { 10d, 6d }.Select(amount => amount.ToString(StringTable.Get(55164))), grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[8].Value));
-                    Assert.Equal("6", Ui.Field<ToolStripItem>(page, "nameField").Text);
-                    Assert.Equal(16d.ToString(StringTable.Get(54384)), Ui.Field<ToolStripItem>(page, "countField").Text);
+                    Assert.Equal("6", Ui.Field<ToolStripItem>(page, "quantityTotalLabel").Text);
+                    Assert.Equal(16d.ToString(StringTable.Get(54384)), Ui.Field<ToolStripItem>(page, "amountTotalLabel").Text);
                 });
             }
         }

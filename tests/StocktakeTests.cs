@@ -68,9 +68,9 @@ namespace Tests
                 TextBox code = Ui.Field<KryptonTextBox>(page, "productCodeBox");
                 code.Text = " P7 ";
                 ProductTests.StopsAtTheDatabase(ProductTests.Error(() => Press(code)), "GetProductByCode");
-                Ui.Field<KryptonCheckBox>(page, "editorControl").Checked = false;
+                Ui.Field<KryptonCheckBox>(page, "scanCheckBox").Checked = false;
                 Assert.Contains("#109796", ProductTests.Shown(() => Press(code)).Single());
-                ProductTests.StopsAtTheDatabase(ProductTests.Error(() => Press(Ui.Field<KryptonNumericUpDown>(page, "dirtyFlag"))), "GetProductByCode");
+                ProductTests.StopsAtTheDatabase(ProductTests.Error(() => Press(Ui.Field<KryptonNumericUpDown>(page, "countBox"))), "GetProductByCode");
 
                 // Picking opens the picker, which lists the products; a picked one is added with a count of 1.
                 ProductTests.StopsAtTheDatabase(ProductTests.Error(() => ProductTests.Tool(page, "添加").PerformClick()), "LoadAllProducts");
@@ -130,12 +130,12 @@ namespace Tests
                 DataGridView grid = Grid(page, 109716, 109738, 109728, 109758, 109768, 109748, 109786, 109778, 109650, 109658);
                 Set(grid.Rows[grid.Rows.Add()], 109716, "P7", 109738, "4", 109758, "5", 109768, "3", 109786, "2");
                 Ui.Field<KryptonTextBox>(page, "productCodeBox").Text = " P7 ";
-                Ui.Call(page, "RenumberRows", new Product { 编码 = "P7" });
+                Ui.Call(page, "AddScannedProduct", new Product { 编码 = "P7" });
                 DataGridViewCellCollection cells = grid.Rows[0].Cells;
                 Assert.Equal(new object[] { 5, 2, "盘盈" }, new[] { cells["#109728"].Value, cells["#109748"].Value, cells["#109778"].Value });
 
                 Ui.Field<KryptonTextBox>(page, "productCodeBox").Text = "P8";
-                Assert.Contains("#108394", ProductTests.Error(() => Ui.Call(page, "RenumberRows", new Product { 编码 = "P8", 数量 = 3 })));
+                Assert.Contains("#108394", ProductTests.Error(() => Ui.Call(page, "AddScannedProduct", new Product { 编码 = "P8", 数量 = 3 })));
                 Assert.Equal(new object[] { "P8", "#108388", "-2" }, new[] { grid[1, 1].Value, grid[7, 1].Value, grid[8, 1].Value });
             }
         }
@@ -195,7 +195,7 @@ namespace Tests
                 using (ControlAccessors page = new ControlAccessors())
                 {
                     Counted(page);
-                    ProductTests.StopsAtTheDatabase(Yes(() => Ui.Call(page, "ImportRecords")), "SavePurchaseOrder");
+                    ProductTests.StopsAtTheDatabase(Yes(() => Ui.Call(page, "PostDifferences")), "SavePurchaseOrder");
                 }
             }
             finally

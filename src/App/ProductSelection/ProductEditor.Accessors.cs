@@ -68,7 +68,7 @@ namespace App.ProductSelection
 			/// Returns whatever SavePurchaseRecord reports for the record, using the two
 			/// repositories passed in.
 			/// </summary>
-			internal static bool ValidateOrder(object e, object o, object p, object ad)
+			internal static bool DeleteReceiptRecord(object e, object o, object p, object ad)
 						{
 							return ((Importing.StoreTransactions)e).SavePurchaseRecord((Purchasing.Receipts.ReceiptRepository)o, (DocumentModel.PurchaseRecord)p, (SearchEngines.ProductRepository)ad);
 						}

@@ -31,24 +31,24 @@ namespace App.ProductSelection
 
         private KryptonTextBox orderNumberField;
         private KryptonDateTimePicker dateField;
-        private KryptonComboBox remarkField;
+        private KryptonComboBox supplierField;
         private KryptonComboBox keyField;
-        private KryptonTextBox nodeField;
+        private KryptonTextBox remarkField;
         private KryptonLabel auditStatusLabel;
         private KryptonTextBox keyword;
         private KryptonDataGridView itemsSource;
-        private ToolStripStatusLabel nameField;
-        private ToolStripStatusLabel countField;
+        private ToolStripStatusLabel quantityTotalLabel;
+        private ToolStripStatusLabel amountTotalLabel;
 
-        private DataGridViewColumn nameInput;
-        private DataGridViewColumn sizeInput;
-        private DataGridViewColumn ownerInput;
+        private DataGridViewColumn codeColumn;
+        private DataGridViewColumn nameColumn;
+        private DataGridViewColumn specColumn;
         private DataGridViewColumn colorColumn;
-        private DataGridViewColumn widthInput;
-        private DataGridViewColumn sourceInput;
+        private DataGridViewColumn unitColumn;
+        private DataGridViewColumn purchasePriceColumn;
         private DataGridViewColumn quantityColumn;
         private DataGridViewColumn amountColumn;
-        private DataGridViewColumn dateInput;
+        private DataGridViewColumn retailPriceColumn;
 
         private ToolStripItem saveEnabled;
         private ToolStripItem refreshEnabled;
@@ -96,25 +96,25 @@ namespace App.ProductSelection
             StatusStrip statusStrip = new StatusStrip();
             orderNumberField = new KryptonTextBox();
             dateField = new KryptonDateTimePicker();
-            remarkField = new KryptonComboBox();
+            supplierField = new KryptonComboBox();
             keyField = new KryptonComboBox();
-            nodeField = new KryptonTextBox();
+            remarkField = new KryptonTextBox();
             auditStatusLabel = new KryptonLabel();
             keyword = new KryptonTextBox();
             itemsSource = new KryptonDataGridView();
-            nameField = new ToolStripStatusLabel();
-            countField = new ToolStripStatusLabel();
+            quantityTotalLabel = new ToolStripStatusLabel();
+            amountTotalLabel = new ToolStripStatusLabel();
 
-            saveEnabled = new ToolStripButton("保存", null, OnRefreshRequested);
-            refreshEnabled = new ToolStripButton("审核", null, OnRefreshAllClicked);
-            deleteEnabled = new ToolStripButton("删除单号", null, OnExportClicked);
-            printEnabled = new ToolStripButton("选择", null, OnConfirmClicked);
-            editEnabled = new ToolStripButton("添加", null, OnEditClicked);
-            exportEnabled = new ToolStripButton("删除", null, OnCloseClicked);
-            deleteRowsMenuItem = new ToolStripMenuItem("删除", null, OnCancelClicked);
+            saveEnabled = new ToolStripButton("保存", null, OnSaveClicked);
+            refreshEnabled = new ToolStripButton("审核", null, OnAuditClicked);
+            deleteEnabled = new ToolStripButton("删除单号", null, OnDeleteReceiptClicked);
+            printEnabled = new ToolStripButton("选择", null, OnSelectClicked);
+            editEnabled = new ToolStripButton("添加", null, OnAddClicked);
+            exportEnabled = new ToolStripButton("删除", null, OnDeleteClicked);
+            deleteRowsMenuItem = new ToolStripMenuItem("删除", null, OnDeleteMenuClicked);
             toolStrip.Items.AddRange(new ToolStripItem[] {
-                new ToolStripButton("新增", null, OnPrintClicked),
-                new ToolStripButton("打开", null, OnSearchClicked),
+                new ToolStripButton("新增", null, OnNewClicked),
+                new ToolStripButton("打开", null, OnOpenClicked),
                 saveEnabled,
                 refreshEnabled,
                 deleteEnabled,
@@ -123,19 +123,19 @@ namespace App.ProductSelection
                 editEnabled,
                 exportEnabled,
                 new ToolStripSeparator(),
-                new ToolStripButton("进货统计", null, OnResetClicked)});
+                new ToolStripButton("进货统计", null, OnStatisticsClicked)});
             gridMenu.Items.Add(deleteRowsMenuItem);
 
             orderNumberField.ReadOnly = true;
-            remarkField.DropDownStyle = ComboBoxStyle.DropDownList;
+            supplierField.DropDownStyle = ComboBoxStyle.DropDownList;
             keyField.DropDownStyle = ComboBoxStyle.DropDownList;
             keyword.KeyPress += OnKeyPressed;
             header.ColumnCount = 6;
             header.AutoSize = true;
             header.Dock = DockStyle.Top;
             Control[] cells = {
-                new KryptonLabel { Text = "单号" }, orderNumberField, new KryptonLabel { Text = "日期" }, dateField, new KryptonLabel { Text = "供应商" }, remarkField,
-                new KryptonLabel { Text = "操作员" }, keyField, new KryptonLabel { Text = "备注" }, nodeField, auditStatusLabel, new Control(),
+                new KryptonLabel { Text = "单号" }, orderNumberField, new KryptonLabel { Text = "日期" }, dateField, new KryptonLabel { Text = "供应商" }, supplierField,
+                new KryptonLabel { Text = "操作员" }, keyField, new KryptonLabel { Text = "备注" }, remarkField, auditStatusLabel, new Control(),
                 new KryptonLabel { Text = "商品编码" }, keyword };
             foreach (Control cell in cells)
             {
@@ -152,16 +152,16 @@ namespace App.ProductSelection
                 columns[i] = new DataGridViewTextBoxColumn { HeaderText = members[i], Name = i == 0 ? members[0] : StringTable.Get(names[i]), ReadOnly = true };
             }
             columns[0].Visible = false;
-            nameInput = columns[1];
-            sizeInput = columns[2];
-            ownerInput = columns[3];
+            codeColumn = columns[1];
+            nameColumn = columns[2];
+            specColumn = columns[3];
             colorColumn = columns[4];
-            widthInput = columns[5];
-            sourceInput = columns[6];
+            unitColumn = columns[5];
+            purchasePriceColumn = columns[6];
             quantityColumn = columns[7];
             amountColumn = columns[8];
-            dateInput = columns[9];
-            sourceInput.ReadOnly = false;
+            retailPriceColumn = columns[9];
+            purchasePriceColumn.ReadOnly = false;
             quantityColumn.ReadOnly = false;
             itemsSource.Columns.AddRange(columns);
             itemsSource.Dock = DockStyle.Fill;
@@ -176,7 +176,7 @@ namespace App.ProductSelection
             itemsSource.CellFormatting += delegate (object sender, DataGridViewCellFormattingEventArgs e) { FormatCellValue(e); };
             itemsSource.RowPostPaint += delegate (object sender, DataGridViewRowPostPaintEventArgs e) { DrawRowNumber(rowNumbers, itemsSource, e); };
 
-            statusStrip.Items.AddRange(new ToolStripItem[] { new ToolStripStatusLabel("数量"), nameField, new ToolStripStatusLabel("金额"), countField });
+            statusStrip.Items.AddRange(new ToolStripItem[] { new ToolStripStatusLabel("数量"), quantityTotalLabel, new ToolStripStatusLabel("金额"), amountTotalLabel });
 
             Controls.Add(itemsSource);
             Controls.Add(header);

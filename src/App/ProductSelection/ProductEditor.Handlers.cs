@@ -77,69 +77,69 @@ namespace App.ProductSelection
         {
             foreach (Inventory6.Product e in 选中商品集)
             {
-                ExportRows(e, false);
+                AddProductRow(e, false);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnRefreshRequested(object sender, EventArgs e)
+        private void OnSaveClicked(object sender, EventArgs e)
         {
             // Plain save: the entries stay on screen.
-            RefreshRows(false);
+            SaveReceipt(false);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnSearchClicked(object sender, EventArgs e)
+        private void OnOpenClicked(object sender, EventArgs e)
         {
-            InitializeSession();
+            OpenPurchaseSummary();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnPrintClicked(object sender, EventArgs e)
+        private void OnNewClicked(object sender, EventArgs e)
         {
-            PromptSaveChanges();
+            ConfirmNewReceipt();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnExportClicked(object sender, EventArgs e)
+        private void OnDeleteReceiptClicked(object sender, EventArgs e)
         {
-            SubmitPurchase();
+            DeleteReceipt();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnCloseClicked(object sender, EventArgs e)
+        private void OnDeleteClicked(object sender, EventArgs e)
         {
             DeleteSelectedRows();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnRefreshAllClicked(object sender, EventArgs e)
+        private void OnAuditClicked(object sender, EventArgs e)
         {
             // Full save: clears the form and refreshes the list afterwards.
-            RefreshRows(true);
+            SaveReceipt(true);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnResetClicked(object sender, EventArgs e)
+        private void OnStatisticsClicked(object sender, EventArgs e)
         {
-            InitializeBindings();
+            OpenPurchaseReport();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnEditClicked(object sender, EventArgs e)
+        private void OnAddClicked(object sender, EventArgs e)
         {
             OpenProductEditor();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnCancelClicked(object sender, EventArgs e)
+        private void OnDeleteMenuClicked(object sender, EventArgs e)
         {
             // The grid's menu deletes the selected lines just like the tool bar's button.
             DeleteSelectedRows();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void OnConfirmClicked(object sender, EventArgs e)
+        private void OnSelectClicked(object sender, EventArgs e)
         {
             RunSelectionFlow();
         }
@@ -164,7 +164,7 @@ namespace App.ProductSelection
         /// it into stock.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void RefreshRows(bool refreshAll)
+        private void SaveReceipt(bool refreshAll)
         {
             if (StringTable.IsBlocked(416))
             {
@@ -191,10 +191,10 @@ namespace App.ProductSelection
             }
             PurchaseRecord record = new PurchaseRecord();
             SetOrderNumber(record, GetText(orderNumberField));
-            SetRemark(record, GetText(nodeField));
-            SetOrderAmount(record, ConvertToFloat(GetItemText(countField)));
+            SetRemark(record, GetText(remarkField));
+            SetOrderAmount(record, ConvertToFloat(GetItemText(amountTotalLabel)));
             SetOperator(record, GetText(keyField));
-            SetSupplier(record, GetText(remarkField));
+            SetSupplier(record, GetText(supplierField));
             DateTime date = GetPickerDate(dateField);
             // Only the calendar date is stored. The time of day from the picker is dropped, so
             // 14:30 on a given day is saved as midnight of that day.
@@ -202,7 +202,7 @@ namespace App.ProductSelection
             // The flag is kept on the record and also decides below whether the form is cleared
             // after saving.
             SetAudited(record, refreshAll);
-            SetQuantity2(record, ParseInt(GetItemText(nameField)));
+            SetQuantity2(record, ParseInt(GetItemText(quantityTotalLabel)));
             // All grid rows are copied into items before any stored data is touched. A read
             // failure here leaves the existing receipt in place.
             List<ProductItem> items = new List<ProductItem>();
@@ -247,7 +247,7 @@ namespace App.ProductSelection
             // to stock a second time.
             if (LookupRecord(dataSource, GetText(orderNumberField)) != null)
             {
-                ValidateOrder(gridControl, dataSource, record, filterEngine);
+                DeleteReceiptRecord(gridControl, dataSource, record, filterEngine);
             }
             // Books the receipt and its items into stock. On failure the user is warned and the
             // form keeps its entries, so the save can be retried. The success path continues

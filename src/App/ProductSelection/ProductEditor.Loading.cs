@@ -17,7 +17,7 @@ namespace App.ProductSelection
         /// The dialog is modal, so ComputeTotals runs only after the summary window closes. Any
         /// order the user picks is loaded through the event while the window is still open.
         /// </summary>
-        private void InitializeSession()
+        private void OpenPurchaseSummary()
         {
             PurchaseSummaryForm summaryForm = new PurchaseSummaryForm();
             summaryForm.OrderNumberSelected += new PurchaseSummaryForm.OrderNumberHandler(LoadPurchaseRecord);
@@ -39,23 +39,23 @@ namespace App.ProductSelection
             doc.Load(System.Windows.Forms.Application.StartupPath.ToString() +
               StringTable.P04V6YILE29(54406));
             var node = doc.SelectSingleNode(StringTable.P04V6YILE29(54450));
-            nameInput.FillWeight = ParseFloat(node.SelectSingleNode(StringTable.P04V6YILE29(54552)).InnerText.Trim());
+            codeColumn.FillWeight = ParseFloat(node.SelectSingleNode(StringTable.P04V6YILE29(54552)).InnerText.Trim());
 
-            sizeInput.FillWeight = ParseFloat(node.SelectSingleNode(StringTable.P04V6YILE29(54584)).InnerText.Trim());
+            nameColumn.FillWeight = ParseFloat(node.SelectSingleNode(StringTable.P04V6YILE29(54584)).InnerText.Trim());
 
-            ownerInput.FillWeight = ParseFloat(node.SelectSingleNode(StringTable.P04V6YILE29(54602)).InnerText.Trim());
+            specColumn.FillWeight = ParseFloat(node.SelectSingleNode(StringTable.P04V6YILE29(54602)).InnerText.Trim());
 
             colorColumn.FillWeight = ParseFloat(node.SelectSingleNode(StringTable.P04V6YILE29(54614)).InnerText.Trim());
 
-            widthInput.FillWeight = ParseFloat(node.SelectSingleNode(StringTable.P04V6YILE29(54628)).InnerText.Trim());
+            unitColumn.FillWeight = ParseFloat(node.SelectSingleNode(StringTable.P04V6YILE29(54628)).InnerText.Trim());
 
-            sourceInput.FillWeight = ParseFloat(node.SelectSingleNode(StringTable.P04V6YILE29(54640)).InnerText.Trim());
+            purchasePriceColumn.FillWeight = ParseFloat(node.SelectSingleNode(StringTable.P04V6YILE29(54640)).InnerText.Trim());
 
             quantityColumn.FillWeight = ParseFloat(node.SelectSingleNode(StringTable.P04V6YILE29(54652)).InnerText.Trim());
 
             amountColumn.FillWeight = ParseFloat(node.SelectSingleNode(StringTable.P04V6YILE29(54668)).InnerText.Trim());
 
-            dateInput.FillWeight = ParseFloat(node.SelectSingleNode(StringTable.P04V6YILE29(54688)).InnerText.Trim());
+            retailPriceColumn.FillWeight = ParseFloat(node.SelectSingleNode(StringTable.P04V6YILE29(54688)).InnerText.Trim());
         }
         #endregion
         #region 写入XML配置
@@ -70,15 +70,15 @@ namespace App.ProductSelection
             doc.Load(System.Windows.Forms.Application.StartupPath.ToString() +
                 StringTable.P04V6YILE29(54718));
             var node = doc.SelectSingleNode(StringTable.P04V6YILE29(54762));
-            node.SelectSingleNode(StringTable.P04V6YILE29(54864)).InnerText = nameInput.FillWeight.ToString();
-            node.SelectSingleNode(StringTable.P04V6YILE29(54896)).InnerText = sizeInput.FillWeight.ToString();
-            node.SelectSingleNode(StringTable.P04V6YILE29(54914)).InnerText = ownerInput.FillWeight.ToString();
+            node.SelectSingleNode(StringTable.P04V6YILE29(54864)).InnerText = codeColumn.FillWeight.ToString();
+            node.SelectSingleNode(StringTable.P04V6YILE29(54896)).InnerText = nameColumn.FillWeight.ToString();
+            node.SelectSingleNode(StringTable.P04V6YILE29(54914)).InnerText = specColumn.FillWeight.ToString();
             node.SelectSingleNode(StringTable.P04V6YILE29(54926)).InnerText = colorColumn.FillWeight.ToString();
-            node.SelectSingleNode(StringTable.P04V6YILE29(54940)).InnerText = widthInput.FillWeight.ToString();
-            node.SelectSingleNode(StringTable.P04V6YILE29(54952)).InnerText = sourceInput.FillWeight.ToString();
+            node.SelectSingleNode(StringTable.P04V6YILE29(54940)).InnerText = unitColumn.FillWeight.ToString();
+            node.SelectSingleNode(StringTable.P04V6YILE29(54952)).InnerText = purchasePriceColumn.FillWeight.ToString();
             node.SelectSingleNode(StringTable.P04V6YILE29(54964)).InnerText = quantityColumn.FillWeight.ToString();
             node.SelectSingleNode(StringTable.P04V6YILE29(54980)).InnerText = amountColumn.FillWeight.ToString();
-            node.SelectSingleNode(StringTable.P04V6YILE29(55000)).InnerText = dateInput.FillWeight.ToString();
+            node.SelectSingleNode(StringTable.P04V6YILE29(55000)).InnerText = retailPriceColumn.FillWeight.ToString();
 
             //保存xml文件
             doc.Save(System.Windows.Forms.Application.StartupPath.ToString() +
@@ -105,12 +105,12 @@ namespace App.ProductSelection
                 auditStatusLabel.Text = StringTable.P04V6YILE29(55074);
             }
             orderNumberField.Text = record.单号;
-            nodeField.Text = record.备注;
-            nameField.Text = record.数量.ToString();
-            countField.Text = record.本单金额.ToString();
+            remarkField.Text = record.备注;
+            quantityTotalLabel.Text = record.数量.ToString();
+            amountTotalLabel.Text = record.本单金额.ToString();
             dateField.Value = record.日期;
             keyField.Text = record.操作员;
-            remarkField.Text = record.供应商;
+            supplierField.Text = record.供应商;
             List<ProductItem> products = new List<ProductItem>();
             products = filterEngine.FindProducts(orderNumber);
             itemsSource.Rows.Clear();
@@ -159,7 +159,7 @@ namespace App.ProductSelection
         /// twice. An empty grid gets the row at once, because the loop below would not run and
         /// nothing would be added.
         /// </summary>
-        private void ExportRows(Inventory6.Product entry, bool useQuantity)
+        private void AddProductRow(Inventory6.Product entry, bool useQuantity)
         {
             if (itemsSource.Rows.Count == 0)
             {

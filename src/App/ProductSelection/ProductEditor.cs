@@ -12,9 +12,9 @@ namespace App.ProductSelection
             List<SupplierModels.Supplier> suppliers = new List<SupplierModels.Supplier>();
             suppliers = productSource.GetAll();
 
-            SetComboDataSource(remarkField, suppliers);
-            SetComboDisplayMember(remarkField, Localization.StringTable.P04V6YILE29(54118));
-            SetComboValueMember(remarkField, Localization.StringTable.P04V6YILE29(54126));
+            SetComboDataSource(supplierField, suppliers);
+            SetComboDisplayMember(supplierField, Localization.StringTable.P04V6YILE29(54118));
+            SetComboValueMember(supplierField, Localization.StringTable.P04V6YILE29(54126));
         }
 
         internal void ReloadPageData()
@@ -43,7 +43,7 @@ namespace App.ProductSelection
         {
             foreach (Inventory6.Product item in 选定商品集)
             {
-                ExportRows(item, false);
+                AddProductRow(item, false);
             }
         }
 
@@ -78,7 +78,7 @@ namespace App.ProductSelection
             }
         }
 
-        internal void PromptSaveChanges()
+        internal void ConfirmNewReceipt()
         {
             if (ShowMessage(Localization.StringTable.P04V6YILE29(54236), Localization.StringTable.P04V6YILE29(54256), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) != DialogResult.Yes)
                 return;
@@ -88,7 +88,7 @@ namespace App.ProductSelection
             SetControlsEnabled(true);
         }
 
-        private void SubmitPurchase()
+        private void DeleteReceipt()
         {
             if (ShowMessage(Localization.StringTable.P04V6YILE29(54266), Localization.StringTable.P04V6YILE29(54300), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) != DialogResult.Yes)
                 return;
@@ -105,7 +105,7 @@ namespace App.ProductSelection
 
             // On failed validation the inputs are kept so the user can correct them and submit
             // again.
-            if (!ValidateOrder(gridControl, dataSource, record, filterEngine))
+            if (!DeleteReceiptRecord(gridControl, dataSource, record, filterEngine))
             {
                 ShowMessage(Localization.StringTable.P04V6YILE29(54334), Localization.StringTable.P04V6YILE29(54348), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
@@ -132,9 +132,9 @@ namespace App.ProductSelection
                 // used in the amount.
                 数量 += ConvertToInt(GetCellValue(GetCellByName(GetCells(GetRowAt(GetRows(itemsSource), i)), Localization.StringTable.P04V6YILE29(54376))));
             }
-            // The quantity total goes to nameField and the formatted amount to countField.
-            SetItemText(nameField, 数量.ToString());
-            SetItemText(countField, 金额.ToString(Localization.StringTable.P04V6YILE29(54384)));
+            // The quantity total goes to quantityTotalLabel and the formatted amount to amountTotalLabel.
+            SetItemText(quantityTotalLabel, 数量.ToString());
+            SetItemText(amountTotalLabel, 金额.ToString(Localization.StringTable.P04V6YILE29(54384)));
         }
 
         /// <summary>
@@ -145,10 +145,10 @@ namespace App.ProductSelection
         {
             if (reset)
             {
-                SetControlEnabled(remarkField, true);
+                SetControlEnabled(supplierField, true);
                 SetControlEnabled(keyField, true);
                 SetControlEnabled(dateField, true);
-                SetControlEnabled(nodeField, true);
+                SetControlEnabled(remarkField, true);
                 SetControlEnabled(keyword, true);
                 SetItemEnabled(printEnabled, true);
                 SetItemEnabled(deleteEnabled, true);
@@ -158,15 +158,15 @@ namespace App.ProductSelection
                 SetItemEnabled(deleteRowsMenuItem, true);
                 SetItemEnabled(refreshEnabled, true);
                 // These two take the inverse of the other controls' state.
-                SetColumnReadOnly(sourceInput, false);
+                SetColumnReadOnly(purchasePriceColumn, false);
                 SetColumnReadOnly(quantityColumn, false);
             }
             else
             {
-                SetControlEnabled(remarkField, false);
+                SetControlEnabled(supplierField, false);
                 SetControlEnabled(keyField, false);
                 SetControlEnabled(dateField, false);
-                SetControlEnabled(nodeField, false);
+                SetControlEnabled(remarkField, false);
                 SetControlEnabled(keyword, false);
                 SetItemEnabled(printEnabled, false);
                 SetItemEnabled(deleteEnabled, false);
@@ -175,7 +175,7 @@ namespace App.ProductSelection
                 SetItemEnabled(saveEnabled, false);
                 SetItemEnabled(deleteRowsMenuItem, false);
                 SetItemEnabled(refreshEnabled, false);
-                SetColumnReadOnly(sourceInput, true);
+                SetColumnReadOnly(purchasePriceColumn, true);
                 SetColumnReadOnly(quantityColumn, true);
             }
         }
@@ -193,8 +193,8 @@ namespace App.ProductSelection
             // The indexes are reset after both lists are rebound, so the fresh lists start with
             // nothing selected.
             SetComboIndex(keyField, -1);
-            SetComboIndex(remarkField, -1);
-            SetControlText(nodeField, "");
+            SetComboIndex(supplierField, -1);
+            SetControlText(remarkField, "");
             ClearRows(GetRows(itemsSource));
             // Only the date part of the current time is used, so the picker shows today at
             // midnight.
@@ -212,12 +212,12 @@ namespace App.ProductSelection
             if (商品 == null)
                 return;
 
-            ExportRows(商品, false);
+            AddProductRow(商品, false);
             // The keyword is cleared only after a successful add.
             SetControlText(keyword, "");
         }
 
-        private void InitializeBindings()
+        private void OpenPurchaseReport()
         {
             ShowOwnedDialog(new PurchaseReports.PurchaseReportForm(), this);
         }

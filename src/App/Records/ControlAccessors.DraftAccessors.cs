@@ -217,7 +217,7 @@ namespace App.Records
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static bool ImportRecords(object e, object o, object p, object ad, object ae, object af, object ag)
+        internal static bool PostStockChange(object e, object o, object p, object ad, object ae, object af, object ag)
         {
             // Returns the success flag from SavePurchaseOrder. The repositories, the movement
             // entry, the order line and the product draft must all be of the exact types cast

@@ -68,7 +68,7 @@ namespace App.Records
 		}
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void BuildExportRows()
+        private void LoadDraftRows()
         {
             // Each loaded item adds one grid row, and the row index that comes back is used to
             // colour that row by its difference.
@@ -167,7 +167,7 @@ namespace App.Records
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void HighlightRows(Inventory6.Product sender)
+		private void AddPickedProduct(Inventory6.Product sender)
 		{
 			// With no rows the loop would never reach the last-row check, so the scanned product
 			// is added here.

@@ -28,23 +28,23 @@ namespace App.Records
             find.TextBox.MinimumSize = new Size(120, 0);
             find.KeyPress += page.HandleEnterKeyPress;
             page.filterText = find;
-            ToolStripSplitButton delete = new ToolStripSplitButton("删除", null, page.HandleCancelRequested);
-            delete.DropDownItems.Add("全部", null, page.HandleDataChanged);
+            ToolStripSplitButton delete = new ToolStripSplitButton("删除", null, page.HandleDeleteRequested);
+            delete.DropDownItems.Add("全部", null, page.HandleDeleteAllRequested);
             ToolStrip tools = new ToolStrip();
             tools.Items.AddRange(new ToolStripItem[] {
-                new ToolStripButton("重新加载", null, page.HandleSearchRequested),
-                new ToolStripButton("添加", null, page.HandleSaveRequested2),
+                new ToolStripButton("重新加载", null, page.HandleReloadRequested),
+                new ToolStripButton("添加", null, page.HandleAddRequested),
                 new ToolStripButton("保存", null, page.HandleSaveRequested),
                 delete,
                 new ToolStripSeparator(),
-                new ToolStripButton("盘点", null, page.HandleReloadRequested2),
-                new ToolStripButton("导出Excel", null, page.HandleRefreshRequested),
+                new ToolStripButton("盘点", null, page.HandlePostRequested),
+                new ToolStripButton("导出Excel", null, page.HandleExportRequested),
                 new ToolStripSeparator(),
                 find,
-                new ToolStripButton("查询", null, page.HandleExportRequested)});
+                new ToolStripButton("查询", null, page.HandleFindRequested)});
 
             KryptonCheckBox scan = new KryptonCheckBox { Text = "商品编码", Checked = true, Location = new Point(8, 9) };
-            page.editorControl = scan;
+            page.scanCheckBox = scan;
             page.productCodeBox = new KryptonTextBox { Location = new Point(96, 6), Width = 200 };
             ButtonSpecAny enter = new ButtonSpecAny();
             enter.Click += page.HandleCommitRequested;
@@ -54,7 +54,7 @@ namespace App.Records
             KryptonNumericUpDown count = new KryptonNumericUpDown { Location = new Point(352, 6), Width = 80, Maximum = 1000000 };
             count.Enter += page.UpdateSummaryText;
             count.KeyPress += page.HandleEnterKeyPress2;
-            page.dirtyFlag = count;
+            page.countBox = count;
             KryptonButton apply = new KryptonButton { Text = "确定(&O)", Location = new Point(444, 5), Width = 80 };
             apply.Click += page.HandleApplyRequested;
             KryptonPanel entry = new KryptonPanel { Dock = DockStyle.Top, Height = 36 };
@@ -71,18 +71,18 @@ namespace App.Records
         private void BuildLayout()
         {
             DataGridViewColumn id = Column("ID", 109366);
-            resizeState = Column("商品编码", 109374);
-            descriptionLabel = Column("名称", 109386);
-            categoryLabel = Column("规格型号", 109394);
-            amountText = Column("颜色", 109406);
-            hiddenState = Column("零售价", 109414);
-            nameText = Column("库存数", 109424);
-            endDateText = Column("实盘数", 109434);
-            dropState = Column("差异数", 109444);
-            extraState = Column("状态", 109454);
-            dragState = Column("备注", 108680);
+            codeColumn = Column("商品编码", 109374);
+            nameColumn = Column("名称", 109386);
+            specColumn = Column("规格型号", 109394);
+            colorColumn = Column("颜色", 109406);
+            retailPriceColumn = Column("零售价", 109414);
+            stockColumn = Column("库存数", 109424);
+            countedColumn = Column("实盘数", 109434);
+            differenceColumn = Column("差异数", 109444);
+            statusColumn = Column("状态", 109454);
+            remarkColumn = Column("备注", 108680);
             id.Visible = false;
-            foreach (object typed in new[] { endDateText, dragState })
+            foreach (object typed in new[] { countedColumn, remarkColumn })
             {
                 ((DataGridViewColumn)typed).ReadOnly = false;
                 ((DataGridViewColumn)typed).DefaultCellStyle.BackColor = Color.FromArgb(255, 255, 192);
@@ -95,13 +95,13 @@ namespace App.Records
             grid.AllowUserToDeleteRows = false;
             grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            grid.Columns.AddRange(new DataGridViewColumn[] { id, (DataGridViewColumn)resizeState, (DataGridViewColumn)descriptionLabel,
-                (DataGridViewColumn)categoryLabel, (DataGridViewColumn)amountText, (DataGridViewColumn)hiddenState, (DataGridViewColumn)nameText,
-                (DataGridViewColumn)endDateText, (DataGridViewColumn)dropState, (DataGridViewColumn)extraState, (DataGridViewColumn)dragState });
+            grid.Columns.AddRange(new DataGridViewColumn[] { id, (DataGridViewColumn)codeColumn, (DataGridViewColumn)nameColumn,
+                (DataGridViewColumn)specColumn, (DataGridViewColumn)colorColumn, (DataGridViewColumn)retailPriceColumn, (DataGridViewColumn)stockColumn,
+                (DataGridViewColumn)countedColumn, (DataGridViewColumn)differenceColumn, (DataGridViewColumn)statusColumn, (DataGridViewColumn)remarkColumn });
             ContextMenuStrip menu = new ContextMenuStrip();
-            menu.Items.Add("删除", null, HandleClearRequested);
-            menu.Items.Add("盘点", null, HandleRefreshRequested2);
-            menu.Items.Add("导出Excel", null, HandleReloadRequested);
+            menu.Items.Add("删除", null, HandleDeleteMenuRequested);
+            menu.Items.Add("盘点", null, HandlePostMenuRequested);
+            menu.Items.Add("导出Excel", null, HandleExportMenuRequested);
             grid.ContextMenuStrip = menu;
             grid.CellFormatting += HandleCellFormatting;
             grid.CellPainting += HandleCellPainting;

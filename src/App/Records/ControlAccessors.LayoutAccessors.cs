@@ -9,7 +9,7 @@ namespace App.Records
     internal partial class ControlAccessors : global::System.Windows.Forms.UserControl
     {
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void RenumberRows(global::Inventory6.Product e)
+        private void AddScannedProduct(global::Inventory6.Product e)
         {
             // When this check returns true, the scan is ignored and the grid is left untouched.
             if (global::Localization.StringTable.EKBV6bsmKGk(820))
@@ -60,7 +60,7 @@ namespace App.Records
         {
             // Selects the whole text of the numeric box, from 0 to its length, so the next
             // keystroke replaces the value instead of being added to it.
-            SelectNumericRange(dirtyFlag, 0, GetTextLength(GetNumericValue(dirtyFlag).ToString()));
+            SelectNumericRange(countBox, 0, GetTextLength(GetNumericValue(countBox).ToString()));
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -73,14 +73,14 @@ namespace App.Records
                 return;
             }
             // Pressing Enter in this box does the same as the toolbar handlers that call
-            // SaveGridRows.
-            SaveGridRows();
+            // AddProductWithCount.
+            AddProductWithCount();
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void HandleRefreshRequested(object e, global::System.EventArgs o)
+        private void HandleExportRequested(object e, global::System.EventArgs o)
         {
-            // This handler and HandleReloadRequested both call ExportToExcel, so changing that
+            // This handler and HandleExportMenuRequested both call ExportToExcel, so changing that
             // method affects both buttons.
             ExportToExcel();
         }
@@ -88,61 +88,61 @@ namespace App.Records
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void HandleSaveRequested(object e, global::System.EventArgs o)
         {
-            // The table is reset before BindRows runs, so the grid is rebuilt from a fresh table
+            // The table is reset before SaveDraftRows runs, so the grid is rebuilt from a fresh table
             // rather than added onto the old rows.
             ResetTable(dataProvider);
-            BindRows();
+            SaveDraftRows();
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void HandleExportRequested(object e, global::System.EventArgs o)
+        private void HandleFindRequested(object e, global::System.EventArgs o)
         {
             SelectRowsByFilter();
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void HandleSearchRequested(object e, global::System.EventArgs o)
+        private void HandleReloadRequested(object e, global::System.EventArgs o)
         {
-            ConfirmSaveChanges();
+            ConfirmReloadDraft();
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void HandleCancelRequested(object e, global::System.EventArgs o)
+        private void HandleDeleteRequested(object e, global::System.EventArgs o)
         {
-            // Shares ValidateBeforeSave with HandleClearRequested.
-            ValidateBeforeSave();
+            // Shares DeleteSelectedRows with HandleDeleteMenuRequested.
+            DeleteSelectedRows();
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void HandleApplyRequested(object e, global::System.EventArgs o)
         {
             // HandleApplyRequested, HandleCommitRequested and the Enter key in
-            // HandleEnterKeyPress2 all lead to SaveGridRows.
-            SaveGridRows();
+            // HandleEnterKeyPress2 all lead to AddProductWithCount.
+            AddProductWithCount();
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void HandleDataChanged(object e, global::System.EventArgs o)
+        private void HandleDeleteAllRequested(object e, global::System.EventArgs o)
         {
-            ConfirmDeleteSelected();
+            ConfirmClearRows();
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void HandleReloadRequested(object e, global::System.EventArgs o)
+        private void HandleExportMenuRequested(object e, global::System.EventArgs o)
         {
             ExportToExcel();
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void HandleClearRequested(object e, global::System.EventArgs o)
+        private void HandleDeleteMenuRequested(object e, global::System.EventArgs o)
         {
-            ValidateBeforeSave();
+            DeleteSelectedRows();
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void HandleCommitRequested(object e, global::System.EventArgs o)
         {
-            SaveGridRows();
+            AddProductWithCount();
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -153,9 +153,9 @@ namespace App.Records
             {
                 return;
             }
-            // The entry goes ahead only while editorControl is checked. Otherwise the user sees a
+            // The entry goes ahead only while scanCheckBox is checked. Otherwise the user sees a
             // warning and nothing is processed.
-            if (IsChecked(editorControl))
+            if (IsChecked(scanCheckBox))
             {
                 AddProductByCode();
             }
@@ -169,14 +169,14 @@ namespace App.Records
         private void ApplyToolTips(object e, global::System.EventArgs o)
         {
             // The spreadsheet library expects its license key to be set before any workbook work.
-            // This call must stay ahead of BuildExportRows and anything else that builds sheets.
+            // This call must stay ahead of LoadDraftRows and anything else that builds sheets.
             ApplySpreadsheetLicense(global::Localization.StringTable.P04V6YILE29(109840));
-            BuildExportRows();
+            LoadDraftRows();
             LoadXmlLabels();
             // Tooltips are attached through the shared ToolTip component, headerCache. They need
             // the hosted TextBox and NumericUpDown controls, not the Krypton wrappers.
             SetControlToolTip(headerCache, GetTextBoxControl(productCodeBox), global::Localization.StringTable.P04V6YILE29(109882));
-            SetControlToolTip(headerCache, GetNumericUpDownControl(dirtyFlag), global::Localization.StringTable.P04V6YILE29(109930));
+            SetControlToolTip(headerCache, GetNumericUpDownControl(countBox), global::Localization.StringTable.P04V6YILE29(109930));
         }
 
         internal static void InitializeResources()

@@ -34,19 +34,19 @@ namespace App.Records
             settings = (XmlNode)SelectXmlNode(document, Localization.StringTable.P04V6YILE29(107980));
             // Each column's fill weight is parsed from its own node; a missing node or text that
             // is not a number stops the loading part-way, leaving the earlier columns already set.
-            SetColumnFillWeight(resizeState, ParseSingle(GetXmlNodeText(SelectXmlNode(settings, Localization.StringTable.P04V6YILE29(108070)))));
-            SetColumnFillWeight(descriptionLabel, ParseSingle(GetXmlNodeText(SelectXmlNode(settings, Localization.StringTable.P04V6YILE29(108102)))));
-            SetColumnFillWeight(categoryLabel, ParseSingle(GetXmlNodeText(SelectXmlNode(settings, Localization.StringTable.P04V6YILE29(108120)))));
-            SetColumnFillWeight(amountText, ParseSingle(GetXmlNodeText(SelectXmlNode(settings, Localization.StringTable.P04V6YILE29(108132)))));
-            SetColumnFillWeight(hiddenState, ParseSingle(GetXmlNodeText(SelectXmlNode(settings, Localization.StringTable.P04V6YILE29(108146)))));
-            SetColumnFillWeight(nameText, ParseSingle(GetXmlNodeText(SelectXmlNode(settings, Localization.StringTable.P04V6YILE29(108176)))));
-            SetColumnFillWeight(endDateText, ParseSingle(GetXmlNodeText(SelectXmlNode(settings, Localization.StringTable.P04V6YILE29(108192)))));
-            SetColumnFillWeight(dropState, ParseSingle(GetXmlNodeText(SelectXmlNode(settings, Localization.StringTable.P04V6YILE29(108220)))));
-            SetColumnFillWeight(extraState, ParseSingle(GetXmlNodeText(SelectXmlNode(settings, Localization.StringTable.P04V6YILE29(108254)))));
-            SetColumnFillWeight(dragState, ParseSingle(GetXmlNodeText(SelectXmlNode(settings, Localization.StringTable.P04V6YILE29(108270)))));
+            SetColumnFillWeight(codeColumn, ParseSingle(GetXmlNodeText(SelectXmlNode(settings, Localization.StringTable.P04V6YILE29(108070)))));
+            SetColumnFillWeight(nameColumn, ParseSingle(GetXmlNodeText(SelectXmlNode(settings, Localization.StringTable.P04V6YILE29(108102)))));
+            SetColumnFillWeight(specColumn, ParseSingle(GetXmlNodeText(SelectXmlNode(settings, Localization.StringTable.P04V6YILE29(108120)))));
+            SetColumnFillWeight(colorColumn, ParseSingle(GetXmlNodeText(SelectXmlNode(settings, Localization.StringTable.P04V6YILE29(108132)))));
+            SetColumnFillWeight(retailPriceColumn, ParseSingle(GetXmlNodeText(SelectXmlNode(settings, Localization.StringTable.P04V6YILE29(108146)))));
+            SetColumnFillWeight(stockColumn, ParseSingle(GetXmlNodeText(SelectXmlNode(settings, Localization.StringTable.P04V6YILE29(108176)))));
+            SetColumnFillWeight(countedColumn, ParseSingle(GetXmlNodeText(SelectXmlNode(settings, Localization.StringTable.P04V6YILE29(108192)))));
+            SetColumnFillWeight(differenceColumn, ParseSingle(GetXmlNodeText(SelectXmlNode(settings, Localization.StringTable.P04V6YILE29(108220)))));
+            SetColumnFillWeight(statusColumn, ParseSingle(GetXmlNodeText(SelectXmlNode(settings, Localization.StringTable.P04V6YILE29(108254)))));
+            SetColumnFillWeight(remarkColumn, ParseSingle(GetXmlNodeText(SelectXmlNode(settings, Localization.StringTable.P04V6YILE29(108270)))));
         }
 
-        private void ConfirmDeleteSelected()
+        private void ConfirmClearRows()
         {
             bool cancelled;
             // Any answer other than Yes, including closing the box, leaves the rows as they are.
@@ -58,7 +58,7 @@ namespace App.Records
             ClearGridRows(GetGridRows(gridView));
         }
 
-        private void ConfirmSaveChanges()
+        private void ConfirmReloadDraft()
         {
             bool cancelled;
             cancelled = !(ShowMessageBox(Localization.StringTable.P04V6YILE29(108318), Localization.StringTable.P04V6YILE29(108366), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes);
@@ -66,10 +66,10 @@ namespace App.Records
             {
                 return;
             }
-            // The grid is cleared before BuildExportRows, so that method always starts from an
+            // The grid is cleared before LoadDraftRows, so that method always starts from an
             // empty grid.
             ClearGridRows(GetGridRows(gridView));
-            BuildExportRows();
+            LoadDraftRows();
         }
 
         /// <summary>
@@ -130,7 +130,7 @@ namespace App.Records
             product = (Inventory6.Product)LookupProduct(productRepository, TrimText(GetControlText(productCodeBox)));
             if (product != null)
             {
-                RenumberRows(product);
+                AddScannedProduct(product);
                 SetControlText(productCodeBox, "");
                 return;
             }
@@ -155,7 +155,7 @@ namespace App.Records
         {
             foreach (Inventory6.Product product in 选定商品集)
             {
-                HighlightRows(product);
+                AddPickedProduct(product);
             }
         }
 
@@ -182,7 +182,7 @@ namespace App.Records
         /// An empty code does nothing. A code already present in the grid is rejected before the
         /// lookup, so each code appears in at most one row.
         /// </summary>
-        private void SaveGridRows()
+        private void AddProductWithCount()
         {
             Inventory6.Product product;
             IEnumerator rows;
@@ -209,7 +209,7 @@ namespace App.Records
             {
                 // The count comes from the numeric control, so the row records the count entered
                 // there rather than the fixed 1 used by BuildProductRow.
-                BuildProductRowWithIndex(product, ToInt32Value(GetNumericValue(dirtyFlag)));
+                BuildProductRowWithIndex(product, ToInt32Value(GetNumericValue(countBox)));
                 return;
             }
             ShowMessageBox(Localization.StringTable.P04V6YILE29(108560), Localization.StringTable.P04V6YILE29(108582), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

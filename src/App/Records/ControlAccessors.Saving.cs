@@ -10,7 +10,7 @@ namespace App.Records
         /// Builds one draft per grid row, not only the selected ones, and hands each to the data
         /// provider.
         /// </summary>
-        void BindRows()
+        void SaveDraftRows()
         {
             foreach (DataGridViewRow o in (System.Collections.IEnumerable)GetGridRows(gridView))
             {
@@ -30,7 +30,7 @@ namespace App.Records
             }
         }
 
-        void ValidateBeforeSave()
+        void DeleteSelectedRows()
         {
             // With no rows selected nothing is removed and a warning is shown instead.
             if (GetCollectionCount(GetSelectedRows(gridView)) != 0)
@@ -58,7 +58,7 @@ namespace App.Records
             SetCellValue(GetCellByName(GetRowCells(dr), Localization.StringTable.P04V6YILE29(108754)), UpdateRowStatus(ParseInt32(GetCellValue(GetCellByName(GetRowCells(dr), Localization.StringTable.P04V6YILE29(108762)))), GetBandIndex(dr)));
         }
 
-        void ImportRecords()
+        void PostDifferences()
         {
             // Nothing is read or booked unless the user answers Yes.
             if (ShowMessageBox(Localization.StringTable.P04V6YILE29(108772), Localization.StringTable.P04V6YILE29(108832), MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != DialogResult.Yes) return;
@@ -102,7 +102,7 @@ namespace App.Records
                 // The movement, stock quantity and draft fields are all set before this call, so
                 // when it returns false the grid row is left untouched and the loop moves on to
                 // the next draft.
-                if (!ImportRecords(transactions, repository, productRepository, dataProvider, movement, stockItem, dr)) continue;
+                if (!PostStockChange(transactions, repository, productRepository, dataProvider, movement, stockItem, dr)) continue;
 
                 // The draft's stored count is used as the grid row index here, so it must still
                 // point at the row the draft was built from.
@@ -130,16 +130,16 @@ namespace App.Records
             // nodes are overwritten.
             LoadXmlDocument(xmlDocument, ConcatStrings(GetStartupPath(), Localization.StringTable.P04V6YILE29(108964)));
             XmlNode xmlNode = (XmlNode)SelectXmlNode(xmlDocument, Localization.StringTable.P04V6YILE29(109008));
-            SetXmlText(SelectXmlNode(xmlNode, Localization.StringTable.P04V6YILE29(109098)), GetFillWeight(resizeState).ToString());
-            SetXmlText(SelectXmlNode(xmlNode, Localization.StringTable.P04V6YILE29(109130)), GetFillWeight(descriptionLabel).ToString());
-            SetXmlText(SelectXmlNode(xmlNode, Localization.StringTable.P04V6YILE29(109148)), GetFillWeight(categoryLabel).ToString());
-            SetXmlText(SelectXmlNode(xmlNode, Localization.StringTable.P04V6YILE29(109160)), GetFillWeight(amountText).ToString());
-            SetXmlText(SelectXmlNode(xmlNode, Localization.StringTable.P04V6YILE29(109174)), GetFillWeight(hiddenState).ToString());
-            SetXmlText(SelectXmlNode(xmlNode, Localization.StringTable.P04V6YILE29(109204)), GetFillWeight(nameText).ToString());
-            SetXmlText(SelectXmlNode(xmlNode, Localization.StringTable.P04V6YILE29(109220)), GetFillWeight(endDateText).ToString());
-            SetXmlText(SelectXmlNode(xmlNode, Localization.StringTable.P04V6YILE29(109248)), GetFillWeight(dropState).ToString());
-            SetXmlText(SelectXmlNode(xmlNode, Localization.StringTable.P04V6YILE29(109282)), GetFillWeight(extraState).ToString());
-            SetXmlText(SelectXmlNode(xmlNode, Localization.StringTable.P04V6YILE29(109298)), GetFillWeight(dragState).ToString());
+            SetXmlText(SelectXmlNode(xmlNode, Localization.StringTable.P04V6YILE29(109098)), GetFillWeight(codeColumn).ToString());
+            SetXmlText(SelectXmlNode(xmlNode, Localization.StringTable.P04V6YILE29(109130)), GetFillWeight(nameColumn).ToString());
+            SetXmlText(SelectXmlNode(xmlNode, Localization.StringTable.P04V6YILE29(109148)), GetFillWeight(specColumn).ToString());
+            SetXmlText(SelectXmlNode(xmlNode, Localization.StringTable.P04V6YILE29(109160)), GetFillWeight(colorColumn).ToString());
+            SetXmlText(SelectXmlNode(xmlNode, Localization.StringTable.P04V6YILE29(109174)), GetFillWeight(retailPriceColumn).ToString());
+            SetXmlText(SelectXmlNode(xmlNode, Localization.StringTable.P04V6YILE29(109204)), GetFillWeight(stockColumn).ToString());
+            SetXmlText(SelectXmlNode(xmlNode, Localization.StringTable.P04V6YILE29(109220)), GetFillWeight(countedColumn).ToString());
+            SetXmlText(SelectXmlNode(xmlNode, Localization.StringTable.P04V6YILE29(109248)), GetFillWeight(differenceColumn).ToString());
+            SetXmlText(SelectXmlNode(xmlNode, Localization.StringTable.P04V6YILE29(109282)), GetFillWeight(statusColumn).ToString());
+            SetXmlText(SelectXmlNode(xmlNode, Localization.StringTable.P04V6YILE29(109298)), GetFillWeight(remarkColumn).ToString());
             SaveXmlDocument(xmlDocument, ConcatStrings(GetStartupPath(), Localization.StringTable.P04V6YILE29(109314)));
         }
     }

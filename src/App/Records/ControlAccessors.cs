@@ -10,7 +10,7 @@ namespace App.Records
 
         private object secondaryCache;
 
-        private object editorControl;
+        private object scanCheckBox;
 
         private object dataProvider;
 
@@ -34,7 +34,7 @@ namespace App.Records
 
         private object editState;
 
-        private object dirtyFlag;
+        private object countBox;
 
         private object loadState;
 
@@ -100,25 +100,25 @@ namespace App.Records
 
         private object reserveState;
 
-        private object dragState;
+        private object remarkColumn;
 
-        private object dropState;
+        private object differenceColumn;
 
-        private object resizeState;
+        private object codeColumn;
 
-        private object nameText;
+        private object stockColumn;
 
-        private object hiddenState;
+        private object retailPriceColumn;
 
-        private object categoryLabel;
+        private object specColumn;
 
-        private object descriptionLabel;
+        private object nameColumn;
 
-        private object endDateText;
+        private object countedColumn;
 
-        private object amountText;
+        private object colorColumn;
 
-        private object extraState;
+        private object statusColumn;
 
         /// <summary>
         /// Builds the screen: the stock-take and product repositories are created before the grid
@@ -140,19 +140,19 @@ namespace App.Records
         /// <summary>
         /// Reload and refresh both re-import records, so they behave the same.
         /// </summary>
-        private void HandleReloadRequested2(object e, EventArgs o)
+        private void HandlePostRequested(object e, EventArgs o)
         {
-            ImportRecords();
+            PostDifferences();
         }
 
-        private void HandleSaveRequested2(object e, EventArgs o)
+        private void HandleAddRequested(object e, EventArgs o)
         {
             SelectProducts();
         }
 
-        private void HandleRefreshRequested2(object e, EventArgs o)
+        private void HandlePostMenuRequested(object e, EventArgs o)
         {
-            ImportRecords();
+            PostDifferences();
         }
 
         private void HandleCellFormatting(object e, DataGridViewCellFormattingEventArgs o)
