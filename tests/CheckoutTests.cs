@@ -31,11 +31,11 @@ namespace Tests
             Frm销售结账 form = new Frm销售结账();
             SaleRecord sale = new SaleRecord { 单号 = "S001", 会员卡号 = "", 数量 = 3, 原价 = 40, 售价 = 37, 折扣额 = 3 };
             List<Inventory2.Product> lines = new List<Inventory2.Product> { new Inventory2.Product { 单号 = "S001", 商品编码 = "01", 数量 = 3 } };
-            form.DiscountApplied += held => { loaded++; return new List<object> { new List<SaleRecord> { sale }, lines }; };
-            form.CashDrawerOpened += () => new CheckoutRecord { 结帐修改应收款 = mayChangeReceivable };
-            form.ReceiptPrinted += () => resets++;
-            form.MemberSelected += () => prints++;
-            form.AmountChanged += () => finishes++;
+            form.SaleRecordsRequested += held => { loaded++; return new List<object> { new List<SaleRecord> { sale }, lines }; };
+            form.CurrentUserRequested += () => new CheckoutRecord { 结帐修改应收款 = mayChangeReceivable };
+            form.ResetRequested += () => resets++;
+            form.SaleSaved += () => prints++;
+            form.SaleFinished += () => finishes++;
             form.PaymentCompleted += change => { };
             Assert.Contains("RecalculateChange", ProductTests.Error(form.Show));
             Assert.Equal("#88488", Box<SkMoneyTextBox>(form, "paidBox").Text);
@@ -56,7 +56,7 @@ namespace Tests
             {
                 // The receivable is the sale's 售价, the labels its count and discount (in hidden formats); this user may not change it.
                 Assert.Equal(37f.ToString("#88822"), Box<SkMoneyTextBox>(form, "receivableBox").Text);
-                Ui.Call(form, "PrintReceipt");
+                Ui.Call(form, "LoadSaleSummary");
                 Assert.Equal(Box<SkMoneyTextBox>(form, "receivableBox").Text, Box<SkMoneyTextBox>(form, "paidBox").Text);
                 Assert.Equal(3.ToString("#88834"), Box<KryptonLabel>(form, "quantityLabel").Text);
                 Assert.Equal(3f.ToString("#88846"), Box<KryptonLabel>(form, "amountLabel").Text);
@@ -128,7 +128,7 @@ namespace Tests
         {
             using (Frm销售结账 form = Shown())
             {
-                KryptonRadioButton cash = Box<KryptonRadioButton>(form, "cardRadioButton"), card = Box<KryptonRadioButton>(form, "cardRadio"), mixed = Box<KryptonRadioButton>(form, "cashRadio");
+                KryptonRadioButton cash = Box<KryptonRadioButton>(form, "cashRadio"), card = Box<KryptonRadioButton>(form, "cardRadio"), mixed = Box<KryptonRadioButton>(form, "mixedRadio");
                 Box<SkMoneyTextBox>(form, "receivableBox").Text = "37";
                 Assert.Equal(new object[] { "#88888", 37f, 0f }, Payment(form));
 
@@ -159,7 +159,7 @@ namespace Tests
             {
                 Box<SkMoneyTextBox>(form, "receivableBox").Text = "37";
                 Box<SkMoneyTextBox>(form, "paidBox").Text = "30";
-                foreach (string mode in new[] { "cardRadioButton", "cardRadio" })
+                foreach (string mode in new[] { "cashRadio", "cardRadio" })
                 {
                     Box<KryptonRadioButton>(form, mode).Checked = true;
                     Assert.Contains("#90078", ProductTests.Shown(() => Ui.Call(form, "CompleteCheckout")).Single());
@@ -168,7 +168,7 @@ namespace Tests
                 Assert.True(form.Visible);
 
                 // Mixed payment goes on to the sale and its member lookup.
-                Box<KryptonRadioButton>(form, "cashRadio").Checked = true;
+                Box<KryptonRadioButton>(form, "mixedRadio").Checked = true;
                 Box<SkMoneyTextBox>(form, "cashBox").Text = "20";
                 ProductTests.StopsAtTheDatabase(ProductTests.Error(() => Ui.Call(form, "CompleteCheckout")), "GetMemberByCardNo");
                 Assert.Equal(1, loaded);

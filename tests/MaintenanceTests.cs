@@ -126,21 +126,21 @@ namespace Tests
                 Patched(() => Opened<Frm数据维护>(main, "数据维护", delegate (Frm数据维护 form)
                 {
                     Field<Control>(form, "PathTextBox").Text = Path.GetTempPath();
-                    AtTheDatabaseFile(Stop(() => Ui.Click(Field<Control>(form, "importButton"))), "OnImportClick2");
+                    AtTheDatabaseFile(Stop(() => Ui.Click(Field<Control>(form, "backupButton"))), "OnBackupClick");
                     Field<Control>(form, "FilePathTextBox").Text = file;
-                    AtTheDatabaseFile(Stop(() => Ui.Click(Field<Control>(form, "exportButton"))), "OnRestoreClick");
-                    ProductTests.StopsAtTheDatabase(Stop(() => Ui.Click(Field<Control>(form, "restoreButton")), true), "ExecuteQuery");
+                    AtTheDatabaseFile(Stop(() => Ui.Click(Field<Control>(form, "restoreButton"))), "OnRestoreClick");
+                    ProductTests.StopsAtTheDatabase(Stop(() => Ui.Click(Field<Control>(form, "clearDataButton")), true), "ExecuteQuery");
                     // The purge runs for a period that the hidden table knows (here its text for the archive).
                     Field<ComboBox>(form, "rangeComboBox").SelectedIndex = 1;
                     ComboBox period = Field<ComboBox>(form, "periodComboBox");
                     period.SelectedIndex = period.Items.Add("#1030");
-                    ProductTests.StopsAtTheDatabase(Stop(() => Ui.Click(Field<Control>(form, "clearButton"))), "ArchiveOldRecords");
+                    ProductTests.StopsAtTheDatabase(Stop(() => Ui.Click(Field<Control>(form, "purgeButton"))), "ArchiveOldRecords");
                     Field<Control>(form, "OutputTextBox").Text = file;
                     Field<CheckBox>(form, "ValidateCheckBox").Checked = true;
-                    ProductTests.StopsAtTheDatabase(Stop(() => Ui.Click(Field<Control>(form, "actionButton"))), "RepairDatabase");
+                    ProductTests.StopsAtTheDatabase(Stop(() => Ui.Click(Field<Control>(form, "repairButton"))), "RepairDatabase");
                     Field<CheckBox>(form, "ValidateCheckBox").Checked = false;
-                    Field<CheckBox>(form, "ImportCheckBox").Checked = true;
-                    ProductTests.StopsAtTheDatabase(Stop(() => Ui.Click(Field<Control>(form, "actionButton"))), "ShrinkDatabase");
+                    Field<CheckBox>(form, "CompactCheckBox").Checked = true;
+                    ProductTests.StopsAtTheDatabase(Stop(() => Ui.Click(Field<Control>(form, "repairButton"))), "ShrinkDatabase");
                 }), Colours);
             }
             File.Delete(file);
@@ -154,7 +154,7 @@ namespace Tests
             {
                 using (Frm数据维护 form = new Frm数据维护(false))
                 {
-                    Control clear = Field<Control>(form, "clearButton");
+                    Control clear = Field<Control>(form, "purgeButton");
                     ComboBox range = Field<ComboBox>(form, "rangeComboBox"), period = Field<ComboBox>(form, "periodComboBox");
                     Assert.Contains("#952", ProductTests.Shown(() => Ui.Click(clear)).Single());
                     range.SelectedIndex = 0;
@@ -166,7 +166,7 @@ namespace Tests
                         Assert.Contains("#1332", ProductTests.Shown(() => Ui.Click(clear)).Single());
                     }
                     // The backup needs a folder.
-                    Assert.Contains("#674", ProductTests.Shown(() => Ui.Click(Field<Control>(form, "importButton"))).Single());
+                    Assert.Contains("#674", ProductTests.Shown(() => Ui.Click(Field<Control>(form, "backupButton"))).Single());
                 }
             }, Colours.Append((typeof(Data.Connections.SqlCeDatabaseManager), "ArchiveOldRecords", nameof(Purge))).ToArray());
             Assert.Equal(new[] { today, today.AddMonths(-3), today.AddMonths(-6), today.AddYears(-1), today.AddYears(-2), today.AddYears(-3) }

@@ -168,7 +168,7 @@ namespace Tests
 
         static void BookAChange(Frm添加变动 change)
         {
-            ComboBox reasons = Ui.Field<KryptonComboBox>(change, "schemeComboBox"), staff = Ui.Field<KryptonComboBox>(change, "reasonComboBox");
+            ComboBox reasons = Ui.Field<KryptonComboBox>(change, "schemeComboBox"), staff = Ui.Field<KryptonComboBox>(change, "operatorComboBox");
             Assert.Equal(new[] { "报损", "赠送" }, reasons.Items.Cast<object>().Select(reasons.GetItemText));
             Assert.Equal(new[] { "张三", "李四" }, staff.Items.Cast<object>().Select(staff.GetItemText));
 

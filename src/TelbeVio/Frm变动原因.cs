@@ -270,7 +270,7 @@ namespace TelbeVio
         }
 
         /// <summary>
-        /// Accessor pair for the reason being edited; AddReason sets it from the first selected
+        /// Accessor pair for the reason being edited; UpdateSelectedReason sets it from the first selected
         /// grid row before updating.
         /// </summary>
         RefundRecord GetCurrentReason()
@@ -333,7 +333,7 @@ namespace TelbeVio
             LoadReasons();//2、显示
         }
 
-        internal void AddReason()//修改
+        internal void UpdateSelectedReason()//修改
         {
             List<RefundRecord> selected;
 
@@ -460,7 +460,7 @@ namespace TelbeVio
         /// </summary>
         private void btnModify_Click(object sender, EventArgs e)
         {
-            AddReason();//修改变动原因
+            UpdateSelectedReason();//修改变动原因
         }
     }
 }

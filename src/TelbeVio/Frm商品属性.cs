@@ -291,7 +291,7 @@ namespace TelbeVio
             recordCodeTextBox.Name = StringTable.P04V6YILE29(122354);
             recordCodeTextBox.Size = new Size(88, 21);
             recordCodeTextBox.TabIndex = 0;
-            recordCodeTextBox.Enter += new EventHandler(AddNameValidating);
+            recordCodeTextBox.Enter += new EventHandler(recordCodeTextBox_Enter);
 
             recordCodeLabel.Location = new Point(15, 40);
             recordCodeLabel.Name = StringTable.P04V6YILE29(122372);
@@ -608,21 +608,21 @@ namespace TelbeVio
         }
 
         /// <summary>
-        /// The Modify button runs DeleteRecord, which updates the selected record from the two text
+        /// The Modify button runs UpdateRecord, which updates the selected record from the two text
         /// boxes.
         /// </summary>
         private void JbModifyBTN_Click(object sender, EventArgs e)
         {
-            DeleteRecord();
+            UpdateRecord();
         }
 
         /// <summary>
-        /// The Delete button runs AddSelectedRecords, which asks for confirmation and deletes every
+        /// The Delete button runs DeleteSelectedRecords, which asks for confirmation and deletes every
         /// selected record.
         /// </summary>
         private void JbDelBTN_Click(object sender, EventArgs e)
         {
-            AddSelectedRecords();
+            DeleteSelectedRecords();
         }
 
         #endregion
@@ -671,7 +671,7 @@ namespace TelbeVio
             recordBindingSource.DataSource = records;
         }
 
-        internal void AddSelectedRecords()
+        internal void DeleteSelectedRecords()
         {
             List<Partner> selectedRecords = new List<Partner>();
 
@@ -729,7 +729,7 @@ namespace TelbeVio
         /// <summary>
         /// 批量删除类别
         /// </summary>
-        internal void ImportSelectedItems()
+        internal void DeleteSelectedEntries()
         {
             // With no row selected, the user is told and nothing is asked or deleted.
             if (entryGrid.SelectedRows.Count == 0)
@@ -786,7 +786,7 @@ namespace TelbeVio
         /// <summary>
         /// 记录修改
         /// </summary>
-        internal void DeleteRecord()
+        internal void UpdateRecord()
         {
             if (recordCodeTextBox.Text.Trim().Length == 0 || recordNameTextBox.Text.Trim().Length == 0)
             {
@@ -836,7 +836,7 @@ namespace TelbeVio
         /// <summary>
         /// 类别添加
         /// </summary>
-        internal void SaveValue()
+        internal void AddEntry()
         {
             EntryRecord newEntry = null;
 
@@ -916,7 +916,7 @@ namespace TelbeVio
             foreach (DataGridViewRow row in recordGrid.SelectedRows)
             {
                 Partner record = new Partner();
-                // Only ID, 编号 and 名称 are copied from the row. DeleteRecord updates this rebuilt
+                // Only ID, 编号 and 名称 are copied from the row. UpdateRecord updates this rebuilt
                 // object, so fields not shown in the grid reach UpdateItem with default values.
                 record.ID = Convert.ToInt32(row.Cells["XlhZdBmDm"].Value);
                 record.编号 = Convert.ToString(row.Cells["XlhZdBm"].Value);
@@ -978,22 +978,22 @@ namespace TelbeVio
         }
 
         /// <summary>
-        /// The save button on the category tab runs SaveValue, which inserts a new category.
+        /// The save button on the category tab runs AddEntry, which inserts a new category.
         /// </summary>
         private void JbModifyBTN1_Click(object sender, EventArgs e)
         {
-            SaveValue();
+            AddEntry();
         }
 
 
 
         /// <summary>
-        /// The delete button on the category tab runs ImportSelectedItems, which deletes the
+        /// The delete button on the category tab runs DeleteSelectedEntries, which deletes the
         /// selected categories.
         /// </summary>
         private void JbDelBTN1_Click(object sender, EventArgs e)
         {
-            ImportSelectedItems();
+            DeleteSelectedEntries();
         }
         #endregion
 
@@ -1008,7 +1008,7 @@ namespace TelbeVio
             // replaces it, whether or not the save was refused.
             if (e.KeyChar == '\r')
             {
-                SaveValue();
+                AddEntry();
                 entryNameTextBox.TextBox.SelectAll();
             }
         }
@@ -1031,7 +1031,7 @@ namespace TelbeVio
         /// <summary>
         /// Selecting all on focus lets a new code overwrite the one copied in from a clicked row.
         /// </summary>
-        private void AddNameValidating(object sender, EventArgs e)
+        private void recordCodeTextBox_Enter(object sender, EventArgs e)
         {
             recordCodeTextBox.TextBox.SelectAll();
         }

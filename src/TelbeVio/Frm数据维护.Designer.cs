@@ -25,25 +25,25 @@ namespace TelbeVio
             this.FilePathTextBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
             this.calendarButtonSpec = new ComponentFactory.Krypton.Toolkit.ButtonSpecAny();
             this.rangeLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
-            this.exportButton = new ComponentFactory.Krypton.Toolkit.KryptonButton();
+            this.restoreButton = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             this.exportGroup = new ComponentFactory.Krypton.Toolkit.KryptonGroupBox();
             this.pathLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.includeSalesCheck = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
             this.targetLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
-            this.importButton = new ComponentFactory.Krypton.Toolkit.KryptonButton();
+            this.backupButton = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             this.PathTextBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
             this.browseButtonSpec = new ComponentFactory.Krypton.Toolkit.ButtonSpecAny();
             this.importTab = new System.Windows.Forms.TabPage();
             this.dateRangeGroup = new ComponentFactory.Krypton.Toolkit.KryptonGroupBox();
             this.endDateLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
-            this.clearButton = new ComponentFactory.Krypton.Toolkit.KryptonButton();
+            this.purgeButton = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             this.rangeComboBox = new ComponentFactory.Krypton.Toolkit.KryptonComboBox();
             this.periodComboBox = new ComponentFactory.Krypton.Toolkit.KryptonComboBox();
             this.tableLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.statusLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.backupGroup = new ComponentFactory.Krypton.Toolkit.KryptonGroupBox();
             this.startDateLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
-            this.restoreButton = new ComponentFactory.Krypton.Toolkit.KryptonButton();
+            this.clearDataButton = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             this.BackupCheckBox = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
             this.ReplaceDataCheckBox = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
             this.ClearExistingCheckBox = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
@@ -52,12 +52,12 @@ namespace TelbeVio
             this.backupTab = new System.Windows.Forms.TabPage();
             this.optionsGroup = new ComponentFactory.Krypton.Toolkit.KryptonGroupBox();
             this.ValidateCheckBox = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
-            this.ImportCheckBox = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
+            this.CompactCheckBox = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
             this.hintLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.OutputTextBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
             this.extraButtonSpec = new ComponentFactory.Krypton.Toolkit.ButtonSpecAny();
             this.sourceLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
-            this.actionButton = new ComponentFactory.Krypton.Toolkit.KryptonButton();
+            this.repairButton = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             this.imageList = new System.Windows.Forms.ImageList(this.Components);
             ((System.ComponentModel.ISupportInitialize)(this.contentPanel)).BeginInit();
             this.contentPanel.SuspendLayout();
@@ -129,7 +129,7 @@ namespace TelbeVio
             this.importGroup.Panel.Controls.Add(this.infoLabel);
             this.importGroup.Panel.Controls.Add(this.FilePathTextBox);
             this.importGroup.Panel.Controls.Add(this.rangeLabel);
-            this.importGroup.Panel.Controls.Add(this.exportButton);
+            this.importGroup.Panel.Controls.Add(this.restoreButton);
             this.importGroup.Size = new System.Drawing.Size(551, 176);
             this.importGroup.TabIndex = 25;
             this.importGroup.Text = Localization.StringTable.P04V6YILE29(4508);
@@ -166,14 +166,14 @@ namespace TelbeVio
             this.rangeLabel.TabIndex = 21;
             this.rangeLabel.Values.Text = Localization.StringTable.P04V6YILE29(4824);
             // 
-            // exportButton
+            // restoreButton
             // 
-            this.exportButton.Location = new System.Drawing.Point(436, 114);
-            this.exportButton.Name = Localization.StringTable.P04V6YILE29(4848);
-            this.exportButton.Size = new System.Drawing.Size(90, 25);
-            this.exportButton.TabIndex = 1;
-            this.exportButton.Values.Text = Localization.StringTable.P04V6YILE29(4866);
-            this.exportButton.Click += new System.EventHandler(this.OnRestoreClick);
+            this.restoreButton.Location = new System.Drawing.Point(436, 114);
+            this.restoreButton.Name = Localization.StringTable.P04V6YILE29(4848);
+            this.restoreButton.Size = new System.Drawing.Size(90, 25);
+            this.restoreButton.TabIndex = 1;
+            this.restoreButton.Values.Text = Localization.StringTable.P04V6YILE29(4866);
+            this.restoreButton.Click += new System.EventHandler(this.OnRestoreClick);
             // 
             // exportGroup
             // 
@@ -182,7 +182,7 @@ namespace TelbeVio
             this.exportGroup.Panel.Controls.Add(this.pathLabel);
             this.exportGroup.Panel.Controls.Add(this.includeSalesCheck);
             this.exportGroup.Panel.Controls.Add(this.targetLabel);
-            this.exportGroup.Panel.Controls.Add(this.importButton);
+            this.exportGroup.Panel.Controls.Add(this.backupButton);
             this.exportGroup.Panel.Controls.Add(this.PathTextBox);
             this.exportGroup.Size = new System.Drawing.Size(551, 172);
             this.exportGroup.TabIndex = 13;
@@ -215,14 +215,14 @@ namespace TelbeVio
             this.targetLabel.TabIndex = 8;
             this.targetLabel.Values.Text = Localization.StringTable.P04V6YILE29(5198);
             // 
-            // importButton
+            // backupButton
             // 
-            this.importButton.Location = new System.Drawing.Point(436, 116);
-            this.importButton.Name = Localization.StringTable.P04V6YILE29(5212);
-            this.importButton.Size = new System.Drawing.Size(90, 25);
-            this.importButton.TabIndex = 1;
-            this.importButton.Values.Text = Localization.StringTable.P04V6YILE29(5230);
-            this.importButton.Click += new System.EventHandler(this.OnImportClick2);
+            this.backupButton.Location = new System.Drawing.Point(436, 116);
+            this.backupButton.Name = Localization.StringTable.P04V6YILE29(5212);
+            this.backupButton.Size = new System.Drawing.Size(90, 25);
+            this.backupButton.TabIndex = 1;
+            this.backupButton.Values.Text = Localization.StringTable.P04V6YILE29(5230);
+            this.backupButton.Click += new System.EventHandler(this.OnBackupClick);
             // 
             // PathTextBox
             // 
@@ -257,7 +257,7 @@ namespace TelbeVio
             this.dateRangeGroup.Location = new System.Drawing.Point(6, 194);
             this.dateRangeGroup.Name = Localization.StringTable.P04V6YILE29(5406);
             this.dateRangeGroup.Panel.Controls.Add(this.endDateLabel);
-            this.dateRangeGroup.Panel.Controls.Add(this.clearButton);
+            this.dateRangeGroup.Panel.Controls.Add(this.purgeButton);
             this.dateRangeGroup.Panel.Controls.Add(this.rangeComboBox);
             this.dateRangeGroup.Panel.Controls.Add(this.periodComboBox);
             this.dateRangeGroup.Panel.Controls.Add(this.tableLabel);
@@ -275,14 +275,14 @@ namespace TelbeVio
             this.endDateLabel.TabIndex = 16;
             this.endDateLabel.Values.Text = Localization.StringTable.P04V6YILE29(5492);
             // 
-            // clearButton
+            // purgeButton
             // 
-            this.clearButton.Location = new System.Drawing.Point(428, 98);
-            this.clearButton.Name = Localization.StringTable.P04V6YILE29(5620);
-            this.clearButton.Size = new System.Drawing.Size(90, 25);
-            this.clearButton.TabIndex = 2;
-            this.clearButton.Values.Text = Localization.StringTable.P04V6YILE29(5638);
-            this.clearButton.Click += new System.EventHandler(this.ApplyDateRange);
+            this.purgeButton.Location = new System.Drawing.Point(428, 98);
+            this.purgeButton.Name = Localization.StringTable.P04V6YILE29(5620);
+            this.purgeButton.Size = new System.Drawing.Size(90, 25);
+            this.purgeButton.TabIndex = 2;
+            this.purgeButton.Values.Text = Localization.StringTable.P04V6YILE29(5638);
+            this.purgeButton.Click += new System.EventHandler(this.OnPurgeClick);
             // 
             // rangeComboBox
             // 
@@ -337,7 +337,7 @@ namespace TelbeVio
             this.backupGroup.Location = new System.Drawing.Point(6, 6);
             this.backupGroup.Name = Localization.StringTable.P04V6YILE29(5930);
             this.backupGroup.Panel.Controls.Add(this.startDateLabel);
-            this.backupGroup.Panel.Controls.Add(this.restoreButton);
+            this.backupGroup.Panel.Controls.Add(this.clearDataButton);
             this.backupGroup.Panel.Controls.Add(this.BackupCheckBox);
             this.backupGroup.Panel.Controls.Add(this.ReplaceDataCheckBox);
             this.backupGroup.Panel.Controls.Add(this.ClearExistingCheckBox);
@@ -356,14 +356,14 @@ namespace TelbeVio
             this.startDateLabel.TabIndex = 11;
             this.startDateLabel.Values.Text = Localization.StringTable.P04V6YILE29(6020);
             // 
-            // restoreButton
+            // clearDataButton
             // 
-            this.restoreButton.Location = new System.Drawing.Point(428, 119);
-            this.restoreButton.Name = Localization.StringTable.P04V6YILE29(6094);
-            this.restoreButton.Size = new System.Drawing.Size(90, 25);
-            this.restoreButton.TabIndex = 7;
-            this.restoreButton.Values.Text = Localization.StringTable.P04V6YILE29(6114);
-            this.restoreButton.Click += new System.EventHandler(this.OnExportClick);
+            this.clearDataButton.Location = new System.Drawing.Point(428, 119);
+            this.clearDataButton.Name = Localization.StringTable.P04V6YILE29(6094);
+            this.clearDataButton.Size = new System.Drawing.Size(90, 25);
+            this.clearDataButton.TabIndex = 7;
+            this.clearDataButton.Values.Text = Localization.StringTable.P04V6YILE29(6114);
+            this.clearDataButton.Click += new System.EventHandler(this.OnClearDataClick);
             // 
             // BackupCheckBox
             // 
@@ -431,11 +431,11 @@ namespace TelbeVio
             this.optionsGroup.Location = new System.Drawing.Point(6, 6);
             this.optionsGroup.Name = Localization.StringTable.P04V6YILE29(6438);
             this.optionsGroup.Panel.Controls.Add(this.ValidateCheckBox);
-            this.optionsGroup.Panel.Controls.Add(this.ImportCheckBox);
+            this.optionsGroup.Panel.Controls.Add(this.CompactCheckBox);
             this.optionsGroup.Panel.Controls.Add(this.hintLabel);
             this.optionsGroup.Panel.Controls.Add(this.OutputTextBox);
             this.optionsGroup.Panel.Controls.Add(this.sourceLabel);
-            this.optionsGroup.Panel.Controls.Add(this.actionButton);
+            this.optionsGroup.Panel.Controls.Add(this.repairButton);
             this.optionsGroup.Size = new System.Drawing.Size(551, 354);
             this.optionsGroup.TabIndex = 0;
             this.optionsGroup.Text = Localization.StringTable.P04V6YILE29(6474);
@@ -451,15 +451,15 @@ namespace TelbeVio
             this.ValidateCheckBox.Text = Localization.StringTable.P04V6YILE29(6508);
             this.ValidateCheckBox.Values.Text = Localization.StringTable.P04V6YILE29(6516);
             // 
-            // ImportCheckBox
+            // CompactCheckBox
             // 
-            this.ImportCheckBox.LabelStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.NormalControl;
-            this.ImportCheckBox.Location = new System.Drawing.Point(124, 147);
-            this.ImportCheckBox.Name = Localization.StringTable.P04V6YILE29(6524);
-            this.ImportCheckBox.Size = new System.Drawing.Size(51, 18);
-            this.ImportCheckBox.TabIndex = 25;
-            this.ImportCheckBox.Text = Localization.StringTable.P04V6YILE29(6538);
-            this.ImportCheckBox.Values.Text = Localization.StringTable.P04V6YILE29(6546);
+            this.CompactCheckBox.LabelStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.NormalControl;
+            this.CompactCheckBox.Location = new System.Drawing.Point(124, 147);
+            this.CompactCheckBox.Name = Localization.StringTable.P04V6YILE29(6524);
+            this.CompactCheckBox.Size = new System.Drawing.Size(51, 18);
+            this.CompactCheckBox.TabIndex = 25;
+            this.CompactCheckBox.Text = Localization.StringTable.P04V6YILE29(6538);
+            this.CompactCheckBox.Values.Text = Localization.StringTable.P04V6YILE29(6546);
             // 
             // hintLabel
             // 
@@ -492,14 +492,14 @@ namespace TelbeVio
             this.sourceLabel.TabIndex = 21;
             this.sourceLabel.Values.Text = Localization.StringTable.P04V6YILE29(6892);
             // 
-            // actionButton
+            // repairButton
             // 
-            this.actionButton.Location = new System.Drawing.Point(440, 174);
-            this.actionButton.Name = Localization.StringTable.P04V6YILE29(6912);
-            this.actionButton.Size = new System.Drawing.Size(90, 25);
-            this.actionButton.TabIndex = 2;
-            this.actionButton.Values.Text = Localization.StringTable.P04V6YILE29(6930);
-            this.actionButton.Click += new System.EventHandler(this.OnImportClick);
+            this.repairButton.Location = new System.Drawing.Point(440, 174);
+            this.repairButton.Name = Localization.StringTable.P04V6YILE29(6912);
+            this.repairButton.Size = new System.Drawing.Size(90, 25);
+            this.repairButton.TabIndex = 2;
+            this.repairButton.Values.Text = Localization.StringTable.P04V6YILE29(6930);
+            this.repairButton.Click += new System.EventHandler(this.OnRepairClick);
             // 
             // imageList
             // 

@@ -8,7 +8,7 @@ namespace TelbeVio
 
   public partial class Frm数据维护 : KryptonForm
   {
-    private void OnImportClick(object e, EventArgs o)
+    private void OnRepairClick(object e, EventArgs o)
     {
       // The output path is checked first, so no work starts on an invalid path.
       if (!FileExists(this.OutputTextBox.Text))
@@ -18,7 +18,7 @@ namespace TelbeVio
       }
       // At least one of validate or import must be chosen; otherwise the user is warned and
       // nothing runs.
-      if (!this.ValidateCheckBox.Checked && !this.ImportCheckBox.Checked)
+      if (!this.ValidateCheckBox.Checked && !this.CompactCheckBox.Checked)
       {
         MessageBox.Show(StringTable.Get(1424), StringTable.Get(1448), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         return;
@@ -30,7 +30,7 @@ namespace TelbeVio
         CallRepairDatabase(this.TargetControl);
         CallReleaseConnection(this.TargetControl);
       }
-      if (this.ImportCheckBox.Checked)
+      if (this.CompactCheckBox.Checked)
       {
         CallShrinkDatabase(this.TargetControl);
         CallReleaseConnection(this.TargetControl);
@@ -40,7 +40,7 @@ namespace TelbeVio
       MessageBox.Show(StringTable.Get(1458), StringTable.Get(1476), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }
 
-    private void OnExportClick(object e, EventArgs o)
+    private void OnClearDataClick(object e, EventArgs o)
     {
       // Nothing is changed unless the user answers Yes; any other answer leaves the data and the
       // settings file untouched.

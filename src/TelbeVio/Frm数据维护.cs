@@ -14,11 +14,11 @@ namespace TelbeVio
         /// 开启修复功能
         /// </summary>
         private bool repairMode;
-        private KryptonButton importButton;
-        private KryptonButton exportButton;
-        private KryptonButton clearButton;
-        private KryptonButton actionButton;
+        private KryptonButton backupButton;
         private KryptonButton restoreButton;
+        private KryptonButton purgeButton;
+        private KryptonButton repairButton;
+        private KryptonButton clearDataButton;
         private ButtonSpecAny browseButtonSpec;
         private ButtonSpecAny calendarButtonSpec;
         private ButtonSpecAny extraButtonSpec;
@@ -29,7 +29,7 @@ namespace TelbeVio
         private KryptonCheckBox BackupCheckBox;
         private KryptonCheckBox includeSalesCheck;
         private KryptonCheckBox ValidateCheckBox;
-        private KryptonCheckBox ImportCheckBox;
+        private KryptonCheckBox CompactCheckBox;
         private SqlCeDatabaseManager TargetControl = new SqlCeDatabaseManager();
         private AppStartup.StartupPaths selectedFiles = new AppStartup.StartupPaths();
         private KryptonComboBox periodComboBox;
@@ -88,7 +88,7 @@ namespace TelbeVio
         /// <summary>
         /// 备份数据
         /// </summary>
-        private void OnImportClick2(object sender, EventArgs e)
+        private void OnBackupClick(object sender, EventArgs e)
         {
             // An empty folder path stops the backup before any file is touched.
             if (AreStringsEqual(GetControlText(PathTextBox), ""))
@@ -158,7 +158,7 @@ namespace TelbeVio
         /// Purges records older than the chosen range. The range list must stay in the order 0 to 5
         /// that the switch below assumes.
         /// </summary>
-        private void ApplyDateRange(object sender, EventArgs e)
+        private void OnPurgeClick(object sender, EventArgs e)
         {
             if (GetComboSelectedIndex(rangeComboBox) == -1)
             {

@@ -22,7 +22,7 @@ namespace TelbeVio
 		private ImportSheets.InventoryChangeRepository inventoryChangeRepository = new ImportSheets.InventoryChangeRepository();
 		private ContactDataAccess.ContactRepository contactRepository = new ContactDataAccess.ContactRepository();
 		private ComponentFactory.Krypton.Toolkit.KryptonComboBox schemeComboBox;
-		private ComponentFactory.Krypton.Toolkit.KryptonComboBox reasonComboBox;
+		private ComponentFactory.Krypton.Toolkit.KryptonComboBox operatorComboBox;
 		private ComponentFactory.Krypton.Toolkit.KryptonDateTimePicker datePicker;
 		private System.ComponentModel.IContainer components = null;
 		private SkenuoBlocs.SkValidate validator = new SkenuoBlocs.SkValidate();
@@ -84,7 +84,7 @@ namespace TelbeVio
 		}
 		private void FormLoad(object e, EventArgs o)
 		{
-			LoadChangeNatures();
+			LoadOperators();
 			LoadChangeTypes();
 		}
 		private void InitializeComponent()
@@ -103,7 +103,7 @@ namespace TelbeVio
 			this.changeGroupBox = new ComponentFactory.Krypton.Toolkit.KryptonGroupBox();
 			this.goodNameValueLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
 			this.datePicker = new ComponentFactory.Krypton.Toolkit.KryptonDateTimePicker();
-			this.reasonComboBox = new ComponentFactory.Krypton.Toolkit.KryptonComboBox();
+			this.operatorComboBox = new ComponentFactory.Krypton.Toolkit.KryptonComboBox();
 			this.schemeComboBox = new ComponentFactory.Krypton.Toolkit.KryptonComboBox();
 			this.numberUpDown = new ComponentFactory.Krypton.Toolkit.KryptonNumericUpDown();
 			this.noteTextBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
@@ -116,7 +116,7 @@ namespace TelbeVio
 			this.changeGroupBox.Panel.SuspendLayout();
 			this.changeGroupBox.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.schemeComboBox)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.reasonComboBox)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.operatorComboBox)).BeginInit();
 			this.SuspendLayout();
 			this.continueButton.Location = new System.Drawing.Point(112, 203);
 			this.continueButton.Name = "biContinue";
@@ -183,7 +183,7 @@ namespace TelbeVio
 			this.changeGroupBox.Panel.Controls.Add(this.codeTextBox);
 			this.changeGroupBox.Panel.Controls.Add(this.closeButton);
 			this.changeGroupBox.Panel.Controls.Add(this.schemeComboBox);
-			this.changeGroupBox.Panel.Controls.Add(this.reasonComboBox);
+			this.changeGroupBox.Panel.Controls.Add(this.operatorComboBox);
 			this.changeGroupBox.Panel.Controls.Add(this.continueButton);
 			this.changeGroupBox.Panel.Controls.Add(this.noteTextBox);
 			this.changeGroupBox.Panel.Controls.Add(this.goodNameValueLabel);
@@ -215,12 +215,12 @@ namespace TelbeVio
 			this.editReasonsButtonSpec.Image = ((System.Drawing.Image)(resources.GetObject("m_scheme.ButtonSpecs.Images")));
 			this.editReasonsButtonSpec.UniqueName = "7A3E2C91D4B64F0E9B1A5C8D2E6F4037";
 			this.editReasonsButtonSpec.Click += new System.EventHandler(this.EditReasonsButtonSpecClick);
-			this.reasonComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.reasonComboBox.DropDownWidth = 121;
-			this.reasonComboBox.Location = new System.Drawing.Point(102, 132);
-			this.reasonComboBox.Name = "m_reason";
-			this.reasonComboBox.Size = new System.Drawing.Size(152, 21);
-			this.reasonComboBox.TabIndex = 4;
+			this.operatorComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.operatorComboBox.DropDownWidth = 121;
+			this.operatorComboBox.Location = new System.Drawing.Point(102, 132);
+			this.operatorComboBox.Name = "m_reason";
+			this.operatorComboBox.Size = new System.Drawing.Size(152, 21);
+			this.operatorComboBox.TabIndex = 4;
 			this.numberUpDown.Location = new System.Drawing.Point(102, 101);
 			this.numberUpDown.Maximum = new decimal(new int[] {
 			            10000,
@@ -274,7 +274,7 @@ namespace TelbeVio
 			((System.ComponentModel.ISupportInitialize)(this.changeGroupBox)).EndInit();
 			this.changeGroupBox.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.schemeComboBox)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.reasonComboBox)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.operatorComboBox)).EndInit();
 			this.ResumeLayout(false);
 		}
 		/// <summary>
@@ -291,11 +291,11 @@ namespace TelbeVio
 			schemeComboBox.DisplayMember = "原因名称";
 			schemeComboBox.ValueMember = "ID";
 		}
-		internal void LoadChangeNatures()
+		internal void LoadOperators()
 		{
-			reasonComboBox.DataSource = contactRepository.LoadContacts();
-			reasonComboBox.DisplayMember = "姓名";
-			reasonComboBox.ValueMember = "姓名";
+			operatorComboBox.DataSource = contactRepository.LoadContacts();
+			operatorComboBox.DisplayMember = "姓名";
+			operatorComboBox.ValueMember = "姓名";
 		}
 		private void ShowProductPicker()
 		{
@@ -344,10 +344,10 @@ namespace TelbeVio
 				schemeComboBox.Focus();
 				return;
 			}
-			if ((reasonComboBox.Text.Length == 0))
+			if ((operatorComboBox.Text.Length == 0))
 			{
 				KryptonMessageBox.Show("变动原因不能为空！", "出现错误", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-				reasonComboBox.Focus();
+				operatorComboBox.Focus();
 				return;
 			}
 			// The product is fetched again by code rather than trusting the name label, since the
@@ -384,7 +384,7 @@ namespace TelbeVio
 			}
 			fieldEntry.日期 = datePicker.Value.Date;
 			// The operator field is filled from the reason box's text.
-			fieldEntry.操作员 = reasonComboBox.Text.Trim();
+			fieldEntry.操作员 = operatorComboBox.Text.Trim();
 			fieldEntry.备注 = noteTextBox.Text.Trim();
 			// The product's stock is changed in memory before saving, so the record and the new
 			// stock are passed to the transaction together.

@@ -66,9 +66,9 @@ namespace TelbeVio
 
         private ToolStripButton withdrawButton;
 
-        private ToolStripButton queryButton;
+        private ToolStripButton depositButton;
 
-        private ToolStripButton reloadButton;
+        private ToolStripButton takeOutButton;
 
         private ToolStripTextBox daysTextBox;
 
@@ -76,7 +76,7 @@ namespace TelbeVio
 
         private DataGridViewTextBoxColumn remarkColumn;
 
-        private DataGridViewTextBoxColumn withdrawColumn;
+        private DataGridViewTextBoxColumn dateColumn;
 
         private DataGridViewTextBoxColumn typeColumn;
 
@@ -116,9 +116,9 @@ namespace TelbeVio
             this.errorProvider = new ErrorProvider(this.components);
             this.entryBindingSource = new BindingSource(this.components);
             this.toolStrip = new ToolStrip();
-            this.reloadButton = new ToolStripButton();
+            this.takeOutButton = new ToolStripButton();
             this.separator1 = new ToolStripSeparator();
-            this.queryButton = new ToolStripButton();
+            this.depositButton = new ToolStripButton();
             this.separator2 = new ToolStripSeparator();
             this.rangeLabel = new ToolStripLabel();
             this.rangeComboBox = new ToolStripComboBox();
@@ -134,7 +134,7 @@ namespace TelbeVio
             this.reservedColumn = new DataGridViewTextBoxColumn();
             this.typeColumn = new DataGridViewTextBoxColumn();
             this.orderColumn = new DataGridViewTextBoxColumn();
-            this.withdrawColumn = new DataGridViewTextBoxColumn();
+            this.dateColumn = new DataGridViewTextBoxColumn();
             this.balanceColumn = new DataGridViewTextBoxColumn();
             this.remarkColumn = new DataGridViewTextBoxColumn();
             this.summaryGroupBox = new KryptonGroupBox();
@@ -163,9 +163,9 @@ namespace TelbeVio
             this.toolStrip.Font = new Font("宋体", 9f);
             this.toolStrip.Items.AddRange(new ToolStripItem[]
             {
-                this.reloadButton,
+                this.takeOutButton,
                 this.separator1,
-                this.queryButton,
+                this.depositButton,
                 this.separator2,
                 this.rangeLabel,
                 this.rangeComboBox,
@@ -180,20 +180,20 @@ namespace TelbeVio
             this.toolStrip.Size = new Size(796, 25);
             this.toolStrip.TabIndex = 0;
             this.toolStrip.Text = "toolStrip1";
-            this.reloadButton.Image = ((Image)resources.GetObject("vJTVV7GxPYf.Image"));
-            this.reloadButton.ImageTransparentColor = Color.Magenta;
-            this.reloadButton.Name = "reloadButton";
-            this.reloadButton.Size = new Size(51, 22);
-            this.reloadButton.Text = "重新加载";
-            this.reloadButton.Click += new EventHandler(this.reloadButton_Click);
+            this.takeOutButton.Image = ((Image)resources.GetObject("vJTVV7GxPYf.Image"));
+            this.takeOutButton.ImageTransparentColor = Color.Magenta;
+            this.takeOutButton.Name = "reloadButton";
+            this.takeOutButton.Size = new Size(51, 22);
+            this.takeOutButton.Text = "重新加载";
+            this.takeOutButton.Click += new EventHandler(this.takeOutButton_Click);
             this.separator1.Name = "separator1";
             this.separator1.Size = new Size(6, 25);
-            this.queryButton.Image = ((Image)resources.GetObject("Ff1VVt8NROt.Image"));
-            this.queryButton.ImageTransparentColor = Color.Magenta;
-            this.queryButton.Name = "queryButton";
-            this.queryButton.Size = new Size(51, 22);
-            this.queryButton.Text = "查询";
-            this.queryButton.Click += new EventHandler(this.queryButton_Click);
+            this.depositButton.Image = ((Image)resources.GetObject("Ff1VVt8NROt.Image"));
+            this.depositButton.ImageTransparentColor = Color.Magenta;
+            this.depositButton.Name = "queryButton";
+            this.depositButton.Size = new Size(51, 22);
+            this.depositButton.Text = "查询";
+            this.depositButton.Click += new EventHandler(this.depositButton_Click);
             this.separator2.Name = "separator2";
             this.separator2.Size = new Size(6, 25);
             this.rangeLabel.DisplayStyle = ToolStripItemDisplayStyle.Text;
@@ -262,7 +262,7 @@ namespace TelbeVio
                 this.reservedColumn,
                 this.typeColumn,
                 this.orderColumn,
-                this.withdrawColumn,
+                this.dateColumn,
                 this.balanceColumn,
                 this.remarkColumn
             });
@@ -312,13 +312,13 @@ namespace TelbeVio
             this.orderColumn.HeaderText = "序号";
             this.orderColumn.Name = "orderColumn";
             this.orderColumn.ReadOnly = true;
-            this.withdrawColumn.DataPropertyName = "日期";
+            this.dateColumn.DataPropertyName = "日期";
             dataGridViewCellStyle3.NullValue = null;
-            this.withdrawColumn.DefaultCellStyle = dataGridViewCellStyle3;
-            this.withdrawColumn.FillWeight = 90f;
-            this.withdrawColumn.HeaderText = "取钱";
-            this.withdrawColumn.Name = "withdrawColumn";
-            this.withdrawColumn.ReadOnly = true;
+            this.dateColumn.DefaultCellStyle = dataGridViewCellStyle3;
+            this.dateColumn.FillWeight = 90f;
+            this.dateColumn.HeaderText = "取钱";
+            this.dateColumn.Name = "withdrawColumn";
+            this.dateColumn.ReadOnly = true;
             this.balanceColumn.DataPropertyName = "剩余金额";
             dataGridViewCellStyle4.Format = "N2";
             dataGridViewCellStyle4.NullValue = null;
@@ -586,12 +586,12 @@ namespace TelbeVio
             this.WithdrawAll();
         }
 
-        private void queryButton_Click(object sender, EventArgs e)
+        private void depositButton_Click(object sender, EventArgs e)
         {
             this.OpenEntryForm("搜索完成");
         }
 
-        private void reloadButton_Click(object sender, EventArgs e)
+        private void takeOutButton_Click(object sender, EventArgs e)
         {
             this.OpenEntryForm("取钱管理");
         }

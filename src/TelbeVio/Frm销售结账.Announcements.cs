@@ -18,7 +18,7 @@ namespace TelbeVio
 {
     public partial class Frm销售结账 : ComponentFactory.Krypton.Toolkit.KryptonForm
     {
-        private void PrintReceipt()
+        private void LoadSaleSummary()
         {
             if (StringTable.EKBV6bsmKGk(608))
                 return;
@@ -35,7 +35,7 @@ namespace TelbeVio
             // the header stays unchanged.
             if (GetMemberCardNo(row) == string.Empty)
                 return;
-            itemNameLabel.Text = GetMemberCardNo(row);
+            memberCardLabel.Text = GetMemberCardNo(row);
             MemberRepository members = new MemberRepository();
             MemberRecord member = (MemberRecord)FindMemberByCardNo(members, GetMemberCardNo(row));
             CustomerRepository customers = new CustomerRepository();
@@ -73,7 +73,7 @@ namespace TelbeVio
                 sp.cardAmount = Convert.ToSingle(receivableBox.Text.Trim());
                 return sp;
             }
-            if (cardRadioButton.Checked)
+            if (cashRadio.Checked)
             {
                 sp.paymentMethod = StringTable.P04V6YILE29(88888);
                 sp.cashAmount = Convert.ToSingle(receivableBox.Text.Trim());
@@ -83,7 +83,7 @@ namespace TelbeVio
                 sp.paymentMethod = StringTable.P04V6YILE29(88896);
                 sp.cardAmount = Convert.ToSingle(receivableBox.Text.Trim());
             }
-            else if (cashRadio.Checked)
+            else if (mixedRadio.Checked)
             {
                 // In mixed payment, cashAmount is taken from cashBox and cardAmount from cardBox.
                 sp.paymentMethod = StringTable.P04V6YILE29(88904);

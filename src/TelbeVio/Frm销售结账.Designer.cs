@@ -11,10 +11,10 @@ namespace TelbeVio
         private void InitializeComponent()
         {
             this.mainPanel = new ComponentFactory.Krypton.Toolkit.KryptonPanel();
-            this.confirmCheckBox = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
+            this.printCheckBox = new ComponentFactory.Krypton.Toolkit.KryptonCheckBox();
             this.headerLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.hintLabel4 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
-            this.itemNameLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
+            this.memberCardLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.hintLabel3 = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.amountLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.quantityLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
@@ -31,9 +31,9 @@ namespace TelbeVio
             this.cardBox = new SkenuoBlocs.SkMoneyTextBox();
             this.cashCaptionLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.cardCaptionLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
-            this.cashRadio = new ComponentFactory.Krypton.Toolkit.KryptonRadioButton();
+            this.mixedRadio = new ComponentFactory.Krypton.Toolkit.KryptonRadioButton();
             this.cardRadio = new ComponentFactory.Krypton.Toolkit.KryptonRadioButton();
-            this.cardRadioButton = new ComponentFactory.Krypton.Toolkit.KryptonRadioButton();
+            this.cashRadio = new ComponentFactory.Krypton.Toolkit.KryptonRadioButton();
             this.paymentModeLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.paidVoiceButton = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             this.paidUnitLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
@@ -60,10 +60,10 @@ namespace TelbeVio
             // 
             // mainPanel
             // 
-            this.mainPanel.Controls.Add(this.confirmCheckBox);
+            this.mainPanel.Controls.Add(this.printCheckBox);
             this.mainPanel.Controls.Add(this.headerLabel);
             this.mainPanel.Controls.Add(this.hintLabel4);
-            this.mainPanel.Controls.Add(this.itemNameLabel);
+            this.mainPanel.Controls.Add(this.memberCardLabel);
             this.mainPanel.Controls.Add(this.hintLabel3);
             this.mainPanel.Controls.Add(this.amountLabel);
             this.mainPanel.Controls.Add(this.quantityLabel);
@@ -80,16 +80,16 @@ namespace TelbeVio
             this.mainPanel.Size = new System.Drawing.Size(568, 308);
             this.mainPanel.TabIndex = 5;
             // 
-            // confirmCheckBox
+            // printCheckBox
             // 
-            this.confirmCheckBox.LabelStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.NormalControl;
-            this.confirmCheckBox.Location = new System.Drawing.Point(478, 278);
-            this.confirmCheckBox.Name = Localization.StringTable.P04V6YILE29(87566);
-            this.confirmCheckBox.Size = new System.Drawing.Size(73, 20);
-            this.confirmCheckBox.TabIndex = 13;
-            this.confirmCheckBox.Text = Localization.StringTable.P04V6YILE29(87584);
-            this.confirmCheckBox.Values.Text = Localization.StringTable.P04V6YILE29(87596);
-            this.confirmCheckBox.Click += new System.EventHandler(this.HandleFormLoad);
+            this.printCheckBox.LabelStyle = ComponentFactory.Krypton.Toolkit.LabelStyle.NormalControl;
+            this.printCheckBox.Location = new System.Drawing.Point(478, 278);
+            this.printCheckBox.Name = Localization.StringTable.P04V6YILE29(87566);
+            this.printCheckBox.Size = new System.Drawing.Size(73, 20);
+            this.printCheckBox.TabIndex = 13;
+            this.printCheckBox.Text = Localization.StringTable.P04V6YILE29(87584);
+            this.printCheckBox.Values.Text = Localization.StringTable.P04V6YILE29(87596);
+            this.printCheckBox.Click += new System.EventHandler(this.HandlePrintCheckBoxClick);
             // 
             // headerLabel
             // 
@@ -109,14 +109,14 @@ namespace TelbeVio
             this.hintLabel4.TabIndex = 11;
             this.hintLabel4.Values.Text = Localization.StringTable.P04V6YILE29(87684);
             // 
-            // itemNameLabel
+            // memberCardLabel
             // 
-            this.itemNameLabel.Location = new System.Drawing.Point(82, 261);
-            this.itemNameLabel.Name = Localization.StringTable.P04V6YILE29(87698);
-            this.itemNameLabel.Size = new System.Drawing.Size(29, 16);
-            this.itemNameLabel.StateCommon.ShortText.Font = new System.Drawing.Font(Localization.StringTable.P04V6YILE29(87716), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.itemNameLabel.TabIndex = 10;
-            this.itemNameLabel.Values.Text = Localization.StringTable.P04V6YILE29(87724);
+            this.memberCardLabel.Location = new System.Drawing.Point(82, 261);
+            this.memberCardLabel.Name = Localization.StringTable.P04V6YILE29(87698);
+            this.memberCardLabel.Size = new System.Drawing.Size(29, 16);
+            this.memberCardLabel.StateCommon.ShortText.Font = new System.Drawing.Font(Localization.StringTable.P04V6YILE29(87716), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.memberCardLabel.TabIndex = 10;
+            this.memberCardLabel.Values.Text = Localization.StringTable.P04V6YILE29(87724);
             // 
             // hintLabel3
             // 
@@ -219,9 +219,9 @@ namespace TelbeVio
             // paymentModePanel
             // 
             this.paymentModePanel.Controls.Add(this.paymentPanel);
-            this.paymentModePanel.Controls.Add(this.cashRadio);
+            this.paymentModePanel.Controls.Add(this.mixedRadio);
             this.paymentModePanel.Controls.Add(this.cardRadio);
-            this.paymentModePanel.Controls.Add(this.cardRadioButton);
+            this.paymentModePanel.Controls.Add(this.cashRadio);
             this.paymentModePanel.Controls.Add(this.paymentModeLabel);
             this.paymentModePanel.Controls.Add(this.paidVoiceButton);
             this.paymentModePanel.Controls.Add(this.paidUnitLabel);
@@ -253,7 +253,7 @@ namespace TelbeVio
             this.cashBox.StateCommon.Content.Font = new System.Drawing.Font(Localization.StringTable.P04V6YILE29(88178), 26.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.cashBox.TabIndex = 2;
             this.cashBox.Text = Localization.StringTable.P04V6YILE29(88186);
-            this.cashBox.TextChanged += new System.EventHandler(this.SyncPaidAmount);
+            this.cashBox.TextChanged += new System.EventHandler(this.SyncCardAmount);
             // 
             // cardBox
             // 
@@ -263,7 +263,7 @@ namespace TelbeVio
             this.cardBox.StateCommon.Content.Font = new System.Drawing.Font(Localization.StringTable.P04V6YILE29(88206), 26.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.cardBox.TabIndex = 1;
             this.cardBox.Text = Localization.StringTable.P04V6YILE29(88214);
-            this.cardBox.TextChanged += new System.EventHandler(this.SyncDiscountAmount);
+            this.cardBox.TextChanged += new System.EventHandler(this.SyncCashAmount);
             // 
             // cashCaptionLabel
             // 
@@ -283,15 +283,15 @@ namespace TelbeVio
             this.cardCaptionLabel.TabIndex = 1;
             this.cardCaptionLabel.Values.Text = Localization.StringTable.P04V6YILE29(88274);
             // 
-            // cashRadio
+            // mixedRadio
             // 
-            this.cashRadio.Location = new System.Drawing.Point(251, 12);
-            this.cashRadio.Name = Localization.StringTable.P04V6YILE29(88284);
-            this.cashRadio.Size = new System.Drawing.Size(47, 20);
-            this.cashRadio.TabIndex = 3;
-            this.cashRadio.Values.Text = Localization.StringTable.P04V6YILE29(88298);
-            this.cashRadio.Enter += new System.EventHandler(this.OnPaymentPanelEnabled);
-            this.cashRadio.CheckedChanged += new System.EventHandler(this.OnCashRadioCheckedChanged);
+            this.mixedRadio.Location = new System.Drawing.Point(251, 12);
+            this.mixedRadio.Name = Localization.StringTable.P04V6YILE29(88284);
+            this.mixedRadio.Size = new System.Drawing.Size(47, 20);
+            this.mixedRadio.TabIndex = 3;
+            this.mixedRadio.Values.Text = Localization.StringTable.P04V6YILE29(88298);
+            this.mixedRadio.Enter += new System.EventHandler(this.OnPaymentPanelEnabled);
+            this.mixedRadio.CheckedChanged += new System.EventHandler(this.OnMixedModeSelected);
             // 
             // cardRadio
             // 
@@ -301,18 +301,18 @@ namespace TelbeVio
             this.cardRadio.TabIndex = 2;
             this.cardRadio.Values.Text = Localization.StringTable.P04V6YILE29(88320);
             this.cardRadio.Enter += new System.EventHandler(this.OnCardRadioEnter);
-            this.cardRadio.CheckedChanged += new System.EventHandler(this.OnCashModeSelected);
+            this.cardRadio.CheckedChanged += new System.EventHandler(this.OnCardModeSelected);
             // 
-            // cardRadioButton
+            // cashRadio
             // 
-            this.cardRadioButton.Checked = true;
-            this.cardRadioButton.Location = new System.Drawing.Point(119, 12);
-            this.cardRadioButton.Name = Localization.StringTable.P04V6YILE29(88328);
-            this.cardRadioButton.Size = new System.Drawing.Size(47, 20);
-            this.cardRadioButton.TabIndex = 1;
-            this.cardRadioButton.Values.Text = Localization.StringTable.P04V6YILE29(88342);
-            this.cardRadioButton.Enter += new System.EventHandler(this.OnPaymentPanelClosed);
-            this.cardRadioButton.CheckedChanged += new System.EventHandler(this.OnCardModeSelected);
+            this.cashRadio.Checked = true;
+            this.cashRadio.Location = new System.Drawing.Point(119, 12);
+            this.cashRadio.Name = Localization.StringTable.P04V6YILE29(88328);
+            this.cashRadio.Size = new System.Drawing.Size(47, 20);
+            this.cashRadio.TabIndex = 1;
+            this.cashRadio.Values.Text = Localization.StringTable.P04V6YILE29(88342);
+            this.cashRadio.Enter += new System.EventHandler(this.OnPaymentPanelClosed);
+            this.cashRadio.CheckedChanged += new System.EventHandler(this.OnCashModeSelected);
             // 
             // paymentModeLabel
             // 
@@ -450,7 +450,7 @@ namespace TelbeVio
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = Localization.StringTable.P04V6YILE29(88810);
-            this.Load += new System.EventHandler(this.HandleCheckedChanged);
+            this.Load += new System.EventHandler(this.HandleFormLoad);
             ((System.ComponentModel.ISupportInitialize)(this.mainPanel)).EndInit();
             this.mainPanel.ResumeLayout(false);
             this.mainPanel.PerformLayout();
@@ -473,10 +473,10 @@ namespace TelbeVio
         #endregion
 
         private ComponentFactory.Krypton.Toolkit.KryptonPanel mainPanel;
-        private ComponentFactory.Krypton.Toolkit.KryptonCheckBox confirmCheckBox;
+        private ComponentFactory.Krypton.Toolkit.KryptonCheckBox printCheckBox;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel headerLabel;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel hintLabel4;
-        private ComponentFactory.Krypton.Toolkit.KryptonLabel itemNameLabel;
+        private ComponentFactory.Krypton.Toolkit.KryptonLabel memberCardLabel;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel hintLabel3;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel amountLabel;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel quantityLabel;
@@ -493,9 +493,9 @@ namespace TelbeVio
         private SkenuoBlocs.SkMoneyTextBox cardBox;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel cashCaptionLabel;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel cardCaptionLabel;
-        private ComponentFactory.Krypton.Toolkit.KryptonRadioButton cashRadio;
+        private ComponentFactory.Krypton.Toolkit.KryptonRadioButton mixedRadio;
         private ComponentFactory.Krypton.Toolkit.KryptonRadioButton cardRadio;
-        private ComponentFactory.Krypton.Toolkit.KryptonRadioButton cardRadioButton;
+        private ComponentFactory.Krypton.Toolkit.KryptonRadioButton cashRadio;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel paymentModeLabel;
         private ComponentFactory.Krypton.Toolkit.KryptonButton paidVoiceButton;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel paidUnitLabel;

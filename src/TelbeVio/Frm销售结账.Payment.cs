@@ -21,7 +21,7 @@ namespace TelbeVio
             MemberRepository 会员库 = default(MemberRepository);
             MemberRecord 会员 = default(MemberRecord);
             int 积分 = default(int);
-            if (!cashRadio.Checked) {
+            if (!mixedRadio.Checked) {
                 // The two placeholder strings are swapped for other strings before parsing, so the
                 // comparison below can parse those boxes.
                 if (paidBox.Text == StringTable.GetString(90054)) {
@@ -30,7 +30,7 @@ namespace TelbeVio
                 if (receivableBox.Text == StringTable.GetString(90066)) {
                     receivableBox.Text = StringTable.GetString(90072);
                 }
-                // This check runs only when cashRadio is not checked. Both boxes are parsed with
+                // This check runs only when mixedRadio is not checked. Both boxes are parsed with
                 // Convert.ToSingle, so any non-numeric text throws a FormatException instead of
                 // showing the message.
                 if (Convert.ToSingle(paidBox.Text.Trim()) < Convert.ToSingle(receivableBox.Text.Trim())) {
@@ -73,14 +73,14 @@ namespace TelbeVio
                 销售.会员积分 = 会员.积分;
                 销售.本次积分 = 积分;
             }
-            // The reset, print, finish and change callbacks run only when the sale is saved. The farewell
+            // The reset, sale-saved, finish and change callbacks run only when the sale is saved. The farewell
             // check and Close below run even when saving fails.
             if (checkoutService.CompleteSale(销售, 商品, 会员, 变量_现金额)) {
                 resetCallback();
-                if (confirmCheckBox.Checked) {
+                if (printCheckBox.Checked) {
                     PrintReport(销售, 商品);
                 }
-                printCallback();
+                saleSavedCallback();
                 finishCallback();
                 if (paymentCompletedHandler != null) {
                     InvokeChangeHandler(paymentCompletedHandler, 销售.找零);
@@ -128,7 +128,7 @@ namespace TelbeVio
             ApplyPaymentMode(false);
         }
 
-        private void OnCashModeSelected(object sender, EventArgs e) {
+        private void OnCardModeSelected(object sender, EventArgs e) {
             if (!cardRadio.Checked) return;
             cardRadio.Checked = true;
             cardRadio.Enabled = true;
@@ -136,24 +136,24 @@ namespace TelbeVio
             statusLabel.Text = StringTable.GetString(90210);
             cardBox.Enabled = false;
             cashBox.Enabled = false;
-            cardRadioButton.Checked = false;
             cashRadio.Checked = false;
+            mixedRadio.Checked = false;
         }
 
         private void OnPaymentPanelClosed(object sender, EventArgs e) {
             ApplyPaymentMode(false);
         }
 
-        private void OnCardModeSelected(object sender, EventArgs e) {
-            if (!cardRadioButton.Checked) return;
-            cardRadioButton.Checked = true;
-            cardRadioButton.Enabled = true;
+        private void OnCashModeSelected(object sender, EventArgs e) {
+            if (!cashRadio.Checked) return;
+            cashRadio.Checked = true;
+            cashRadio.Enabled = true;
             paidBox.Enabled = true;
             statusLabel.Text = StringTable.GetString(90220);
             cardBox.Enabled = false;
             cashBox.Enabled = false;
             cardRadio.Checked = false;
-            cashRadio.Checked = false;
+            mixedRadio.Checked = false;
         }
 
         private void OnPaymentPanelEnabled(object sender, EventArgs e) {
@@ -163,14 +163,14 @@ namespace TelbeVio
         /// <summary>
         /// Only this mode enables both the cash and card boxes, so that the amount can be split.
         /// </summary>
-        private void OnCashRadioCheckedChanged(object sender, EventArgs e) {
-            if (!cashRadio.Checked) return;
-            cashRadio.Checked = true;
-            cashRadio.Enabled = true;
+        private void OnMixedModeSelected(object sender, EventArgs e) {
+            if (!mixedRadio.Checked) return;
+            mixedRadio.Checked = true;
+            mixedRadio.Enabled = true;
             cardBox.Enabled = true;
             cashBox.Enabled = true;
             statusLabel.Text = StringTable.GetString(90230);
-            cardRadioButton.Checked = false;
+            cashRadio.Checked = false;
             cardRadio.Checked = false;
         }
 
@@ -181,7 +181,7 @@ namespace TelbeVio
             changeBox.Text = Math.Round(Convert.ToSingle(paidBox.Text.Trim()) - Convert.ToSingle(receivableBox.Text.Trim()), 2).ToString(StringTable.GetString(90240));
         }
 
-        private void SyncPaidAmount(object sender, EventArgs e) {
+        private void SyncCardAmount(object sender, EventArgs e) {
             if (cashBox.Text.Trim() == string.Empty || receivableBox.Text.Trim() == string.Empty) return;
             // The card share is what is due minus the cash. For example, 100 due with 30 cash
             // gives 70. Cash above the amount due is reset to the amount due.
@@ -193,7 +193,7 @@ namespace TelbeVio
             }
         }
 
-        private void SyncDiscountAmount(object sender, EventArgs e) {
+        private void SyncCashAmount(object sender, EventArgs e) {
             if (cardBox.Text.Trim() == string.Empty || receivableBox.Text.Trim() == string.Empty) return;
             double 变量_差额 = Math.Round(Convert.ToSingle(receivableBox.Text.Trim()) - Convert.ToSingle(cardBox.Text.Trim()), 2);
             cashBox.Text = 变量_差额.ToString();

@@ -9,7 +9,7 @@ namespace TelbeVio
 {
 	public partial class Frm销售结账 : KryptonForm
 	{
-		private void HandleCheckedChanged(object sender, EventArgs e)
+		private void HandleFormLoad(object sender, EventArgs e)
 		{
 			// The receivable amount stays editable only for a user allowed to change it at checkout.
 			if (!this.checkoutState().结帐修改应收款)
@@ -20,7 +20,7 @@ namespace TelbeVio
 			{
 				this.receivableBox.ReadOnly = false;
 			}
-			this.PrintReceipt();
+			this.LoadSaleSummary();
 			this.configDocument.Load(Application.StartupPath + Localization.StringTable.P04V6YILE29(87398));
 			// Convert.ToBoolean accepts only "True" or "False" in any case, with surrounding
 			// spaces allowed. Other text throws FormatException, and a missing node throws
@@ -28,13 +28,13 @@ namespace TelbeVio
 			if (Convert.ToBoolean(this.configDocument.SelectSingleNode(Localization.StringTable.P04V6YILE29(87442)).InnerText))
 			{
 				// This only ever sets the box. A stored false leaves its current state unchanged.
-				this.confirmCheckBox.Checked = true;
+				this.printCheckBox.Checked = true;
 			}
 			this.paidBox.Focus();
 			this.AnnounceCheckout();
 		}
 
-		private void HandleFormLoad(object sender, EventArgs e)
+		private void HandlePrintCheckBoxClick(object sender, EventArgs e)
 		{
 			XmlDocument document = new XmlDocument();
 			document.Load(Application.StartupPath + Localization.StringTable.P04V6YILE29(87066));
@@ -43,13 +43,13 @@ namespace TelbeVio
 			if (hasValue)
 			{
 				// bool.ToString writes "True" or "False", which Convert.ToBoolean reads back.
-				document.SelectSingleNode(Localization.StringTable.P04V6YILE29(87260)).InnerText = this.confirmCheckBox.Checked.ToString();
+				document.SelectSingleNode(Localization.StringTable.P04V6YILE29(87260)).InnerText = this.printCheckBox.Checked.ToString();
 				document.Save(Application.StartupPath + Localization.StringTable.P04V6YILE29(87354));
 			}
 			else
 			{
 				MessageBox.Show(Localization.StringTable.P04V6YILE29(87194), Localization.StringTable.P04V6YILE29(87250), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-				this.confirmCheckBox.Checked = false;
+				this.printCheckBox.Checked = false;
 			}
 		}
 

@@ -48,7 +48,7 @@ namespace TelbeVio
         private Frm销售结账.PaymentLoader paymentLoader;
         private Frm销售结账.ResetAction resetCallback;
         private Frm销售结账.CheckoutState checkoutState;
-        private Frm销售结账.PrintAction printCallback;
+        private Frm销售结账.PrintAction saleSavedCallback;
         private Frm销售结账.FinishAction finishCallback;
 
         /// <summary>
@@ -91,7 +91,7 @@ namespace TelbeVio
         /// Same retry pattern as PaymentCompleted; the handlers for this event are stored in
         /// paymentLoader.
         /// </summary>
-        internal event Frm销售结账.PaymentLoader DiscountApplied
+        internal event Frm销售结账.PaymentLoader SaleRecordsRequested
         {
             add
             {
@@ -118,7 +118,7 @@ namespace TelbeVio
         /// <summary>
         /// Same retry pattern; the handlers for this event are stored in resetCallback.
         /// </summary>
-        internal event Frm销售结账.ResetAction ReceiptPrinted
+        internal event Frm销售结账.ResetAction ResetRequested
         {
             add
             {
@@ -145,7 +145,7 @@ namespace TelbeVio
         /// <summary>
         /// Same retry pattern; the handlers for this event are stored in checkoutState.
         /// </summary>
-        internal event Frm销售结账.CheckoutState CashDrawerOpened
+        internal event Frm销售结账.CheckoutState CurrentUserRequested
         {
             add
             {
@@ -170,28 +170,28 @@ namespace TelbeVio
         }
 
         /// <summary>
-        /// Same retry pattern; the handlers for this event are stored in printCallback.
+        /// Same retry pattern; the handlers for this event are stored in saleSavedCallback.
         /// </summary>
-        internal event Frm销售结账.PrintAction MemberSelected
+        internal event Frm销售结账.PrintAction SaleSaved
         {
             add
             {
-                Frm销售结账.PrintAction current = printCallback, previous;
+                Frm销售结账.PrintAction current = saleSavedCallback, previous;
                 do
                 {
                     previous = current;
                     Frm销售结账.PrintAction combined = (Frm销售结账.PrintAction)Delegate.Combine(previous, value);
-                    current = Interlocked.CompareExchange(ref printCallback, combined, previous);
+                    current = Interlocked.CompareExchange(ref saleSavedCallback, combined, previous);
                 } while (current != previous);
             }
             remove
             {
-                Frm销售结账.PrintAction current = printCallback, previous;
+                Frm销售结账.PrintAction current = saleSavedCallback, previous;
                 do
                 {
                     previous = current;
                     Frm销售结账.PrintAction reduced = (Frm销售结账.PrintAction)Delegate.Remove(previous, value);
-                    current = Interlocked.CompareExchange(ref printCallback, reduced, previous);
+                    current = Interlocked.CompareExchange(ref saleSavedCallback, reduced, previous);
                 } while (current != previous);
             }
         }
@@ -199,7 +199,7 @@ namespace TelbeVio
         /// <summary>
         /// Same retry pattern; the handlers for this event are stored in finishCallback.
         /// </summary>
-        internal event Frm销售结账.FinishAction AmountChanged
+        internal event Frm销售结账.FinishAction SaleFinished
         {
             add
             {
@@ -234,7 +234,7 @@ namespace TelbeVio
         /// </summary>
         private void OnCheckoutLoaded(object sender, System.EventArgs e)
         {
-            HandleCheckedChanged(sender, e);
+            HandleFormLoad(sender, e);
         }
 
         /// <summary>
@@ -243,7 +243,7 @@ namespace TelbeVio
         /// </summary>
         private void OnPaymentMethodChanged(object sender, System.EventArgs e)
         {
-            ApplyPaymentMode(cashRadio.Checked);
+            ApplyPaymentMode(mixedRadio.Checked);
         }
 
         private void SpeakPaid(object sender, System.EventArgs e)

@@ -356,11 +356,11 @@ namespace TelbeVio
                 return;
             }
             Frm销售结账 结账窗口 = new Frm销售结账();
-            结账窗口.DiscountApplied += new Frm销售结账.PaymentLoader(BuildSaleRecords);
-            结账窗口.CashDrawerOpened += new Frm销售结账.CheckoutState(CurrentUser);
-            结账窗口.ReceiptPrinted += new Frm销售结账.ResetAction(ClearInputs);
-            结账窗口.MemberSelected += new Frm销售结账.PrintAction(OnSaleSaved);
-            结账窗口.AmountChanged += new Frm销售结账.FinishAction(OnSaleFinished);
+            结账窗口.SaleRecordsRequested += new Frm销售结账.PaymentLoader(BuildSaleRecords);
+            结账窗口.CurrentUserRequested += new Frm销售结账.CheckoutState(CurrentUser);
+            结账窗口.ResetRequested += new Frm销售结账.ResetAction(ClearInputs);
+            结账窗口.SaleSaved += new Frm销售结账.PrintAction(OnSaleSaved);
+            结账窗口.SaleFinished += new Frm销售结账.FinishAction(OnSaleFinished);
             结账窗口.PaymentCompleted += new Frm销售结账.ChangeHandler(OnChangeGiven);
             ShowFormDialog(结账窗口);
         }

@@ -11,7 +11,7 @@ namespace Localization
         // Numbers that answer true; every other number answers false, among them 1020 and 1024, for which
         // ProgressDialogs.ProgressForm builds its bar (InitializeComponent) and moves it (AdvanceProgress); 820, for
         // which App.Records.ControlAccessors.AddScannedProduct takes a scan (true ignores it); for TelbeVio.Frm销售结账:
-        // 608 (PrintReceipt fills the amounts), 616 (BuildPaymentInfo reads the chosen payment mode rather than
+        // 608 (LoadSaleSummary fills the amounts), 616 (BuildPaymentInfo reads the chosen payment mode rather than
         // putting all on card) and 628 (AnnounceTransaction announces the amount paid); 932 and 940, for which
         // MemberLevelUi.MemberLevelForm saves its column widths (ExportXml) and loads the levels (LoadLevels); and 72, 76
         // and 80, for which TelbeVio.Frm员工及供应商 picks a supplier row (OnSupplierGridCellMouseDown), picks a staff row
