@@ -134,13 +134,11 @@ namespace TelbeVio
         /// </summary>
         protected override bool ProcessCmdKey(ref Message 消息, Keys 键代码)
         {
-            bool result;
             if (键代码 == Keys.Escape)
             {
                 Close();
             }
-            result = base.ProcessCmdKey(ref 消息, 键代码);
-            return result;
+            return base.ProcessCmdKey(ref 消息, 键代码);
         }
 
         /// <summary>

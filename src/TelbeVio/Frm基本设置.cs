@@ -64,8 +64,7 @@ namespace TelbeVio
         {
             // With no template chosen there is no file to hand to the designer, so the user gets a
             // message instead.
-            bool ad = !TextEquals(GetControlText(this.comboBoxReport), "");
-            if (ad)
+            if (!TextEquals(GetControlText(this.comboBoxReport), ""))
             {
                 Frm报表编辑器 p = new Frm报表编辑器();
                 // The editor calls back into LoadReportForEditor to get the report it should open.
@@ -101,8 +100,7 @@ namespace TelbeVio
                 FileInfo o = p[ad];
                 // string.Equals here is ordinal and case-sensitive, so only extensions written
                 // exactly like the expected text are listed.
-                bool flag2 = TextEqualsFile(GetExtension(GetName(o)), Localization.StringTable.P04V6YILE29(101004));
-                if (flag2)
+                if (TextEqualsFile(GetExtension(GetName(o)), Localization.StringTable.P04V6YILE29(101004)))
                 {
                     // The item text is the file name cut at its last separator. For a name with
                     // several dots only the final part is dropped, for example "a.b.ext" becomes
@@ -236,15 +234,13 @@ namespace TelbeVio
             SetChecked(this.checkBoxOption7, ParseBool(GetInnerText(SelectSingleNode3(e, Localization.StringTable.P04V6YILE29(102362)))));
             // When no templates were found, the stored template name is left unused rather than
             // assigned to an empty list.
-            bool o = GetItemCount(GetComboItems(this.comboBoxReport)) == 0;
-            if (!o)
+            if (GetItemCount(GetComboItems(this.comboBoxReport)) != 0)
             {
                 SetText(this.comboBoxReport, GetInnerText(SelectSingleNode3(e, Localization.StringTable.P04V6YILE29(102450))));
             }
             // The printer name and the printer option are restored only if at least one printer is
             // installed. Otherwise the option stays at its designer default.
-            bool flag = GetItemCount(GetComboItems(this.comboBoxPrinter)) == 0;
-            if (!flag)
+            if (GetItemCount(GetComboItems(this.comboBoxPrinter)) != 0)
             {
                 SetText(this.comboBoxPrinter, GetInnerText(SelectSingleNode3(e, Localization.StringTable.P04V6YILE29(102530))));
                 SetChecked(this.checkBoxPrinterOption, ParseBool(GetInnerText(SelectSingleNode3(e, Localization.StringTable.P04V6YILE29(102614)))));

@@ -97,8 +97,7 @@ namespace TelbeVio
 
         protected override void Dispose(bool disposing)
         {
-            bool flag = disposing && this.components != null;
-            if (flag)
+            if (disposing && this.components != null)
             {
                 this.components.Dispose();
             }
@@ -444,8 +443,7 @@ namespace TelbeVio
         {
             AccountBalance balance = this.balanceRepository.LoadRecord();
             // With no balance record every figure shows as 0 instead of failing.
-            bool flag = balance == null;
-            if (flag)
+            if (balance == null)
             {
                 this.reservedValueLabel.Text = "0";
                 this.incomeValueLabel.Text = "0";
@@ -523,8 +521,7 @@ namespace TelbeVio
                 case 8:
                     // Index 8 needs a positive whole number in the days box; anything else shows a
                     // prompt and leaves the grid unchanged.
-                    bool flag = !this.validator.匹配正整数(this.daysTextBox.Text.Trim());
-                    if (flag)
+                    if (!this.validator.匹配正整数(this.daysTextBox.Text.Trim()))
                     {
                         Frm钱箱金额管理.ShowMessage("请输入正确的天数", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
@@ -548,8 +545,7 @@ namespace TelbeVio
 
         private void WithdrawAll()
         {
-            bool flag = Frm钱箱金额管理.ShowMessage("是否要提取零钱？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) != DialogResult.Yes;
-            if (flag)
+            if (Frm钱箱金额管理.ShowMessage("是否要提取零钱？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) != DialogResult.Yes)
             {
                 return;
             }
@@ -604,8 +600,7 @@ namespace TelbeVio
         private void daysTextBox_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Pressing Enter in the days box runs the same range query as the filter button.
-            bool flag = e.KeyChar == '\r';
-            if (flag)
+            if (e.KeyChar == '\r')
             {
                 this.QueryByRange();
             }

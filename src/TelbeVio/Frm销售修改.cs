@@ -447,8 +447,7 @@ namespace TelbeVio
             {
                 this.Close();
             }
-            bool flag = base.ProcessCmdKey(ref 参_消息, 参_键代码);
-            return flag;
+            return base.ProcessCmdKey(ref 参_消息, 参_键代码);
         }
 
         private void kryptonNumericUpDown数量_Enter(object sender, EventArgs e)

@@ -99,7 +99,6 @@ namespace TelbeVio
         }
 
         protected override bool ProcessCmdKey(ref Message 参_消息, Keys 参_键代码) {
-            bool RES = default(bool);
             switch (参_键代码) {
                 case Keys.F9:
                     AnnouncePayment();
@@ -120,8 +119,7 @@ namespace TelbeVio
             }
             // The keys handled above still go to the base class, and its result is what gets
             // returned.
-            RES = base.ProcessCmdKey(ref 参_消息, 参_键代码);
-            return RES;
+            return base.ProcessCmdKey(ref 参_消息, 参_键代码);
         }
 
         private void OnCardRadioEnter(object sender, EventArgs e) {

@@ -112,12 +112,10 @@ namespace TelbeVio
         {
             // Only Enter triggers the lookup; an unknown code returns early and leaves the typed
             // text in the box.
-            bool keyChar = e.KeyChar == '\r';
-            if (keyChar)
+            if (e.KeyChar == '\r')
             {
                 Inventory6.Product ccm = new ProductRepository().GetProductByCode(barcodeTextBox.Text.Trim());
-                bool flag = ccm == null;
-                if (flag)
+                if (ccm == null)
                 {
                     return;
                 }
@@ -161,8 +159,7 @@ namespace TelbeVio
             if (e.ColumnIndex == 9)
             {
                 // Convert.ToSingle throws if column 9 holds text that is not numeric.
-                bool flag2 = Convert.ToSingle(e.Value) < 0f;
-                if (flag2)
+                if (Convert.ToSingle(e.Value) < 0f)
                 {
                     e.CellStyle.ForeColor = System.Drawing.Color.Red;
                 }
@@ -182,8 +179,7 @@ namespace TelbeVio
         private void OnMemberSelected(MemberRecord member)
         {
             // A null member clears the four member labels, the same ones ResetSaleForm empties.
-            bool flag = member != null;
-            if (flag)
+            if (member != null)
             {
                 memberCardTextBox.Text = (string)GetCardNumber(member);
                 memberNameLabel.Text = (string)GetMemberName(member);
