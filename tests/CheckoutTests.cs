@@ -49,6 +49,32 @@ namespace Tests
             return Ui.Field<T>(form, name);
         }
 
+        static int Checkouts;
+
+        // By Lib.Harmony: the checkout is counted instead of run.
+        static bool Counted()
+        {
+            Checkouts++;
+            return false;
+        }
+
+        [Fact]
+        public void ReturnOnTheFocusedConfirmButtonChecksOutOnce()
+        {
+            Harmony patches = new Harmony("Tests.CheckoutTests.Return");
+            patches.Patch(AccessTools.Method(typeof(Frm销售结账), "CompleteCheckout"), new HarmonyMethod(typeof(CheckoutTests), nameof(Counted)));
+            Checkouts = 0;
+            try
+            {
+                using (Frm销售结账 form = Shown())
+                {
+                    Ui.PressReturn(Box<Button>(form, "confirmButton"));
+                    Assert.Equal(1, Checkouts);
+                }
+            }
+            finally { patches.UnpatchAll("Tests.CheckoutTests.Return"); }
+        }
+
         [Fact]
         public void CheckoutShowsTheReceivableComputesTheChangeAndSavesThroughCompleteSale()
         {

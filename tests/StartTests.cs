@@ -121,11 +121,7 @@ namespace Tests
                 using (Frm系统登录 login = new Frm系统登录())
                 {
                     login.Show();
-                    Button button = Ui.Find<Button>(login, "#80748");
-                    button.Focus();
-                    Application.DoEvents();
-                    Message key = Message.Create(button.Handle, 0x100, (IntPtr)Keys.Return, IntPtr.Zero);
-                    button.PreProcessMessage(ref key);
+                    Ui.PressReturn(Ui.Find<Button>(login, "#80748"));
                     Assert.Equal(1, Logins);
                 }
             }

@@ -75,6 +75,15 @@ namespace Tests
             }
         }
 
+        /// <summary>Presses Return on the control, which takes the focus, as the keyboard hands the key to its window.</summary>
+        internal static void PressReturn(Control control)
+        {
+            control.Focus();
+            Application.DoEvents();
+            Message key = Message.Create(control.Handle, 0x100, (IntPtr)Keys.Return, IntPtr.Zero);
+            control.PreProcessMessage(ref key);
+        }
+
         internal static void Click(Control control)
         {
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)

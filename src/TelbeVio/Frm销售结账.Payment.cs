@@ -112,13 +112,14 @@ namespace TelbeVio
                 default:
                     if (参_键代码 == Keys.Return) {
                         CompleteCheckout();
+                        return true;
                     } else if (参_键代码 == Keys.Escape) {
                         Close();
                     }
                     break;
             }
-            // The keys handled above still go to the base class, and its result is what gets
-            // returned.
+            // Return is handled once the checkout has run; the other keys handled above still go to
+            // the base class, and its result is what gets returned.
             return base.ProcessCmdKey(ref 参_消息, 参_键代码);
         }
 
