@@ -138,7 +138,7 @@ namespace Tests
                     patches.UnpatchAll("Tests.CheckoutTests");
                 }
                 Assert.Equal(new[] { 1, 1, 1, 1 }, new[] { loaded, resets, prints, finishes });
-                Assert.Equal("13.00", Ui.Field<KryptonLabel>(screen, "statusLabel").Text);
+                Assert.Equal("13.00", Ui.Field<KryptonLabel>(screen, "changeLabel").Text);
             }
         }
 

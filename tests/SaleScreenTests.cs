@@ -93,7 +93,7 @@ namespace Tests
                 Ui.Click(ProductTests.Item(main, 3, "商品销售"));
                 Assert.Same(page, Assert.Single(main.内容区.Controls.Cast<Control>()));
 
-                KryptonLabel clock = Ui.Field<KryptonLabel>(page, "statusLabel2");
+                KryptonLabel clock = Ui.Field<KryptonLabel>(page, "clockLabel");
                 for (DateTime until = DateTime.Now.AddSeconds(3); clock.Text == "" && DateTime.Now < until;) Application.DoEvents();
                 Assert.EndsWith("#115988" + new SkConvert().获取星期几(DateTime.Now), clock.Text);
 
@@ -242,7 +242,7 @@ namespace Tests
                 // The level's discount goes on a member-discount product and on the selected line.
                 ProductTests.StopsAtTheDatabase(ProductTests.Error(() => Ui.Call(page, "GetLineDiscount", Product("6901", 1f, 会员折扣: true))), "GetCustomer");
                 Line(page, "6901", 5f, 1f, 1);
-                ProductTests.StopsAtTheDatabase(ProductTests.Error(Ui.Field<ToolStripMenuItem>(page, "fileMenu").PerformClick), "GetMemberByCardNo");
+                ProductTests.StopsAtTheDatabase(ProductTests.Error(Ui.Field<ToolStripMenuItem>(page, "memberDiscountMenu").PerformClick), "GetMemberByCardNo");
             }
         }
 

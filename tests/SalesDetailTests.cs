@@ -75,7 +75,7 @@ namespace Tests
                 // The header panel follows its box, the two optional columns their menu items; each choice is then saved
                 // under a hidden settings path.
                 KryptonSplitContainer split = Ui.Field<KryptonSplitContainer>(page, "DetailSplitContainer");
-                Assert.Contains("#9372", ProductTests.Error(() => Ui.Field<KryptonCheckBox>(page, "ApplyFilterCheckBox").Checked = false));
+                Assert.Contains("#9372", ProductTests.Error(() => Ui.Field<KryptonCheckBox>(page, "ShowDetailCheckBox").Checked = false));
                 Assert.True(split.Panel2Collapsed);
                 Assert.Contains("#12436", ProductTests.Error(Ui.Field<ToolStripMenuItem>(page, "MenuItem7").PerformClick));
                 Assert.False(Ui.Field<DataGridViewColumn>(page, "Column15").Visible || Ui.Field<DataGridViewColumn>(page, "Column22").Visible);

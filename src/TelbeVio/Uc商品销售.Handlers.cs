@@ -27,10 +27,10 @@ namespace TelbeVio
             WriteInnerText(SelectXmlNode(xmlnode, StringTable.GetString(115728)), ReadFillWeight(amountColumn).ToString());
             WriteInnerText(SelectXmlNode(xmlnode, StringTable.GetString(115746)), ReadFillWeight(columnOriginalPrice).ToString());
             WriteInnerText(SelectXmlNode(xmlnode, StringTable.GetString(115758)), ReadFillWeight(columnSpec).ToString());
-            WriteInnerText(SelectXmlNode(xmlnode, StringTable.GetString(115790)), ReadFillWeight(columnBatch).ToString());
+            WriteInnerText(SelectXmlNode(xmlnode, StringTable.GetString(115790)), ReadFillWeight(columnColor).ToString());
             WriteInnerText(SelectXmlNode(xmlnode, StringTable.GetString(115804)), ReadFillWeight(discountColumn).ToString());
             WriteInnerText(SelectXmlNode(xmlnode, StringTable.GetString(115820)), ReadFillWeight(columnName).ToString());
-            WriteInnerText(SelectXmlNode(xmlnode, StringTable.GetString(115832)), ReadFillWeight(columnExpiry).ToString());
+            WriteInnerText(SelectXmlNode(xmlnode, StringTable.GetString(115832)), ReadFillWeight(columnRemark).ToString());
             WriteInnerText(SelectXmlNode(xmlnode, StringTable.GetString(115862)), ReadFillWeight(priceColumn).ToString());
             WriteInnerText(SelectXmlNode(xmlnode, StringTable.GetString(115882)), ReadFillWeight(quantityColumn).ToString());
             WriteInnerText(SelectXmlNode(xmlnode, StringTable.GetString(115908)), ReadFillWeight(columnUnit).ToString());
@@ -63,7 +63,7 @@ namespace TelbeVio
         }
         private void RefreshClockLabel()
         {
-            SetControlText(statusLabel2, ConcatThree(GetCurrentTime().ToString(), StringTable.GetString(115988), GetWeekday(converter, GetCurrentTime())));
+            SetControlText(clockLabel, ConcatThree(GetCurrentTime().ToString(), StringTable.GetString(115988), GetWeekday(converter, GetCurrentTime())));
         }
         private void ShowMemberSwipeForm()
         {
@@ -90,10 +90,10 @@ namespace TelbeVio
                     ShowMemberSwipeForm();
                     break;
                 case Keys.F9:
-                    ClickToolStripItem(exportToolButton);
+                    ClickToolStripItem(heldOrdersButton);
                     break;
                 case Keys.F8:
-                    ClickToolStripItem(addToolButton);
+                    ClickToolStripItem(holdButton);
                     break;
                 case Keys.Subtract:
                     if (GetCount(GetSelectedRows(salesGrid)) != 0)
@@ -108,7 +108,7 @@ namespace TelbeVio
                     }
                     break;
                 case Keys.F7:
-                    ClickToolStripItem(discountButton);
+                    ClickToolStripItem(editItemButton);
                     break;
                 case Keys.F6:
                     ShowItemSelector();
@@ -156,7 +156,7 @@ namespace TelbeVio
         {
             ConfirmClearGrid();
         }
-        private void OnPrintButtonClick(object e, EventArgs o)
+        private void OnRemoveLineClick(object e, EventArgs o)
         {
             ConfirmDeleteLine();
         }

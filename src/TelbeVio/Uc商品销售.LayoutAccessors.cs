@@ -50,11 +50,11 @@ namespace TelbeVio
 		}
 
 		/// <summary>
-		/// Despite its name, this handler opens the item picker through ShowItemSelector; nothing
-		/// else is refreshed here.
+		/// This handler opens the item picker through ShowItemSelector; nothing else is refreshed
+		/// here.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void RefreshSalesView(object e, EventArgs o)
+		private void OpenItemPickerClick(object e, EventArgs o)
 		{
 			ShowItemSelector();
 		}

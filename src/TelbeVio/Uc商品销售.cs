@@ -40,38 +40,38 @@ namespace TelbeVio
             searchButtonSpec = new ButtonSpecAny();
             customerLabel = new KryptonLabel();
             memberNameLabel = new KryptonLabel();
-            remarkLabel = new KryptonLabel();
+            memberLevelCaptionLabel = new KryptonLabel();
             MemberLevelLabel = new KryptonLabel();
             memberPointsLabel = new KryptonLabel();
-            statusLabel2 = new KryptonLabel();
+            clockLabel = new KryptonLabel();
             barcodeTextBox = new KryptonTextBox();
             mainToolStrip = new ToolStrip();
-            editToolButton = new ToolStripButton();
-            discountButton = new ToolStripButton();
+            addItemButton = new ToolStripButton();
+            editItemButton = new ToolStripButton();
             deleteItemButton = new ToolStripButton();
-            addToolButton = new ToolStripButton();
-            exportToolButton = new ToolStripButton();
+            holdButton = new ToolStripButton();
+            heldOrdersButton = new ToolStripButton();
             separator1 = new ToolStripSeparator();
             separator2 = new ToolStripSeparator();
             salesGrid = new KryptonDataGridView();
             gridContextMenu = new ContextMenuStrip(components);
             editMenu = new ToolStripMenuItem();
-            printMenu = new ToolStripMenuItem();
-            fileMenu = new ToolStripMenuItem();
-            viewMenu = new ToolStripMenuItem();
-            toolsMenu = new ToolStripMenuItem();
-            helpMenu = new ToolStripMenuItem();
-            exportMenu = new ToolStripMenuItem();
+            deleteLineMenu = new ToolStripMenuItem();
+            memberDiscountMenu = new ToolStripMenuItem();
+            productDiscountMenu = new ToolStripMenuItem();
+            zeroDiscountMenu = new ToolStripMenuItem();
+            copyCellMenu = new ToolStripMenuItem();
+            clearSaleMenu = new ToolStripMenuItem();
             quantityLabel = new KryptonLabel();
             TotalCountLabel = new KryptonLabel();
             priceLabel = new KryptonLabel();
             TotalPriceLabel = new KryptonLabel();
-            totalLabel = new KryptonLabel();
+            discountCaptionLabel = new KryptonLabel();
             amountLabel = new KryptonLabel();
             TotalAmountLabel = new KryptonLabel();
-            statusLabel = new KryptonLabel();
+            changeLabel = new KryptonLabel();
             checkoutButton = new KryptonButton();
-            refreshTimer = new Timer(components);
+            clockTimer = new Timer(components);
 
             // Bill, date, salesperson, then the member: card box (its button opens the member picker), name, level, points.
             Place(headerPanel, billNoLabel, string.Empty, 8, 10);
@@ -89,10 +89,10 @@ namespace TelbeVio
             AddButtonSpecs(GetButtonSpecs(memberCardTextBox), new ButtonSpecAny[] { searchButtonSpec });
             Place(headerPanel, customerLabel, "姓名", 230, 42);
             Place(headerPanel, memberNameLabel, string.Empty, 266, 42);
-            Place(headerPanel, remarkLabel, "会员等级", 380, 42);
+            Place(headerPanel, memberLevelCaptionLabel, "会员等级", 380, 42);
             Place(headerPanel, MemberLevelLabel, string.Empty, 440, 42);
             Place(headerPanel, memberPointsLabel, string.Empty, 540, 42);
-            Place(headerPanel, statusLabel2, string.Empty, 620, 10);
+            Place(headerPanel, clockLabel, string.Empty, 620, 10);
             headerPanel.Controls.AddRange(new Control[] { DatePicker, salespersonComboBox, memberCardTextBox });
             headerPanel.Dock = DockStyle.Top;
             headerPanel.Height = 68;
@@ -102,12 +102,12 @@ namespace TelbeVio
             barcodeTextBox.Bounds = new Rectangle(8, 6, 260, 30);
             barcodeTextBox.TabIndex = 0;
             AddKeyPress(barcodeTextBox, new KeyPressEventHandler(HandleKeyPress));
-            Tool(editToolButton, "添加 F6", new EventHandler(OnAddItemClick));
-            Tool(discountButton, "修改 F7", new EventHandler(OnEditItemClick));
+            Tool(addItemButton, "添加 F6", new EventHandler(OnAddItemClick));
+            Tool(editItemButton, "修改 F7", new EventHandler(OnEditItemClick));
             Tool(deleteItemButton, "删除 Del", new EventHandler(OnDeleteClick));
-            Tool(addToolButton, "挂单 F8", new EventHandler(HandleSaveClick));
-            Tool(exportToolButton, "F9", new EventHandler(OnRecallClick));
-            mainToolStrip.Items.AddRange(new ToolStripItem[] { editToolButton, discountButton, deleteItemButton, separator1, addToolButton, separator2, exportToolButton });
+            Tool(holdButton, "挂单 F8", new EventHandler(HandleSaveClick));
+            Tool(heldOrdersButton, "F9", new EventHandler(OnRecallClick));
+            mainToolStrip.Items.AddRange(new ToolStripItem[] { addItemButton, editItemButton, deleteItemButton, separator1, holdButton, separator2, heldOrdersButton });
             mainToolStrip.GripStyle = ToolStripGripStyle.Hidden;
             filterPanel.Controls.Add(barcodeTextBox);
             filterPanel.Dock = DockStyle.Top;
@@ -117,28 +117,28 @@ namespace TelbeVio
             Column(codeColumn = new DataGridViewTextBoxColumn(), 114276, "商品编码");
             Column(columnName = new DataGridViewTextBoxColumn(), 114288, "名称");
             Column(columnSpec = new DataGridViewTextBoxColumn(), 114296, "规格型号");
-            Column(columnBatch = new DataGridViewTextBoxColumn(), 114308, "颜色");
+            Column(columnColor = new DataGridViewTextBoxColumn(), 114308, "颜色");
             Column(quantityColumn = new KryptonDataGridViewNumericUpDownColumn(), 114316, "数量");
             Column(columnUnit = new DataGridViewTextBoxColumn(), 114324, "单位");
             Column(columnOriginalPrice = new DataGridViewTextBoxColumn(), 114332, "原价");
             Column(discountColumn = new KryptonDataGridViewNumericUpDownColumn(), 114340, "折扣");
             Column(priceColumn = new KryptonDataGridViewNumericUpDownColumn(), 114348, "售价");
             Column(amountColumn = new DataGridViewTextBoxColumn(), 114356, "金额");
-            Column(columnExpiry = new DataGridViewTextBoxColumn(), 114364, "备注");
-            Column(columnNo = new DataGridViewTextBoxColumn(), 114372, "类别");
-            Column(columnPrice = new DataGridViewTextBoxColumn(), 114380, "品牌");
-            Column(columnAmount = new DataGridViewTextBoxColumn(), 114388, string.Empty);
+            Column(columnRemark = new DataGridViewTextBoxColumn(), 114364, "备注");
+            Column(columnCategory = new DataGridViewTextBoxColumn(), 114372, "类别");
+            Column(columnBrand = new DataGridViewTextBoxColumn(), 114380, "品牌");
+            Column(columnPurchasePrice = new DataGridViewTextBoxColumn(), 114388, string.Empty);
             SetNumericMaximum(quantityColumn, 100000m);
             SetNumericDecimalPlaces(discountColumn, 2);
             SetNumericIncrement(discountColumn, 0.01m);
             SetNumericMaximum(discountColumn, 1m);
             SetNumericDecimalPlaces(priceColumn, 2);
             SetNumericMaximum(priceColumn, 100000m);
-            foreach (DataGridViewColumn 列 in new DataGridViewColumn[] { quantityColumn, discountColumn, priceColumn, columnExpiry })
+            foreach (DataGridViewColumn 列 in new DataGridViewColumn[] { quantityColumn, discountColumn, priceColumn, columnRemark })
             {
                 SetBandReadOnly(列, false);
             }
-            foreach (DataGridViewColumn 列 in new DataGridViewColumn[] { columnNo, columnPrice, columnAmount })
+            foreach (DataGridViewColumn 列 in new DataGridViewColumn[] { columnCategory, columnBrand, columnPurchasePrice })
             {
                 SetBandVisible(列, false);
             }
@@ -162,12 +162,12 @@ namespace TelbeVio
             // The selected line's menu: edit, remove, the member level's or the product's own discount, zero it,
             // copy a cell, clear the sale.
             Menu(editMenu, "修改", new EventHandler(OpenEditorClick));
-            Menu(printMenu, "删除", new EventHandler(OnDeleteLineClick));
-            Menu(fileMenu, "会员等级", new EventHandler(OnMemberDiscountClick));
-            Menu(viewMenu, "折扣", new EventHandler(UpdateCartRow));
-            Menu(toolsMenu, "0", new EventHandler(OnZeroDiscountClick));
-            Menu(helpMenu, "Ctrl+C", new EventHandler(OnCopyCellClick));
-            Menu(exportMenu, "F10", new EventHandler(OnResetClick));
+            Menu(deleteLineMenu, "删除", new EventHandler(OnDeleteLineClick));
+            Menu(memberDiscountMenu, "会员等级", new EventHandler(OnMemberDiscountClick));
+            Menu(productDiscountMenu, "折扣", new EventHandler(UpdateCartRow));
+            Menu(zeroDiscountMenu, "0", new EventHandler(OnZeroDiscountClick));
+            Menu(copyCellMenu, "Ctrl+C", new EventHandler(OnCopyCellClick));
+            Menu(clearSaleMenu, "F10", new EventHandler(OnResetClick));
             SetContextMenuStrip(salesGrid, gridContextMenu);
 
             // Totals: count, original, discount, amount; the last change given; the checkout button.
@@ -175,12 +175,12 @@ namespace TelbeVio
             Place(footerPanel, TotalCountLabel, string.Empty, 44, 14);
             Place(footerPanel, priceLabel, "原价", 110, 14);
             Place(footerPanel, TotalPriceLabel, string.Empty, 146, 14);
-            Place(footerPanel, totalLabel, "折扣", 230, 14);
+            Place(footerPanel, discountCaptionLabel, "折扣", 230, 14);
             Place(footerPanel, discountAmountLabel, string.Empty, 266, 14);
             Place(footerPanel, amountLabel, "合计金额：", 350, 14);
             Place(footerPanel, TotalAmountLabel, string.Empty, 430, 8);
             TotalAmountLabel.Font = new Font(FontFamily.GenericSansSerif, 16F);
-            Place(footerPanel, statusLabel, string.Empty, 560, 14);
+            Place(footerPanel, changeLabel, string.Empty, 560, 14);
             checkoutButton.Text = "F5";
             checkoutButton.Width = 120;
             checkoutButton.Dock = DockStyle.Right;
@@ -189,9 +189,9 @@ namespace TelbeVio
             footerPanel.Dock = DockStyle.Bottom;
             footerPanel.Height = 46;
 
-            SetTimerInterval(refreshTimer, 1000);
-            AddTimerTick(refreshTimer, new EventHandler(OnRefreshRequested));
-            SetTimerEnabled(refreshTimer, true);
+            SetTimerInterval(clockTimer, 1000);
+            AddTimerTick(clockTimer, new EventHandler(OnRefreshRequested));
+            SetTimerEnabled(clockTimer, true);
 
             Controls.Add(salesGrid);
             Controls.Add(footerPanel);
@@ -240,7 +240,7 @@ namespace TelbeVio
             XmlDocument xmldoc = new XmlDocument();
             LoadXmlDocument(xmldoc, ConcatStrings(GetStartupPath(), StringTable.GetString(115590)));
             object xmlnode = SelectXmlNode(xmldoc, StringTable.GetString(115634));
-            DataGridViewColumn[] 列集 = { amountColumn, columnOriginalPrice, columnSpec, columnBatch, discountColumn, columnName, columnExpiry, priceColumn, quantityColumn, columnUnit, codeColumn };
+            DataGridViewColumn[] 列集 = { amountColumn, columnOriginalPrice, columnSpec, columnColor, discountColumn, columnName, columnRemark, priceColumn, quantityColumn, columnUnit, codeColumn };
             int[] 节点集 = { 115728, 115746, 115758, 115790, 115804, 115820, 115832, 115862, 115882, 115908, 115928 };
             for (int i = 0; i < 列集.Length; i++)
             {
@@ -392,7 +392,7 @@ namespace TelbeVio
         /// <summary>The change given on the last sale.</summary>
         private void OnChangeGiven(float 差价)
         {
-            statusLabel.Text = 差价.ToString("0.00");
+            changeLabel.Text = 差价.ToString("0.00");
         }
 
         /// <summary>Hold: the sale is saved as held (挂单) with its lines, and the screen starts a new one.</summary>

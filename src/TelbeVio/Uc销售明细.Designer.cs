@@ -25,7 +25,7 @@ namespace TelbeVio
             EndDatePicker = new KryptonDateTimePicker();
             SearchTextBox = new KryptonTextBox();
             SearchButton = new KryptonButton();
-            ApplyFilterCheckBox = new KryptonCheckBox();
+            ShowDetailCheckBox = new KryptonCheckBox();
             LinkLabelOne = new KryptonLinkLabel();
             LinkLabelTwo = new KryptonLinkLabel();
             LinkLabelThree = new KryptonLinkLabel();
@@ -47,7 +47,7 @@ namespace TelbeVio
             Separator2 = new ToolStripSeparator();
             MainStatusStrip = new StatusStrip();
             StatusCountLabel = new ToolStripStatusLabel();
-            StatusMessageLabel = new ToolStripStatusLabel();
+            StatusAmountLabel = new ToolStripStatusLabel();
 
             // The period bar: the range, the order number to find, and whether the header panel shows.
             StartDateLabel.Text = "按日期查询：";
@@ -66,10 +66,10 @@ namespace TelbeVio
             SearchButton.Text = "查询";
             SearchButton.Location = new System.Drawing.Point(528, 5);
             SearchButton.Size = new System.Drawing.Size(70, 24);
-            SearchButton.Click += ValidateInput;
-            ApplyFilterCheckBox.Location = new System.Drawing.Point(616, 8);
-            ApplyFilterCheckBox.Checked = true;
-            ApplyFilterCheckBox.CheckedChanged += OnApplyFilterChanged;
+            SearchButton.Click += OnSearchClick;
+            ShowDetailCheckBox.Location = new System.Drawing.Point(616, 8);
+            ShowDetailCheckBox.Checked = true;
+            ShowDetailCheckBox.CheckedChanged += OnShowDetailChanged;
 
             // The nine period links, in the order of the other report screens' links (captions as
             // Uc经营利润统计 gives them at the same places): today, yesterday, the day before, last week,
@@ -95,7 +95,7 @@ namespace TelbeVio
 
             FilterGroupBox.Dock = DockStyle.Top;
             FilterGroupBox.Height = 80;
-            FilterGroupBox.Panel.Controls.AddRange(new Control[] { StartDateLabel, StartDatePicker, EndDateLabel, EndDatePicker, SearchTextBox, SearchButton, ApplyFilterCheckBox, links });
+            FilterGroupBox.Panel.Controls.AddRange(new Control[] { StartDateLabel, StartDatePicker, EndDateLabel, EndDatePicker, SearchTextBox, SearchButton, ShowDetailCheckBox, links });
 
             // The sale lines: column 0 is the order number, which a click looks the sale up by and
             // whose equal cells are drawn merged. Column15 and Column22 are the two optional columns.
@@ -150,7 +150,7 @@ namespace TelbeVio
             MenuItem9.Click += OnApplySettings;
             GridContextMenu.Items.AddRange(new ToolStripItem[] { MenuItem1, Separator1, MenuItem7, MenuItem8, Separator2, MenuItem9 });
 
-            MainStatusStrip.Items.AddRange(new ToolStripItem[] { StatusCountLabel, StatusMessageLabel });
+            MainStatusStrip.Items.AddRange(new ToolStripItem[] { StatusCountLabel, StatusAmountLabel });
 
             Controls.Add(DetailSplitContainer);
             Controls.Add(FilterGroupBox);

@@ -199,7 +199,7 @@ namespace TelbeVio
             //销售数量
             StatusCountLabel.Text = num5.ToString();
             //销售额
-            StatusMessageLabel.Text = num6.ToString(Localization.StringTable.P04V6YILE29(12424));
+            StatusAmountLabel.Text = num6.ToString(Localization.StringTable.P04V6YILE29(12424));
             return p明细信息;
         }
 

@@ -120,10 +120,10 @@ namespace TelbeVio
             {
                 ApplyColumnVisibility();
             }
-            ApplyFilterCheckBox.Checked=Convert.ToBoolean(((XmlNode)SelectXmlNode(销售,"ShowDetail")).InnerText);
+            ShowDetailCheckBox.Checked=Convert.ToBoolean(((XmlNode)SelectXmlNode(销售,"ShowDetail")).InnerText);
             // The detail panel is collapsed whenever the checkbox is off, so the two always stay
             // in step.
-            SetPanel2Collapsed(DetailSplitContainer,!GetCheckedState(ApplyFilterCheckBox));
+            SetPanel2Collapsed(DetailSplitContainer,!GetCheckedState(ShowDetailCheckBox));
 
             // Any display mode other than "Column" checks MenuItem9 and returns early, leaving the
             // column widths as they are.
@@ -176,7 +176,7 @@ namespace TelbeVio
             SaveXmlDocument(ConfigDocument,ConcatStrings(Application.StartupPath,@"\config.xml"));
         }
 
-        private void ValidateInput(object sender, EventArgs e)
+        private void OnSearchClick(object sender, EventArgs e)
         {
             string 零售文本;
             零售文本=SearchTextBox.Text.Trim();

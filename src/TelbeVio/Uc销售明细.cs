@@ -15,7 +15,7 @@ namespace TelbeVio
 
 		private BindingSource ItemBindingSource;
 
-		private KryptonCheckBox ApplyFilterCheckBox;
+		private KryptonCheckBox ShowDetailCheckBox;
 
 		private IContainer components = null;
 
@@ -43,7 +43,7 @@ namespace TelbeVio
 
 		private ContextMenuStrip HeaderContextMenu;
 
-		private ToolStripStatusLabel StatusMessageLabel;
+		private ToolStripStatusLabel StatusAmountLabel;
 
 		private ToolStripStatusLabel StatusCountLabel;
 
@@ -69,7 +69,7 @@ namespace TelbeVio
 
 		private KryptonButton SearchButton;
 
-		private SkDataGridView MainGrid;
+		private SkDataGridView GridPainter;
 
 		private SkDateTime DateHelper;
 
@@ -176,7 +176,7 @@ namespace TelbeVio
 		{
 			// These helpers are created before InitializeComponent so they already exist while the
 			// designer code runs.
-			MainGrid = new SkDataGridView();
+			GridPainter = new SkDataGridView();
 			DateHelper = new SkDateTime();
 			SecurityChecker = new SkSecurity();
 			ConfigDocument = new System.Xml.XmlDocument();
@@ -184,17 +184,17 @@ namespace TelbeVio
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void OnApplyFilterChanged(object e, EventArgs o)
+		private void OnShowDetailChanged(object e, EventArgs o)
 		{
 			// A checked box shows the detail panel, and an unchecked box collapses Panel2, so the
 			// panel always follows the box.
-			SetPanel2Collapsed(DetailSplitContainer, !GetCheckedState(ApplyFilterCheckBox));
+			SetPanel2Collapsed(DetailSplitContainer, !GetCheckedState(ShowDetailCheckBox));
 			// The file is reloaded on every toggle rather than kept in memory, so other settings
 			// in it are written back unchanged alongside this one.
 			LoadXmlDocument(ConfigDocument, ConcatStrings(GetStartupPath(), Localization.StringTable.GetString(9372)));
 			// The state is stored as the text of a bool, "True" or "False", in the node the key
 			// selects.
-			SetNodeText(SelectXmlNode(ConfigDocument, Localization.StringTable.GetString(9416)), GetCheckedState(ApplyFilterCheckBox).ToString());
+			SetNodeText(SelectXmlNode(ConfigDocument, Localization.StringTable.GetString(9416)), GetCheckedState(ShowDetailCheckBox).ToString());
 			SaveXmlDocument(ConfigDocument, ConcatStrings(GetStartupPath(), Localization.StringTable.GetString(9526)));
 		}
 
@@ -221,14 +221,14 @@ namespace TelbeVio
 		{
 			// Adjacent cells with equal values in column 0 are drawn as one merged cell, repainted
 			// on every cell paint.
-			MergeSameCellsVertically(MainGrid, 0, DetailGrid, o);
+			MergeSameCellsVertically(GridPainter, 0, DetailGrid, o);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OnDetailRowPostPaint(object e, DataGridViewRowPostPaintEventArgs o)
 		{
 			// Row numbers are drawn after each row paints, so they follow sorting and scrolling.
-			DrawRowNumbers(MainGrid, DetailGrid, o);
+			DrawRowNumbers(GridPainter, DetailGrid, o);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
