@@ -107,8 +107,8 @@ namespace Tests
                 DateTime day = new DateTime(2026, 3, 2);
                 Ui.Field<BindingSource>(page, "GoodsBindingSource").DataSource = new List<PurchaseRecords.PurchaseRecord> { new PurchaseRecords.PurchaseRecord { 商品编码 = "P1", 名称 = "可乐", 数量 = 4, 金额 = 8f } };
                 Assert.Equal(new object[] { "P1", "可乐", 4, 8f }, SalesStatisticsTests.Shown(page, "GoodsGrid", "column13", "column11", "column12", "column17"));
-                Ui.Field<BindingSource>(page, "DetailBindingSource").DataSource = new List<SaleItem> { new SaleItem { 商品编码 = "P1", 单号 = "S001", 日期 = day, 数量 = 2, 备注 = "冰" } };
-                Assert.Equal(new object[] { "P1", "S001", day, 2, "冰" }, SalesStatisticsTests.Shown(page, "TransferGrid", "column24", "column19", "column29", "column25", "column26"));
+                Ui.Field<BindingSource>(page, "SalesBindingSource").DataSource = new List<SaleItem> { new SaleItem { 商品编码 = "P1", 单号 = "S001", 日期 = day, 数量 = 2, 备注 = "冰" } };
+                Assert.Equal(new object[] { "P1", "S001", day, 2, "冰" }, SalesStatisticsTests.Shown(page, "SalesGrid", "column24", "column19", "column29", "column25", "column26"));
             }
         }
 

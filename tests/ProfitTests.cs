@@ -91,14 +91,14 @@ namespace Tests
 
                 // A month lists its days; its month is read from a column of hidden name (here one added).
                 DataGridView months = Ui.Field<KryptonDataGridView>(page, "detailGrid");
-                Ui.Field<BindingSource>(page, "detailSource").DataSource = new List<MonthlySalesRecord> { new MonthlySalesRecord { 月份 = "2024-02" } };
+                Ui.Field<BindingSource>(page, "monthlyBindingSource").DataSource = new List<MonthlySalesRecord> { new MonthlySalesRecord { 月份 = "2024-02" } };
                 months.Columns.Add("#155212", "");
                 months[months.Columns.Count - 1, 0].Value = "2024-02";
                 Assert.Equal(new[] { "GetDailySales 2024-02-01 00:00:00 2024-02-29 23:59:59" },
                     Queries(() => Raise(months, "OnCellClick", new DataGridViewCellEventArgs(0, 0))));
 
                 // A day lists its order lines.
-                Ui.Field<BindingSource>(page, "detailBindingSource").DataSource = new List<Sales.Daily.SalesRecord> { new Sales.Daily.SalesRecord { 日期 = new DateTime(2024, 2, 3, 15, 20, 0) } };
+                Ui.Field<BindingSource>(page, "dailyBindingSource").DataSource = new List<Sales.Daily.SalesRecord> { new Sales.Daily.SalesRecord { 日期 = new DateTime(2024, 2, 3, 15, 20, 0) } };
                 Assert.Equal(new[] { "GetOrderLines 2024-02-03 00:00:00 2024-02-03 23:59:59" },
                     Queries(() => Raise(Ui.Field<KryptonDataGridView>(page, "firstGrid"), "OnCellClick", new DataGridViewCellEventArgs(0, 0))));
             }

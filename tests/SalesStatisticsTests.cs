@@ -63,7 +63,7 @@ namespace Tests
             {
                 Uc销售统计 page = Page(host);
                 Ui.Field<BindingSource>(page, "reportBindingSource").DataSource = new List<ItemSummary> { new ItemSummary { 类型名 = "饮料", 数量 = 3, 金额合计 = 9f } };
-                Assert.Equal(new object[] { 3 }, Shown(page, "reportGrid", "nameColumn"));
+                Assert.Equal(new object[] { 3 }, Shown(page, "reportGrid", "quantityColumn"));
                 Ui.Field<BindingSource>(page, "recordsBindingSource").DataSource = new List<Sales.Models.SalesRecord> { new Sales.Models.SalesRecord { 名称 = "可乐", 单号 = "S001", 规格型号 = "瓶" } };
                 Assert.Equal(new object[] { "可乐", "S001", "瓶" }, Shown(page, "detailGrid", "idColumn", "categoryColumn", "amountColumn2"));
             }

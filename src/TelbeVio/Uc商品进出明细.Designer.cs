@@ -36,7 +36,7 @@ namespace TelbeVio
             this.TotalCountLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.stockLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.SearchBox = new ComponentFactory.Krypton.Toolkit.KryptonTextBox();
-            this.queryButtonSpec = new ComponentFactory.Krypton.Toolkit.ButtonSpecAny();
+            this.productPickerButtonSpec = new ComponentFactory.Krypton.Toolkit.ButtonSpecAny();
             this.totalAmountLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.yesterdayLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
             this.dayBeforeYesterdayLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
@@ -68,7 +68,7 @@ namespace TelbeVio
             this.GoodsBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.detailSplitContainer = new ComponentFactory.Krypton.Toolkit.KryptonSplitContainer();
             this.resultGroupBox = new ComponentFactory.Krypton.Toolkit.KryptonGroupBox();
-            this.TransferGrid = new ComponentFactory.Krypton.Toolkit.KryptonDataGridView();
+            this.SalesGrid = new ComponentFactory.Krypton.Toolkit.KryptonDataGridView();
             this.column24 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.column20 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.column19 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -81,7 +81,7 @@ namespace TelbeVio
             this.column22 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.column27 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.column18 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.DetailBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.SalesBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.summaryGroupBox = new ComponentFactory.Krypton.Toolkit.KryptonGroupBox();
             this.DetailGrid = new ComponentFactory.Krypton.Toolkit.KryptonDataGridView();
             this.column01 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -92,7 +92,7 @@ namespace TelbeVio
             this.column08 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.column04 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.column06 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.summaryBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.stockChangesBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.statusStrip.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.mainSplitContainer)).BeginInit();
             this.mainSplitContainer.Panel1.SuspendLayout();
@@ -114,13 +114,13 @@ namespace TelbeVio
             ((System.ComponentModel.ISupportInitialize)(this.resultGroupBox)).BeginInit();
             this.resultGroupBox.Panel.SuspendLayout();
             this.resultGroupBox.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.TransferGrid)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.DetailBindingSource)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SalesGrid)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SalesBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.summaryGroupBox)).BeginInit();
             this.summaryGroupBox.Panel.SuspendLayout();
             this.summaryGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.DetailGrid)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.summaryBindingSource)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.stockChangesBindingSource)).BeginInit();
             this.SuspendLayout();
             // 
             // reportMenuItem
@@ -282,18 +282,18 @@ namespace TelbeVio
             // SearchBox
             // 
             this.SearchBox.ButtonSpecs.AddRange(new ComponentFactory.Krypton.Toolkit.ButtonSpecAny[] {
-            this.queryButtonSpec});
+            this.productPickerButtonSpec});
             this.SearchBox.Location = new System.Drawing.Point(592, 6);
             this.SearchBox.Name = "SearchBox";
             this.SearchBox.Size = new System.Drawing.Size(124, 21);
             this.SearchBox.TabIndex = 2;
             this.SearchBox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.OnSearchBoxKeyPress);
             // 
-            // queryButtonSpec
+            // productPickerButtonSpec
             // 
-            this.queryButtonSpec.Image = ((System.Drawing.Image)(resources.GetObject("queryButtonSpec.Image")));
-            this.queryButtonSpec.UniqueName = "";
-            this.queryButtonSpec.Click += new System.EventHandler(this.OnSelectProductsClick);
+            this.productPickerButtonSpec.Image = ((System.Drawing.Image)(resources.GetObject("queryButtonSpec.Image")));
+            this.productPickerButtonSpec.UniqueName = "";
+            this.productPickerButtonSpec.Click += new System.EventHandler(this.OnSelectProductsClick);
             // 
             // totalAmountLabel
             // 
@@ -617,22 +617,22 @@ namespace TelbeVio
             // 
             // resultGroupBox.Panel
             // 
-            this.resultGroupBox.Panel.Controls.Add(this.TransferGrid);
+            this.resultGroupBox.Panel.Controls.Add(this.SalesGrid);
             this.resultGroupBox.Size = new System.Drawing.Size(843, 205);
             this.resultGroupBox.TabIndex = 1;
             this.resultGroupBox.Text = "";
             this.resultGroupBox.Values.Heading = "";
             // 
-            // TransferGrid
+            // SalesGrid
             // 
-            this.TransferGrid.AllowUserToAddRows = false;
-            this.TransferGrid.AllowUserToDeleteRows = false;
-            this.TransferGrid.AllowUserToOrderColumns = true;
+            this.SalesGrid.AllowUserToAddRows = false;
+            this.SalesGrid.AllowUserToDeleteRows = false;
+            this.SalesGrid.AllowUserToOrderColumns = true;
             dataGridViewCellStyle4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(247)))), ((int)(((byte)(247)))), ((int)(((byte)(252)))));
-            this.TransferGrid.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle4;
-            this.TransferGrid.AutoGenerateColumns = false;
-            this.TransferGrid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
-            this.TransferGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.SalesGrid.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle4;
+            this.SalesGrid.AutoGenerateColumns = false;
+            this.SalesGrid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
+            this.SalesGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.column24,
             this.column20,
             this.column19,
@@ -645,21 +645,21 @@ namespace TelbeVio
             this.column22,
             this.column27,
             this.column18});
-            this.TransferGrid.DataSource = this.DetailBindingSource;
-            this.TransferGrid.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.TransferGrid.GridStyles.Style = ComponentFactory.Krypton.Toolkit.DataGridViewStyle.Mixed;
-            this.TransferGrid.GridStyles.StyleBackground = ((ComponentFactory.Krypton.Toolkit.PaletteBackStyle)(26));
-            this.TransferGrid.GridStyles.StyleColumn = ComponentFactory.Krypton.Toolkit.GridStyle.Sheet;
-            this.TransferGrid.GridStyles.StyleDataCells = ComponentFactory.Krypton.Toolkit.GridStyle.Sheet;
-            this.TransferGrid.GridStyles.StyleRow = ComponentFactory.Krypton.Toolkit.GridStyle.Sheet;
-            this.TransferGrid.Location = new System.Drawing.Point(0, 0);
-            this.TransferGrid.Name = "TransferGrid";
-            this.TransferGrid.ReadOnly = true;
-            this.TransferGrid.RowTemplate.Height = 23;
-            this.TransferGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.TransferGrid.Size = new System.Drawing.Size(839, 183);
-            this.TransferGrid.TabIndex = 96;
-            this.TransferGrid.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.OnTertiaryGridRowPostPaint);
+            this.SalesGrid.DataSource = this.SalesBindingSource;
+            this.SalesGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.SalesGrid.GridStyles.Style = ComponentFactory.Krypton.Toolkit.DataGridViewStyle.Mixed;
+            this.SalesGrid.GridStyles.StyleBackground = ((ComponentFactory.Krypton.Toolkit.PaletteBackStyle)(26));
+            this.SalesGrid.GridStyles.StyleColumn = ComponentFactory.Krypton.Toolkit.GridStyle.Sheet;
+            this.SalesGrid.GridStyles.StyleDataCells = ComponentFactory.Krypton.Toolkit.GridStyle.Sheet;
+            this.SalesGrid.GridStyles.StyleRow = ComponentFactory.Krypton.Toolkit.GridStyle.Sheet;
+            this.SalesGrid.Location = new System.Drawing.Point(0, 0);
+            this.SalesGrid.Name = "TransferGrid";
+            this.SalesGrid.ReadOnly = true;
+            this.SalesGrid.RowTemplate.Height = 23;
+            this.SalesGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.SalesGrid.Size = new System.Drawing.Size(839, 183);
+            this.SalesGrid.TabIndex = 96;
+            this.SalesGrid.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.OnTertiaryGridRowPostPaint);
             // 
             // column24
             // 
@@ -810,7 +810,7 @@ namespace TelbeVio
             this.column08,
             this.column04,
             this.column06});
-            this.DetailGrid.DataSource = this.summaryBindingSource;
+            this.DetailGrid.DataSource = this.stockChangesBindingSource;
             this.DetailGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.DetailGrid.GridStyles.Style = ComponentFactory.Krypton.Toolkit.DataGridViewStyle.Mixed;
             this.DetailGrid.GridStyles.StyleBackground = ((ComponentFactory.Krypton.Toolkit.PaletteBackStyle)(26));
@@ -918,13 +918,13 @@ namespace TelbeVio
             this.resultGroupBox.Panel.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.resultGroupBox)).EndInit();
             this.resultGroupBox.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.TransferGrid)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.DetailBindingSource)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SalesGrid)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.SalesBindingSource)).EndInit();
             this.summaryGroupBox.Panel.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.summaryGroupBox)).EndInit();
             this.summaryGroupBox.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.DetailGrid)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.summaryBindingSource)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.stockChangesBindingSource)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -952,7 +952,7 @@ namespace TelbeVio
         internal ComponentFactory.Krypton.Toolkit.KryptonLabel TotalCountLabel;
         internal ComponentFactory.Krypton.Toolkit.KryptonLabel stockLabel;
         internal ComponentFactory.Krypton.Toolkit.KryptonTextBox SearchBox;
-        private ComponentFactory.Krypton.Toolkit.ButtonSpecAny queryButtonSpec;
+        private ComponentFactory.Krypton.Toolkit.ButtonSpecAny productPickerButtonSpec;
         internal ComponentFactory.Krypton.Toolkit.KryptonLabel totalAmountLabel;
         internal ComponentFactory.Krypton.Toolkit.KryptonLinkLabel yesterdayLink;
         private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel dayBeforeYesterdayLink;
@@ -984,7 +984,7 @@ namespace TelbeVio
         internal System.Windows.Forms.BindingSource GoodsBindingSource;
         private ComponentFactory.Krypton.Toolkit.KryptonSplitContainer detailSplitContainer;
         private ComponentFactory.Krypton.Toolkit.KryptonGroupBox resultGroupBox;
-        internal ComponentFactory.Krypton.Toolkit.KryptonDataGridView TransferGrid;
+        internal ComponentFactory.Krypton.Toolkit.KryptonDataGridView SalesGrid;
         private System.Windows.Forms.DataGridViewTextBoxColumn column24;
         internal System.Windows.Forms.DataGridViewTextBoxColumn column20;
         internal System.Windows.Forms.DataGridViewTextBoxColumn column19;
@@ -997,7 +997,7 @@ namespace TelbeVio
         internal System.Windows.Forms.DataGridViewTextBoxColumn column22;
         internal System.Windows.Forms.DataGridViewTextBoxColumn column27;
         internal System.Windows.Forms.DataGridViewTextBoxColumn column18;
-        internal System.Windows.Forms.BindingSource DetailBindingSource;
+        internal System.Windows.Forms.BindingSource SalesBindingSource;
         private ComponentFactory.Krypton.Toolkit.KryptonGroupBox summaryGroupBox;
         internal ComponentFactory.Krypton.Toolkit.KryptonDataGridView DetailGrid;
         internal System.Windows.Forms.DataGridViewTextBoxColumn column01;
@@ -1008,6 +1008,6 @@ namespace TelbeVio
         internal System.Windows.Forms.DataGridViewTextBoxColumn column08;
         internal System.Windows.Forms.DataGridViewTextBoxColumn column04;
         internal System.Windows.Forms.DataGridViewTextBoxColumn column06;
-        private System.Windows.Forms.BindingSource summaryBindingSource;
+        private System.Windows.Forms.BindingSource stockChangesBindingSource;
     }
 }

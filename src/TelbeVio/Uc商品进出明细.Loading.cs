@@ -39,10 +39,10 @@ namespace TelbeVio
             // All three grids are unbound first. If a later fetch returns null, the method stops
             // early, and the remaining grids stay empty rather than showing an earlier search.
             this.GoodsBindingSource.DataSource = null;
-            this.DetailBindingSource.DataSource = null;
-            this.summaryBindingSource.DataSource = null;
+            this.SalesBindingSource.DataSource = null;
+            this.stockChangesBindingSource.DataSource = null;
             this.GoodsGrid.AutoGenerateColumns = false;
-            this.TransferGrid.AutoGenerateColumns = false;
+            this.SalesGrid.AutoGenerateColumns = false;
             this.DetailGrid.AutoGenerateColumns = false;
 
             DateTime startTime = this.StartDatePicker.Value.Date;
@@ -125,7 +125,7 @@ namespace TelbeVio
                 saleTotal += saleItem.数量;
             }
             this.TransferTotalLabel.Text = saleTotal.ToString();
-            this.DetailBindingSource.DataSource = matchedSales;
+            this.SalesBindingSource.DataSource = matchedSales;
 
             List<FieldEntry> changes = new InventoryChangeRepository().GetChangesByDateRange(startTime, endTime);
             if (changes == null)
@@ -139,7 +139,7 @@ namespace TelbeVio
                 changeTotal += change.数量;
             }
             this.DetailTotalLabel.Text = changeTotal.ToString();
-            this.summaryBindingSource.DataSource = matchedChanges;
+            this.stockChangesBindingSource.DataSource = matchedChanges;
         }
 
         private bool MatchesGoodsKeyword(PurchaseRecords.PurchaseRecord e)

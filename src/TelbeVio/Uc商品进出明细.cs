@@ -33,7 +33,7 @@ namespace TelbeVio {
 
         /// <summary>
         /// All three grids share the one rowPainter helper for row painting, so a change in
-        /// DrawRowNumbers affects the detail, goods and transfer grids alike.
+        /// DrawRowNumbers affects the detail, goods and sales grids alike.
         /// </summary>
         private void OnPrimaryGridRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e) {
             DrawRowNumbers(rowPainter, DetailGrid, e);
@@ -44,7 +44,7 @@ namespace TelbeVio {
         }
 
         private void OnTertiaryGridRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e) {
-            DrawRowNumbers(rowPainter, TransferGrid, e);
+            DrawRowNumbers(rowPainter, SalesGrid, e);
         }
 
         /// <summary>

@@ -44,14 +44,14 @@ namespace TelbeVio
             this.costLabel = new System.Windows.Forms.ToolStripStatusLabel();
             this.mainSplitContainer = new ComponentFactory.Krypton.Toolkit.KryptonSplitContainer();
             this.yesterdayLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
-            this.lastMonthLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+            this.dayBeforeYesterdayLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
             this.lastWeekLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
-            this.quarterLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
             this.weekLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
-            this.todayLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
-            this.monthLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
-            this.lastYearLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
             this.yearLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+            this.quarterLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+            this.monthLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+            this.lastMonthLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+            this.todayLink = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
             this.titleLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.queryButton = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             this.endDatePicker = new ComponentFactory.Krypton.Toolkit.KryptonDateTimePicker();
@@ -72,7 +72,7 @@ namespace TelbeVio
             this.dataColumn24 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataColumn21 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataColumn22 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.detailSource = new System.Windows.Forms.BindingSource(this.components);
+            this.monthlyBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.gridGroupBox = new ComponentFactory.Krypton.Toolkit.KryptonGroupBox();
             this.firstGrid = new ComponentFactory.Krypton.Toolkit.KryptonDataGridView();
             this.dataColumn18 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -80,9 +80,9 @@ namespace TelbeVio
             this.dataColumn20 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataColumn16 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataColumn17 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.detailBindingSource = new System.Windows.Forms.BindingSource(this.components);
-            this.summaryGrid = new ComponentFactory.Krypton.Toolkit.KryptonDataGridView();
-            this.totalBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.dailyBindingSource = new System.Windows.Forms.BindingSource(this.components);
+            this.orderLinesGrid = new ComponentFactory.Krypton.Toolkit.KryptonDataGridView();
+            this.orderLinesBindingSource = new System.Windows.Forms.BindingSource(this.components);
             this.DetailColumn04 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.DetailColumn09 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.DetailColumn06 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -119,14 +119,14 @@ namespace TelbeVio
             this.periodGroupBox.Panel.SuspendLayout();
             this.periodGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.detailGrid)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.detailSource)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.monthlyBindingSource)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gridGroupBox)).BeginInit();
             this.gridGroupBox.Panel.SuspendLayout();
             this.gridGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.firstGrid)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.detailBindingSource)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.summaryGrid)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.totalBindingSource)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dailyBindingSource)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.orderLinesGrid)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.orderLinesBindingSource)).BeginInit();
             this.SuspendLayout();
             // 
             // statusStrip
@@ -228,14 +228,14 @@ namespace TelbeVio
             // mainSplitContainer.Panel1
             // 
             this.mainSplitContainer.Panel1.Controls.Add(this.yesterdayLink);
-            this.mainSplitContainer.Panel1.Controls.Add(this.lastMonthLink);
+            this.mainSplitContainer.Panel1.Controls.Add(this.dayBeforeYesterdayLink);
             this.mainSplitContainer.Panel1.Controls.Add(this.lastWeekLink);
-            this.mainSplitContainer.Panel1.Controls.Add(this.quarterLink);
             this.mainSplitContainer.Panel1.Controls.Add(this.weekLink);
-            this.mainSplitContainer.Panel1.Controls.Add(this.todayLink);
-            this.mainSplitContainer.Panel1.Controls.Add(this.monthLink);
-            this.mainSplitContainer.Panel1.Controls.Add(this.lastYearLink);
             this.mainSplitContainer.Panel1.Controls.Add(this.yearLink);
+            this.mainSplitContainer.Panel1.Controls.Add(this.quarterLink);
+            this.mainSplitContainer.Panel1.Controls.Add(this.monthLink);
+            this.mainSplitContainer.Panel1.Controls.Add(this.lastMonthLink);
+            this.mainSplitContainer.Panel1.Controls.Add(this.todayLink);
             this.mainSplitContainer.Panel1.Controls.Add(this.titleLabel);
             this.mainSplitContainer.Panel1.Controls.Add(this.queryButton);
             this.mainSplitContainer.Panel1.Controls.Add(this.endDatePicker);
@@ -261,15 +261,15 @@ namespace TelbeVio
             this.yesterdayLink.Values.Text = Localization.StringTable.Get(155880);
             this.yesterdayLink.LinkClicked += new System.EventHandler(this.ApplyYesterdayRange);
             // 
-            // lastMonthLink
+            // dayBeforeYesterdayLink
             // 
-            this.lastMonthLink.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
-            this.lastMonthLink.Location = new System.Drawing.Point(184, 37);
-            this.lastMonthLink.Name = Localization.StringTable.Get(155888);
-            this.lastMonthLink.Size = new System.Drawing.Size(38, 18);
-            this.lastMonthLink.TabIndex = 5;
-            this.lastMonthLink.Values.Text = Localization.StringTable.Get(155902);
-            this.lastMonthLink.LinkClicked += new System.EventHandler(this.ApplyDayBeforeYesterdayRange);
+            this.dayBeforeYesterdayLink.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
+            this.dayBeforeYesterdayLink.Location = new System.Drawing.Point(184, 37);
+            this.dayBeforeYesterdayLink.Name = Localization.StringTable.Get(155888);
+            this.dayBeforeYesterdayLink.Size = new System.Drawing.Size(38, 18);
+            this.dayBeforeYesterdayLink.TabIndex = 5;
+            this.dayBeforeYesterdayLink.Values.Text = Localization.StringTable.Get(155902);
+            this.dayBeforeYesterdayLink.LinkClicked += new System.EventHandler(this.ApplyDayBeforeYesterdayRange);
             // 
             // lastWeekLink
             // 
@@ -281,35 +281,35 @@ namespace TelbeVio
             this.lastWeekLink.Values.Text = Localization.StringTable.Get(155924);
             this.lastWeekLink.LinkClicked += new System.EventHandler(this.ApplyLastWeekRange);
             // 
-            // quarterLink
-            // 
-            this.quarterLink.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
-            this.quarterLink.Location = new System.Drawing.Point(266, 37);
-            this.quarterLink.Name = Localization.StringTable.Get(155932);
-            this.quarterLink.Size = new System.Drawing.Size(38, 18);
-            this.quarterLink.TabIndex = 7;
-            this.quarterLink.Values.Text = Localization.StringTable.Get(155946);
-            this.quarterLink.LinkClicked += new System.EventHandler(this.ApplyWeekRange);
-            // 
             // weekLink
             // 
             this.weekLink.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
-            this.weekLink.Location = new System.Drawing.Point(443, 37);
-            this.weekLink.Name = Localization.StringTable.Get(155954);
+            this.weekLink.Location = new System.Drawing.Point(266, 37);
+            this.weekLink.Name = Localization.StringTable.Get(155932);
             this.weekLink.Size = new System.Drawing.Size(38, 18);
-            this.weekLink.TabIndex = 12;
-            this.weekLink.Values.Text = Localization.StringTable.Get(155968);
-            this.weekLink.LinkClicked += new System.EventHandler(this.ApplyYearRange);
+            this.weekLink.TabIndex = 7;
+            this.weekLink.Values.Text = Localization.StringTable.Get(155946);
+            this.weekLink.LinkClicked += new System.EventHandler(this.ApplyWeekRange);
             // 
-            // todayLink
+            // yearLink
             // 
-            this.todayLink.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
-            this.todayLink.Location = new System.Drawing.Point(389, 37);
-            this.todayLink.Name = Localization.StringTable.Get(155976);
-            this.todayLink.Size = new System.Drawing.Size(51, 18);
-            this.todayLink.TabIndex = 11;
-            this.todayLink.Values.Text = Localization.StringTable.Get(155992);
-            this.todayLink.LinkClicked += new System.EventHandler(this.ApplyPresetRange);
+            this.yearLink.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
+            this.yearLink.Location = new System.Drawing.Point(443, 37);
+            this.yearLink.Name = Localization.StringTable.Get(155954);
+            this.yearLink.Size = new System.Drawing.Size(38, 18);
+            this.yearLink.TabIndex = 12;
+            this.yearLink.Values.Text = Localization.StringTable.Get(155968);
+            this.yearLink.LinkClicked += new System.EventHandler(this.ApplyYearRange);
+            // 
+            // quarterLink
+            // 
+            this.quarterLink.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
+            this.quarterLink.Location = new System.Drawing.Point(389, 37);
+            this.quarterLink.Name = Localization.StringTable.Get(155976);
+            this.quarterLink.Size = new System.Drawing.Size(51, 18);
+            this.quarterLink.TabIndex = 11;
+            this.quarterLink.Values.Text = Localization.StringTable.Get(155992);
+            this.quarterLink.LinkClicked += new System.EventHandler(this.ApplyPresetRange);
             // 
             // monthLink
             // 
@@ -321,25 +321,25 @@ namespace TelbeVio
             this.monthLink.Values.Text = Localization.StringTable.Get(156016);
             this.monthLink.LinkClicked += new System.EventHandler(this.ApplyMonthRange);
             // 
-            // lastYearLink
+            // lastMonthLink
             // 
-            this.lastYearLink.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
-            this.lastYearLink.Location = new System.Drawing.Point(307, 37);
-            this.lastYearLink.Name = Localization.StringTable.Get(156024);
-            this.lastYearLink.Size = new System.Drawing.Size(38, 18);
-            this.lastYearLink.TabIndex = 9;
-            this.lastYearLink.Values.Text = Localization.StringTable.Get(156038);
-            this.lastYearLink.LinkClicked += new System.EventHandler(this.ApplyLastMonthRange);
+            this.lastMonthLink.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
+            this.lastMonthLink.Location = new System.Drawing.Point(307, 37);
+            this.lastMonthLink.Name = Localization.StringTable.Get(156024);
+            this.lastMonthLink.Size = new System.Drawing.Size(38, 18);
+            this.lastMonthLink.TabIndex = 9;
+            this.lastMonthLink.Values.Text = Localization.StringTable.Get(156038);
+            this.lastMonthLink.LinkClicked += new System.EventHandler(this.ApplyLastMonthRange);
             // 
-            // yearLink
+            // todayLink
             // 
-            this.yearLink.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
-            this.yearLink.Location = new System.Drawing.Point(102, 37);
-            this.yearLink.Name = Localization.StringTable.Get(156046);
-            this.yearLink.Size = new System.Drawing.Size(38, 18);
-            this.yearLink.TabIndex = 3;
-            this.yearLink.Values.Text = Localization.StringTable.Get(156060);
-            this.yearLink.LinkClicked += new System.EventHandler(this.ApplyTodayRange);
+            this.todayLink.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
+            this.todayLink.Location = new System.Drawing.Point(102, 37);
+            this.todayLink.Name = Localization.StringTable.Get(156046);
+            this.todayLink.Size = new System.Drawing.Size(38, 18);
+            this.todayLink.TabIndex = 3;
+            this.todayLink.Values.Text = Localization.StringTable.Get(156060);
+            this.todayLink.LinkClicked += new System.EventHandler(this.ApplyTodayRange);
             // 
             // titleLabel
             // 
@@ -404,7 +404,7 @@ namespace TelbeVio
             // 
             // leftSplitContainer.Panel2
             // 
-            this.leftSplitContainer.Panel2.Controls.Add(this.summaryGrid);
+            this.leftSplitContainer.Panel2.Controls.Add(this.orderLinesGrid);
             this.leftSplitContainer.Size = new System.Drawing.Size(874, 376);
             this.leftSplitContainer.SplitterDistance = 224;
             this.leftSplitContainer.TabIndex = 0;
@@ -515,7 +515,7 @@ namespace TelbeVio
                 this.dataColumn24,
                 this.dataColumn21,
                 this.dataColumn22 });
-            this.detailGrid.DataSource = this.detailSource;
+            this.detailGrid.DataSource = this.monthlyBindingSource;
             this.detailGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.detailGrid.GridStyles.Style = ComponentFactory.Krypton.Toolkit.DataGridViewStyle.Mixed;
             this.detailGrid.GridStyles.StyleBackground = ComponentFactory.Krypton.Toolkit.PaletteBackStyle.GridBackgroundSheet;
@@ -605,7 +605,7 @@ namespace TelbeVio
                 this.dataColumn20,
                 this.dataColumn16,
                 this.dataColumn17 });
-            this.firstGrid.DataSource = this.detailBindingSource;
+            this.firstGrid.DataSource = this.dailyBindingSource;
             this.firstGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.firstGrid.GridStyles.Style = ComponentFactory.Krypton.Toolkit.DataGridViewStyle.Mixed;
             this.firstGrid.GridStyles.StyleBackground = ComponentFactory.Krypton.Toolkit.PaletteBackStyle.GridBackgroundSheet;
@@ -668,12 +668,12 @@ namespace TelbeVio
             this.dataColumn17.Name = Localization.StringTable.Get(157054);
             this.dataColumn17.ReadOnly = true;
             // 
-            // summaryGrid
+            // orderLinesGrid
             // 
-            this.summaryGrid.AllowUserToAddRows = false;
-            this.summaryGrid.AllowUserToDeleteRows = false;
-            this.summaryGrid.AutoGenerateColumns = false;
-            this.summaryGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.orderLinesGrid.AllowUserToAddRows = false;
+            this.orderLinesGrid.AllowUserToDeleteRows = false;
+            this.orderLinesGrid.AutoGenerateColumns = false;
+            this.orderLinesGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
                 this.DetailColumn04,
                 this.DetailColumn09,
                 this.DetailColumn06,
@@ -689,22 +689,22 @@ namespace TelbeVio
                 this.dataColumn08,
                 this.DetailColumn05,
                 this.DetailColumn01 });
-            this.summaryGrid.DataSource = this.totalBindingSource;
-            this.summaryGrid.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.summaryGrid.GridStyles.Style = ComponentFactory.Krypton.Toolkit.DataGridViewStyle.Mixed;
-            this.summaryGrid.GridStyles.StyleBackground = ComponentFactory.Krypton.Toolkit.PaletteBackStyle.GridBackgroundSheet;
-            this.summaryGrid.GridStyles.StyleColumn = ComponentFactory.Krypton.Toolkit.GridStyle.Sheet;
-            this.summaryGrid.GridStyles.StyleDataCells = ComponentFactory.Krypton.Toolkit.GridStyle.Sheet;
-            this.summaryGrid.GridStyles.StyleRow = ComponentFactory.Krypton.Toolkit.GridStyle.Sheet;
-            this.summaryGrid.Location = new System.Drawing.Point(0, 0);
-            this.summaryGrid.Name = Localization.StringTable.Get(157070);
-            this.summaryGrid.ReadOnly = true;
-            this.summaryGrid.RowTemplate.Height = 23;
-            this.summaryGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.summaryGrid.Size = new System.Drawing.Size(874, 147);
-            this.summaryGrid.TabIndex = 95;
-            this.summaryGrid.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.OnSummaryCellPainting);
-            this.summaryGrid.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.OnSummaryRowPostPaint);
+            this.orderLinesGrid.DataSource = this.orderLinesBindingSource;
+            this.orderLinesGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.orderLinesGrid.GridStyles.Style = ComponentFactory.Krypton.Toolkit.DataGridViewStyle.Mixed;
+            this.orderLinesGrid.GridStyles.StyleBackground = ComponentFactory.Krypton.Toolkit.PaletteBackStyle.GridBackgroundSheet;
+            this.orderLinesGrid.GridStyles.StyleColumn = ComponentFactory.Krypton.Toolkit.GridStyle.Sheet;
+            this.orderLinesGrid.GridStyles.StyleDataCells = ComponentFactory.Krypton.Toolkit.GridStyle.Sheet;
+            this.orderLinesGrid.GridStyles.StyleRow = ComponentFactory.Krypton.Toolkit.GridStyle.Sheet;
+            this.orderLinesGrid.Location = new System.Drawing.Point(0, 0);
+            this.orderLinesGrid.Name = Localization.StringTable.Get(157070);
+            this.orderLinesGrid.ReadOnly = true;
+            this.orderLinesGrid.RowTemplate.Height = 23;
+            this.orderLinesGrid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.orderLinesGrid.Size = new System.Drawing.Size(874, 147);
+            this.orderLinesGrid.TabIndex = 95;
+            this.orderLinesGrid.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.OnSummaryCellPainting);
+            this.orderLinesGrid.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.OnSummaryRowPostPaint);
             // 
             // DetailColumn04
             // 
@@ -873,14 +873,14 @@ namespace TelbeVio
             ((System.ComponentModel.ISupportInitialize)(this.periodGroupBox)).EndInit();
             this.periodGroupBox.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.detailGrid)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.detailSource)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.monthlyBindingSource)).EndInit();
             this.gridGroupBox.Panel.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.gridGroupBox)).EndInit();
             this.gridGroupBox.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.firstGrid)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.detailBindingSource)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.summaryGrid)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.totalBindingSource)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dailyBindingSource)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.orderLinesGrid)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.orderLinesBindingSource)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -130,7 +130,7 @@ namespace TelbeVio
             lmx = clsDa.GetMonthlySales(dt1, dt2);
             // Wrapping the list in a new BindingCollection replaces the grid's rows outright
             // rather than appending to them.
-            detailSource.DataSource = new BindingCollection<MonthlySales.MonthlySalesRecord>(lmx);
+            monthlyBindingSource.DataSource = new BindingCollection<MonthlySales.MonthlySalesRecord>(lmx);
 
             // The totals start at zero, so an empty result shows 0 in every label. The money sums
             // use float, so very large totals lose precision in the last digits.
@@ -162,7 +162,7 @@ namespace TelbeVio
             //查询基础数据
             lzb = clsDa.GetDailySales(dt1, dt2);
 
-            detailBindingSource.DataSource = new BindingCollection<Sales.Daily.SalesRecord>(lzb);
+            dailyBindingSource.DataSource = new BindingCollection<Sales.Daily.SalesRecord>(lzb);
         }
 
         private void LoadColumnWidths()

@@ -14,12 +14,12 @@ namespace TelbeVio
 {
     public partial class Uc经营利润统计 : UserControl
     {
-        private BindingSource detailSource;
-        private BindingSource detailBindingSource;
-        private BindingSource totalBindingSource;
+        private BindingSource monthlyBindingSource;
+        private BindingSource dailyBindingSource;
+        private BindingSource orderLinesBindingSource;
         private KryptonButton queryButton;
         private KryptonDataGridView firstGrid;
-        private KryptonDataGridView summaryGrid;
+        private KryptonDataGridView orderLinesGrid;
         private KryptonDataGridView detailGrid;
         private KryptonDateTimePicker endDatePicker;
         private KryptonDateTimePicker startDatePicker;
@@ -33,20 +33,20 @@ namespace TelbeVio
         private KryptonSplitContainer leftSplitContainer;
         private KryptonSplitContainer rightSplitContainer;
         private KryptonSplitContainer bottomSplitContainer;
-        private KryptonLinkLabel todayLink;
-        private KryptonLinkLabel weekLink;
-        private KryptonLinkLabel monthLink;
         private KryptonLinkLabel quarterLink;
         private KryptonLinkLabel yearLink;
+        private KryptonLinkLabel monthLink;
+        private KryptonLinkLabel weekLink;
+        private KryptonLinkLabel todayLink;
+        private KryptonLinkLabel dayBeforeYesterdayLink;
         private KryptonLinkLabel lastMonthLink;
-        private KryptonLinkLabel lastYearLink;
         private KryptonLinkLabel lastWeekLink;
         private KryptonLinkLabel yesterdayLink;
         private KryptonRadioButton dailyRadio;
         private KryptonRadioButton monthlyRadio;
         private KryptonRadioButton yearlyRadio;
         private KryptonRadioButton customRadio;
-        private SkDataGridView profitGrid;
+        private SkDataGridView rowPainter;
         private SkenuoBlocs.SkDateTime baseDate;
         private StatusStrip statusStrip;
         private ToolStripSeparator firstStatusSeparator;
@@ -90,7 +90,7 @@ namespace TelbeVio
         {
             // The grid helper and the date helper are built before InitializeComponent, so they
             // exist before any paint or click handler can be hooked up and run.
-            profitGrid = new SkDataGridView();
+            rowPainter = new SkDataGridView();
             baseDate = new SkenuoBlocs.SkDateTime();
             InitializeComponent();
         }
@@ -124,16 +124,16 @@ namespace TelbeVio
         void OnFirstGridRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
             // Draws the row number on each row of the first grid once the row has been painted.
-            profitGrid.绘制行号(firstGrid, e);
+            rowPainter.绘制行号(firstGrid, e);
         }
         void OnSummaryCellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
             // The first argument passed to 纵向合并同内容单元格 is 0.
-            profitGrid.纵向合并同内容单元格(0, summaryGrid, e);
+            rowPainter.纵向合并同内容单元格(0, orderLinesGrid, e);
         }
         void OnSummaryRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
-            profitGrid.绘制行号(summaryGrid, e);
+            rowPainter.绘制行号(orderLinesGrid, e);
         }
         void OnDetailCellClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -193,7 +193,7 @@ namespace TelbeVio
         }
         void OnDetailGridRowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
-            profitGrid.绘制行号(detailGrid, e);
+            rowPainter.绘制行号(detailGrid, e);
         }
         void OnFirstGridCellClick(object sender, DataGridViewCellEventArgs e)
         {
@@ -204,7 +204,7 @@ namespace TelbeVio
             }
             DateTime day = ((Sales.Daily.SalesRecord)firstGrid.Rows[e.RowIndex].DataBoundItem).日期.Date;
             Sales.Data.SalesReportRepository clsDa = new Sales.Data.SalesReportRepository();
-            totalBindingSource.DataSource = new BindingCollection<Sales.Orders.SaleRecord>(clsDa.GetOrderLines(day, day.AddDays(1).AddSeconds(-1)));
+            orderLinesBindingSource.DataSource = new BindingCollection<Sales.Orders.SaleRecord>(clsDa.GetOrderLines(day, day.AddDays(1).AddSeconds(-1)));
         }
     }
 }

@@ -47,7 +47,7 @@ namespace TelbeVio
             this.DataColumn14 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.DataColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.SummaryBindingSource = new System.Windows.Forms.BindingSource(this.components);
-            this.FilterGroup = new ComponentFactory.Krypton.Toolkit.KryptonGroupBox();
+            this.ChartGroup = new ComponentFactory.Krypton.Toolkit.KryptonGroupBox();
             this.TrendChart = new System.Windows.Forms.DataVisualization.Charting.Chart();
             this.DetailGrid = new ComponentFactory.Krypton.Toolkit.KryptonDataGridView();
             this.DataColumn4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -81,9 +81,9 @@ namespace TelbeVio
             this.BottomSplitter.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.PurchaseGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.SummaryBindingSource)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.FilterGroup)).BeginInit();
-            this.FilterGroup.Panel.SuspendLayout();
-            this.FilterGroup.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.ChartGroup)).BeginInit();
+            this.ChartGroup.Panel.SuspendLayout();
+            this.ChartGroup.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.TrendChart)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.DetailGrid)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.RecordsBindingSource)).BeginInit();
@@ -402,7 +402,7 @@ namespace TelbeVio
             // 
             // BottomSplitter.Panel2
             // 
-            this.BottomSplitter.Panel2.Controls.Add(this.FilterGroup);
+            this.BottomSplitter.Panel2.Controls.Add(this.ChartGroup);
             this.BottomSplitter.Size = new System.Drawing.Size(874, 196);
             this.BottomSplitter.SplitterDistance = 552;
             this.BottomSplitter.SplitterWidth = 3;
@@ -458,18 +458,18 @@ namespace TelbeVio
             this.DataColumn1.Name = "DataColumn1";
             this.DataColumn1.ReadOnly = true;
             // 
-            // FilterGroup
+            // ChartGroup
             // 
-            this.FilterGroup.CaptionOverlap = 0D;
-            this.FilterGroup.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.FilterGroup.Location = new System.Drawing.Point(0, 0);
-            this.FilterGroup.Name = "FilterGroup";
+            this.ChartGroup.CaptionOverlap = 0D;
+            this.ChartGroup.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ChartGroup.Location = new System.Drawing.Point(0, 0);
+            this.ChartGroup.Name = "FilterGroup";
             // 
-            // FilterGroup.Panel
+            // ChartGroup.Panel
             // 
-            this.FilterGroup.Panel.Controls.Add(this.TrendChart);
-            this.FilterGroup.Size = new System.Drawing.Size(319, 196);
-            this.FilterGroup.TabIndex = 0;
+            this.ChartGroup.Panel.Controls.Add(this.TrendChart);
+            this.ChartGroup.Size = new System.Drawing.Size(319, 196);
+            this.ChartGroup.TabIndex = 0;
             // 
             // TrendChart
             // 
@@ -656,9 +656,9 @@ namespace TelbeVio
             this.BottomSplitter.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.PurchaseGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.SummaryBindingSource)).EndInit();
-            this.FilterGroup.Panel.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.FilterGroup)).EndInit();
-            this.FilterGroup.ResumeLayout(false);
+            this.ChartGroup.Panel.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.ChartGroup)).EndInit();
+            this.ChartGroup.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.TrendChart)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.DetailGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.RecordsBindingSource)).EndInit();

@@ -25,7 +25,7 @@ namespace TelbeVio
 		private PurchaseChartMode chartMode;
 		private string groupColumn;
 		private IContainer components;
-		private KryptonGroupBox FilterGroup;
+		private KryptonGroupBox ChartGroup;
 		private KryptonLabel TitleLabel;
 		private KryptonLabel SubtitleLabel;
 		private KryptonLabel StatusLabel;

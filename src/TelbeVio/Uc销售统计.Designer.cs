@@ -32,14 +32,14 @@ namespace TelbeVio
             this.totalAmountLabel = new System.Windows.Forms.ToolStripStatusLabel();
             this.contentSplitContainer = new ComponentFactory.Krypton.Toolkit.KryptonSplitContainer();
             this.yesterdayLinkLabel = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
-            this.lastMonthLinkLabel = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+            this.dayBeforeYesterdayLinkLabel = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
             this.lastWeekLinkLabel = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
-            this.monthLinkLabel = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
-            this.todayLinkLabel = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
-            this.quarterLinkLabel = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
             this.weekLinkLabel = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
-            this.lastYearLinkLabel = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
             this.yearLinkLabel = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+            this.quarterLinkLabel = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+            this.monthLinkLabel = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+            this.lastMonthLinkLabel = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
+            this.todayLinkLabel = new ComponentFactory.Krypton.Toolkit.KryptonLinkLabel();
             this.titleLabel = new ComponentFactory.Krypton.Toolkit.KryptonLabel();
             this.searchButton = new ComponentFactory.Krypton.Toolkit.KryptonButton();
             this.endDatePicker = new ComponentFactory.Krypton.Toolkit.KryptonDateTimePicker();
@@ -54,7 +54,7 @@ namespace TelbeVio
             this.yearRadioButton = new ComponentFactory.Krypton.Toolkit.KryptonRadioButton();
             this.mainSplitContainer = new ComponentFactory.Krypton.Toolkit.KryptonSplitContainer();
             this.reportGrid = new ComponentFactory.Krypton.Toolkit.KryptonDataGridView();
-            this.nameColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.quantityColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.profitColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.codeColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.reportBindingSource = new System.Windows.Forms.BindingSource(this.components);
@@ -161,14 +161,14 @@ namespace TelbeVio
             // contentSplitContainer.Panel1
             // 
             this.contentSplitContainer.Panel1.Controls.Add(this.yesterdayLinkLabel);
-            this.contentSplitContainer.Panel1.Controls.Add(this.lastMonthLinkLabel);
+            this.contentSplitContainer.Panel1.Controls.Add(this.dayBeforeYesterdayLinkLabel);
             this.contentSplitContainer.Panel1.Controls.Add(this.lastWeekLinkLabel);
-            this.contentSplitContainer.Panel1.Controls.Add(this.monthLinkLabel);
-            this.contentSplitContainer.Panel1.Controls.Add(this.todayLinkLabel);
-            this.contentSplitContainer.Panel1.Controls.Add(this.quarterLinkLabel);
             this.contentSplitContainer.Panel1.Controls.Add(this.weekLinkLabel);
-            this.contentSplitContainer.Panel1.Controls.Add(this.lastYearLinkLabel);
             this.contentSplitContainer.Panel1.Controls.Add(this.yearLinkLabel);
+            this.contentSplitContainer.Panel1.Controls.Add(this.quarterLinkLabel);
+            this.contentSplitContainer.Panel1.Controls.Add(this.monthLinkLabel);
+            this.contentSplitContainer.Panel1.Controls.Add(this.lastMonthLinkLabel);
+            this.contentSplitContainer.Panel1.Controls.Add(this.todayLinkLabel);
             this.contentSplitContainer.Panel1.Controls.Add(this.titleLabel);
             this.contentSplitContainer.Panel1.Controls.Add(this.searchButton);
             this.contentSplitContainer.Panel1.Controls.Add(this.endDatePicker);
@@ -194,15 +194,15 @@ namespace TelbeVio
             this.yesterdayLinkLabel.Values.Text = "商品";
             this.yesterdayLinkLabel.Click += new System.EventHandler(this.OnYesterdayPeriodSelected);
             // 
-            // lastMonthLinkLabel
+            // dayBeforeYesterdayLinkLabel
             // 
-            this.lastMonthLinkLabel.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
-            this.lastMonthLinkLabel.Location = new System.Drawing.Point(184, 37);
-            this.lastMonthLinkLabel.Name = "lastMonthLinkLabel";
-            this.lastMonthLinkLabel.Size = new System.Drawing.Size(38, 18);
-            this.lastMonthLinkLabel.TabIndex = 5;
-            this.lastMonthLinkLabel.Values.Text = "提成";
-            this.lastMonthLinkLabel.Click += new System.EventHandler(this.OnDayBeforeYesterdayPeriodSelected);
+            this.dayBeforeYesterdayLinkLabel.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
+            this.dayBeforeYesterdayLinkLabel.Location = new System.Drawing.Point(184, 37);
+            this.dayBeforeYesterdayLinkLabel.Name = "lastMonthLinkLabel";
+            this.dayBeforeYesterdayLinkLabel.Size = new System.Drawing.Size(38, 18);
+            this.dayBeforeYesterdayLinkLabel.TabIndex = 5;
+            this.dayBeforeYesterdayLinkLabel.Values.Text = "提成";
+            this.dayBeforeYesterdayLinkLabel.Click += new System.EventHandler(this.OnDayBeforeYesterdayPeriodSelected);
             // 
             // lastWeekLinkLabel
             // 
@@ -214,25 +214,25 @@ namespace TelbeVio
             this.lastWeekLinkLabel.Values.Text = "销售";
             this.lastWeekLinkLabel.Click += new System.EventHandler(this.OnLastWeekPeriodSelected);
             // 
-            // monthLinkLabel
+            // weekLinkLabel
             // 
-            this.monthLinkLabel.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
-            this.monthLinkLabel.Location = new System.Drawing.Point(266, 37);
-            this.monthLinkLabel.Name = "monthLinkLabel";
-            this.monthLinkLabel.Size = new System.Drawing.Size(38, 18);
-            this.monthLinkLabel.TabIndex = 7;
-            this.monthLinkLabel.Values.Text = "分析";
-            this.monthLinkLabel.Click += new System.EventHandler(this.OnWeekPeriodSelected);
+            this.weekLinkLabel.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
+            this.weekLinkLabel.Location = new System.Drawing.Point(266, 37);
+            this.weekLinkLabel.Name = "monthLinkLabel";
+            this.weekLinkLabel.Size = new System.Drawing.Size(38, 18);
+            this.weekLinkLabel.TabIndex = 7;
+            this.weekLinkLabel.Values.Text = "分析";
+            this.weekLinkLabel.Click += new System.EventHandler(this.OnWeekPeriodSelected);
             // 
-            // todayLinkLabel
+            // yearLinkLabel
             // 
-            this.todayLinkLabel.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
-            this.todayLinkLabel.Location = new System.Drawing.Point(443, 37);
-            this.todayLinkLabel.Name = "todayLinkLabel";
-            this.todayLinkLabel.Size = new System.Drawing.Size(38, 18);
-            this.todayLinkLabel.TabIndex = 11;
-            this.todayLinkLabel.Values.Text = "统计";
-            this.todayLinkLabel.Click += new System.EventHandler(this.OnYearPeriodSelected);
+            this.yearLinkLabel.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
+            this.yearLinkLabel.Location = new System.Drawing.Point(443, 37);
+            this.yearLinkLabel.Name = "todayLinkLabel";
+            this.yearLinkLabel.Size = new System.Drawing.Size(38, 18);
+            this.yearLinkLabel.TabIndex = 11;
+            this.yearLinkLabel.Values.Text = "统计";
+            this.yearLinkLabel.Click += new System.EventHandler(this.OnYearPeriodSelected);
             // 
             // quarterLinkLabel
             // 
@@ -244,35 +244,35 @@ namespace TelbeVio
             this.quarterLinkLabel.Values.Text = "销售明细";
             this.quarterLinkLabel.Click += new System.EventHandler(this.OnQuarterPeriodSelected);
             // 
-            // weekLinkLabel
+            // monthLinkLabel
             // 
-            this.weekLinkLabel.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
-            this.weekLinkLabel.Location = new System.Drawing.Point(348, 37);
-            this.weekLinkLabel.Name = "weekLinkLabel";
-            this.weekLinkLabel.Size = new System.Drawing.Size(38, 18);
-            this.weekLinkLabel.TabIndex = 9;
-            this.weekLinkLabel.Values.Text = Localization.StringTable.P04V6YILE29(18678);
-            this.weekLinkLabel.Click += new System.EventHandler(this.OnMonthPeriodSelected);
+            this.monthLinkLabel.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
+            this.monthLinkLabel.Location = new System.Drawing.Point(348, 37);
+            this.monthLinkLabel.Name = "weekLinkLabel";
+            this.monthLinkLabel.Size = new System.Drawing.Size(38, 18);
+            this.monthLinkLabel.TabIndex = 9;
+            this.monthLinkLabel.Values.Text = Localization.StringTable.P04V6YILE29(18678);
+            this.monthLinkLabel.Click += new System.EventHandler(this.OnMonthPeriodSelected);
             // 
-            // lastYearLinkLabel
+            // lastMonthLinkLabel
             // 
-            this.lastYearLinkLabel.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
-            this.lastYearLinkLabel.Location = new System.Drawing.Point(307, 37);
-            this.lastYearLinkLabel.Name = "lastYearLinkLabel";
-            this.lastYearLinkLabel.Size = new System.Drawing.Size(38, 18);
-            this.lastYearLinkLabel.TabIndex = 8;
-            this.lastYearLinkLabel.Values.Text = "员工";
-            this.lastYearLinkLabel.Click += new System.EventHandler(this.OnLastMonthPeriodSelected);
+            this.lastMonthLinkLabel.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
+            this.lastMonthLinkLabel.Location = new System.Drawing.Point(307, 37);
+            this.lastMonthLinkLabel.Name = "lastYearLinkLabel";
+            this.lastMonthLinkLabel.Size = new System.Drawing.Size(38, 18);
+            this.lastMonthLinkLabel.TabIndex = 8;
+            this.lastMonthLinkLabel.Values.Text = "员工";
+            this.lastMonthLinkLabel.Click += new System.EventHandler(this.OnLastMonthPeriodSelected);
             // 
-            // yearLinkLabel
+            // todayLinkLabel
             // 
-            this.yearLinkLabel.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
-            this.yearLinkLabel.Location = new System.Drawing.Point(102, 37);
-            this.yearLinkLabel.Name = "yearLinkLabel";
-            this.yearLinkLabel.Size = new System.Drawing.Size(38, 18);
-            this.yearLinkLabel.TabIndex = 3;
-            this.yearLinkLabel.Values.Text = "日账";
-            this.yearLinkLabel.Click += new System.EventHandler(this.OnTodayPeriodSelected);
+            this.todayLinkLabel.LinkBehavior = ComponentFactory.Krypton.Toolkit.KryptonLinkBehavior.HoverUnderline;
+            this.todayLinkLabel.Location = new System.Drawing.Point(102, 37);
+            this.todayLinkLabel.Name = "yearLinkLabel";
+            this.todayLinkLabel.Size = new System.Drawing.Size(38, 18);
+            this.todayLinkLabel.TabIndex = 3;
+            this.todayLinkLabel.Values.Text = "日账";
+            this.todayLinkLabel.Click += new System.EventHandler(this.OnTodayPeriodSelected);
             // 
             // titleLabel
             // 
@@ -431,7 +431,7 @@ namespace TelbeVio
             this.reportGrid.AllowUserToResizeRows = false;
             this.reportGrid.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.reportGrid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.nameColumn,
+            this.quantityColumn,
             this.profitColumn,
             this.codeColumn});
             this.reportGrid.DataSource = this.reportBindingSource;
@@ -451,12 +451,12 @@ namespace TelbeVio
             this.reportGrid.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.HandleGridCellClick);
             this.reportGrid.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.HandleSalesGridRowPostPaint);
             // 
-            // nameColumn
+            // quantityColumn
             // 
-            this.nameColumn.DataPropertyName = "数量";
-            this.nameColumn.HeaderText = "销售数量";
-            this.nameColumn.Name = "nameColumn";
-            this.nameColumn.ReadOnly = true;
+            this.quantityColumn.DataPropertyName = "数量";
+            this.quantityColumn.HeaderText = "销售数量";
+            this.quantityColumn.Name = "nameColumn";
+            this.quantityColumn.ReadOnly = true;
             // 
             // profitColumn
             // 
@@ -734,17 +734,17 @@ namespace TelbeVio
         private ComponentFactory.Krypton.Toolkit.KryptonLabel titleLabel;
         private ComponentFactory.Krypton.Toolkit.KryptonLabel endDateLabel;
         private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel quarterLinkLabel;
-        private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel yearLinkLabel;
-        private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel yesterdayLinkLabel;
-        private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel lastYearLinkLabel;
-        private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel lastMonthLinkLabel;
-        private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel lastWeekLinkLabel;
         private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel todayLinkLabel;
-        private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel monthLinkLabel;
+        private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel yesterdayLinkLabel;
+        private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel lastMonthLinkLabel;
+        private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel dayBeforeYesterdayLinkLabel;
+        private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel lastWeekLinkLabel;
+        private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel yearLinkLabel;
         private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel weekLinkLabel;
+        private ComponentFactory.Krypton.Toolkit.KryptonLinkLabel monthLinkLabel;
         private ComponentFactory.Krypton.Toolkit.KryptonGroupBox filterGroupBox;
         private ComponentFactory.Krypton.Toolkit.KryptonButton searchButton;
-        private System.Windows.Forms.DataGridViewTextBoxColumn nameColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn quantityColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn profitColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn codeColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn amountColumn;
