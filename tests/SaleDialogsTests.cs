@@ -89,6 +89,27 @@ namespace Tests
         }
 
         [Fact]
+        public void AHeldSaleIsListedWithItsOwnLinesAndDeletedWithThem()
+        {
+            List<string> left = StaffTests.InDatabase(new[]
+            {
+                "CREATE TABLE [最近交易记录] ([ID] INTEGER PRIMARY KEY, [单号], [付款方式], [数量] int, [原价] float, [会员卡号], [售价] float, [营业员], [现金] float, [刷卡] float, [日期] datetime, [折扣额] float, [挂单] bit, [本店成本] float)",
+                "CREATE TABLE [商品] ([ID] INTEGER PRIMARY KEY, [商品编码], [名称], [规格型号], [颜色], [单位], [数量] int, [售价] float, [备注], [单号], [金额] float, [原价] float, [折扣] float, [类别], [品牌], [成本] float)",
+                "INSERT INTO [商品] ([ID], [商品编码], [数量], [售价], [单号], [金额], [原价], [折扣], [成本]) VALUES (1, 'P9', 1, 1, 'XS0002', 1, 1, 1, 1)"
+            }, delegate
+            {
+                Importing.StoreTransactions transactions = new Importing.StoreTransactions();
+                Assert.True(transactions.SaveSaleWithItems(new SaleModels.SaleRecord { 单号 = "XS0001", 挂单 = true, 数量 = 3, 日期 = DateTime.Today },
+                    new List<Product> { new Product { 单号 = "XS0001", 商品编码 = "P1", 数量 = 1 }, new Product { 单号 = "XS0001", 商品编码 = "P2", 数量 = 2 } }));
+                Assert.Equal("XS0001 3", new Retail.Sales.SalesRecordRepository().GetSuspendedRecords(true).Select(sale => sale.单号 + " " + sale.数量).Single());
+                Assert.Equal(new[] { "P1", "P2" }, new Inventory3.ProductRepository().GetProductsByKey("XS0001").Select(line => line.商品编码));
+                Assert.True(transactions.DeleteSalesOrder("XS0001"));
+            }, "SELECT [单号] FROM [最近交易记录] UNION ALL SELECT [单号] FROM [商品]", "单号");
+            // Only the other sale's line is left.
+            Assert.Equal(new[] { "XS0002" }, left);
+        }
+
+        [Fact]
         public void TheLineEditorLinksPriceDiscountQuantityAndAmountAndHandsTheEditBack()
         {
             Product line = new Product { 商品编码 = "6901", 名称 = "礼盒", 数量 = 2, 原价 = 250, 折扣 = 0.8f, 售价 = 200, 金额 = 400, 备注 = "" };

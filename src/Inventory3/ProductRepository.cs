@@ -66,19 +66,18 @@ namespace Inventory3
             }
         }
         /// <summary>
-        /// 根据ID查询商品
+        /// 根据单号查询商品
         /// </summary>
-        /// <param name="ID"></param>
-        internal List<Product> GetProductsByKey(String ID)
+        /// <param name="单号"></param>
+        internal List<Product> GetProductsByKey(String 单号)
         {
             
-            // Returns a list rather than a single product. It is empty when no row has this ID.
+            // Returns the lines of one sale. It is empty when no row has this 单号.
             String SQL = @"select * from 商品
-                             where ID=@ID
+                             where 单号=@单号
                             ";
             List<SqlCeParameter> list = new List<SqlCeParameter>();
-            // ID is passed as a string and left to the database to compare with the ID column.
-            list.Add(new SqlCeParameter("ID",ID));
+            list.Add(new SqlCeParameter("@单号",单号));
 
             using (SqlCeConnection conn = new SqlCeConnection(this.dbHelper.GetConnectionString()))
             {
@@ -147,15 +146,14 @@ namespace Inventory3
             SqlCeCommandHelper.ExecuteNonQueryInTransaction(SQL, list, tran);
         }
 
-        internal void DeleteProduct(string ID, SqlCeTransaction tran)
+        internal void DeleteProduct(string 单号, SqlCeTransaction tran)
         {
 
-            // Rows are matched on 商品编码, not on ID, despite the parameter's name. Every row sharing
-            // that code is removed. If no row matches, nothing is deleted, and the affected-row
-            // count is never checked.
-            string sql = @"delete from 商品 where 商品编码=@商品编码";
+            // Every line of the sale with this 单号 is removed. If no row matches, nothing is
+            // deleted, and the affected-row count is never checked.
+            string sql = @"delete from 商品 where 单号=@单号";
             List<SqlCeParameter> list = new List<SqlCeParameter>();
-            list.Add(new SqlCeParameter("@商品编码", ID));
+            list.Add(new SqlCeParameter("@单号", 单号));
             SqlCeCommandHelper.ExecuteNonQueryInTransaction(sql, list, tran);
         }
     }

@@ -49,7 +49,7 @@ namespace Retail.Sales
 
 
             // Each save opens its own short-lived connection and is not part of any caller
-            // transaction, unlike the update and delete below.
+            // transaction, unlike the insert and delete below.
             using (SqlCeConnection conn = new SqlCeConnection(((SqlCeDatabaseManager)databaseManager).GetConnectionString()))
             {
                 SqlCeCommandHelper.ExecuteNonQueryOnConnection(SQL语句, 参数列表, conn);
@@ -233,9 +233,8 @@ namespace Retail.Sales
 
         internal void InsertRecord(SaleRecord e, SqlCeTransaction tr)
         {
-            // This updates every row whose 单号 matches; 单号 itself is never changed. When no row
-            // matches, nothing is written and no row is added.
-            string sql语句 = "UPDATE [最近交易记录] set [付款方式] = @付款方式, [数量] = @数量, [原价] = @原价, [会员卡号] = @会员卡号, [售价] = @售价, [营业员] = @営业员, [现金] = @现金, [刷卡] = @刷卡, [日期] = @日期,[折扣额] = @折扣额, 挂单 = @挂单,本店成本=@本店成本  WHERE [单号] = @单号";
+            // Inserts the new sale's header row, with the same columns as SaveRecord.
+            string sql语句 = "insert into [最近交易记录] ([单号], [付款方式], [数量], [原价], [会员卡号], [售价], [营业员], [现金], [刷卡], [日期],[折扣额],[挂单],本店成本) Values (@单号, @付款方式, @数量, @原价, @会员卡号, @售价, @営业员, @现金, @刷卡, @日期,@折扣额,@挂单,@本店成本);";
 
             System.Collections.Generic.List<SqlCeParameter> 参数列表 = new System.Collections.Generic.List<SqlCeParameter>();
             参数列表.Add(new SqlCeParameter("@单号", e.单号));
@@ -244,7 +243,7 @@ namespace Retail.Sales
             参数列表.Add(new SqlCeParameter("@原价", e.原价));
             参数列表.Add(new SqlCeParameter("@会员卡号", e.会员卡号));
             参数列表.Add(new SqlCeParameter("@售价", e.售价));
-            // The @営业员 spelling here matches the placeholder in the UPDATE text above and must
+            // The @営业员 spelling here matches the placeholder in the INSERT text above and must
             // change together with it.
             参数列表.Add(new SqlCeParameter("@営业员", e.营业员));
             参数列表.Add(new SqlCeParameter("@现金", e.现金));
