@@ -24,7 +24,6 @@ namespace Tests
     {
         static readonly List<string> Asked = new List<string>();
         static AccountBalance Balance;
-        static int Stored;
 
         // Run (by Lib.Harmony) instead of the calls named in each test.
         static bool NoFile() => false;
@@ -43,8 +42,6 @@ namespace Tests
             return false;
         }
         static bool Loaded(ref AccountBalance __result) { __result = Balance; return false; }
-        static bool Read(ref int __result) { __result = Stored; return false; }
-        static bool Saved(int priority) { Asked.Add("saved " + priority); return false; }
 
         /// <summary>Runs the action with the methods of the types patched by the prefixes of those names.</summary>
         static void Patched(Action action, params (Type type, string method, string prefix)[] patches)
@@ -265,23 +262,25 @@ namespace Tests
         }
 
         [Fact]
-        public void EachDiscountPriorityRadioStandsForItsValue()
+        public void TheDiscountPriorityShownIsTheOneSavedLastAndNoneSavedIsTheFirst()
         {
-            string[] radios = { "rdo单品优先", "rdo折医优先", "rdo多品优先" };
-            Patched(delegate
+            // Each window shows the radio the one before it saved: none saved yet, then 2, 1 and 0.
+            string[] radios = { "rdo单品优先", "rdo多品优先", "rdo折医优先", "rdo单品优先" };
+            List<string> saved = StaffTests.InDatabase(new[] { "CREATE TABLE [往来单位档案] ([ID] INTEGER PRIMARY KEY, [入库单ID] int)" }, delegate
             {
-                for (Stored = 0; Stored < 3; Stored++)
+                for (int i = 0; i < radios.Length; i++)
                 {
                     using (Frm折扣优先级 form = new Frm折扣优先级())
                     {
                         Ui.Answering(form.Show, dialog => { });
-                        Assert.Equal(radios[Stored], ProductTests.All(form).OfType<RadioButton>().Single(radio => radio.Checked).Name);
-                        Field<RadioButton>(form, radios[2 - Stored]).Checked = true;
+                        Assert.Equal(radios[i], ProductTests.All(form).OfType<RadioButton>().Single(radio => radio.Checked).Name);
+                        if (i == radios.Length - 1) break;
+                        Field<RadioButton>(form, radios[i + 1]).Checked = true;
                         Ui.Click(Field<Control>(form, "Btn确定"));
                     }
                 }
-            }, (typeof(Database.ContactDataAccess), "ReadPriority", nameof(Read)), (typeof(Database.ContactDataAccess), "SavePriority", nameof(Saved)));
-            Assert.Equal(new[] { "saved 2", "saved 1", "saved 0" }, Asked);
+            }, "SELECT [入库单ID] FROM [往来单位档案] ORDER BY [ID]", "入库单ID");
+            Assert.Equal(new[] { "2", "1", "0" }, saved);
         }
     }
 }

@@ -27,16 +27,16 @@ namespace Database
         /// 读取数据表往来单位档案
         /// </summary>
         internal int ReadPriority() {
-            // count(ID) skips rows whose ID is null; an empty table gives 0 rather than null, so
-            // the int cast below holds.
-            string sql = "select count(ID) from 往来单位档案";
+            // The scalar is the newest row's code, the one saved last; an empty table gives null,
+            // which converts to 0.
+            string sql = "select 入库单ID from 往来单位档案 order by ID desc";
 
             // Each call opens its own connection from the manager's connection string; none is
             // shared between calls.
             SqlCeConnection conn = new SqlCeConnection(dbManager.GetConnectionString());
             try
             {
-                return (int)SqlCeCommandHelper.ExecuteScalarOnConnection(sql, new List<SqlCeParameter>(), conn);
+                return System.Convert.ToInt32(SqlCeCommandHelper.ExecuteScalarOnConnection(sql, new List<SqlCeParameter>(), conn));
             }
             finally
             {
