@@ -179,7 +179,7 @@ namespace Tests
 
         static void Post(Values.FieldEntry 退货单, Product 商品, ProductDraft 客户欠变动)
         {
-            Posted.Add(退货单.商品编码 + " " + 退货单.数量 + " " + 商品.数量 + " " + 客户欠变动.ID);
+            Posted.Add(退货单.商品编码 + " " + 退货单.数量 + " " + 商品.数量 + " " + 客户欠变动.ID + " " + 客户欠变动.差异数 + " " + 客户欠变动.状态);
         }
 
         [Fact]
@@ -202,8 +202,9 @@ namespace Tests
             {
                 patches.UnpatchAll("Tests.StocktakeTests");
             }
-            // The first posting reaches the database; its stock is 3 + 2 and its line is the draft's own (41), not the product's (7).
-            Assert.Contains(Posted.Single(), new[] { "A 2 5 41", "C -2 1 43" });
+            // The first posting reaches the database; its stock is 3 + 2, its line is the draft's own (41), not the product's (7),
+            // and that line is saved balanced, with no difference left to post again.
+            Assert.Contains(Posted.Single(), new[] { "A 2 5 41 0 盘平", "C -2 1 43 0 盘平" });
         }
     }
 }

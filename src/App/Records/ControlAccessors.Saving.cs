@@ -94,8 +94,9 @@ namespace App.Records
                 SetLineQuantity(stockItem, GetProductQuantity(stockItem) + GetDifferenceCount(dr));
 
                 // The counted figure becomes the new recorded count, so the row reads as balanced
-                // with a difference of zero.
+                // with a difference of zero; the movement and stock quantity have read it above.
                 SetStockCount(dr, GetActualCount(dr));
+                SetDifferenceCount(dr, 0);
                 SetStatus(dr, Stocktake.StocktakeResult.盘平.ToString());
                 SetRemark(dr, Localization.StringTable.P04V6YILE29(108894));
 
