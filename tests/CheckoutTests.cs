@@ -68,7 +68,7 @@ namespace Tests
             {
                 using (Frm销售结账 form = Shown())
                 {
-                    Ui.PressReturn(Box<Button>(form, "confirmButton"));
+                    Ui.Press(Box<Button>(form, "confirmButton"), Keys.Return);
                     Assert.Equal(1, Checkouts);
                 }
             }

@@ -64,16 +64,23 @@ namespace Tests
             }
         }
 
+        /// <summary>The held orders' list (its load stops at the database) holding these orders, the first selected.</summary>
+        static KryptonDataGridView Held(Frm挂单管理 orders, params string[] numbers)
+        {
+            ProductTests.StopsAtTheDatabase(ProductTests.Error(orders.Show), "SalesRecordRepository.GetSuspendedRecords");
+            KryptonDataGridView grid = Ui.Field<KryptonDataGridView>(orders, "dGV挂单列表");
+            grid.DataSource = null;
+            foreach (string number in numbers) grid.Rows.Add("2026-12-13", number, "李明", "VIP0007", "3", "30", "27", "3");
+            grid.Rows[0].Selected = true;
+            return grid;
+        }
+
         [Fact]
         public void AHeldOrderIsTakenOutByItsNumberOrDeleted()
         {
             using (Frm挂单管理 orders = new Frm挂单管理())
             {
-                ProductTests.StopsAtTheDatabase(ProductTests.Error(orders.Show), "SalesRecordRepository.GetSuspendedRecords");
-                KryptonDataGridView grid = Ui.Field<KryptonDataGridView>(orders, "dGV挂单列表");
-                grid.DataSource = null;
-                grid.Rows.Add("2026-12-13", "XS20261213001", "李明", "VIP0007", "3", "30", "27", "3");
-                grid.Rows[0].Selected = true;
+                Held(orders, "XS20261213001");
 
                 List<string> taken = new List<string>();
                 orders.OrderSelected += 单号 => taken.Add(单号);
@@ -85,6 +92,17 @@ namespace Tests
                 Assert.Equal(new[] { "DeleteSalesOrder XS20261213001" }, Calls(typeof(Importing.StoreTransactions), "DeleteSalesOrder",
                     () => Ui.Answering(Ui.Field<ToolStripButton>(orders, "btn删除").PerformClick, form => form.AcceptButton.PerformClick())));
                 Assert.Single(taken);
+            }
+        }
+
+        [Fact]
+        public void DeleteAnsweredNoLeavesEveryHeldOrderListed()
+        {
+            using (Frm挂单管理 orders = new Frm挂单管理())
+            {
+                KryptonDataGridView grid = Held(orders, "XS20261213001", "XS20261213002");
+                Ui.Answering(() => Ui.Press(grid, Keys.Delete), form => form.CancelButton.PerformClick());
+                Assert.Equal(new object[] { "XS20261213001", "XS20261213002" }, grid.Rows.Cast<DataGridViewRow>().Where(row => !row.IsNewRow).Select(row => row.Cells[1].Value));
             }
         }
 
@@ -133,6 +151,20 @@ namespace Tests
             Ui.Click(Ui.Field<KryptonButton>(editor, "kryptonButton确定"));
             Assert.Equal(new object[] { -150, 250f, 0.016f, 4f, -600f }, new object[] { handed.数量, handed.原价, handed.折扣, handed.售价, handed.金额 });
             Assert.True(editor.IsDisposed);
+        }
+
+        [Fact]
+        public void AQuantityTypedThenReturnHandsBackTheAmountItGives()
+        {
+            Product line = new Product { 商品编码 = "6901", 名称 = "可乐", 数量 = 2, 原价 = 4, 折扣 = 1, 售价 = 4, 金额 = 8, 备注 = "" };
+            Product handed = null;
+            Frm销售修改 editor = new Frm销售修改();
+            editor.ItemRequested += item => { handed = item; return item == null ? line : null; };
+            editor.Show();
+            Control box = Ui.Field<KryptonNumericUpDown>(editor, "kryptonNumericUpDown数量").Controls.OfType<TextBox>().Single();
+            Ui.Press(box, Keys.D3, '3');
+            Ui.Press(box, Keys.Return);
+            Assert.Equal(new object[] { 3, 4f, 12f }, new object[] { handed.数量, handed.售价, handed.金额 });
         }
     }
 }

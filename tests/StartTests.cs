@@ -121,7 +121,7 @@ namespace Tests
                 using (Frm系统登录 login = new Frm系统登录())
                 {
                     login.Show();
-                    Ui.PressReturn(Ui.Find<Button>(login, "#80748"));
+                    Ui.Press(Ui.Find<Button>(login, "#80748"), Keys.Return);
                     Assert.Equal(1, Logins);
                 }
             }

@@ -75,13 +75,23 @@ namespace Tests
             }
         }
 
-        /// <summary>Presses Return on the control, which takes the focus, as the keyboard hands the key to its window.</summary>
-        internal static void PressReturn(Control control)
+        /// <summary>Presses the key on the control, which takes the focus, as the keyboard hands it on: to its window first,
+        /// then, left unhandled, to the control, followed by the character it types, if any.</summary>
+        internal static void Press(Control control, Keys key, char typed = '\0')
         {
             control.Focus();
             Application.DoEvents();
-            Message key = Message.Create(control.Handle, 0x100, (IntPtr)Keys.Return, IntPtr.Zero);
-            control.PreProcessMessage(ref key);
+            if (!Handled(control, 0x100, (int)key) && typed != '\0') Handled(control, 0x102, typed);
+        }
+
+        static bool Handled(Control control, int message, int value)
+        {
+            Message key = Message.Create(control.Handle, message, (IntPtr)value, IntPtr.Zero);
+            if (control.PreProcessMessage(ref key)) return true;
+            object[] args = { key };
+            try { typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, args); }
+            catch (TargetInvocationException e) { ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
+            return false;
         }
 
         internal static void Click(Control control)

@@ -154,7 +154,7 @@ namespace TelbeVio
             {
                 case Keys.Delete:
                     删除挂单();
-                    break;
+                    return true;
                 case Keys.Escape:
                     this.Close();
                     break;
@@ -165,8 +165,8 @@ namespace TelbeVio
                     break;
             }
 
-            // The base is still called after Delete and Escape, so they also keep their default
-            // processing after the custom action runs; Return is handled.
+            // The base is still called after Escape, so it also keeps its default processing after
+            // the custom action runs; Delete and Return are handled.
             return base.ProcessCmdKey(ref 消息, 键代码);
         }
         #endregion

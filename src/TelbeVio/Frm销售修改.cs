@@ -483,6 +483,12 @@ namespace TelbeVio
             // A new Product is built from the boxes and the loaded 原价. Code and name are not copied into it.
             Product 销售单物品 = new Product();
             销售单物品.原价 = 原价;
+            // The box being typed in takes its text first (reading its Value does that), so that its
+            // own updates of the other boxes come before they are read.
+            foreach (KryptonNumericUpDown 框 in new[] { kryptonNumericUpDown数量, kryptonNumericUpDown折扣, kryptonNumericUpDown售价, kryptonNumericUpDown金额 })
+            {
+                if (框.ContainsFocus) 框.Value.ToString();
+            }
             if (kryptonNumericUpDown金额.Focused == false)
             {
                 销售单物品.金额 = Convert.ToSingle(kryptonNumericUpDown金额.Value);
