@@ -182,6 +182,33 @@ namespace Tests
         }
 
         [Fact]
+        public void AQuantityTypedAfterAPriceKeepsThatPrice()
+        {
+            Uc商品销售 page;
+            using (MainForm main = Shown(out page))
+            {
+                DataGridViewRow row = Line(page, "6901", 5f, 1f, 1);
+                Typed(row, 8, "4");
+                Typed(row, 4, "2");
+                Assert.Equal(new object[] { 4m, 8f }, new[] { 8, 9 }.Select(c => row.Cells[c].Value));
+            }
+        }
+
+        [Fact]
+        public void NumpadPlusOnTheCodeBoxRaisesTheSelectedLinesQuantityAndTypesNothing()
+        {
+            Uc商品销售 page;
+            using (MainForm main = Shown(out page))
+            {
+                DataGridViewRow row = Line(page, "6901", 5f, 1f, 2);
+                Hidden(row, 116002, 2, 115994, null);
+                KryptonTextBox box = Ui.Field<KryptonTextBox>(page, "barcodeTextBox");
+                Ui.Press(box, Keys.Add, '+');
+                Assert.Equal(new object[] { "", 3 }, new[] { box.Text, row.Cells["#115994"].Value });
+            }
+        }
+
+        [Fact]
         public void ALineIsEditedInTheLineEditorAndWrittenBackRemovedOrAllCleared()
         {
             Uc商品销售 page;

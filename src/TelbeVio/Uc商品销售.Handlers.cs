@@ -99,12 +99,14 @@ namespace TelbeVio
                     if (GetCount(GetSelectedRows(salesGrid)) != 0)
                     {
                         SetCellValue(GetCellByName(GetRowCells(GetSelectedRowAt(GetSelectedRows(salesGrid), 0)), StringTable.GetString(116010)), ToInt(GetCellValue(GetCellByName(GetRowCells(GetSelectedRowAt(GetSelectedRows(salesGrid), 0)), StringTable.GetString(116018)))) - 1);
+                        return true;
                     }
                     break;
                 case Keys.Add:
                     if (GetCount(GetSelectedRows(salesGrid)) != 0)
                     {
                         SetCellValue(GetCellByName(GetRowCells(GetSelectedRowAt(GetSelectedRows(salesGrid), 0)), StringTable.GetString(115994)), ToInt(GetCellValue(GetCellByName(GetRowCells(GetSelectedRowAt(GetSelectedRows(salesGrid), 0)), StringTable.GetString(116002)))) + 1);
+                        return true;
                     }
                     break;
                 case Keys.F7:

@@ -277,7 +277,8 @@ namespace TelbeVio
 
         /// <summary>
         /// A line's price follows its original price and discount (售价 = 原价 × 折扣) and its amount its price and quantity
-        /// (金额 = 售价 × 数量), as the line editor links them; a price typed in the grid keeps its discount.
+        /// (金额 = 售价 × 数量), as the line editor links them: a quantity change keeps the price as it stands, and a price
+        /// typed in the grid keeps its discount.
         /// </summary>
         private void OnSalesGridCellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
@@ -287,7 +288,7 @@ namespace TelbeVio
                 return;
             }
             DataGridViewRow row = salesGrid.Rows[GetEventRowIndex(e)];
-            if (列 == quantityColumn.Index || 列 == discountColumn.Index)
+            if (列 == discountColumn.Index)
             {
                 row.Cells[priceColumn.Index].Value = ToFloatFromDouble(RoundValue(ToFloat(row.Cells[columnOriginalPrice.Index].Value) * ToFloat(row.Cells[discountColumn.Index].Value), 2));
             }
