@@ -127,14 +127,20 @@ namespace Tests
             Assert.Equal(new[] { "XS0002" }, left);
         }
 
+        /// <summary>The line editor, shown with the line it asks for; the edit it hands back goes into handed.</summary>
+        static Frm销售修改 Editor(Product line, List<Product> handed)
+        {
+            Frm销售修改 editor = new Frm销售修改();
+            editor.ItemRequested += item => { if (item != null) handed.Add(item); return item == null ? line : null; };
+            editor.Show();
+            return editor;
+        }
+
         [Fact]
         public void TheLineEditorLinksPriceDiscountQuantityAndAmountAndHandsTheEditBack()
         {
-            Product line = new Product { 商品编码 = "6901", 名称 = "礼盒", 数量 = 2, 原价 = 250, 折扣 = 0.8f, 售价 = 200, 金额 = 400, 备注 = "" };
-            Product handed = null;
-            Frm销售修改 editor = new Frm销售修改();
-            editor.ItemRequested += item => { handed = item; return item == null ? line : null; };
-            editor.Show();
+            List<Product> edits = new List<Product>();
+            Frm销售修改 editor = Editor(new Product { 商品编码 = "6901", 名称 = "礼盒", 数量 = 2, 原价 = 250, 折扣 = 0.8f, 售价 = 200, 金额 = 400, 备注 = "" }, edits);
             Func<string, decimal, decimal[]> edit = delegate (string box, decimal value)
             {
                 Ui.Call(editor, "kryptonNumericUpDown" + box + "_Enter", editor, EventArgs.Empty);
@@ -149,6 +155,7 @@ namespace Tests
             Assert.Equal(new[] { -150m, 0.016m, 4m, -600m }, edit("金额", -600));
 
             Ui.Click(Ui.Field<KryptonButton>(editor, "kryptonButton确定"));
+            Product handed = edits.Single();
             Assert.Equal(new object[] { -150, 250f, 0.016f, 4f, -600f }, new object[] { handed.数量, handed.原价, handed.折扣, handed.售价, handed.金额 });
             Assert.True(editor.IsDisposed);
         }
@@ -156,14 +163,12 @@ namespace Tests
         [Fact]
         public void AQuantityTypedThenReturnHandsBackTheAmountItGives()
         {
-            Product line = new Product { 商品编码 = "6901", 名称 = "可乐", 数量 = 2, 原价 = 4, 折扣 = 1, 售价 = 4, 金额 = 8, 备注 = "" };
-            Product handed = null;
-            Frm销售修改 editor = new Frm销售修改();
-            editor.ItemRequested += item => { handed = item; return item == null ? line : null; };
-            editor.Show();
+            List<Product> edits = new List<Product>();
+            Frm销售修改 editor = Editor(new Product { 商品编码 = "6901", 名称 = "可乐", 数量 = 2, 原价 = 4, 折扣 = 1, 售价 = 4, 金额 = 8, 备注 = "" }, edits);
             Control box = Ui.Field<KryptonNumericUpDown>(editor, "kryptonNumericUpDown数量").Controls.OfType<TextBox>().Single();
             Ui.Press(box, Keys.D3, '3');
             Ui.Press(box, Keys.Return);
+            Product handed = edits.Single();
             Assert.Equal(new object[] { 3, 4f, 12f }, new object[] { handed.数量, handed.售价, handed.金额 });
         }
     }
