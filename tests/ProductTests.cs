@@ -231,6 +231,12 @@ namespace Tests
                 Ui.Field<BindingSource>(page, "productSource").DataSource = new List<Product> { new Product { ID = 7, 编码 = "P7", 名称 = "可乐", 数量 = 3 } };
                 grid.Rows[0].Selected = true;
                 StopsAtTheDatabase(Error(() => Ui.Call(page, "HandleCellDoubleClick", grid, null)), "ItemRepository.GetAllItems");
+
+                // With no category at all, adding opens the editor all the same.
+                TreeView tree = Ui.Field<TreeView>(page, "treeView");
+                tree.SelectedNode = null;
+                tree.Nodes.Clear();
+                StopsAtTheDatabase(Error(() => ((ToolStripSplitButton)Tool(page, "添加")).PerformButtonClick()), "ItemRepository.GetAllItems");
             }
         }
 

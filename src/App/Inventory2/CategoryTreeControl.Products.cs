@@ -91,13 +91,13 @@ namespace App.Inventory2
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void OpenProductEditor()
 		{
-			// With nothing selected, the first root node is selected so the editor always receives
-			// a category name.
-			if (GetSelectedNode(this.treeView) == null)
+			// With nothing selected, the first root node is selected so the editor receives its
+			// category name; with no category at all the editor opens with none.
+			if (GetSelectedNode(this.treeView) == null && this.treeView.Nodes.Count != 0)
 			{
 				SetSelectedNode(this.treeView, GetNodeAt(GetTreeNodes(this.treeView), 0));
 			}
-			Frm商品添修 frm商品添修 = new Frm商品添修((string)TrimText(GetNodeText(GetSelectedNode(this.treeView))));
+			Frm商品添修 frm商品添修 = new Frm商品添修(GetSelectedNode(this.treeView) == null ? string.Empty : (string)TrimText(GetNodeText(GetSelectedNode(this.treeView))));
 			frm商品添修.Refreshed += new Frm商品添修.UpdateHandler(this.HandleEditorSaved);
 			ShowModalDialog(frm商品添修);
 			// The owner is notified via BeginInvoke, so it runs only after the modal editor has
