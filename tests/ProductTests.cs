@@ -339,6 +339,52 @@ namespace Tests
             }
         }
 
+        static int ProductLoads;
+        static readonly List<int> FloorsSaved = new List<int>();
+
+        static bool TwoProducts(ref List<Product> __result)
+        {
+            ProductLoads++;
+            __result = new List<Product> { new Product { ID = 1 }, new Product { ID = 2 } };
+            return false;
+        }
+
+        static bool FloorSaved(Product m)
+        {
+            lock (FloorsSaved) FloorsSaved.Add(m.下限);
+            return false;
+        }
+
+        [Fact]
+        public void ReturnPressedTwiceSavesTheFloorOnceOnEveryProduct()
+        {
+            // The products are read and each one's save recorded in the database's place (by Lib.Harmony).
+            ProductLoads = 0;
+            FloorsSaved.Clear();
+            HarmonyLib.Harmony patches = new HarmonyLib.Harmony("Tests.ProductTests.Floor");
+            patches.Patch(HarmonyLib.AccessTools.Method(typeof(ImportConfig.ProductRepository), "LoadAllProducts"), new HarmonyLib.HarmonyMethod(typeof(ProductTests), nameof(TwoProducts)));
+            patches.Patch(HarmonyLib.AccessTools.Method(typeof(ImportConfig.ProductRepository), "UpdateProduct"), new HarmonyLib.HarmonyMethod(typeof(ProductTests), nameof(FloorSaved)));
+            try
+            {
+                using (Frm统一库存下限 form = new Frm统一库存下限())
+                {
+                    bool done = false;
+                    form.Completed += () => done = true;
+                    form.Show();
+                    NumericUpDown floor = All(form).OfType<NumericUpDown>().Single();
+                    floor.Focus();
+                    floor.Value = 7;
+                    Ui.Press(floor, Keys.Return);
+                    Ui.Press(floor, Keys.Return);
+                    for (DateTime end = DateTime.Now.AddSeconds(20); !done && DateTime.Now < end; System.Threading.Thread.Sleep(10)) Application.DoEvents();
+                    Assert.True(done);
+                    Assert.Equal(1, ProductLoads);
+                    Assert.Equal(new[] { 7, 7 }, FloorsSaved);
+                }
+            }
+            finally { patches.UnpatchAll("Tests.ProductTests.Floor"); }
+        }
+
         [Fact]
         public void TheAttributesWindowRefusesEmptyFieldsBeforeTheDatabase()
         {

@@ -136,16 +136,26 @@ namespace TelbeVio
 
         #region 方法库
         private List<Inventory6.Product> list = new List<Inventory6.Product>();
+        private int lowerLimit;
         private ProductRepository productRepository = new ProductRepository();
 
        
         private void Set商品库存下限()
         {
+            // A save already started (the button is disabled then) is not started again.
+            if (!btnSave.Enabled)
+            {
+                return;
+            }
             // The list is reloaded on every call. If it is empty, the message is shown and the
             // form closes without saving.
             list = productRepository.LoadAllProducts();
             if (list.Count != 0)
             {
+                // Every product gets the same limit, read here on the UI thread. Convert.ToInt32
+                // rounds the decimal to even, so 2.5 becomes 2 and 3.5 becomes 4.
+                lowerLimit = Convert.ToInt32(numLowerLimit.Value);
+                btnSave.Enabled = false;
                 // Saving runs on a separate thread so the UI thread stays free to show the
                 // progress dialog.
                 Thread thread = new Thread(Doing);
@@ -171,9 +181,7 @@ namespace TelbeVio
             Invoke(new MethodInvoker(ShowProgress));
             foreach (Inventory6.Product shopInfo in list)
             {
-                // Every product gets the same limit. Convert.ToInt32 rounds the decimal to even,
-                // so 2.5 becomes 2 and 3.5 becomes 4.
-                shopInfo.下限 = Convert.ToInt32(numLowerLimit.Value);
+                shopInfo.下限 = lowerLimit;
                 productRepository.UpdateProduct(shopInfo.ID, shopInfo);
                 // Invoke runs the handler on the UI thread, advancing by 1 out of list.Count. A
                 // false result triggers the completion step.
