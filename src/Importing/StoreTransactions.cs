@@ -203,18 +203,17 @@ namespace Importing {
                         // 添加
                         Accounting.AccountBalance 进帐单 = new Accounting.AccountBalance();
                         LedgerData.LedgerRepository 进帐业务 = new LedgerData.LedgerRepository();
-                        // The balance is read and written without 事务对象, so these changes are
-                        // outside the transaction and a later rollback does not undo them; the
-                        // amount added is 退货金额.
+                        // The balance is read without 事务对象 and written in it, so a later
+                        // rollback undoes the change too; the amount added is 退货金额.
                         进帐单 = 进帐业务.LoadRecord();
                         if (进帐单 != null) {
                             进帐单.进帐金额 += 退货金额;
-                            进帐业务.UpdateRecord(进帐单.ID, 进帐单);
+                            进帐业务.UpdateRecord(进帐单.ID, 进帐单, 事务对象);
                         }
                         else {
                             Accounting.AccountBalance 进帐单3 = new Accounting.AccountBalance();
                             进帐单3.进帐金额 = 退货金额;
-                            进帐业务.InsertRecord(进帐单3);
+                            进帐业务.InsertRecord(进帐单3, 事务对象);
                         }
                         Retail.Sales.SalesRecordRepository 销售单状态更改对象 = new Retail.Sales.SalesRecordRepository();
                         // Header is inserted before the lines that belong to it.

@@ -58,16 +58,21 @@ namespace LedgerData
 
         /// <summary>
         /// Every call adds a new row. LoadRecord reads only the first row, so a second insert is
-        /// never seen by it.
+        /// never seen by it. Given a transaction, the row is added in it.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void InsertRecord(AccountBalance e)
+        internal void InsertRecord(AccountBalance e, SqlCeTransaction tran = null)
         {
             string sql = StringTable.P04V6YILE29(0x18038);
             List<SqlCeParameter> parameters = new List<SqlCeParameter>();
             parameters.Add(new SqlCeParameter(StringTable.P04V6YILE29(0x180e2), e.预留金额));
             parameters.Add(new SqlCeParameter(StringTable.P04V6YILE29(0x180f0), e.进帐金额));
             parameters.Add(new SqlCeParameter(StringTable.P04V6YILE29(0x180fe), e.取走金额));
+            if (tran != null)
+            {
+                SqlCeCommandHelper.ExecuteNonQueryInTransaction(sql, parameters, tran);
+                return;
+            }
             using (SqlCeConnection sqlCeConnection = new SqlCeConnection(this._databaseManager.GetConnectionString()))
             {
                 SqlCeCommandHelper.ExecuteNonQueryOnConnection(sql, parameters, sqlCeConnection);
@@ -75,7 +80,7 @@ namespace LedgerData
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal void UpdateRecord(int id, AccountBalance e)
+        internal void UpdateRecord(int id, AccountBalance e, SqlCeTransaction tran = null)
         {
             string sql = StringTable.P04V6YILE29(0x1810c);
             List<SqlCeParameter> parameters = new List<SqlCeParameter>();
@@ -85,6 +90,12 @@ namespace LedgerData
             // The id is added after the three amounts, so the parameters line up with the SQL text
             // fetched above.
             parameters.Add(new SqlCeParameter(StringTable.P04V6YILE29(0x18204), id));
+            // Given a transaction, the change commits or rolls back with it.
+            if (tran != null)
+            {
+                SqlCeCommandHelper.ExecuteNonQueryInTransaction(sql, parameters, tran);
+                return;
+            }
             using (SqlCeConnection sqlCeConnection = new SqlCeConnection(this._databaseManager.GetConnectionString()))
             {
                 SqlCeCommandHelper.ExecuteNonQueryOnConnection(sql, parameters, sqlCeConnection);
