@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SqlServerCe;
 using System.Linq;
 using System.Windows.Forms;
 using App.ProductSelection;
@@ -198,8 +199,52 @@ namespace Tests
                 string refused = Answered(() => ProductTests.Tool(page, "保存").PerformClick(), "No");
                 Assert.Contains("#55238", refused);
                 Assert.DoesNotContain("#153996", refused);
-                ProductTests.StopsAtTheDatabase(Answered(() => ProductTests.Tool(page, "审核").PerformClick(), "Yes"), "GetReceiptByNumber");
+                ProductTests.StopsAtTheDatabase(Answered(() => ProductTests.Tool(page, "审核").PerformClick(), "Yes"), "ReceivePurchaseStock");
             }
+        }
+
+        // By Lib.Harmony: receipt P001 is stored, and its deletion runs on a table of the test's own; its lines have none.
+        static bool StoredReceipt(ref DocumentModel.PurchaseRecord __result)
+        {
+            __result = new DocumentModel.PurchaseRecord { 单号 = "P001" };
+            return false;
+        }
+
+        static bool DeleteStored(string djh, SqlCeTransaction tran)
+        {
+            Data.Access.SqlCeCommandHelper.ExecuteNonQueryInTransaction("DELETE FROM [进货单] WHERE [单号] = @单号", new List<SqlCeParameter> { new SqlCeParameter("@单号", djh) }, tran);
+            return false;
+        }
+
+        static bool NoLines() { return false; }
+
+        [Fact]
+        public void AResavedReceiptWhoseBookingFailsIsKeptStored()
+        {
+            Harmony patches = new Harmony("Tests.PurchaseReceiptTests.Resave");
+            patches.Patch(AccessTools.Method(typeof(Purchasing.Receipts.ReceiptRepository), "GetReceiptByNumber"), new HarmonyMethod(typeof(PurchaseReceiptTests), nameof(StoredReceipt)));
+            patches.Patch(AccessTools.Method(typeof(Purchasing.Receipts.ReceiptRepository), "DeleteReceiptInTransaction"), new HarmonyMethod(typeof(PurchaseReceiptTests), nameof(DeleteStored)));
+            patches.Patch(AccessTools.Method(typeof(SearchEngines.ProductRepository), "DeleteProductInTransaction"), new HarmonyMethod(typeof(PurchaseReceiptTests), nameof(NoLines)));
+            try
+            {
+                using (MainForm main = Main())
+                {
+                    ProductEditor page = Page(main);
+                    ReadingAsTheSave(() => Ui.Field<DataGridView>(page, "itemsSource").Rows.Add("5", "A"));
+                    ComboBox staff = Ui.Field<ComboBox>(page, "keyField");
+                    staff.Items.Add("张三");
+                    staff.SelectedIndex = 0;
+                    Ui.Field<Control>(page, "orderNumberField").Text = "P001";
+
+                    // The booking's own text is hidden, so it fails on the database.
+                    string said = null;
+                    List<string> stored = StaffTests.InDatabase(new[] { "CREATE TABLE [进货单] ([单号])", "INSERT INTO [进货单] VALUES ('P001')" },
+                        () => said = Answered(() => ProductTests.Tool(page, "审核").PerformClick(), "Yes"), "SELECT [单号] FROM [进货单]", "单号");
+                    Assert.Contains("#55384", said);
+                    Assert.Equal(new[] { "P001" }, stored);
+                }
+            }
+            finally { patches.UnpatchAll("Tests.PurchaseReceiptTests.Resave"); }
         }
     }
 }

@@ -124,8 +124,11 @@ namespace Importing {
                 p.Open();
                 using (SqlCeTransaction 事务对象 = p.BeginTransaction()) {
                     try {
-                        // The receipt header is written first, then each line and its product
-                        // update, all in one transaction.
+                        // A stored receipt of this number and its lines are deleted first, then
+                        // the receipt header is written, then each line and its product update,
+                        // all in one transaction.
+                        进货退货单状态更改对象.DeleteReceiptInTransaction(进货退货单对象.单号, 事务对象);
+                        进货退货单物品对象.DeleteProductInTransaction(进货退货单对象.单号, 事务对象);
                         进货退货单状态更改对象.SaveReceiptInTransaction(进货退货单对象, 事务对象);
                         ImportConfig.ProductRepository 库存对象 = new ImportConfig.ProductRepository();
                         Inventory6.Product 物品对象;

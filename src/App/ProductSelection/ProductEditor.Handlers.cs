@@ -242,16 +242,9 @@ namespace App.ProductSelection
                     DisposeObject(disposable);
                 }
             }
-            // If a receipt with this number is already stored, it is removed before booking.
-            // Saving again therefore replaces the earlier receipt instead of adding its quantities
-            // to stock a second time.
-            if (LookupRecord(dataSource, GetText(orderNumberField)) != null)
-            {
-                DeleteReceiptRecord(gridControl, dataSource, record, filterEngine);
-            }
-            // Books the receipt and its items into stock. On failure the user is warned and the
-            // form keeps its entries, so the save can be retried. The success path continues
-            // below.
+            // Books the receipt and its items into stock, in place of a stored receipt of this
+            // number. On failure the user is warned, the stored receipt is kept and the form keeps
+            // its entries, so the save can be retried. The success path continues below.
             if (!gridControl.ReceivePurchaseStock(dataSource, record, filterEngine, items))
             {
                 ShowMessage(StringTable.Get(55384), StringTable.Get(55398), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
