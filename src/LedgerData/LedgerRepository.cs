@@ -11,7 +11,8 @@ namespace LedgerData
 
     /// <summary>
     /// Each method opens its own connection from the manager's connection string and disposes it
-    /// before returning, so no connection is held between calls.
+    /// before returning, so no connection is held between calls; a write handed a transaction runs
+    /// on that transaction's connection instead.
     /// </summary>
     internal class LedgerRepository
     {
