@@ -9,6 +9,7 @@ using App.Inventory2;
 using Callbacks;
 using Catalog;
 using Categories;
+using HarmonyLib;
 using Startup;
 using Inventory6;
 using ProductManagement;
@@ -361,9 +362,9 @@ namespace Tests
             // The products are read and each one's save recorded in the database's place (by Lib.Harmony).
             ProductLoads = 0;
             FloorsSaved.Clear();
-            HarmonyLib.Harmony patches = new HarmonyLib.Harmony("Tests.ProductTests.Floor");
-            patches.Patch(HarmonyLib.AccessTools.Method(typeof(ImportConfig.ProductRepository), "LoadAllProducts"), new HarmonyLib.HarmonyMethod(typeof(ProductTests), nameof(TwoProducts)));
-            patches.Patch(HarmonyLib.AccessTools.Method(typeof(ImportConfig.ProductRepository), "UpdateProduct"), new HarmonyLib.HarmonyMethod(typeof(ProductTests), nameof(FloorSaved)));
+            Harmony patches = new Harmony("Tests.ProductTests.Floor");
+            patches.Patch(AccessTools.Method(typeof(ImportConfig.ProductRepository), "LoadAllProducts"), new HarmonyMethod(typeof(ProductTests), nameof(TwoProducts)));
+            patches.Patch(AccessTools.Method(typeof(ImportConfig.ProductRepository), "UpdateProduct"), new HarmonyMethod(typeof(ProductTests), nameof(FloorSaved)));
             try
             {
                 using (Frm统一库存下限 form = new Frm统一库存下限())
